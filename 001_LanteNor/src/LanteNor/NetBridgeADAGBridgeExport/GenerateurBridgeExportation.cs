@@ -1,0 +1,75 @@
+using LanteNor.NetBridge;
+using LanteNor.BaseClasses;
+using LanteNor.ADAGBridge;
+using LanteNor.ADAGPontLance;
+using LanteNor.ADA.Preprocessor;
+using LanteNor.ADA.VDStructWrappers;
+using System;
+using System.Collections.Generic;
+
+namespace LanteNor.NetBridgeADAGBridgeExport
+{
+    internal class GenerateurBridgeExportation : CGenerateurFacadeNet, IExportBridgeFcd, IExportPontLanceFcd
+    {
+        public unsafe GenerateurBridgeExportation(CDDocument* pDoc)
+            : base(pDoc)
+        {
+            m_PVMembrure = new List<Message>();
+            m_PVSelection = new List<Message>();
+
+            // Nodes are held in the facade's own list (m_PV) rather than in a list on this class.
+            m_PNoeudFcd = new CNoeudXFacade();
+            m_PVConfiguration = new List<Message>();
+
+        }
+
+        #region IExportBridgeFcd Members
+
+        /// <summary>
+        /// A null configuration is ignored, and one the list already contains is not added again,
+        /// so each configuration is exported once.
+        /// </summary>
+        public virtual void Add(CConfigurationX configuration)
+        {
+            if (configuration == null)
+                return;
+            if (!m_PVConfiguration.Contains(configuration))
+                m_PVConfiguration.Add(configuration);
+
+        }
+        /// <summary>
+        /// Same rule as for configurations: null members are ignored and duplicates are kept out of
+        /// the list.
+        /// </summary>
+        public virtual void Add(CMembrureX membrure)
+        {
+            if (membrure == null)
+                return;
+            if (!m_PVMembrure.Contains(membrure))
+                m_PVMembrure.Add(membrure);
+
+        }
+        public virtual void Clear()
+        {
+            m_PNoeudFcd.m_PV.Clear();
+        }
+
+        #endregion
+
+        #region IGenerateurFcdExportation Members
+
+        /// <summary>
+        /// Sends each group with its object type, in this order: nodes, members, selections,
+        /// configurations.
+        /// </summary>
+        public virtual void Transfert()
+        {
+            Transfere(m_PNoeudFcd.m_PV, OBJETX.NoeudX);
+            Transfere(m_PVMembrure, OBJETX.MembrureX);
+            Transfere(m_PVSelection, OBJETX.VueX);
+            Transfere(m_PVConfiguration, OBJETX.ConfigurationX);
+        }
+
+        #endregion
+    }
+}

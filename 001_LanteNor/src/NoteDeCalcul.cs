@@ -1,0 +1,72 @@
+using System;
+
+using LanteNor.BaseClasses;
+using LanteNor.NetBridge;
+using LanteNor.Controls;
+using LanteNor.Globalization;
+using LanteNor.ADA.VDStructWrappers;
+
+internal class NoteDeCalcul : NoteCalServices
+{
+    #region Fields
+    /// <summary>
+    /// Native calculation note pointer, stored as given and not freed here.
+    /// </summary>
+    private unsafe CCrtNoteCalcul* m_pNoteDeCalcul;
+    public override string CultureInfoName
+    {
+        get
+        {
+            string str = null;
+            str = "en-US";
+            // The compiled language number is one-based while Culture is zero-based, so 1 is
+            // subtracted; for example, 1 maps to Culture value 0.
+            switch ((Culture)(LanguageNet.CVersLngCompilNs(Strings.GetLngApp()) - 1))
+            {
+                case Culture.French:
+                    str = "fr-CA";
+                    break;
+                case Culture.English:
+                    str = "en-US";
+                    break;
+                case Culture.Spanish:
+                    str = "es-MX";
+                    break;
+                case Culture.FrenchOfficial:
+                    str = "fr-FR";
+                    break;
+            }
+            return str;
+        }
+    }
+    /// <summary>
+    /// Always reads as empty, and assigned values are discarded.
+    /// </summary>
+    public override string PrinterName 
+    { 
+        get 
+        { 
+            string str = "";
+            return str;
+        } 
+        set 
+        {
+        } 
+    }
+    #endregion
+
+    internal unsafe NoteDeCalcul(CCrtNoteCalcul* pNoteDeCalcul)
+        : base()
+    {
+        m_pNoteDeCalcul = pNoteDeCalcul;
+    }
+
+    /// <summary>
+    /// Always returns false, and nothing is drawn to hDc.
+    /// </summary>
+    public override bool Print(IntPtr hDc)
+    {
+        bool bPrint = false;
+        return bPrint;
+    }
+}

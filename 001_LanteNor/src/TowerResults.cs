@@ -1,0 +1,63 @@
+using System;
+
+using LanteNor.Base;
+using LanteNor.NetBridge;
+using LanteNor.ADA.VDStructWrappers;
+using LanteNor.Tower;
+using LanteNor.Tower.ConceptualModel.Session;
+using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+using LanteNor.Tower.ConceptualModel.Config.Method;
+using ScenarioType = LanteNor.ADAGTower.ConceptualModel.Settings.ScenarioType;
+using LanteNor.Tower.ConceptualModel.Material;
+using LanteNor.ADAGTower.ConceptualModel.Settings;
+
+internal partial class TowerResults : LanteNor.Tower.ITowerResults, IDisposable
+{
+    #region Fields
+    /// <summary>
+    /// Native document and load pointers held by these results; they are not released by the
+    /// Dispose methods shown here.
+    /// </summary>
+    private LanteNor.NetBridge.CGenerateurFacadeNet m_pFcd = null;
+    private CChargementX m_pDeadLoad = null;
+    private unsafe CDDocument* m_pDoc;
+    private IntPtr m_pChargements;
+    #endregion
+    #region Dispose
+    private void DisposeManagedObject()
+    {
+        this.DisposeObject(true);
+        GC.SuppressFinalize(this);
+    }
+
+    private void DisposeUnmanagedObject()
+    {
+        this.DisposeObject(false);
+    }
+
+    /// <summary>
+    /// true goes through DisposeObject(true) and suppresses finalization; false only calls
+    /// DisposeObject(false).
+    /// </summary>
+    protected virtual void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            this.DisposeManagedObject();
+        }
+        else
+        {
+            this.DisposeUnmanagedObject();
+        }
+    }
+
+    /// <summary>
+    /// SuppressFinalize also runs inside DisposeManagedObject; a second call has no extra effect.
+    /// </summary>
+    public void Dispose()
+    {
+        this.Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+    #endregion
+}

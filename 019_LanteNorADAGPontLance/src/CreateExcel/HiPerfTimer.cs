@@ -1,0 +1,55 @@
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.ComponentModel;
+
+namespace CreateExcel
+{
+    class HiPerfTimer
+    {
+        [DllImport("Kernel32.dll")]
+        private static extern bool QueryPerformanceCounter(out long lpPerformanceCount);
+
+        [DllImport("Kernel32.dll")]
+        private static extern bool QueryPerformanceFrequency(out long lpFrequency);
+
+        private long startTime, stopTime;
+        private long freq;
+
+        // Constructor
+        public HiPerfTimer()
+        {
+            startTime = 0;
+            stopTime = 0;
+
+            // Without a high-resolution counter the timer cannot work, so construction fails at
+            // once.
+            if (QueryPerformanceFrequency(out freq) == false)
+            {
+                // high-performance counter not supported
+                throw new Win32Exception();
+            }
+        }
+
+        // Start the timer
+        public void Start()
+        {
+            // Yields the rest of the time slice so the start reading is less likely to be cut off
+            // by a thread switch.
+            Thread.Sleep(0);
+            QueryPerformanceCounter(out startTime);
+        }
+
+        // Stop the timer
+        public void Stop()
+        {
+            QueryPerformanceCounter(out stopTime);
+        }
+        public double Duration
+        {
+            // Counter ticks divided by ticks per second gives seconds; 3,000,000 ticks at
+            // 10,000,000 per second is 0.3 s. It holds only after Start and Stop have both been
+            // called.
+            get { return (double)(stopTime - startTime) / (double)freq; }
+        }
+    }
+}

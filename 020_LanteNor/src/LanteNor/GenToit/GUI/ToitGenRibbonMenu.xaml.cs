@@ -1,0 +1,32 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Xml.XPath;
+using System.Xml.Xsl;
+using System.Xml.Serialization;
+
+using LanteNor.Cad;
+using LanteNor.JallaNix.Geometrie.Element;
+using LanteNor.JallaNix.Materiaux;
+using LanteNor.JallaNix.Section;
+
+using MenuRubanBase = Microsoft.Windows.Controls.Ribbon.Ribbon;
+using MenuItem = Microsoft.Windows.Controls.Ribbon.RibbonButton;
+
+namespace LanteNor.GenToit.GUI
+{
+	/// <summary>
+	/// Interaction logic for ToitGenRibbonMenu.xaml
+	/// </summary>
+	public partial class ToitGenRibbonMenu : MenuRubanBase
+	{
+
+		/// <summary>
+		/// InitializeComponent builds the XAML-declared tab and its three step buttons, so it must
+		/// run before any of them is touched.
+		/// </summary>
+		public ToitGenRibbonMenu()
+		{
+			this.InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace LanteNor.Controls.PropertyGrid
+{
+    /// <summary>
+    /// Supplies the value a property grid treats as default.
+    /// </summary>
+    public interface IDefaultValue
+    {
+        object GetDefaultValue();
+    }
+}

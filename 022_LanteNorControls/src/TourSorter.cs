@@ -1,0 +1,91 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+/*
+ * Fonction de tri pour l'arbre des assignations
+ */
+public class TourSorter:IComparer
+{
+    /// <summary>
+    /// The level of x alone picks the rule; nodes are assumed to be siblings at the same level.
+    /// </summary>
+    public int Compare(  object x,  object y )  
+    {
+        var treeView = (TreeNode)x;
+        var treeView1 = (TreeNode)y;
+        switch (treeView.Level)
+        {
+            case 0:
+                return trierPremierNiveau(treeView, treeView1);
+            case 1:
+                return trierSecondNiveau(treeView, treeView1);
+            default:
+                return trierDefaut(treeView, treeView1);
+        }
+    }
+
+    private int  trierPremierNiveau(TreeNode treeNode1, TreeNode treeNode2)
+    {
+        return treeNode1.Name.CompareTo(treeNode2.Name);
+    }
+    private int trierSecondNiveau(TreeNode treeNode1, TreeNode treeNode2)
+    {
+        // Tag must be a non-empty List<int>; the result is 1 or 0, never -1, so equal and smaller
+        // first values both count as equal.
+        if (((List < int >)treeNode1.Tag)[0] > ((List < int >)treeNode2.Tag)[0])
+        {
+            return 1;
+        }
+        return 0;
+    }
+    private int trierDefaut(TreeNode treeNode1, TreeNode treeNode2)
+    {
+        // Letters and other non-digits except '-' are kept, so "P-12" and "P-3" both give "P" and
+        // go to the number comparison.
+        string p1 = new string((from c in treeNode1.Name where c != '-' && (c < '0' || c > '9') select c).ToArray());
+        string p2 = new string((from c in treeNode2.Name where c != '-' && (c < '0' || c > '9') select c).ToArray());
+        if (p1.Equals(p2))
+        {
+            MatchCollection mc1 = Regex.Matches(treeNode1.Name,@"\d+");
+            MatchCollection mc2 = Regex.Matches(treeNode2.Name,@"\d+");
+
+            int length=0;
+            int[] num1 = new int[mc1.Count];
+            int[] num2 = new int[mc2.Count];
+
+            // Only as many numbers as both names contain are compared: "A1-2" against "A1"
+            // compares just 1 with 1.
+            if (mc1.Count == mc2.Count || mc1.Count < mc2.Count)
+            {
+                length = mc1.Count;
+            }
+            else if(mc1.Count > mc2.Count)
+            {
+                length = mc2.Count;
+            }
+
+            for (int i = 0; i < length; i++)
+            {
+                num1[i] = Convert.ToInt32(mc1[i].Value);
+                num2[i] = Convert.ToInt32(mc2[i].Value);
+                // A larger number returns 0 and a smaller one returns 1, so the order is never -1.
+                if (num1[i] > num2[i])
+                {
+                    return 0;
+                }
+                else if (num1[i] < num2[i])
+                {
+                    return 1;
+                }
+            }
+            return 0;
+        }
+        // Different non-digit parts sort by name in reverse, since y is compared to x.
+        return (treeNode2.Name.CompareTo(treeNode1.Name));
+    }
+
+}

@@ -1,0 +1,23 @@
+using System.Windows;
+using System.Windows.Controls;
+using Microsoft.Windows.Controls.Ribbon;
+using LanteNor.Controls.Commands;
+using LanteNor.Resources;
+
+namespace LanteNor.ADAGTower
+{	
+    /// <summary>
+    /// Ruban de LanteNor.ADAGTower
+    /// </summary>
+    public partial class LoadGenRibbonMenu : Ribbon
+    {
+        /// <summary>
+        /// Constructeur par défaut
+        /// </summary>
+        public LoadGenRibbonMenu()
+        {
+            // Builds the ribbon and its contextual tab group from the XAML.
+            this.InitializeComponent();
+        }
+	}    
+}

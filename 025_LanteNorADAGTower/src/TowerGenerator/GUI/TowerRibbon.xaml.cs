@@ -1,0 +1,15 @@
+namespace LanteNor.ADAGTower.TowerGenerator.GUI
+{
+    using Microsoft.Windows.Controls.Ribbon;
+    
+    public partial class TowerRibbon : Ribbon
+	{
+		/// <summary>
+		/// The ribbon defines no content of its own in its markup.
+		/// </summary>
+		public TowerRibbon()
+		{
+			this.InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,73 @@
+using System;
+using LanteNor.ADACAD;
+using LanteNor.Maths.Points;
+using System.Runtime.InteropServices;
+using LanteNor.BaseClasses;
+using LanteNor.BaseClasses;
+using LanteNor.ADACAD;
+using LanteNor.Maths.Points;
+namespace LanteNor.ADA.VDStructWrappers { 
+	/// <summary>
+	/// Non-owning wrapper over a native CAssemblageModele; each AssemblageWrapper read creates a
+	/// fresh one.
+	/// </summary>
+	public class AssemblageModeleWrapper : IAssemblageModele, IDisposable {
+		unsafe private CAssemblageModele* _assemblageModele;
+		unsafe public AssemblageModeleWrapper(CAssemblageModele* AssemblageModele) {
+			_assemblageModele = AssemblageModele;
+		}
+		~AssemblageModeleWrapper() {
+			Dispose(true);
+		}
+		unsafe public CAssemblageModele* AssemblageModele {
+			get {
+				return _assemblageModele;
+			}
+		}
+		unsafe public  virtual  int ID {
+			get {
+				int xx =  _assemblageModele->m_ID;
+				return xx;
+			}
+		}
+		unsafe public  virtual  string Numero {
+			get {
+				string xx =  new string( _assemblageModele->m_CsNumero.m_szBuffer);
+				return xx;
+			}
+		}
+		public  virtual  IAssemblageModele Self {
+			get {
+				IAssemblageModele xx =  this;
+				return xx;
+			}
+		}
+		/// <summary>
+		/// Byte count, limited to 0 to 255.
+		/// </summary>
+		unsafe public  virtual   byte NbrQuantBou {
+			get {
+				byte xx =  _assemblageModele->m_nNbrQuantBou;
+				return xx;
+			}
+		}
+		override public  string ToString() {
+			string xx =  Numero;
+			return xx;
+		}
+		/// <summary>
+		/// Clears the pointer only; the native model stays owned by the native side.
+		/// </summary>
+		protected  virtual  void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+			if (disposing) {
+				unsafe {
+					 _assemblageModele  =   null;
+				}
+			}
+		}
+		public void Dispose () {
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

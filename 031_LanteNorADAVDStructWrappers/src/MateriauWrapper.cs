@@ -1,0 +1,64 @@
+using System;
+using LanteNor.ADACAD;
+using LanteNor.Maths.Points;
+using System.Runtime.InteropServices;
+using LanteNor.BaseClasses;
+using LanteNor.BaseClasses;
+using LanteNor.Maths.Points;
+namespace LanteNor.ADA.VDStructWrappers {
+	/// <summary>
+	/// Non-owning wrapper over a native CMateriau; MembrureWrapper reads this pointer back when a
+	/// material is assigned.
+	/// </summary>
+	public class MateriauWrapper : IMateriau, IDisposable {
+		unsafe private CMateriau* _materiau;
+		unsafe public MateriauWrapper(CMateriau* materiau) {
+			_materiau = materiau;
+		}
+		~MateriauWrapper() {
+			Dispose(true);
+		}
+		unsafe public CMateriau* Materiau {
+			get {
+				return _materiau;
+			}
+		}
+		unsafe public  virtual  int ID {
+			get {
+				int xx =  _materiau->m_ID;
+				return xx;
+			}
+		}
+		unsafe public  virtual  string Numero {
+			get {
+				string xx =  new string( _materiau->m_CsNumero.m_szBuffer);
+				return xx;
+			}
+		}
+		public  virtual  IMateriau Self {
+			get {
+				IMateriau xx =   this;
+				return xx;
+			}
+		}
+		override public  string ToString() {
+			string xx =  Numero;
+			return xx;
+		}
+		/// <summary>
+		/// Clears the pointer only, so a wrapper still assigned to a member leaves that member's
+		/// native pointer untouched.
+		/// </summary>
+		protected  virtual  void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+			if (disposing) {
+				unsafe {
+					 _materiau  =   null;
+				}
+			}
+		}
+		public void Dispose () {
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using LanteNor.Maths.Points;
+using LanteNor.BaseClasses;
+namespace LanteNor.ADA.VDStructWrappers {
+	/// <summary>
+	/// Converts native coordinates into managed Point3D values by copying x, y, z.
+	/// </summary>
+	public class Points3DTools {
+		/// <summary>
+		/// Expects at least three consecutive doubles ordered x, y, z.
+		/// </summary>
+		unsafe static public Point3D PointNativeToPoint3D(double* pt) {
+			Point3D point3D = new Point3D(pt[0], pt[1], pt[2]);
+			return point3D;
+		}
+		unsafe static public Point3D PointNativeToPoint3D(CPoint3D *pt) {
+		  return new Point3D(pt->m_x,pt->m_y,pt->m_z);
+		}
+	}
+}
