@@ -375,7 +375,7 @@ namespace LanteNor.Units
         /// times this value.
         /// </summary>
         public static readonly IUnitOfMeasurement PoundCubicFoot = new DefaultUnitOfMeasurement("PoundCubicFoot", 157.0874774);
-        public static readonly IUnitOfMeasurement KipsCubicFoot = new DefaultUnitOfMeasurement("PoundCubicFoot", 157087.4774);
+        public static readonly IUnitOfMeasurement KipsCubicFoot = new DefaultUnitOfMeasurement("KipsCubicFoot", 157087.4774);
 
         #endregion
         #region Stuff specific for this factory

@@ -105,9 +105,9 @@ namespace GTCInterface
                         }
                         else
                         {
-                            // The backslash is left for PackUriHelper.CreatePartUri to turn into a
-                            // forward slash, e.g. "Parts" and "C:\a\b.xml" give "/Parts/b.xml".
-                            partName = FolderReference[i] + "\\" + Path.GetFileName(path);
+                            // A forward slash separates part folders on every platform, e.g. "Parts"
+                            // and "C:\a\b.xml" give "/Parts/b.xml".
+                            partName = FolderReference[i] + "/" + Path.GetFileName(path);
                         }
                     }
                     else
@@ -349,8 +349,8 @@ namespace GTCInterface
                     // them into backslashes, e.g. "/Parts/b.xml" gives "\Parts", then "Parts" once
                     // the leading backslash is trimmed.
                     string referenceType = Uri.UnescapeDataString(Path.GetDirectoryName(packageRelationship.TargetUri.ToString()));
-                    // Trim leading backslash..
-                    referenceType = referenceType.TrimStart("\\".ToCharArray());
+                    // Trim the leading separator ("\\" on Windows, "/" under Mono)..
+                    referenceType = referenceType.TrimStart("\\/".ToCharArray());
                     lstReferenceTypes.Add(referenceType);
                 }
             }
