@@ -28,12 +28,12 @@ namespace LanteNor.BaseClasses
         {
             // This check sits outside the try, so a failure here propagates instead of returning
             // false.
-            bool tableExists = this.SaveManager.CheckTableExists(this.TableSaveName);
+            bool tableExists = SaveManager.CheckTableExists(this.TableSaveName);
             try
             {
                 using (OleDbCommand command = new OleDbCommand())
                 {
-                    command.Connection = this.SaveManager.Connection;
+                    command.Connection = SaveManager.Connection;
 
                     if (!tableExists)
                     {
@@ -84,8 +84,8 @@ namespace LanteNor.BaseClasses
         /// <param name="filename">Name of the file.</param>
         public void Read(string filename)
         {
-            var connection = this.SaveManager.OpenConnection(filename);
-            if (!this.SaveManager.CheckTableExists(this.TableSaveName))
+            var connection = SaveManager.OpenConnection(filename);
+            if (!SaveManager.CheckTableExists(this.TableSaveName))
                 return;
 
             using (OleDbCommand command = new OleDbCommand())

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LanteNor.Maths.Colors;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
 using LanteNor.Maths.Points;

@@ -1072,7 +1072,7 @@ namespace LanteNor.Maths.Points
 			return new double[] { v._x, v._y };
 		}
 
-		public static explicit operator Point3D(Point2D v)
+		public static implicit operator Point3D(Point2D v)
 		{
 			return new Point3D(v);
 		}

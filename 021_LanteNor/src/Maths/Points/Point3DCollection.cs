@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LanteNor.BaseClasses.Types;
 
 namespace LanteNor.Maths.Points {
     /// <summary>
