@@ -24,6 +24,34 @@ namespace LanteNor.TriangleNet
             }
         }
 
+        /// <summary>
+        /// Meshes the main polygon less its holes so that no triangle is larger than MaxArea, and
+        /// fills MeshedPoints and TriangleList. Returns false when the outline cannot be meshed.
+        /// </summary>
+        public bool Triangulate()
+        {
+            var rings = new List<List<PointTN>> { _mainPoly.Points };
+            var seeds = new List<PointTN>();
+            if (_hasHole)
+            {
+                foreach (PolygonTN hole in _holeList)
+                {
+                    if (hole.Points == null || hole.Points.Count < 3)
+                        continue;
+                    rings.Add(hole.Points);
+                    seeds.Add(hole.GetSomeInsidePoint());
+                }
+            }
+
+            var mesher = new Mesher();
+            if (!mesher.Triangulate(rings, seeds, _maxTriangleArea))
+                return false;
+
+            _meshedPoints = mesher.Points;
+            _meshedTriangles = mesher.Triangles;
+            return true;
+        }
+
         private PolygonTN _mainPoly;
 
         private List<TriangleTN> _meshedTriangles;
