@@ -136,8 +136,8 @@ namespace LanteNor.TriangleNet
             if (!Refine())
                 return false;
 
-            Output();
-            return true;
+            // An outline that encloses no area leaves no triangle inside.
+            return Output() > 0;
         }
 
         #region Refinement
@@ -579,9 +579,10 @@ namespace LanteNor.TriangleNet
         }
 
         /// <summary>
-        /// Keeps the inside triangles and the vertices they use, with zero-based indices.
+        /// Keeps the inside triangles and the vertices they use, with zero-based indices; returns
+        /// the triangle count.
         /// </summary>
-        private void Output()
+        private int Output()
         {
             var map = new int[_x.Count];
             for (int i = 0; i < map.Length; i++)
@@ -602,6 +603,7 @@ namespace LanteNor.TriangleNet
                 }
                 _triangles.Add(new TriangleTN(map[t.V[0]], map[t.V[1]], map[t.V[2]]));
             }
+            return _triangles.Count;
         }
 
         #endregion
