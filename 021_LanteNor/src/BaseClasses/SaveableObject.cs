@@ -52,6 +52,10 @@ namespace LanteNor.BaseClasses
             /// </summary>
             New = 2,
             /// <summary>
+            /// Autre nom de <see cref="New"/> : jamais enregistré
+            /// </summary>
+            notSaved = New,
+            /// <summary>
             /// Cet objet a été effacé de la base de donnée avec la méthode <see cref="EraseFromFile()"/> / <see cref="EraseFromFile(string)"/>
             /// </summary>
             Erased = 3

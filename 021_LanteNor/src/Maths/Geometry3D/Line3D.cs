@@ -40,6 +40,14 @@ namespace LanteNor.Maths.Geometry3D
 		}
 		
 		/// <summary>
+		/// Length of the line (see <see cref="GetLength"/>).
+		/// </summary>
+		public double Length
+		{
+			get { return GetLength(); }
+		}
+
+		/// <summary>
 		/// Gets the direction <see cref="Point3D"/> structure.
 		/// </summary>
 		/// <returns>Normalized direction</returns>
@@ -248,6 +256,25 @@ namespace LanteNor.Maths.Geometry3D
 			}			
 
 			return false;
+		}
+
+		/// <summary>
+		/// Checks if the line intersects another entity (a line, an arc or a plane).
+		/// </summary>
+		/// <param name="entity">Line, arc or plane.</param>
+		/// <param name="tolerance">Superposition tolerance.</param>
+		/// <param name="ptIntersection">List containing the intersection points (possibly empty).</param>
+		/// <param name="extrapolation">For a line, consider both lines indefinitely.</param>
+		/// <returns>True if intersected, false otherwise.</returns>
+		public bool Intersect(IIntersect3D entity, double tolerance, out List<Point3D> ptIntersection, bool extrapolation)
+		{
+			if (entity is Line3D)
+				return Intersect((Line3D)entity, tolerance, out ptIntersection, extrapolation);
+			if (entity is Plane)
+				return Intersect((Plane)entity, tolerance, out ptIntersection);
+			if (entity is Arc3D)
+				return Intersect((Arc3D)entity, tolerance, out ptIntersection);
+			throw new ArgumentException("Unsupported intersection entity: " + entity, "entity");
 		}
 
 		/// <summary>

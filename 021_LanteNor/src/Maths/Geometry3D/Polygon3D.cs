@@ -257,6 +257,24 @@ namespace LanteNor.Maths.Geometry3D
             return true;
         }
 
+        /// <summary>
+        /// Intersection points of this polygon's edges with the other polygon
+        /// (see <see cref="IntersectionMethods.Intersects(IPolygon3D, IPolygon3D)"/>).
+        /// </summary>
+        public IntersectionPair Intersects(IPolygon3D polygon)
+        {
+            return IntersectionMethods.Intersects(this, polygon);
+        }
+
+        /// <summary>
+        /// Intersection point of the segment with the plane of this polygon
+        /// (see <see cref="IntersectionMethods.Intersects(IPolygon3D, ILine3D)"/>).
+        /// </summary>
+        public IntersectionPair Intersects(ILine3D line)
+        {
+            return IntersectionMethods.Intersects(this, line);
+        }
+
         public void TransformToLocal(Ucs theUcs)
         {
             theUcs.TransformToLocal((IList<Point3D>)_points);

@@ -792,6 +792,15 @@ namespace LanteNor.Maths.Points
         }
 
         /// <summary>
+        /// True when the point lies within <paramref name="tolerance"/> of <paramref name="pt"/>
+        /// (distance between the two points).
+        /// </summary>
+        public bool IsSuperpose(Point3D pt, double tolerance)
+        {
+            return GetDistanceWith(pt) <= tolerance;
+        }
+
+        /// <summary>
         /// GetDistanceWith
         /// </summary>
         /// <param name="pt">pt</param>
@@ -942,7 +951,7 @@ namespace LanteNor.Maths.Points
         /// </summary>
         [NineRays.Obfuscator.DontAnonymize]
         [NineRays.Obfuscator.DontStub]
-        public static explicit operator Point2D(Point3D v)
+        public static implicit operator Point2D(Point3D v)
         {
             // Z is dropped.
             return new Point2D(v._x, v._y);
