@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using LanteNor.Base;
 using LanteNor.Globalization;
 using LanteNor.Units;
 using LanteNor.Controls.Chiffrier.Constraints;
@@ -181,7 +180,7 @@ public class CDEditBoxUniteColumn : DataGridViewColumn, IDefaultValue
     /// </summary>
     /// <param name="sender">Object raising the event</param>
     /// <param name="e">Event arguments</param>
-    private void OnCurrentUnitChanged(object sender, Units.UnitChangedEventArgs e)
+    private void OnCurrentUnitChanged(object sender, LanteNor.Units.UnitChangedEventArgs e)
     {
         // The old unit's symbol is removed from the header and the new one added, then the column
         // is redrawn in the new unit.

@@ -5,9 +5,6 @@ using System.Management;
 
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 
-using LanteNor.Base;
-using LanteNor.Base.Helpers;
-using LanteNor.Base.Localize;
 
 namespace LanteNor.Controls
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Drawing.Design;
-using LanteNor.Base;
 
 namespace LanteNor.Controls.Data
 {

@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using Xceed.Wpf.Toolkit.PropertyGrid;
 using Xceed.Wpf.Toolkit.PropertyGrid.Editors;
 using System.Collections.Generic;
-using LanteNor.Controls.PropertyGrid.Attributes;
 using System.Windows.Data;
 using System.Windows;
 using System;

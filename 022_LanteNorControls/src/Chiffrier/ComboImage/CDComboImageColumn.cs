@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using LanteNor.Controls.Chiffrier.Constraints;
-using LanteNor.Controls.Chiffrier.ComboBox;
 using LanteNor.Controls.Chiffrier.ComboTreeView;
 using LanteNor.Controls.PropertyGrid;
 

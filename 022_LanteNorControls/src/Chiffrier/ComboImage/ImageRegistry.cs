@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LanteNor.Base;
 
 namespace LanteNor.Controls.Chiffrier.ComboImage
 {

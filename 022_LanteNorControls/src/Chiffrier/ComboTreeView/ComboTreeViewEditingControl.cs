@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
-using LanteNor.Controls.Chiffrier.Constraints.TreeView;
-using LanteNor.Controls.Chiffrier.DataGridViewColumns;
 using System.Drawing.Drawing2D;
 using LanteNor.Controls.PropertyGrid;
-using LanteNor.Controls.Windows_Forms;
-using jalsavan.ExcelTreeView;
-using LanteNor.Controls.Support_Forms;
 
 namespace LanteNor.Controls.Chiffrier.ComboTreeView {
     /// <summary>

@@ -5,7 +5,6 @@ using LanteNor.Globalization;
 using LanteNor.Units;
 using LanteNor.Controls.PropertyGrid;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
-using LanteNor.Base;
 using System.Globalization;
 
 namespace LanteNor.Controls.Chiffrier.Constraints

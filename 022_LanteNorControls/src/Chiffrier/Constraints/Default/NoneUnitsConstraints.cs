@@ -1,4 +1,3 @@
-using LanteNor.Base;
 using LanteNor.Globalization;
 using LanteNor.Units;
 using LanteNor.Controls.PropertyGrid;
