@@ -47,7 +47,8 @@ namespace LanteNor.Maths.Geometry2D
             {
                 if (Double.IsNaN(_inertiaX))
                 {
-                    _inertiaX = CalculateInertiaX();
+                    // CalculateInertiaX is about the x-axis through the origin; moved to the centroid.
+                    _inertiaX = CalculateInertiaX() - CalculateArea() * Centroid.Y * Centroid.Y;
                 }
                 // The cache holds the unsigned value and the sign is applied on each read, so
                 // changing IsHole needs no reset.
@@ -70,7 +71,7 @@ namespace LanteNor.Maths.Geometry2D
             {
                 if (Double.IsNaN(_inertiaXY))
                 {
-                    _inertiaXY = CalculateInertiaXY();
+                    _inertiaXY = CalculateInertiaXY() - CalculateArea() * Centroid.X * Centroid.Y;
                 }
                 // Not negated for holes, unlike Area, InertiaX, InertiaY and PolarInertia.
                 return _inertiaXY;
@@ -88,7 +89,7 @@ namespace LanteNor.Maths.Geometry2D
             {
                 if (Double.IsNaN(_inertiaY))
                 {
-                    _inertiaY = CalculateInertiaY();
+                    _inertiaY = CalculateInertiaY() - CalculateArea() * Centroid.X * Centroid.X;
                 }
                 if (!this.IsHole)
                 {
@@ -105,9 +106,10 @@ namespace LanteNor.Maths.Geometry2D
             {
                 if (Double.IsNaN(_inertiaJ))
                 {
-                    // By the perpendicular axis theorem, J = Ix + Iy. This calls the calculations
-                    // directly instead of reading the cached _inertiaX and _inertiaY.
-                    _inertiaJ = CalculateInertiaX() + CalculateInertiaY();
+                    // By the perpendicular axis theorem, J = Ix + Iy, both at the centroid. This
+                    // calls the calculations directly instead of reading the cached _inertiaX and
+                    // _inertiaY.
+                    _inertiaJ = CalculateInertiaX() + CalculateInertiaY() - CalculateArea() * Centroid.GetLengthSquared();
                 }
                 if (!this.IsHole)
                 {

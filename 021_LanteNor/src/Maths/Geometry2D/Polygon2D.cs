@@ -1801,8 +1801,8 @@ namespace LanteNor.Maths.Geometry2D
 				// centroid.
 				distRadial = poly.CalculateCentroid().GetLength();
 
-				// Iterate
-				ret += Qy * distRadial;
+				// Iterate: J = sum of A r^2
+				ret += Qy * distRadial * distRadial;
 			}
 
 			return ret;

@@ -228,10 +228,13 @@ namespace LanteNor.Maths.Geometry2D
 					_inertiaX = 0;
 					foreach(SurfacePolygon poly in _polygonList)
 					{
-						// Parallel-axis shift from each polygon's centroid to the region centroid:
-						// I + A*dy*dy. Example: area 4 at dy 3 adds 36.
-						double dy = Centroid.Y - poly.CalculateCentroid().Y;
-						_inertiaX += (poly.CalculateInertiaX() + poly.CalculateArea() * dy * dy) * (poly.IsHole ? -1 : 1);
+						// CalculateInertiaX is about the x-axis through the origin: it is first brought
+						// to the polygon's centroid (- A*cy*cy), then shifted to the region centroid
+						// (+ A*dy*dy). Example: area 4 at dy 3 adds 36.
+						Point2D c = poly.CalculateCentroid();
+						double area = poly.CalculateArea();
+						double dy = Centroid.Y - c.Y;
+						_inertiaX += (poly.CalculateInertiaX() - area * c.Y * c.Y + area * dy * dy) * (poly.IsHole ? -1 : 1);
 					}
 				}
 				return _inertiaX;
@@ -250,10 +253,11 @@ namespace LanteNor.Maths.Geometry2D
 					_inertiaY = 0;
 					foreach(SurfacePolygon poly in _polygonList)
 					{
-						// Same parallel-axis shift along X. A hole's whole shifted term is
-						// subtracted.
-						double dx = Centroid.X - poly.CalculateCentroid().X;
-						_inertiaY += (poly.CalculateInertiaY() + poly.CalculateArea() * dx * dx) * (poly.IsHole ? -1 : 1);
+						// Same shifts along X. A hole's whole shifted term is subtracted.
+						Point2D c = poly.CalculateCentroid();
+						double area = poly.CalculateArea();
+						double dx = Centroid.X - c.X;
+						_inertiaY += (poly.CalculateInertiaY() - area * c.X * c.X + area * dx * dx) * (poly.IsHole ? -1 : 1);
 					}
 				}
 				return _inertiaY;
