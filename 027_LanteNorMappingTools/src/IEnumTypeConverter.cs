@@ -6,10 +6,9 @@ namespace LanteNor.MappingTools
 {
     public class IEnumTypeConverter<T> : ITypeConverter<string, T> where T : IEnum
     {
-        public T Convert(ResolutionContext context)
+        public T Convert(string source, T destination, ResolutionContext context)
         {
-            var source = context.SourceValue as string;
-            // A null or non-string source gives default(T), which is null when T is a reference
+            // A null source gives default(T), which is null when T is a reference
             // type.
             if (source == null) return default(T);
 
