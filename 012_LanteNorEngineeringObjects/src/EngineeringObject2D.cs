@@ -2,7 +2,6 @@ using System;
 
 using LanteNor.Maths.Points;
 
-using LanteNor.BaseClasses.Converters;
 using LanteNor.BaseClasses.Collections;
 
 namespace LanteNor.EngineeringObjects

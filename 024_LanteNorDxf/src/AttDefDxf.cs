@@ -87,8 +87,8 @@ namespace LanteNor.Dxf
             // handle that belongs to this entity.
             swOut.WriteLine("   0\nATTDEF");
             base.WriteDxf(swOut, ref nHandle);
-            // Reals are written with six decimals using the current culture, so a culture with a
-            // comma decimal separator changes the output text.
+            // Reals are written with six decimals, with '.' since WriteDXF writes in the
+            // invariant culture.
             swOut.WriteLine(" 39\n" + _thickness.ToString("0.000000"));
             swOut.WriteLine(" 10\n" + _firstAlignPoint.X.ToString("0.000000"));
             swOut.WriteLine(" 20\n" + _firstAlignPoint.Y.ToString("0.000000"));

@@ -909,7 +909,10 @@ namespace LanteNor.Dxf
             // not return null.
             _streamOut = File.CreateText(sFileName);
 
-            if(_streamOut != null)
+            // Reals are written with '.' whatever the machine's culture, as ingroup reads them.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
             {
                 WriteDXFEntityHeader(_streamOut);
 
@@ -925,6 +928,10 @@ namespace LanteNor.Dxf
                 }
                 // Only the ENTITIES section is written, then ENDSEC and EOF.
                 WriteDXFFileTrailer(_streamOut);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 _streamOut.Close();
             }
             return true;
@@ -936,7 +943,9 @@ namespace LanteNor.Dxf
             // entities and a trailer.
             _streamOut = File.AppendText(sFileName);
 
-            if (_streamOut != null)
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
             {
                 // start with a nice handle count;  
                 int handle = 10000;
@@ -947,6 +956,10 @@ namespace LanteNor.Dxf
                     shape.WriteDxf(_streamOut, ref handle);
                 }
                 WriteDXFFileTrailer(_streamOut);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 _streamOut.Close();
             }
             return true;

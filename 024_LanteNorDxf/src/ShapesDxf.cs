@@ -49,7 +49,7 @@ namespace LanteNor.Dxf
 			swOut.WriteLine("   0" + "\n3DFACE");
 			base.WriteDxf(swOut, ref nHandle);
 			// "0.000000" rounds to six decimals, for example 2.1234567 becomes "2.123457" and 5
-			// becomes "5.000000". The decimal separator follows the current culture.
+			// becomes "5.000000". WriteDXF makes the decimal separator '.' whatever the culture.
 			swOut.WriteLine(" 39" + "\n" + _thickness.ToString("0.000000"));
 			swOut.WriteLine(" 10" + "\n" + _firstCorner.X.ToString("0.000000"));
 			swOut.WriteLine(" 20" + "\n" + _firstCorner.Y.ToString("0.000000"));

@@ -1,6 +1,5 @@
 using LanteNor.EngineeringObjects.Nodes;
 using LanteNor.Maths.Points;
-using LanteNor.BaseClasses.Converters;
 
 namespace LanteNor.EngineeringObjects.Links
 {

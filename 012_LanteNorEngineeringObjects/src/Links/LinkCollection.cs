@@ -121,7 +121,7 @@ namespace LanteNor.EngineeringObjects.Links {
                 Point3D ptjRefRefreshed = ptRefJ + v;
                 Line3D line = new Line3D(ptiRefreshed, ptjRefreshed);
                 Line3D lineRef = new Line3D(ptiRefRefreshed, ptjRefRefreshed);
-                if (line.Intersect(lineRef, tolerance, ref intersections, true)) {
+                if (line.Intersect(lineRef, tolerance, out intersections, true)) {
                     // Only the first intersection found is used.
                     return intersections[0];
                 }

@@ -1,5 +1,4 @@
 using LanteNor.EngineeringObjects.Nodes;
-using LanteNor.BaseClasses.Converters;
 
 namespace LanteNor.EngineeringObjects.Links
 {

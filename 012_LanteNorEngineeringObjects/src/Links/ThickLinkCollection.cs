@@ -176,7 +176,7 @@ namespace LanteNor.EngineeringObjects.Links {
                 Line3D lineRef = new Line3D(ptiRefRefreshed, ptjRefRefreshed);
                 // If the lines meet within tolerance, the first intersection becomes the corrected
                 // end point.
-                if (line.Intersect(lineRef, tolerance, ref intersections, true)) {
+                if (line.Intersect(lineRef, tolerance, out intersections, true)) {
                     return intersections[0];
                 }
             }

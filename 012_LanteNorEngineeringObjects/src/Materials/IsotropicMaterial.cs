@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LanteNor.Maths.ParametricFunctions;
 using LanteNor.Maths.Points;
 
 namespace LanteNor.EngineeringObjects.Materials

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using LanteNor.Maths.Points;
 using LanteNor.Maths.Geometry2D;
-using LanteNor.Maths.ParametricFunctions;
 using LanteNor.EngineeringObjects;
 
 namespace LanteNor.EngineeringObjects.Materials

@@ -247,34 +247,33 @@ namespace LanteNor.EngineeringObjects.Sections {
         #region Calcul
 
         /// <summary>
-        /// These defaults read _shape directly, so Shape must have been read first or they fail on
-        /// a null field.
+        /// These defaults read Shape, which builds the region on first use.
         /// </summary>
         public virtual double CalculateArea() {
-            return _shape.Area;
+            return Shape.Area;
         }
 
         public abstract double CalculateShearAreaX();
         public abstract double CalculateShearAreaY();
 
         public virtual Point2D CalculateCentroid() {
-            return _shape.Centroid;
+            return Shape.Centroid;
         }
 
         public virtual double CalculatePolarInertia() {
-            return _shape.PolarInertia;
+            return Shape.PolarInertia;
         }
 
         public virtual double CalculateInertiaX() {
-            return _shape.InertiaX;
+            return Shape.InertiaX;
         }
 
         public virtual double CalculateInertiaY() {
-            return _shape.InertiaY;
+            return Shape.InertiaY;
         }
 
         public virtual double CalculatePerimeter() {
-            return _shape.Perimeter;
+            return Shape.Perimeter;
         }
         #endregion
 
