@@ -4,10 +4,8 @@ using System.Linq;
 using LanteNor.Maths.Points;
 using LanteNor.Maths;
 using LanteNor.Maths.Constant;
-using LanteNor.Maths.Geometry;
 using LanteNor.ADACAD;
 using LanteNor.Tower.ConceptualModel;
-using LanteNor.Maths.Lines;
 
 namespace LanteNor.Tower
 {

@@ -540,6 +540,7 @@ class CDObjetsCompVCPINVOKE {
   public static void ICMembrure_SetPath(HandleRef jarg1, HandleRef jarg2) { O<N.CMembrure>(jarg1).Path = O<List<N.CPoint3D>>(jarg2); }
   public static IntPtr ICMembrure_GetPath(HandleRef jarg1) { return P(O<N.CMembrure>(jarg1).Path); }
   public static void ICMembrure_SetType(HandleRef jarg1, int jarg2) { O<N.CMembrure>(jarg1).Type = jarg2; }
+  public static int ICMembrure_GetType(HandleRef jarg1) { return O<N.CMembrure>(jarg1).Type; }
   public static void ICMembrure_SetCableType(HandleRef jarg1, int jarg2) { O<N.CMembrure>(jarg1).CableType = jarg2; }
   public static void ICMembrure_SetCableName(HandleRef jarg1, string jarg2) { O<N.CMembrure>(jarg1).CableName = jarg2; }
   public static void ICMembrure_SetPctIceTickness(HandleRef jarg1, double jarg2) { O<N.CMembrure>(jarg1).PctIceTickness = jarg2; }

@@ -50,6 +50,11 @@ public class ICMembrure : IDisposable {
     CDObjetsCompVCPINVOKE.ICMembrure_SetType(swigCPtr, nType);
   }
 
+  public virtual int GetType() {
+    int ret = CDObjetsCompVCPINVOKE.ICMembrure_GetType(swigCPtr);
+    return ret;
+  }
+
   public virtual void SetCableType(int nCableType) {
     CDObjetsCompVCPINVOKE.ICMembrure_SetCableType(swigCPtr, nCableType);
   }

@@ -1,11 +1,11 @@
 using System;
+using System.Collections.Generic;
 using LanteNor.Maths;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Points;
 using LanteNor.Tower.ConceptualModel.Config;
 using LanteNor.Tower.ConceptualModel.WindLoads;
-using LanteNor.BaseClasses.Mathematics;
 using ICDObjets;
 
 namespace LanteNor.Tower.ConceptualModel
@@ -53,6 +53,25 @@ namespace LanteNor.Tower.ConceptualModel
         public void SetSectionType(IMEMBER_TYPE type)
         {
             _type = type;
+        }
+
+        /// <summary>
+        /// The section is the ADA section named by SectionName; its outline comes from the host's section list
+        /// (ISection), which the load generators read. The definition itself holds no outline.
+        /// </summary>
+        public override ICollection<Polygon2D> GetSection(double iceThickness)
+        {
+            return new List<Polygon2D>();
+        }
+
+        public override double GetSectionArea()
+        {
+            return 0.0;
+        }
+
+        public override Polygon3D GetProjectedSurface(Plane plane, double iceThickness, Point3D start, Point3D end, double rotation)
+        {
+            return GetProjectedSectionSurface(plane, iceThickness, start, end, rotation);
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 namespace LanteNor.Tower.ConceptualModel
 {
     using LanteNor.Maths.Points;
-    using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+    using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
     using ICDObjets;
     using System;
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using LanteNor.BaseClasses;
 using LanteNor.Maths;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Maths.Geometry3D;
@@ -22,6 +24,11 @@ namespace LanteNor.Tower.ConceptualModel
         {
         }
 
+        /// <summary>
+        /// The equipment built on this ladder, rebuilt when the section changes; not stored.
+        /// </summary>
+        internal LinearEquipment Parent { get; set; }
+
         public virtual string EchelonSectionName
         {
             get { return _echelonSectionName; }
@@ -33,7 +40,7 @@ namespace LanteNor.Tower.ConceptualModel
                 {
                     EventManager.OnPropertyChanged(this, "EchelonSectionName", ref _echelonSectionName, ref value);
                     if (Parent != null)
-                        Parent.ResetEquipment();
+                        Parent.Refresh();
                 }
             }
         }
@@ -72,6 +79,25 @@ namespace LanteNor.Tower.ConceptualModel
         public void SetSectionType(IMEMBER_TYPE type)
         {
             _type = type;
+        }
+
+        /// <summary>
+        /// The section is the ADA section named by EchelonSectionName; its outline comes from the host's section list
+        /// (ISection), which the load generators read. The definition itself holds no outline.
+        /// </summary>
+        public override ICollection<Polygon2D> GetSection(double iceThickness)
+        {
+            return new List<Polygon2D>();
+        }
+
+        public override double GetSectionArea()
+        {
+            return 0.0;
+        }
+
+        public override Polygon3D GetProjectedSurface(Plane plane, double iceThickness, Point3D start, Point3D end, double rotation)
+        {
+            return GetProjectedSectionSurface(plane, iceThickness, start, end, rotation);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using LanteNor.Maths;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Maths.Geometry3D;
@@ -50,6 +51,28 @@ namespace LanteNor.Tower.ConceptualModel
         public override double GetSectionArea()
         {
             return HeightDiameter * WidthDiameter * Math.PI;
+        }
+
+        /// <summary>
+        /// The ellipse, width diameter along X and height diameter along Y, as a 20-sided polygon
+        /// centred on the path; ice adds to both radii.
+        /// </summary>
+        public override ICollection<Polygon2D> GetSection(double iceThickness)
+        {
+            double rx = WidthDiameter / 2.0 + iceThickness;
+            double ry = HeightDiameter / 2.0 + iceThickness;
+            Polygon2D ellipse = new Polygon2D();
+            for (int i = 0; i < 20; i++)
+            {
+                double angle = 2.0 * Math.PI * i / 20;
+                ellipse.AddPoint(rx * Math.Cos(angle), ry * Math.Sin(angle));
+            }
+            return new List<Polygon2D> { ellipse };
+        }
+
+        public override Polygon3D GetProjectedSurface(Plane plane, double iceThickness, Point3D start, Point3D end, double rotation)
+        {
+            return GetProjectedSectionSurface(plane, iceThickness, start, end, rotation);
         }
 
         /// <summary>

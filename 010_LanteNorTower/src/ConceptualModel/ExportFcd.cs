@@ -2,7 +2,7 @@ namespace LanteNor.Tower.ConceptualModel
 {
     using LanteNor.Maths;
     using LanteNor.Maths.Points;
-    using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+    using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
 
     public static class ExportFcd
     {

@@ -9,7 +9,6 @@ namespace LanteNor.Tower.ConceptualModel
     using System.ComponentModel;
     using LanteNor.Maths;
     using LanteNor.Maths.Points;
-using ACadNet.Adacad.Objects;
 using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Geometry2D;
 
@@ -121,6 +120,51 @@ using LanteNor.Maths.Geometry2D;
         /// Type names are compared case-insensitively, ignoring surrounding blanks, and weights
         /// within 1E-4. Throws if either Type is null.
         /// </summary>
+        /// <summary>
+        /// Projected outline of the section swept from start to end: a band along the projected axis,
+        /// as wide as the section (turned by rotation about the vertical axis, with its ice) seen across
+        /// the plane.
+        /// </summary>
+        protected Polygon3D GetProjectedSectionSurface(Plane plane, double iceThickness, Point3D start, Point3D end, double rotation)
+        {
+            GeometricTools gt = GeometricTools.Singleton;
+            start = plane.GetProjection(start);
+            end = plane.GetProjection(end);
+            Ucs ucs = new Ucs(start, (end - start), Point3D.Zero, plane.Normal);
+            Point3D origin = Point3D.Zero;
+            ucs.TransformToLocal(ref origin);
+            Ucs rotationUcs = MathFunctions.ApproxEquals(rotation, 0.0) ? null : gt.GetUcs(0.0, 0.0, rotation);
+            double low = 0.0, high = 0.0;
+            bool first = true;
+            foreach (Polygon2D section in GetSection(iceThickness))
+            {
+                foreach (Point2D pt in section.Points)
+                {
+                    Point3D polyPt = gt.GetPoint3D(pt, 0.0);
+                    if (rotationUcs != null) rotationUcs.TransformToLocal(ref polyPt);
+                    ucs.TransformToLocal(ref polyPt);
+                    double offset = polyPt.Y - origin.Y;
+                    low = first ? offset : Math.Min(low, offset);
+                    high = first ? offset : Math.Max(high, offset);
+                    first = false;
+                }
+            }
+            ucs.TransformToLocal(ref start);
+            ucs.TransformToLocal(ref end);
+            Point3D[] pts = new Point3D[4];
+            pts[0] = new Point3D(start.X, start.Y + high, start.Z);
+            pts[1] = new Point3D(end.X, end.Y + high, end.Z);
+            pts[2] = new Point3D(end.X, end.Y + low, end.Z);
+            pts[3] = new Point3D(start.X, start.Y + low, start.Z);
+            Polygon3D poly = new Polygon3D();
+            for (int i = 0; i < pts.Length; i++)
+            {
+                ucs.TransformFromLocal(ref pts[i]);
+            }
+            poly.Points.AddRange(pts);
+            return poly;
+        }
+
         protected bool InternalCompatibiltyCheck(AbstractLinearEquipmentDef other)
         {
             if (other == null) return false;

@@ -1,6 +1,5 @@
 using System;
-using LanteNor.ComputeModel.Backup;
-using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
 using LanteNor.Tower.ConceptualModel.WindLoads;
 using LanteNor.Maths.Geometry3D;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using LanteNor.BaseClasses;
 using LanteNor.Maths.Geometry3D;
-using LanteNor.Tower.Utils.AutoMapper;
 
 namespace LanteNor.Tower.ConceptualModel
 {

@@ -4,7 +4,7 @@ using System.IO;
 
 using LanteNor.BaseClasses.Collections;
 
-using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
 using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Points;
 using LanteNor.Maths;
@@ -748,7 +748,7 @@ namespace LanteNor.Tower.ConceptualModel
             {
                 if (m_listsectionADA[i].Numero == ada)
                 {
-                    m_listsectionADA[i].GetPolygonsSection(ref listOflistCpt3, ref listOflistCpt1, listpath1, (float)linEquip.Rotation, IceTickeness);
+                    m_listsectionADA[i].GetPolygonsSection(out listOflistCpt3, out listOflistCpt1, listpath1, (float)linEquip.Rotation, IceTickeness);
                     break;
                 }
             }

@@ -2,9 +2,8 @@ using System;
 using LanteNor.Maths;
 using LanteNor.Maths.Points;
 using ICDObjets;
-using CDObjetsType;
 using LanteNor.Tower.ConceptualModel.WindLoads;
-using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
 
 namespace LanteNor.Tower.ConceptualModel
 {

@@ -3,17 +3,11 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Text;
-using LanteNor.Base;
-using LanteNor.Exceptions;
-using LanteNor.Loads._120F.Bases;
 using LanteNor.Maths;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Points;
-using LanteNor.MemberProperties;
-using LanteNor.Materials;
 using LanteNor.Tower.Properties;
-using LanteNor.Tower.Loads;
 
 namespace LanteNor.Tower.ConceptualModel
 {
@@ -822,7 +816,7 @@ namespace LanteNor.Tower.ConceptualModel
                         // The set takes the type of the first member enumerated, which is the
                         // first non-null of the top horizontal, the uprights I, J, K, L, the
                         // bottom horizontal, then the others.
-                        polsData = new ConceptualModel.SurfaceManagementTools.PolygonsData(0, member.Type);
+                        polsData = new SurfaceManagementTools.PolygonsData(0, member.Type);
                         dummy = true;
                     }
                     System.Collections.Generic.ICollection<Polygon2D> mbrPolygons2D = GetSectionSurface(member, iceThickness);
@@ -830,7 +824,7 @@ namespace LanteNor.Tower.ConceptualModel
                     {
                         // The converted member polygon is not stored, so no polygon from a panel
                         // member reaches this set; only equipment polygons are left to count.
-                        ConceptualModel.SurfaceManagementTools.Convert(poly2Ds, icdObjetsFactory);
+                        SurfaceManagementTools.Convert(poly2Ds, icdObjetsFactory);
                         beginTest = DateTime.Now;
                         long start4 = beginTest.Ticks;
                         beginTest = DateTime.Now;

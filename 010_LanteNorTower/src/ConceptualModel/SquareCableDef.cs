@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using LanteNor.Maths;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Maths.Geometry3D;
@@ -53,6 +54,26 @@ namespace LanteNor.Tower.ConceptualModel
         public override double GetSectionArea()
         {
             return Height * Width;
+        }
+
+        /// <summary>
+        /// The rectangle, width along X and height along Y, centred on the path; ice coats every side.
+        /// </summary>
+        public override ICollection<Polygon2D> GetSection(double iceThickness)
+        {
+            double w = Width / 2.0 + iceThickness;
+            double h = Height / 2.0 + iceThickness;
+            Polygon2D rectangle = new Polygon2D();
+            rectangle.AddPoint(-w, -h);
+            rectangle.AddPoint(w, -h);
+            rectangle.AddPoint(w, h);
+            rectangle.AddPoint(-w, h);
+            return new List<Polygon2D> { rectangle };
+        }
+
+        public override Polygon3D GetProjectedSurface(Plane plane, double iceThickness, Point3D start, Point3D end, double rotation)
+        {
+            return GetProjectedSectionSurface(plane, iceThickness, start, end, rotation);
         }
 
         /// <summary>

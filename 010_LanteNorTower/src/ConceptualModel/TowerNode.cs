@@ -6,7 +6,7 @@ using LanteNor.ADACAD;
 using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Points;
 
-using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
 
 namespace LanteNor.Tower.ConceptualModel
 {

@@ -6,11 +6,10 @@ namespace LanteNor.Tower.ConceptualModel
     using System.Windows.Forms;
     using System.Diagnostics;
     using LanteNor.Maths;
-    using LanteNor.Maths.LinearAlgebra;
     using LanteNor.Maths.Geometry3D;
     using LanteNor.Maths.Points;
     using LanteNor.Maths.Constant;
-    using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+    using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
     using ICDObjets;
     using LanteNor.ADACAD;
     using LanteNor.Tower.Properties;
@@ -60,7 +59,7 @@ namespace LanteNor.Tower.ConceptualModel
         /// <param name="axis">The convention of wich the loads will be calculated.</param>
         /// <param name="listADA">ADA listADA d'infomation de Sections Membrures.</param>
         /// <param name="worker">The object used to report ongoing progress of the task.</param>
-        public void ApplyWindLoad(Tower tower, WindLoadScenarios scenarios, GravityAxis axis, IList<ISection> listADA, BackgroundWorker worker)
+        public void ApplyWindLoad(Tower tower, Config.Scenarios scenarios, GravityAxis axis, IList<ISection> listADA, BackgroundWorker worker)
         {
             long timing = 0;
 
@@ -144,7 +143,7 @@ namespace LanteNor.Tower.ConceptualModel
             {
                 // A CSA scenario with zero reference velocity is skipped after a blocking message
                 // box. EnvCan derives from the CSA check but is excluded, so it runs even at zero.
-                if (windLoadScenario.RefVelocity.ApproxEquals(0.0) && (windLoadScenario is CSAWindLoadScenario) && !(windLoadScenario is EnvCanWindLoadScenario))
+                if (MathFunctions.ApproxEquals(windLoadScenario.RefVelocity, 0.0) && (windLoadScenario is CSAWindLoadScenario) && !(windLoadScenario is EnvCanWindLoadScenario))
                 {
 
 
@@ -517,7 +516,7 @@ namespace LanteNor.Tower.ConceptualModel
                         // This normalizes the loop's direction value in place. The code above has
                         // already used it for this level's panels.
                         direction.Normalize();
-                        if (direction.X.ApproxEquals(NormaleV.X, 0.01) && direction.Y.ApproxEquals(NormaleV.Y, 0.01) && direction.Z.ApproxEquals(NormaleV.Z, 0.01))
+                        if (MathFunctions.ApproxEquals(direction.X, NormaleV.X, 0.01) && MathFunctions.ApproxEquals(direction.Y, NormaleV.Y, 0.01) && MathFunctions.ApproxEquals(direction.Z, NormaleV.Z, 0.01))
                             OnPanelAnalysisCompleted(new WindEventArgs(elected));//approximation de la normale
                     }
                 }
@@ -1237,7 +1236,7 @@ namespace LanteNor.Tower.ConceptualModel
                         default: { SetSectionType(linEquip.EquipmentDef, IMEMBER_TYPE.FLAT_MEMBER); break; }
                     }
 
-                    m_listsectionADA[i].GetPolygonsSection(ref listlistpt3d, ref listlistpt3dc, l_wirevec3, rotation,  (double)IceTickeness);
+                    m_listsectionADA[i].GetPolygonsSection(out listlistpt3d, out listlistpt3dc, l_wirevec3, rotation,  (double)IceTickeness);
                     break;
                 }
             }

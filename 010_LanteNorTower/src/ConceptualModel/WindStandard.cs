@@ -1,11 +1,9 @@
 using System;
 using System.Linq;
-using LanteNor.AdaCadWrapper;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Points;
-using LanteNor.Tower.ConceptualModel.Config.Scenarios;
-using LanteNor.Tower.ConceptualModel.UCS;
+using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
 using LanteNor.Tower.ConceptualModel.WindLoads;
 
 namespace LanteNor.Tower.ConceptualModel

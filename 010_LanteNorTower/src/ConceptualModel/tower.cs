@@ -17,7 +17,15 @@ namespace LanteNor.Tower.ConceptualModel
         public enum TowerType
         {
             TriangularTower,
-            SquareTower
+            SquareTower,
+            Tower_3_Faces = TriangularTower,
+            Tower_4_Faces = SquareTower,
+            UnICE_CDTowerType_SixPans,
+            UnICE_CDTowerType_Monopole,
+            UnICE_CDTowerType_FourPans,
+            UnICE_CDTowerType_FourPansC,
+            UnICE_CDTowerType_FivePans,
+            UnICE_CDTowerType_OnlyRound
         }
 
         private List<Level> _levels = new List<Level>();

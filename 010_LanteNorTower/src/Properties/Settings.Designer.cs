@@ -18,6 +18,22 @@ namespace LanteNor.Tower.Properties
             }
         }
 
+        /// <summary>
+        /// ODBC connection string of the cable-definition database; {0} is the database file.
+        /// </summary>
+        [DefaultSettingValue("Driver={{Microsoft Access Driver (*.mdb, *.accdb)}};Dbq={0}"), DebuggerNonUserCode, UserScopedSetting]
+        public string CableDatabaseConnection
+        {
+            get
+            {
+                return (string) this["CableDatabaseConnection"];
+            }
+            set
+            {
+                this["CableDatabaseConnection"] = value;
+            }
+        }
+
         [DefaultSettingValue("1.53588974"), DebuggerNonUserCode, UserScopedSetting]
         public double ToleranceAngle
         {

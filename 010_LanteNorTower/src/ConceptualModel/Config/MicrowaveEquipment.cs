@@ -121,6 +121,20 @@ namespace LanteNor.Tower.ConceptualModel.Config
         /// </summary>
         public static double EpaisseurGlace = 0;
 
+        #region ICloneable Members
+
+        /// <summary>
+        /// A copy of the values; the antenna definition is shared, the change listeners are not.
+        /// </summary>
+        public object Clone()
+        {
+            MicrowaveEquipment copy = MemberwiseClone() as MicrowaveEquipment;
+            copy.PropertyChanged = null;
+            return copy;
+        }
+
+        #endregion
+
         #region INotifyPropertyChanged Members
 
         public event PropertyChangedEventHandler PropertyChanged;

@@ -30,13 +30,12 @@ namespace LanteNor.Tower.ConceptualModel.ConfigXml_001
 
         #region ITypeConverter<Guid,ILinearEquipmentDef> Members
 
-        public ILinearEquipmentDef Convert(ResolutionContext context)
+        public ILinearEquipmentDef Convert(Guid sourceValue, ILinearEquipmentDef destination, ResolutionContext context)
         {
             // Returns null when Add has not been called since the last Clear, so no lookup fails
             // on an empty cache.
             if (_equipments == null) return null;
 
-            Guid sourceValue = (Guid)context.SourceValue;
             // Guid.Empty stands for no equipment and maps to null without scanning the list.
             if (sourceValue.CompareTo(Guid.Empty) == 0) return null;
             // Linear scan, first match wins. If the same Id was added twice, the earlier entry is

@@ -13,10 +13,10 @@ namespace LanteNor.Tower.ConceptualModel.ConfigXml_001
     {
         #region  config To XML
         /// <summary>
-        /// AutoMapper's static Mapper holds the maps for the whole process, so they are registered
-        /// only once.
+        /// The maps are built once for the whole process and kept in _mapperToXml.
         /// </summary>
         private static bool _mapToXmlInitialized = false;
+        private static IMapper _mapperToXml;
         
         public void Save(FileInfo XmlFile, ConceptualModel.Config.Configuration config)
         {
@@ -36,7 +36,7 @@ namespace LanteNor.Tower.ConceptualModel.ConfigXml_001
             ConfigMapToXmlClasses();
             var configXml = new ConfigurationXml();
             Factory.Instance.GetBDRepo(null);
-            Mapper.Map<ConceptualModel.Config.Configuration, ConfigurationXml>(config, configXml);
+            _mapperToXml.Map<ConceptualModel.Config.Configuration, ConfigurationXml>(config, configXml);
 
             ILinearEquipmentDef equipment;
             // Each builder's definition is appended to its type's list, so a definition shared by
@@ -51,31 +51,31 @@ namespace LanteNor.Tower.ConceptualModel.ConfigXml_001
                     // element for it.
                     if (configXml.SquareCables == null)
                         configXml.SquareCables = new List<SquareCableDefXml>();
-                    configXml.SquareCables.Add(Mapper.Map<SquareCableDef, SquareCableDefXml>(equipment as SquareCableDef));
+                    configXml.SquareCables.Add(_mapperToXml.Map<SquareCableDef, SquareCableDefXml>(equipment as SquareCableDef));
                 }
                 else if (equipment is CircularCableDef)
                 {
                     if (configXml.CircularCables == null)
                         configXml.CircularCables = new List<CircularCableDefXml>();
-                    configXml.CircularCables.Add(Mapper.Map<CircularCableDef, CircularCableDefXml>(equipment as CircularCableDef));
+                    configXml.CircularCables.Add(_mapperToXml.Map<CircularCableDef, CircularCableDefXml>(equipment as CircularCableDef));
                 }
                 else if (equipment is EllipticCableDef)
                 {
                     if (configXml.EllipticCables == null)
                         configXml.EllipticCables = new List<EllipticCableDefXml>();
-                    configXml.EllipticCables.Add(Mapper.Map<EllipticCableDef, EllipticCableDefXml>(equipment as EllipticCableDef));
+                    configXml.EllipticCables.Add(_mapperToXml.Map<EllipticCableDef, EllipticCableDefXml>(equipment as EllipticCableDef));
                 }
                 else if (equipment is ADASectionsDef)
                 {
                     if (configXml.AdaSectionCables == null)
                         configXml.AdaSectionCables = new List<ADASectionsDefXml>();
-                    configXml.AdaSectionCables.Add(Mapper.Map<ADASectionsDef, ADASectionsDefXml>(equipment as ADASectionsDef));
+                    configXml.AdaSectionCables.Add(_mapperToXml.Map<ADASectionsDef, ADASectionsDefXml>(equipment as ADASectionsDef));
                 }
                 else if (equipment is EchelonCableDef)
                 {
                     if (configXml.EchelonCables == null)
                         configXml.EchelonCables = new List<EchelonCableDefXml>();
-                    configXml.EchelonCables.Add(Mapper.Map<EchelonCableDef, EchelonCableDefXml>(equipment as EchelonCableDef));
+                    configXml.EchelonCables.Add(_mapperToXml.Map<EchelonCableDef, EchelonCableDefXml>(equipment as EchelonCableDef));
                 }
             }
 
@@ -87,122 +87,125 @@ namespace LanteNor.Tower.ConceptualModel.ConfigXml_001
         {
             if (!_mapToXmlInitialized)
             {
-                Mapper.CreateMap<ConceptualModel.Config.Configuration, ConfigurationXml>()
-                    .ForMember(dest => dest.Elements, opt =>
-                      {
-                          opt.MapFrom(src => src.LinearEquipements);
-                      })
-                    .ForMember(dest => dest.MicrowaveEquipments, opt =>
-                    {
-                        opt.MapFrom(src => src.MicrowaveEquipments);
-                    })
-                    .ForMember(dest => dest.SquareCables, opt =>
+                MapperConfiguration configuration = new MapperConfiguration(cfg =>
+                {
+                    cfg.CreateMap<ConceptualModel.Config.Configuration, ConfigurationXml>()
+                        .ForMember(dest => dest.Elements, opt =>
+                          {
+                              opt.MapFrom(src => src.LinearEquipements);
+                          })
+                        .ForMember(dest => dest.MicrowaveEquipments, opt =>
+                        {
+                            opt.MapFrom(src => src.MicrowaveEquipments);
+                        })
+                        .ForMember(dest => dest.SquareCables, opt =>
+                             {
+                                 // The five cable lists are filled by hand in TranslateToXmlClasses,
+                                 // one list per concrete type, so AutoMapper must leave them alone.
+                                 opt.Ignore();
+                             }
+                        )
+                        .ForMember(dest => dest.CircularCables, opt =>
+                            {
+                                opt.Ignore();
+                            }
+                        )
+                        .ForMember(dest => dest.EllipticCables, opt =>
+                            {
+                                opt.Ignore();
+                            }
+                        )
+                        .ForMember(dest => dest.AdaSectionCables, opt =>
+                            {
+                                opt.Ignore();
+                            })
+                        .ForMember(dest => dest.EchelonCables, opt =>
+                            {
+                                opt.Ignore();
+                            })
+                        .ForMember(dest => dest.version, opt =>
+                        {
+                            // The version field is not part of the model; Read compares it against 2.
+                            opt.Ignore();
+                        });
+
+                    cfg.CreateMap<ConceptualModel.Config.LinearEquipmentBuilder, LinearEquipmentBuilderXml>()
+                         .ForMember(dest => dest.LinearEquipment, opt =>
                          {
-                             // The five cable lists are filled by hand in TranslateToXmlClasses,
-                             // one list per concrete type, so AutoMapper must leave them alone.
-                             opt.Ignore();
-                         }
-                    )
-                    .ForMember(dest => dest.CircularCables, opt =>
-                        {
-                            opt.Ignore();
-                        }
-                    )
-                    .ForMember(dest => dest.EllipticCables, opt =>
-                        {
-                            opt.Ignore();
-                        }
-                    )
-                    .ForMember(dest => dest.AdaSectionCables, opt =>
-                        {
-                            opt.Ignore();
-                        })
-                    .ForMember(dest => dest.EchelonCables, opt =>
-                        {
-                            opt.Ignore();
-                        })
-                    .ForMember(dest => dest.version, opt =>
-                    {
-                        // The version field is not part of the model; Read compares it against 2.
-                        opt.Ignore();
-                    });
+                            // A builder with no definition is written as Guid.Empty. The definitions
+                            // themselves go into the typed cable lists, so only the Id is stored per
+                            // builder.
+                            opt.MapFrom(src => src.EquipmentDef == null ? Guid.Empty : src.EquipmentDef.Id);
+                         })
+                         .ForMember(dest => dest.xGlobal, opt =>
+                         {
+                            // Null numeric values are written as 0.
+                            opt.NullSubstitute(0);
+                         })
+                         .ForMember(dest => dest.yGlobal, opt =>
+                         {
+                            opt.NullSubstitute(0);
+                         })
+                         .ForMember(dest => dest.XLocal, opt =>
+                         {
+                             opt.NullSubstitute(0);
+                         })
+                         .ForMember(dest => dest.YLocal, opt =>
+                         {
+                             opt.NullSubstitute(0);
+                         })
+                         .ForMember(dest => dest.Angle, opt =>
+                         {
+                             opt.NullSubstitute(0);
+                         })
+                         .ForMember(dest => dest.Radius, opt =>
+                         {
+                             opt.NullSubstitute(0);
+                         })
 
-                Mapper.CreateMap<ConceptualModel.Config.LinearEquipmentBuilder, LinearEquipmentBuilderXml>()
-                     .ForMember(dest => dest.LinearEquipment, opt =>
-                     {
-                        // A builder with no definition is written as Guid.Empty. The definitions
-                        // themselves go into the typed cable lists, so only the Id is stored per
-                        // builder.
-                        opt.MapFrom(src => src.EquipmentDef == null ? Guid.Empty : src.EquipmentDef.Id);
-                     })
-                     .ForMember(dest => dest.xGlobal, opt =>
-                     {
-                        // Null numeric values are written as 0.
-                        opt.NullSubstitute(0);
-                     })
-                     .ForMember(dest => dest.yGlobal, opt =>
-                     {
-                        opt.NullSubstitute(0);
-                     })
-                     .ForMember(dest => dest.XLocal, opt =>
-                     {
-                         opt.NullSubstitute(0);
-                     })
-                     .ForMember(dest => dest.YLocal, opt =>
-                     {
-                         opt.NullSubstitute(0);
-                     })
-                     .ForMember(dest => dest.Angle, opt =>
-                     {
-                         opt.NullSubstitute(0);
-                     })
-                     .ForMember(dest => dest.Radius, opt =>
-                     {
-                         opt.NullSubstitute(0);
-                     })
+                         .ForMember(dest => dest.Ucs, opt =>
+                         {
+                            opt.MapFrom(src => src.Ucs);
+                         })
+                         .ForMember(dest => dest.MaskedProportion, opt =>
+                         {
+                             opt.NullSubstitute(0);
+                         })
+                         .ForMember(dest => dest.MaskedProportionIce, opt =>
+                         {
+                             opt.NullSubstitute(0);
+                         })
+                         .ForMember(dest => dest.IceTicknessProportion, opt =>
+                         {
+                            opt.NullSubstitute(0);
+                         })
+                         .ForMember(dest => dest.CoordType, opt =>
+                         {
+                            // Enum-like values are written by Name, with an empty string for null. On
+                            // load they are converted back through IEnumTypeConverter.
+                            opt.MapFrom(src => src.CoordType == null ? string.Empty : src.CoordType.Name);
+                         })
+                         .ForMember(dest => dest.EquipmentPathType, opt =>
+                         {
+                            opt.MapFrom(src => src.EquipmentPathType == null ? string.Empty : src.EquipmentPathType.Name);
+                         });
 
-                     .ForMember(dest => dest.Ucs, opt =>
-                     {
-                        opt.MapFrom(src => src.Ucs);
-                     })
-                     .ForMember(dest => dest.MaskedProportion, opt =>
-                     {
-                         opt.NullSubstitute(0);
-                     })
-                     .ForMember(dest => dest.MaskedProportionIce, opt =>
-                     {
-                         opt.NullSubstitute(0);
-                     })
-                     .ForMember(dest => dest.IceTicknessProportion, opt =>
-                     {
-                        opt.NullSubstitute(0);
-                     })
-                     .ForMember(dest => dest.CoordType, opt =>
-                     {
-                        // Enum-like values are written by Name, with an empty string for null. On
-                        // load they are converted back through IEnumTypeConverter.
-                        opt.MapFrom(src => src.CoordType == null ? string.Empty : src.CoordType.Name);
-                     })
-                     .ForMember(dest => dest.EquipmentPathType, opt =>
-                     {
-                        opt.MapFrom(src => src.EquipmentPathType == null ? string.Empty : src.EquipmentPathType.Name);
-                     });
-
-                Mapper.CreateMap<ConceptualModel.Config.MicrowaveEquipment, MicrowaveEquipmentXml>()
-                    .ForMember(dest => dest.TypeMonture, opt =>
-                    {
-                        opt.MapFrom(src => src.TypeMonture == null ? string.Empty : src.TypeMonture.Name);
-                    });
-                Mapper.CreateMap<SquareCableDef, SquareCableDefXml>();
-                Mapper.CreateMap<CircularCableDef, CircularCableDefXml>();
-                Mapper.CreateMap<EllipticCableDef, EllipticCableDefXml>();
-                Mapper.CreateMap<ADASectionsDef, ADASectionsDefXml>();
-                Mapper.CreateMap<EchelonCableDef, EchelonCableDefXml>();
-                Mapper.CreateMap<ConceptualModel.Config.UcsDecorator, UcsDecoratorXml>();
+                    cfg.CreateMap<ConceptualModel.Config.MicrowaveEquipment, MicrowaveEquipmentXml>()
+                        .ForMember(dest => dest.TypeMonture, opt =>
+                        {
+                            opt.MapFrom(src => src.TypeMonture == null ? string.Empty : src.TypeMonture.Name);
+                        });
+                    cfg.CreateMap<SquareCableDef, SquareCableDefXml>();
+                    cfg.CreateMap<CircularCableDef, CircularCableDefXml>();
+                    cfg.CreateMap<EllipticCableDef, EllipticCableDefXml>();
+                    cfg.CreateMap<ADASectionsDef, ADASectionsDefXml>();
+                    cfg.CreateMap<EchelonCableDef, EchelonCableDefXml>();
+                    cfg.CreateMap<ConceptualModel.Config.UcsDecorator, UcsDecoratorXml>();
+                });
                 // This throws if any destination member is neither mapped nor ignored, so a new
                 // property on the XML classes needs a rule above.
-                Mapper.AssertConfigurationIsValid();
-
+                configuration.AssertConfigurationIsValid();
+                _mapperToXml = configuration.CreateMapper();
                 _mapToXmlInitialized = true;
             }
         }
@@ -214,6 +217,7 @@ namespace LanteNor.Tower.ConceptualModel.ConfigXml_001
         /// save maps and the other way round.
         /// </summary>
         private static bool _mapToModelInitialized = false;
+        private static IMapper _mapperToModel;
 
         public ConceptualModel.Config.Configuration Read(FileInfo XmlFile, out ImportReport report, out bool showCableTable)
         {
@@ -271,28 +275,28 @@ namespace LanteNor.Tower.ConceptualModel.ConfigXml_001
             // sections, then echelon.
             if (configXml.CircularCables != null)
                 foreach (var xmlEquipement in configXml.CircularCables)
-                    GuidToLinearEquipmentConverter.Add(Mapper.Map<CircularCableDefXml, CircularCableDef>(xmlEquipement));
+                    GuidToLinearEquipmentConverter.Add(_mapperToModel.Map<CircularCableDefXml, CircularCableDef>(xmlEquipement));
 
             if (configXml.SquareCables != null)
                 foreach (var xmlEquipement in configXml.SquareCables)
-                    GuidToLinearEquipmentConverter.Add(Mapper.Map<SquareCableDefXml, SquareCableDef>(xmlEquipement));
+                    GuidToLinearEquipmentConverter.Add(_mapperToModel.Map<SquareCableDefXml, SquareCableDef>(xmlEquipement));
 
             if (configXml.EllipticCables != null)
                 foreach (var xmlEquipement in configXml.EllipticCables)
-                    GuidToLinearEquipmentConverter.Add(Mapper.Map<EllipticCableDefXml, EllipticCableDef>(xmlEquipement));
+                    GuidToLinearEquipmentConverter.Add(_mapperToModel.Map<EllipticCableDefXml, EllipticCableDef>(xmlEquipement));
 
             if (configXml.AdaSectionCables != null)
                 foreach (var xmlEquipement in configXml.AdaSectionCables)
-                    GuidToLinearEquipmentConverter.Add(Mapper.Map<ADASectionsDefXml, ADASectionsDef>(xmlEquipement));
+                    GuidToLinearEquipmentConverter.Add(_mapperToModel.Map<ADASectionsDefXml, ADASectionsDef>(xmlEquipement));
 
             if (configXml.EchelonCables != null)
                 foreach (var xmlEquipement in configXml.EchelonCables)
-                    GuidToLinearEquipmentConverter.Add(Mapper.Map<EchelonCableDefXml, EchelonCableDef>(xmlEquipement));
+                    GuidToLinearEquipmentConverter.Add(_mapperToModel.Map<EchelonCableDefXml, EchelonCableDef>(xmlEquipement));
 
             // Map the configuration only after every cable definition from the file is registered,
             // because the Guid to ILinearEquipmentDef converter resolves each builder's
             // LinearEquipment Id against these registered definitions.
-            config = Mapper.Map<ConfigurationXml, LanteNor.Tower.ConceptualModel.Config.Configuration>(configXml);
+            config = _mapperToModel.Map<ConfigurationXml, LanteNor.Tower.ConceptualModel.Config.Configuration>(configXml);
 
             // Clear the registry after mapping so definitions from this file cannot resolve Ids in
             // a later load.
@@ -411,146 +415,150 @@ namespace LanteNor.Tower.ConceptualModel.ConfigXml_001
         {
             if (!_mapToModelInitialized)
             {
-                Mapper.CreateMap<ConfigurationXml, ConceptualModel.Config.Configuration>()
-                    .ForMember(dest => dest.LinearEquipements, opt =>
-                    {
-                        opt.MapFrom(src => src.Elements);
-                    })
-                    .ForMember(dest => dest.MicrowaveEquipments, opt =>
-                    {
-                        opt.MapFrom(src => src.MicrowaveEquipments);
-                    });
+                MapperConfiguration configuration = new MapperConfiguration(cfg =>
+                {
+                    cfg.CreateMap<ConfigurationXml, ConceptualModel.Config.Configuration>()
+                        .ForMember(dest => dest.LinearEquipements, opt =>
+                        {
+                            opt.MapFrom(src => src.Elements);
+                        })
+                        .ForMember(dest => dest.MicrowaveEquipments, opt =>
+                        {
+                            opt.MapFrom(src => src.MicrowaveEquipments);
+                        });
 
-                Mapper.CreateMap<LinearEquipmentBuilderXml, ConceptualModel.Config.LinearEquipmentBuilder>()
-                    .ForMember(dest => dest.EquipmentDef, opt =>
-                    {
-                        opt.MapFrom(src => src.LinearEquipment);
-                    })
-                    .ForMember(dest => dest.Element, opt =>
-                    {
-                        opt.Ignore();
-                    })
-                    .ForMember(dest => dest.tower, opt =>
-                    {
-                        opt.Ignore();
-                    })
-                    .ForMember(dest => dest.MaskedProportion, opt =>
-                    {
-                        // A stored value of -1 is read back as null (unset). Any other value,
-                        // including 0, is kept.
-                        opt.MapFrom(src => src.MaskedProportion == -1 ? (double?)null : src.MaskedProportion);
-                    })
-                    .ForMember(dest => dest.MaskedProportionIce, opt =>
-                    {
-                        opt.MapFrom(src => src.MaskedProportionIce == -1 ? (double?)null : src.MaskedProportionIce);
-                    })
-                    .ForMember(dest => dest.IceTicknessProportion, opt =>
-                    {
-                        opt.MapFrom(src => src.IceTicknessProportion == -1 ? (double?)null : src.IceTicknessProportion);
-                    });
+                    cfg.CreateMap<LinearEquipmentBuilderXml, ConceptualModel.Config.LinearEquipmentBuilder>()
+                        .ForMember(dest => dest.EquipmentDef, opt =>
+                        {
+                            opt.MapFrom(src => src.LinearEquipment);
+                        })
+                        .ForMember(dest => dest.Element, opt =>
+                        {
+                            opt.Ignore();
+                        })
+                        .ForMember(dest => dest.tower, opt =>
+                        {
+                            opt.Ignore();
+                        })
+                        .ForMember(dest => dest.MaskedProportion, opt =>
+                        {
+                            // A stored value of -1 is read back as null (unset). Any other value,
+                            // including 0, is kept.
+                            opt.MapFrom(src => src.MaskedProportion == -1 ? (double?)null : src.MaskedProportion);
+                        })
+                        .ForMember(dest => dest.MaskedProportionIce, opt =>
+                        {
+                            opt.MapFrom(src => src.MaskedProportionIce == -1 ? (double?)null : src.MaskedProportionIce);
+                        })
+                        .ForMember(dest => dest.IceTicknessProportion, opt =>
+                        {
+                            opt.MapFrom(src => src.IceTicknessProportion == -1 ? (double?)null : src.IceTicknessProportion);
+                        });
 
-                Mapper.CreateMap<MicrowaveEquipmentXml, ConceptualModel.Config.MicrowaveEquipment>()
-                    .ForMember(dest => dest.objAntennaType, opt =>
-                    {
-                        // These microwave values are not read from the file and stay at their
-                        // defaults.
-                        opt.Ignore();
-                    })
-                    .ForMember(dest => dest.DiameterAntenne, opt =>
-                    {
-                        opt.Ignore();
-                    })
-                    .ForMember(dest => dest.Zcg, opt =>
-                    {
-                        opt.Ignore();
-                    })
-                    .ForMember(dest => dest.ZcgIce, opt =>
-                    {
-                        opt.Ignore();
-                    })
-                    .ForMember(dest => dest.Poids, opt =>
-                    {
-                        opt.Ignore();
-                    })
-                    .ForMember(dest => dest.PoidsIce, opt =>
-                    {
-                        opt.Ignore();
-                    })
-                    .ForMember(dest => dest.EpaisseurGlaceReference, opt =>
-                    {
-                        opt.Ignore();
-                    });
+                    cfg.CreateMap<MicrowaveEquipmentXml, ConceptualModel.Config.MicrowaveEquipment>()
+                        .ForMember(dest => dest.objAntennaType, opt =>
+                        {
+                            // These microwave values are not read from the file and stay at their
+                            // defaults.
+                            opt.Ignore();
+                        })
+                        .ForMember(dest => dest.DiameterAntenne, opt =>
+                        {
+                            opt.Ignore();
+                        })
+                        .ForMember(dest => dest.Zcg, opt =>
+                        {
+                            opt.Ignore();
+                        })
+                        .ForMember(dest => dest.ZcgIce, opt =>
+                        {
+                            opt.Ignore();
+                        })
+                        .ForMember(dest => dest.Poids, opt =>
+                        {
+                            opt.Ignore();
+                        })
+                        .ForMember(dest => dest.PoidsIce, opt =>
+                        {
+                            opt.Ignore();
+                        })
+                        .ForMember(dest => dest.EpaisseurGlaceReference, opt =>
+                        {
+                            opt.Ignore();
+                        });
 
-                Mapper.CreateMap<UcsDecoratorXml, ConceptualModel.Config.UcsDecorator>()
-                    .ForMember(dest => dest.Ucs, opt =>
-                    {
-                        // The Ucs member is not read from the file.
-                        opt.Ignore();
-                    });
+                    cfg.CreateMap<UcsDecoratorXml, ConceptualModel.Config.UcsDecorator>()
+                        .ForMember(dest => dest.Ucs, opt =>
+                        {
+                            // The Ucs member is not read from the file.
+                            opt.Ignore();
+                        });
 
-                // This conversion resolves each stored Guid through
-                // GuidToLinearEquipmentConverter, so it depends on the registration done in
-                // TranslateToModelClasses.
-                Mapper.CreateMap<Guid, ILinearEquipmentDef>()
-                    .ConvertUsing<GuidToLinearEquipmentConverter>();
+                    // This conversion resolves each stored Guid through
+                    // GuidToLinearEquipmentConverter, so it depends on the registration done in
+                    // TranslateToModelClasses.
+                    cfg.CreateMap<Guid, ILinearEquipmentDef>()
+                        .ConvertUsing<GuidToLinearEquipmentConverter>();
 
-                Mapper.CreateMap<string, ConceptualModel.Config.MicrowaveEquipment.EnumMontureType>()
-                    .ConvertUsing<MappingTools.IEnumTypeConverter<ConceptualModel.Config.MicrowaveEquipment.EnumMontureType>>();
+                    cfg.CreateMap<string, ConceptualModel.Config.MicrowaveEquipment.EnumMontureType>()
+                        .ConvertUsing<MappingTools.IEnumTypeConverter<ConceptualModel.Config.MicrowaveEquipment.EnumMontureType>>();
 
-                Mapper.CreateMap<string, ConceptualModel.Config.LinearEquipmentBuilder.CoordinateType>()
-                    .ConvertUsing<MappingTools.IEnumTypeConverter<ConceptualModel.Config.LinearEquipmentBuilder.CoordinateType>>();
+                    cfg.CreateMap<string, ConceptualModel.Config.LinearEquipmentBuilder.CoordinateType>()
+                        .ConvertUsing<MappingTools.IEnumTypeConverter<ConceptualModel.Config.LinearEquipmentBuilder.CoordinateType>>();
 
-                Mapper.CreateMap<string, ConceptualModel.Config.LinearEquipmentBuilder.PathType>()
-                    .ConvertUsing<MappingTools.IEnumTypeConverter<ConceptualModel.Config.LinearEquipmentBuilder.PathType>>();
+                    cfg.CreateMap<string, ConceptualModel.Config.LinearEquipmentBuilder.PathType>()
+                        .ConvertUsing<MappingTools.IEnumTypeConverter<ConceptualModel.Config.LinearEquipmentBuilder.PathType>>();
 
-                // Collections are rebuilt through ICollectionToBindingListConverter.
-                Mapper.CreateMap<ICollection<LinearEquipmentBuilderXml>, ICollection<ConceptualModel.Config.LinearEquipmentBuilder>>()
-                    .ConvertUsing<MappingTools.ICollectionToBindingListConverter<LinearEquipmentBuilderXml, ConceptualModel.Config.LinearEquipmentBuilder>>();
+                    // Collections are rebuilt through ICollectionToBindingListConverter.
+                    cfg.CreateMap<ICollection<LinearEquipmentBuilderXml>, ICollection<ConceptualModel.Config.LinearEquipmentBuilder>>()
+                        .ConvertUsing<MappingTools.ICollectionToBindingListConverter<LinearEquipmentBuilderXml, ConceptualModel.Config.LinearEquipmentBuilder>>();
 
-                Mapper.CreateMap<ICollection<MicrowaveEquipmentXml>, ICollection<ConceptualModel.Config.MicrowaveEquipment>>()
-                    .ConvertUsing<MappingTools.ICollectionToBindingListConverter<MicrowaveEquipmentXml, ConceptualModel.Config.MicrowaveEquipment>>();
+                    cfg.CreateMap<ICollection<MicrowaveEquipmentXml>, ICollection<ConceptualModel.Config.MicrowaveEquipment>>()
+                        .ConvertUsing<MappingTools.ICollectionToBindingListConverter<MicrowaveEquipmentXml, ConceptualModel.Config.MicrowaveEquipment>>();
 
-                Mapper.CreateMap<ICollection<UcsDecoratorXml>, ICollection<ConceptualModel.Config.UcsDecorator>>()
-                    .ConvertUsing<MappingTools.ICollectionToBindingListConverter<UcsDecoratorXml, ConceptualModel.Config.UcsDecorator>>();
+                    cfg.CreateMap<ICollection<UcsDecoratorXml>, ICollection<ConceptualModel.Config.UcsDecorator>>()
+                        .ConvertUsing<MappingTools.ICollectionToBindingListConverter<UcsDecoratorXml, ConceptualModel.Config.UcsDecorator>>();
 
-                Mapper.CreateMap<SquareCableDefXml, SquareCableDef>()
-                    .ForMember(dest => dest.SeqId, opt =>
-                    {
-                        opt.Ignore();
-                    });
-                Mapper.CreateMap<CircularCableDefXml, CircularCableDef>()
-                     .ForMember(dest => dest.SeqId, opt =>
-                     {
-                         opt.Ignore();
-                     });
-                Mapper.CreateMap<EllipticCableDefXml, EllipticCableDef>()
-                     .ForMember(dest => dest.SeqId, opt =>
-                     {
-                         opt.Ignore();
-                     });
-                Mapper.CreateMap<ADASectionsDefXml, ADASectionsDef>()
-                    .ForMember(dest => dest.SeqId, opt =>
-                    {
-                        opt.Ignore();
-                    });
-                Mapper.CreateMap<EchelonCableDefXml, EchelonCableDef>()
-                    .ForMember(dest => dest.SeqId, opt =>
-                    {
-                        opt.Ignore();
-                    });
-                Mapper.CreateMap<ICollection<SquareCableDefXml>, ICollection<SquareCableDef>>()
-                    .ConvertUsing<MappingTools.ICollectionToBindingListConverter<SquareCableDefXml, SquareCableDef>>();
+                    cfg.CreateMap<SquareCableDefXml, SquareCableDef>()
+                        .ForMember(dest => dest.SeqId, opt =>
+                        {
+                            opt.Ignore();
+                        });
+                    cfg.CreateMap<CircularCableDefXml, CircularCableDef>()
+                         .ForMember(dest => dest.SeqId, opt =>
+                         {
+                             opt.Ignore();
+                         });
+                    cfg.CreateMap<EllipticCableDefXml, EllipticCableDef>()
+                         .ForMember(dest => dest.SeqId, opt =>
+                         {
+                             opt.Ignore();
+                         });
+                    cfg.CreateMap<ADASectionsDefXml, ADASectionsDef>()
+                        .ForMember(dest => dest.SeqId, opt =>
+                        {
+                            opt.Ignore();
+                        });
+                    cfg.CreateMap<EchelonCableDefXml, EchelonCableDef>()
+                        .ForMember(dest => dest.SeqId, opt =>
+                        {
+                            opt.Ignore();
+                        });
+                    cfg.CreateMap<ICollection<SquareCableDefXml>, ICollection<SquareCableDef>>()
+                        .ConvertUsing<MappingTools.ICollectionToBindingListConverter<SquareCableDefXml, SquareCableDef>>();
 
-                Mapper.CreateMap<ICollection<CircularCableDefXml>, ICollection<CircularCableDef>>()
-                     .ConvertUsing<MappingTools.ICollectionToBindingListConverter<CircularCableDefXml, CircularCableDef>>();
+                    cfg.CreateMap<ICollection<CircularCableDefXml>, ICollection<CircularCableDef>>()
+                         .ConvertUsing<MappingTools.ICollectionToBindingListConverter<CircularCableDefXml, CircularCableDef>>();
 
-                Mapper.CreateMap<ICollection<EllipticCableDefXml>, ICollection<EllipticCableDef>>()
-                    .ConvertUsing<MappingTools.ICollectionToBindingListConverter<EllipticCableDefXml, EllipticCableDef>>();
+                    cfg.CreateMap<ICollection<EllipticCableDefXml>, ICollection<EllipticCableDef>>()
+                        .ConvertUsing<MappingTools.ICollectionToBindingListConverter<EllipticCableDefXml, EllipticCableDef>>();
 
-                Mapper.CreateMap<ICollection<ADASectionsDefXml>, ICollection<ADASectionsDef>>()
-                    .ConvertUsing<MappingTools.ICollectionToBindingListConverter<ADASectionsDefXml, ADASectionsDef>>();
-                Mapper.CreateMap<ICollection<EchelonCableDefXml>, ICollection<EchelonCableDef>>()
-                    .ConvertUsing<MappingTools.ICollectionToBindingListConverter<EchelonCableDefXml, EchelonCableDef>>();
+                    cfg.CreateMap<ICollection<ADASectionsDefXml>, ICollection<ADASectionsDef>>()
+                        .ConvertUsing<MappingTools.ICollectionToBindingListConverter<ADASectionsDefXml, ADASectionsDef>>();
+                    cfg.CreateMap<ICollection<EchelonCableDefXml>, ICollection<EchelonCableDef>>()
+                        .ConvertUsing<MappingTools.ICollectionToBindingListConverter<EchelonCableDefXml, EchelonCableDef>>();
+                });
+                _mapperToModel = configuration.CreateMapper();
                 _mapToModelInitialized = true;
             }
         }

@@ -1,6 +1,6 @@
 namespace LanteNor.Tower.ConceptualModel.WindLoads
 {
-    using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+    using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
     using ICDObjets;
 
     /// <summary>

@@ -130,7 +130,7 @@ namespace LanteNor.Tower.ConceptualModel.Equipement.Repos
                     {
                         var ld = equipmentDef2;
                         // Matching is by reference, not by IsEquivalent.
-                        if (equipmentDef == ld)
+                        if (ReferenceEquals(equipmentDef, ld))
                         {
                             found = true;
                             break;

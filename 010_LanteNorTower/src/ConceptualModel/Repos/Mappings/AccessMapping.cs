@@ -112,15 +112,16 @@ namespace ConceptualModel.Repos.Mappings
                 Where(t => t.Namespace == "LanteNor.Tower.ConceptualModel" && HasAttributeNamed(t.GetMembers(), "Id")).
                 IncludeBase<AbstractLinearEquipmentDef>();
 
-            // Jet driver configuration for an Access file. _dbName must already be set by
+            // ODBC connection to the database file, from the CableDatabaseConnection setting ({0} is
+            // the file); its default names the Access ODBC driver. _dbName must already be set by
             // ValidBdName, or this dereferences null.
+            string connectionString = String.Format(LanteNor.Tower.Properties.Settings.Default.CableDatabaseConnection, _dbName.FullName);
             FluentConfiguration configuration = (Fluently.Configure().
                 Database(JetDriverConfiguration.Standard.
                 Provider("NHibernate.Connection.DriverConnectionProvider").
-                Dialect("NHibernate.JetDriver.JetDialect, NHibernate.JetDriver").
-                Driver("NHibernate.JetDriver.JetDriver, NHibernate.JetDriver").
-                ProxyFactoryFactory("NHibernate.ByteCode.Castle.ProxyFactoryFactory, NHibernate.ByteCode.Castle").
-                ConnectionString(c => c.DatabaseFile(_dbName.FullName)).
+                Dialect(GetDialect(connectionString)).
+                Driver("NHibernate.Driver.OdbcDriver").
+                ConnectionString(connectionString).
                 ShowSql()));
 
             configuration.Mappings(m => m.AutoMappings.Add(modelMappings));
@@ -128,6 +129,17 @@ namespace ConceptualModel.Repos.Mappings
                 
             return configuration;
 
+        }
+
+        /// <summary>
+        /// NHibernate has no Access (Jet) dialect: an SQLite ODBC connection gets the SQLite dialect,
+        /// any other the generic one.
+        /// </summary>
+        static string GetDialect(string connectionString)
+        {
+            if (connectionString.IndexOf("SQLite", StringComparison.OrdinalIgnoreCase) >= 0)
+                return typeof(NHibernate.Dialect.SQLiteDialect).AssemblyQualifiedName;
+            return typeof(NHibernate.Dialect.GenericDialect).AssemblyQualifiedName;
         }
 
         static bool HasAttributeNamed(MemberInfo[] members, string attribName)
