@@ -790,7 +790,7 @@ namespace LanteNor.Cad.Display
 				for (double y = ptMinWindow.Y; y < ptMaxWindow.Y + _gridSpacing; y += _gridSpacing)
 				{
 					double ya = Math.Floor(y / _gridSpacing) * _gridSpacing;
-					Draw(new NodeSh(new Point3D(xa, ya, 0), PointStyle.Point));
+					Draw(new NodeSh(new Point3D(xa, ya, 0), PointStyle.Point, 2f, true));
 				}
 			}
 		}

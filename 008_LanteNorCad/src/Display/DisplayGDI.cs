@@ -1,7 +1,6 @@
 using LanteNor.Cad.Shapes;
 using LanteNor.Cad.Shapes.ShAttributes;
 using LanteNor.Maths.Points;
-using LanteNor.Maths.LinearisationCurves;
 
 namespace LanteNor.Cad.Display
 {

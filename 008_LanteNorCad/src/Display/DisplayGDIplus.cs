@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using LanteNor.Cad.Shapes;
 using LanteNor.Cad.Shapes.ShAttributes;
 using LanteNor.Maths.Points;
-using LanteNor.Maths.LinearisationCurves;
 using System.Drawing;
 
 namespace LanteNor.Cad.Display

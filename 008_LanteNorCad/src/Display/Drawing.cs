@@ -44,7 +44,7 @@ namespace LanteNor.Cad.Display
 
         private long _lastID = 0;
         private Color _selectedColor = Color.Transparent;
-        private LineType _selectedLineType = new LineType(LineType.LineStyle.Solid);
+        private LineType _selectedLineType = new LineType(LineType.LineStyle.Continuous);
         protected UndoContainer _undoContainer = new UndoContainer();
 
         private string _fileExtension = "LanteNor.GraphicComponent Drawing (*.cdw)|*.cdw";
@@ -354,7 +354,7 @@ namespace LanteNor.Cad.Display
             // In the batch version, the centre is computed once after all bounds are merged, and a
             // single Multi event is raised for the whole list instead of one per shape.
             CalculateCenter();
-            OnShapeAdded(new ShapeEventArgs(shapes, ShapeEventArgs.Occurence.Multi));
+            OnShapeAdded(new ShapeEventArgs(shapes, ShapeEventArgs.Occurence.Multiple));
         }
 
         public void AddUndoCmd(IUndo cmd)
@@ -385,7 +385,7 @@ namespace LanteNor.Cad.Display
             foreach (Shape sh in shapes)
                 RemoveShapeSilently(sh, supportUndo);
 
-            OnShapeRemoved(new ShapeEventArgs(shapes, ShapeEventArgs.Occurence.Multi));
+            OnShapeRemoved(new ShapeEventArgs(shapes, ShapeEventArgs.Occurence.Multiple));
         }
 
         /// <summary>
@@ -841,7 +841,7 @@ namespace LanteNor.Cad.Display
             _selection.Clear();
             // The event is raised before the list is cleared, so handlers still see the shapes in
             // it.
-            OnShapeRemoved(new ShapeEventArgs(_shapeList, ShapeEventArgs.Occurence.Multi));
+            OnShapeRemoved(new ShapeEventArgs(_shapeList, ShapeEventArgs.Occurence.Multiple));
             _shapeList.Clear();
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using LanteNor.Maths.Transforms;
 using LanteNor.Maths.Points;
 using System.Drawing.Drawing2D;
 using LanteNor.Cad.Shapes;

@@ -1,9 +1,9 @@
+using System;
 using System.Collections.Generic;
 using LanteNor.Cad.Shapes.Handles;
 using LanteNor.Maths;
 using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Points;
-using LanteNor.Cad.Shapes.Editor;
 
 namespace LanteNor.Cad.Shapes
 {
@@ -104,6 +104,51 @@ namespace LanteNor.Cad.Shapes
         public override List<HandleSh> CreateHandles()
         {
             return null;
+        }
+
+        public override List<Shape> Explode()
+        {
+            throw new NotImplementedException();
+        }
+
+        public override void Extend(ShapeList pLimitShapes, List<Point3D> ptSelPoints)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override double GetDistance(Point3D pt)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override Shape Offset(double fOffsetDelta, Point3D ptOffsetSide)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override void Rotate(double fAngleRad, Point3D ptRotateAxis)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override void Scale(Point3D scaleOrigin, double scaleFactor)
+        {
+            throw new NotImplementedException();
+        }
+
+        protected internal override void StretchFromHandle(StretchHandleSh h)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override List<Shape> Trim(ShapeList scissorShapes, Point3D ptSelPoints)
+        {
+            throw new NotImplementedException();
+        }
+
+        protected internal override List<IIntersect3D> GetIntersectionEntities()
+        {
+            throw new NotImplementedException();
         }
 
         #endregion

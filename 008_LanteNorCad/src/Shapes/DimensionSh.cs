@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LanteNor.BaseClasses.Drawing;
 using LanteNor.Maths.Points;
 using System.Drawing;
 using LanteNor.Maths;

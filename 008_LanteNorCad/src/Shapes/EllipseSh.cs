@@ -192,6 +192,13 @@ namespace LanteNor.Cad.Shapes
             base.DefaultRotate(fAngleRad, ptRotateAxis);
         }
 
+        /// <summary>
+        /// The ellipse has only a move handle, so there is nothing to stretch.
+        /// </summary>
+        protected internal override void StretchFromHandle(StretchHandleSh h)
+        {
+        }
+
         public override Point3D GetNearestCenterPoint(Point3D ptRef, out double distance)
         {
             distance = Point3D.Substract(ptRef, GetCenter()).Length;

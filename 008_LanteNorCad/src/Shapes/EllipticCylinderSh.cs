@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using LanteNor.Cad.Shapes.Handles;
+using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Points;
 
 namespace LanteNor.Cad.Shapes
@@ -98,6 +102,51 @@ namespace LanteNor.Cad.Shapes
         {
             // No handles are offered for this shape.
             return null;
+        }
+
+        public override List<Shape> Explode()
+        {
+            throw new NotImplementedException();
+        }
+
+        public override void Extend(ShapeList pLimitShapes, List<Point3D> ptSelPoints)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override double GetDistance(Point3D pt)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override Shape Offset(double fOffsetDelta, Point3D ptOffsetSide)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override void Rotate(double fAngleRad, Point3D ptRotateAxis)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override void Scale(Point3D scaleOrigin, double scaleFactor)
+        {
+            throw new NotImplementedException();
+        }
+
+        protected internal override void StretchFromHandle(StretchHandleSh h)
+        {
+            throw new NotImplementedException();
+        }
+
+        public override List<Shape> Trim(ShapeList scissorShapes, Point3D ptSelPoints)
+        {
+            throw new NotImplementedException();
+        }
+
+        protected internal override List<IIntersect3D> GetIntersectionEntities()
+        {
+            throw new NotImplementedException();
         }
     }
 }

@@ -329,7 +329,7 @@ namespace LanteNor.Cad.Shapes
                         {
                         IIntersect3D shape = new Line3D(pline.Points[0], pline.Points[pline.Points.Count - 1]);
                         List<Point3D> ptList;
-                        origLine.Intersect(shape,tolerance, out ptList);
+                        origLine.Intersect(shape,tolerance, out ptList, false);
                         if (!extrapolation)
                             {
                             foreach (Point3D pt in ptList)

@@ -85,6 +85,11 @@ namespace LanteNor.Cad.Shapes
             DefaultMove(fxTrans, fyTrans, fzTrans);
         }
 
+        public override void Rotate(double fAngleRad, Point3D ptRotateAxis)
+        {
+            DefaultRotate(fAngleRad, ptRotateAxis);
+        }
+
         public override Shape Offset(double fOffsetDelta, Point3D ptOffsetSide)
         {
             throw new Exception("The method or operation is not implemented.");

@@ -5,9 +5,7 @@ using LanteNor.Maths;
 using LanteNor.Maths.Points;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Maths.Geometry3D;
-using LanteNor.Cad.Shapes.Draws;
 using LanteNor.Cad.Shapes.Handles;
-using LanteNor.Cad.Snaps.EntitySnaps;
 using LanteNor.Cad.UI;
 
 namespace LanteNor.Cad.Shapes

@@ -7,7 +7,6 @@ using LanteNor.Maths.Geometry2D;
 using LanteNor.Cad.Shapes.ShAttributes;
 using LanteNor.BaseClasses;
 using LanteNor.Cad.Shapes.Handles;
-using LanteNor.BaseClasses.Design;
 
 namespace LanteNor.Cad.Shapes
 {

@@ -88,7 +88,7 @@ namespace LanteNor.Cad.Shapes
     public void Add(InfoSelection info)
     {
       if (AddSilently(info))
-        OnShapeSelected(new ShapeEventArgs(info.Shape, ShapeEventArgs.Occurence.SingleElement));
+        OnShapeSelected(new ShapeEventArgs(info.Shape, ShapeEventArgs.Occurence.Single));
     }
 
     public int Count
@@ -107,7 +107,7 @@ namespace LanteNor.Cad.Shapes
 
       if (shapeList.Count > 0)
       {
-        OnShapeSelected(new ShapeEventArgs(shapeList, ShapeEventArgs.Occurence.MultipleElement));
+        OnShapeSelected(new ShapeEventArgs(shapeList, ShapeEventArgs.Occurence.Multiple));
       }
     }
 
@@ -124,9 +124,9 @@ namespace LanteNor.Cad.Shapes
         // A single added shape is reported as SingleElement. The cast passes the ShapeList itself,
         // not its member.
         if (shapeList.Count == 1)
-          OnShapeSelected(new ShapeEventArgs((Shape)shapeList, ShapeEventArgs.Occurence.SingleElement));
+          OnShapeSelected(new ShapeEventArgs((Shape)shapeList, ShapeEventArgs.Occurence.Single));
         else
-          OnShapeSelected(new ShapeEventArgs(shapeList, ShapeEventArgs.Occurence.MultipleElement));
+          OnShapeSelected(new ShapeEventArgs(shapeList, ShapeEventArgs.Occurence.Multiple));
       }
     }
 
@@ -176,7 +176,7 @@ namespace LanteNor.Cad.Shapes
       }
 
       // Raised even when the selection was already empty, with an empty list.
-      this.OnShapeUnselected(new ShapeEventArgs(shapeList, ShapeEventArgs.Occurence.MultipleElement));
+      this.OnShapeUnselected(new ShapeEventArgs(shapeList, ShapeEventArgs.Occurence.Multiple));
 
 
       this._infoSelectionList.Clear();

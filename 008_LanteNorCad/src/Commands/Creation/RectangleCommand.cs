@@ -33,7 +33,7 @@ namespace LanteNor.Cad.Commands.Creation
         {
             // Both corners come from the click history; the mouse position used by the preview is
             // not reused here.
-            List<Point3D> pts = GetHistoryClick();
+            var pts = GetHistoryClick();
             var pt1 = pts[0];
             var pt2 = pts[1];
             var rect = new RectangleSh(pt1, pt2);

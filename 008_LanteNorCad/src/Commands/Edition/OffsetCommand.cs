@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LanteNor.BaseClasses.Commands;
 using LanteNor.Cad.Shapes;
 using LanteNor.Maths.Points;
 using LanteNor.BaseClasses;

@@ -1,5 +1,4 @@
 using System;
-using LanteNor.BaseClasses.Commands;
 using LanteNor.Cad.Shapes;
 
 namespace LanteNor.Cad.Commands.Edition

@@ -3,7 +3,6 @@ using System;
 using LanteNor.Maths.Points;
 using LanteNor.Cad.Shapes;
 using LanteNor.Cad.Shapes.ShAttributes;
-using LanteNor.Cad.Snaps.LocationSnaps;
 
 namespace LanteNor.Cad.Commands.Layers
 {

@@ -5,7 +5,6 @@ using LanteNor.Cad.Commands.Creation;
 using LanteNor.Cad.Commands.Edition;
 using LanteNor.Cad.Commands.View;
 using LanteNor.Cad.Commands.Layers;
-using LanteNor.Cad.Commands.Selection;
 
 namespace LanteNor.Cad.Commands.Misc
 {

@@ -3,7 +3,6 @@ using System.Drawing.Printing;
 
 using LanteNor.Cad.UI;
 using LanteNor.Maths.Points;
-using LanteNor.Cad.Snaps.LocationSnaps;
 
 namespace LanteNor.Cad.Commands.Misc
 {

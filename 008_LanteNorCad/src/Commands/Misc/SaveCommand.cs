@@ -1,4 +1,3 @@
-using LanteNor.BaseClasses.Commands;
 using System.Windows.Forms;
 
 namespace LanteNor.Cad.Commands.Misc

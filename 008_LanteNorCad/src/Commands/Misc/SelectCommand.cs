@@ -73,7 +73,7 @@ namespace LanteNor.Cad.Commands.Misc
             if (_forcedWindowOrCrossing || _firstPoint.X <= ptMousePos.X)
             {
                 RectangleSh pltMove = new RectangleSh(_firstPoint, ptMousePos);
-                pltMove.Attribs = new ShapeAttributes(Color.FromArgb(100, 0, 0, 255), Color.White);
+                pltMove.Attribs = new ShapeAttributes(Color.FromArgb(100, 0, 0, 255), Color.White, 0f);
                 cmdI.Drawing.ConstructionShapes.Set(pltMove);
             }
             else if (_firstPoint.X > ptMousePos.X)
@@ -90,8 +90,8 @@ namespace LanteNor.Cad.Commands.Misc
             if (_forcedWindowOrCrossing || _firstPoint.X > ptMousePos.X)
             {
                 RectangleSh pltMove = new RectangleSh(_firstPoint, ptMousePos);
-                pltMove.Attribs = new ShapeAttributes(Color.FromArgb(100, 0, 255, 0), Color.White);
-                pltMove.Attribs.LineType = new LineType(LineType.LineStyle.DASHED);
+                pltMove.Attribs = new ShapeAttributes(Color.FromArgb(100, 0, 255, 0), Color.White, 0f);
+                pltMove.Attribs.LineType = new LineType(LineType.LineStyle.Hidden);
                 cmdI.Drawing.ConstructionShapes.Set(pltMove);
             }
             else if (_firstPoint.X <= ptMousePos.X)

@@ -1,4 +1,3 @@
-using LanteNor.BaseClasses.Commands;
 using LanteNor.Cad.Shapes;
 
 namespace LanteNor.Cad.Commands.View

@@ -27,6 +27,14 @@ namespace LanteNor.Cad.Shapes.ShAttributes
 		{
 		}
 
+		/// <summary>
+		/// The layer takes the next free id.
+		/// </summary>
+		public Layer(string layerName, ShapeAttributes att)
+			: this(layerName, att, _nextID)
+		{
+		}
+
         public Layer(string layerName, ShapeAttributes att, long id)
             : base(att)
         {

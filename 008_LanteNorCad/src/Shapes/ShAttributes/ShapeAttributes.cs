@@ -5,7 +5,6 @@ using LanteNor.Maths;
 using LanteNor.Maths.Points;
 using LanteNor.BaseClasses;
 using LanteNor.Cad.Display;
-using LanteNor.Cad.Maths;
 
 
 namespace LanteNor.Cad.Shapes.ShAttributes
@@ -31,7 +30,7 @@ namespace LanteNor.Cad.Shapes.ShAttributes
         private float _thickness = 0;
         private float _lineWidth = 0;
 	    private Texture _texture = new Texture("Default");
-		private LineType _lineType = new LineType(LineType.LineStyle.Solid);
+		private LineType _lineType = new LineType(LineType.LineStyle.Continuous);
         
         #region constructor & dispose
 	
