@@ -261,13 +261,16 @@ namespace LanteNor.Maths
         private void CalcTranspose()
         {
             // The rotation part is transposed, since for orthonormal axes the transpose is the
-            // inverse. The translation is set to -origin as is, without the rotation applied to
-            // it.
+            // inverse. The translation is then -Rᵀ·t, t being the translation of
+            // _matrixFromLocal.
             _matrixToLocal = _matrixFromLocal;
             _matrixToLocal.TransposeRot();
-            _matrixToLocal[0, 3] = -_origin.X;
-            _matrixToLocal[1, 3] = -_origin.Y;
-            _matrixToLocal[2, 3] = -_origin.Z;
+            for (int i = 0; i < 3; i++)
+            {
+                _matrixToLocal[i, 3] = -(_matrixToLocal[i, 0] * _matrixFromLocal[0, 3]
+                    + _matrixToLocal[i, 1] * _matrixFromLocal[1, 3]
+                    + _matrixToLocal[i, 2] * _matrixFromLocal[2, 3]);
+            }
             _isDirty = false;
         }
 

@@ -51,7 +51,13 @@ namespace LanteNor.BaseClasses.Collections
         public T this[int index]
         {
             get { return this.List[index]; }
-            set { this.List[index] = value; }
+            set
+            {
+                // The replaced item is read first so the event can report both.
+                T oldItem = this.List[index];
+                this.List[index] = value;
+                this.OnItemModified(new ListEventArgs<T>(oldItem, value));
+            }
         }
         #endregion
         #region -- Remove --

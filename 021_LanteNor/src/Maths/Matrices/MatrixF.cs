@@ -152,8 +152,8 @@ namespace LanteNor.Maths.Matrices
         {
             int i, j;
             MatrixF matrixT = new MatrixF(this.Cols, this.Rows);
-            for (i = 1; i <= this.Rows; i++)
-                for (j = 1; j <= this.Cols; j++)
+            for (i = 0; i < this.Rows; i++)
+                for (j = 0; j < this.Cols; j++)
                     matrixT[j, i] = this[i, j];
 
             return matrixT;
@@ -366,12 +366,12 @@ namespace LanteNor.Maths.Matrices
             float sum = 0;
             // The result has Rows entries, and the array must hold at least Cols values.
             List<float> result = new List<float>(array.Count);
-            for (int i = 1; i <= this.Rows; i++)
+            for (int i = 0; i < this.Rows; i++)
             {
                 sum = 0;
-                for (int j = 1; j <= this.Cols; j++)
+                for (int j = 0; j < this.Cols; j++)
                 {
-                    sum += this[i, j] * array[j - 1];
+                    sum += this[i, j] * array[j];
                 }
 
                 result.Add(sum);
@@ -388,11 +388,11 @@ namespace LanteNor.Maths.Matrices
             // The product is Rows × aMatrix.Cols. this.Cols must equal aMatrix.Rows, and this is
             // not checked.
             MatrixF product = new MatrixF(this.Rows, m);
-            for (i = 1; i <= this.Rows; i++)
-                for (j = 1; j <= m; j++)
+            for (i = 0; i < this.Rows; i++)
+                for (j = 0; j < m; j++)
                 {
                     termSum = 0.0f;
-                    for (l = 1; l <= this.Cols; l++)
+                    for (l = 0; l < this.Cols; l++)
                         termSum = termSum + this[i, l] * aMatrix[l, j];
 
                     product[i, j] = termSum;
@@ -416,8 +416,8 @@ namespace LanteNor.Maths.Matrices
                 // the matrix non-diagonal.
                 if (!this.IsSquare)
                     return false;
-                for (int i = 1; i <= this.Rows; i++)
-                    for (int j = 1; j <= this.Rows; j++)
+                for (int i = 0; i < this.Rows; i++)
+                    for (int j = 0; j < this.Rows; j++)
                         if (i != j && this[i, j] != 0f)
                             return false;
 
