@@ -154,7 +154,8 @@ namespace LanteNor.Controls
         {
             // Hiding the native list each time it asks for colours keeps only the tree visible
             // when the combo drops down.
-            if (m.Msg == WM_CTLCOLORLISTBOX)
+            // user32 exists on Windows only; elsewhere the native list is not hidden.
+            if (m.Msg == WM_CTLCOLORLISTBOX && Environment.OSVersion.Platform == PlatformID.Win32NT)
                 ShowWindow(m.LParam, SW_HIDE);
 
             base.WndProc(ref m);

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace LanteNor.Controls
@@ -30,6 +31,18 @@ namespace LanteNor.Controls
         {
             get { return _value.Text; }
             set { _value.Text = value; }
+        }
+
+        /// <summary>
+        /// The text read as a number (current culture, else invariant); NaN when it is not one.
+        /// </summary>
+        public double DoubleValue()
+        {
+            double value;
+            if (double.TryParse(_value.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out value) ||
+                double.TryParse(_value.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+                return value;
+            return double.NaN;
         }
 
         private void InitializeComponent()

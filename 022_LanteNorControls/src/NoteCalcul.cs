@@ -215,6 +215,10 @@ public sealed class NoteCalculPrintPreview
 		{
 			string printername = null;
 
+			// WMI exists on Windows only; elsewhere a new PrinterSettings names the default printer.
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+				return new System.Drawing.Printing.PrinterSettings().PrinterName;
+
 			// WMI query to Win32_Printer
 			SelectQuery squery = new SelectQuery("select caption from win32_printer where default = true");
 

@@ -441,6 +441,15 @@ namespace LanteNor.Controls
 			// its index.
 			cmnuUnites.DropDownItemClicked	  += new ToolStripItemClickedEventHandler(cmnuUnites_DropDownItemClicked);
 			cmnuPrecision.DropDownItemClicked += new ToolStripItemClickedEventHandler(cmnuPrecision_DropDownItemClicked);
+			cmnuDefPersoFormat.Click += new EventHandler(cmnuDefPersoFormat_Click);
+			cmnuUsePersoFormat.CheckedChanged += new EventHandler(cmnuUsePersoFormat_CheckedChanged);
+			// This menu replaces the text box's own, so it carries the usual edit commands.
+			cmnuAnnuler.Click += delegate { Undo(); };
+			cmnuCouper.Click += delegate { Cut(); };
+			cmnuCopier.Click += delegate { Copy(); };
+			cmnuColler.Click += delegate { Paste(); };
+			cmnuEffacer.Click += delegate { SelectedText = string.Empty; };
+			cmnuSelectall.Click += delegate { SelectAll(); };
 		}
 		#endregion
 

@@ -69,15 +69,26 @@ namespace LanteNor.Controls.Chiffrier {
             NEW_ROW
         }
 
+        /// <summary>
+        /// The other names are those the tools use for the same two actions.
+        /// </summary>
         public enum ActionOnRowHeaderLeftClick
         {
             none,
-            selectValues
+            selectValues,
+            None = none, NONE = none, NOTHING = none, DoNothing = none, NoAction = none,
+            Select = selectValues, SelectRow = selectValues, RowSelect = selectValues, ClickAndDrag = selectValues, CHANGE_SELECTED_ROW = selectValues
         }
+        /// <summary>
+        /// none leaves the click to the grid, which sorts a column whose SortMode is Automatic
+        /// (hence Sort and CHANGE_COLUMN_SORT).
+        /// </summary>
         public enum ActionOnColumnHeaderLeftClick
         {
             none,
-            selectValues
+            selectValues,
+            None = none, NONE = none, NOTHING = none, DoNothing = none, NoAction = none, Sort = none, CHANGE_COLUMN_SORT = none,
+            Select = selectValues, SelectColumn = selectValues, ClickAndDrag = selectValues
         }
 
 
@@ -117,9 +128,9 @@ namespace LanteNor.Controls.Chiffrier {
 
         /// <summary>
         /// The enabled argument is written straight into ReadOnly, so true makes the cell read-only
-        /// and grey. The cellValue argument is not used.
+        /// and grey; left out, it is true. The cellValue argument is not used.
         /// </summary>
-        public void enableCell(int iCol, int iRow, bool enabled, String cellValue)
+        public void enableCell(int iCol, int iRow, bool enabled = true, String cellValue = null)
         {
             DataGridViewCell enableCell = this[iCol, iRow];
 
