@@ -3,7 +3,7 @@ namespace LanteNor.BaseClasses
 using System;
 using System.IO;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Data.Common;
 using System.Collections.Generic;
 
@@ -24,24 +24,12 @@ public sealed class DatabaseManager
   public static bool CheckIfColumnExist( DbConnection connection,
     string tableName, string columnName )
   {
-    bool bNowOpen = false;
-    // Restriction order for the Columns schema: catalog, schema, table, column.
-    string[] constraints = new string[4];
-    constraints[2] = tableName;
-    constraints[3] = columnName;
-    if (connection.State != ConnectionState.Open)
+    foreach (string name in GetColumnsName( connection, tableName ))
     {
-      bNowOpen = true;
-      connection.Open();
+      if (string.Equals( name, columnName, StringComparison.OrdinalIgnoreCase ))
+        return true;
     }
-    DataTable schemaTable = connection.GetSchema(
-      "Columns",
-      constraints );
-
-    if (bNowOpen)
-      connection.Close();
-
-    return schemaTable.Rows.Count > 0;
+    return false;
   }
 
   /// <summary>
@@ -53,29 +41,35 @@ public sealed class DatabaseManager
   public static List<string> GetColumnsName( DbConnection connection,
     string tableName )
   {
+    // The columns are read from an empty SELECT on the table, which every ODBC driver answers
+    // (Mono's OdbcConnection.GetSchema does not work). A table that does not exist has no columns.
     bool bNowOpen = false;
-    string[] constraints = new string[3];
-    if (!string.IsNullOrEmpty(tableName))
-      constraints[2] = tableName;
-    
     if (connection.State != ConnectionState.Open)
     {
       bNowOpen = true;
       connection.Open();
     }
-    DataTable schemaTable = connection.GetSchema(
-      "Columns",
-      constraints );
+
+    List<string> list = new List<string>();
+    try
+    {
+      using (DbCommand cmd = connection.CreateCommand())
+      {
+        cmd.CommandText = "SELECT * FROM [" + tableName + "] WHERE 1=0";
+        using (DbDataReader reader = cmd.ExecuteReader())
+        {
+          for (int i = 0; i < reader.FieldCount; i++)
+            list.Add( reader.GetName( i ) );
+        }
+      }
+    }
+    catch (DbException)
+    {
+      list.Clear();
+    }
 
     if (bNowOpen)
       connection.Close();
-
-    List<string> list = new List<string>( schemaTable.Rows.Count );
-    foreach (DataRow row in schemaTable.Rows)
-    {
-      // Column 3 of the Columns schema is COLUMN_NAME.
-      list.Add( row[3].ToString() ); 
-    }
 
     return list;
   }
@@ -90,25 +84,9 @@ public sealed class DatabaseManager
     if (!File.Exists( filename ))
       throw new FileNotFoundException( );
 
-    try
-    {
-      // The constructor does not contact the provider, so the Jet fallback is only reached on a
-      // connection-string error and not when ACE is missing.
-      return new System.Data.OleDb.OleDbConnection(
-               "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filename );
-    }
-    catch (Exception )
-    {
-      try
-      {
-        return new System.Data.OleDb.OleDbConnection(
-               "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filename );
-      }
-      catch (Exception ex)
-      {
-        throw ex;
-      }
-    }
+    // The driver comes from the DatabaseConnection setting ({0} is the file).
+    return new OdbcConnection(
+             string.Format( Properties.Settings.Default.DatabaseConnection, filename ) );
   }
 
   /// <summary>
@@ -173,20 +151,7 @@ public sealed class DatabaseManager
   /// <returns></returns>
   public static bool CheckTableExists( DbConnection connection, string tableName )
   {
-    bool bNowOpen = false;
-    string[] constraints = new string[3];
-    constraints[2] = tableName;
-    if (connection.State != ConnectionState.Open)
-    {
-      bNowOpen = true;
-      connection.Open();
-    }
-    DataTable schemaTable = connection.GetSchema( "Columns", constraints );
-
-    if (bNowOpen)
-      connection.Close();
-
-    return schemaTable.Rows.Count > 0;
+    return GetColumnsName( connection, tableName ).Count > 0;
   }
 
   /// <summary>

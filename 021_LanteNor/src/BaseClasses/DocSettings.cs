@@ -1,7 +1,7 @@
 namespace LanteNor.BaseClasses
 {
     using System;
-    using System.Data.OleDb;
+    using System.Data.Odbc;
     using System.Globalization;
     using System.Reflection;
     using LanteNor.Globalization;
@@ -31,7 +31,7 @@ namespace LanteNor.BaseClasses
             bool tableExists = SaveManager.CheckTableExists(this.TableSaveName);
             try
             {
-                using (OleDbCommand command = new OleDbCommand())
+                using (OdbcCommand command = new OdbcCommand())
                 {
                     command.Connection = SaveManager.Connection;
 
@@ -54,7 +54,7 @@ namespace LanteNor.BaseClasses
                     {
                         if (prop.CanRead)
                         {
-                            // OleDb binds ? placeholders by position and ignores parameter names.
+                            // ODBC binds ? placeholders by position and ignores parameter names.
                             // The AddWithValue calls must stay in column order.
                             command.CommandText = "INSERT INTO " + TableSaveName + " (sName, sType, sValue) VALUES(?, ?, ?)";
                             command.Parameters.Clear();
@@ -88,8 +88,8 @@ namespace LanteNor.BaseClasses
             if (!SaveManager.CheckTableExists(this.TableSaveName))
                 return;
 
-            using (OleDbCommand command = new OleDbCommand())
-            using (OleDbDataAdapter adapter = new OleDbDataAdapter("SELECT * FROM " + this.TableSaveName, connection))
+            using (OdbcCommand command = new OdbcCommand())
+            using (OdbcDataAdapter adapter = new OdbcDataAdapter("SELECT * FROM " + this.TableSaveName, connection))
             using (System.Data.DataTable table = new System.Data.DataTable())
             {
                 table.Locale = CultureInfo.InvariantCulture;

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Reflection;
 using System.Globalization;
 using System.Collections.Specialized;
@@ -26,7 +26,7 @@ public sealed class SaveManager
   /// Uid resolve to one instance.
   /// </summary>
   private static SortedList<Type, SortedList<Guid, object>> _loadedObject;
-  private static OleDbConnection _currentConnection;
+  private static OdbcConnection _currentConnection;
   /// <summary>
   /// Tables created or seen during this connection, each with the columns known to exist, so schema
   /// queries are skipped once a name is cached.
@@ -48,11 +48,11 @@ public sealed class SaveManager
     List<object> list = new List<object>();
     string tableName = GetStandardTableName( objectType );
 
-    OleDbCommand cmd = new OleDbCommand();
+    OdbcCommand cmd = new OdbcCommand();
     cmd.Connection = Connection;
     cmd.CommandText = "SELECT * FROM " + tableName;
     // The reader is consumed lazily by the iterator below and is never closed here.
-    OleDbDataReader reader = cmd.ExecuteReader();
+    OdbcDataReader reader = cmd.ExecuteReader();
     foreach (object obj in ReadObject( reader, objectType ))
     {
       list.Add( obj );
@@ -66,7 +66,7 @@ public sealed class SaveManager
   /// </summary>
   /// <param name="reader">Gestionnaire de lecture.</param>
   /// <returns></returns>
-  private static IEnumerable<object> ReadObject(OleDbDataReader reader, Type objectType)
+  private static IEnumerable<object> ReadObject(OdbcDataReader reader, Type objectType)
   {
     while (reader.Read())
     {
@@ -114,11 +114,11 @@ public sealed class SaveManager
         System.Collections.IList list = (System.Collections.IList)loadedObject;
         string listTableName = GetStandardTableName( objectType ) + "_List";
 
-        OleDbCommand cmd = new OleDbCommand();
+        OdbcCommand cmd = new OdbcCommand();
         cmd.Connection = Connection;
         cmd.CommandText = "SELECT [ListValue], [TypeName] FROM " + listTableName +
           " WHERE [UidList]='" + uid.ToString() + "'";
-        OleDbDataReader innerReader = cmd.ExecuteReader();
+        OdbcDataReader innerReader = cmd.ExecuteReader();
         while (innerReader.Read())
         {
           string assemblyName = innerReader["TypeName"].ToString();
@@ -174,10 +174,10 @@ public sealed class SaveManager
 
     string tableName = GetStandardTableName( objectType );
 
-    OleDbCommand cmd = new OleDbCommand();
+    OdbcCommand cmd = new OdbcCommand();
     cmd.Connection = Connection;
     cmd.CommandText = "SELECT * FROM " + tableName + " WHERE [Uid]='" + uid.ToString() + "'";
-    OleDbDataReader reader = cmd.ExecuteReader();
+    OdbcDataReader reader = cmd.ExecuteReader();
     // If no row matches, null is returned and the reader is left open.
     if (!reader.Read())
       return null;
@@ -209,7 +209,7 @@ public sealed class SaveManager
       // reader on the same connection while the first is open.
       cmd.CommandText = "SELECT [ListValue], [TypeName] FROM " + listTableName +
         " WHERE [UidList]='" + uid.ToString() + "'";
-      OleDbDataReader innerReader = cmd.ExecuteReader();
+      OdbcDataReader innerReader = cmd.ExecuteReader();
       while (innerReader.Read())
       {
         string assemblyName = innerReader["TypeName"].ToString();
@@ -280,7 +280,7 @@ public sealed class SaveManager
   /// juste transférée. Il est recommandable d'appeler EndConnection</remarks>
   /// <param name="filename">Nom (chemin) du fichier à ouvrir.</param>
   /// <returns></returns>
-  public static OleDbConnection OpenConnection(string filename)
+  public static OdbcConnection OpenConnection(string filename)
   {
     if (!File.Exists( filename ))
       throw new FileNotFoundException();
@@ -289,13 +289,13 @@ public sealed class SaveManager
     // previous file are no longer resolved from memory.
     if (_currentConnection == null)
     {
-      _currentConnection = new OleDbConnection(
-               "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filename );
+      _currentConnection = new OdbcConnection(
+               string.Format( Properties.Settings.Default.DatabaseConnection, filename ) );
       SaveManager._withoutGuid = new SortedList<Guid, object>();
       SaveManager._loadedObject = new SortedList<Type, SortedList<Guid, object>>();
       _createdTables = new SortedList<string, StringCollection>();
     }
-    else if (_currentConnection.DataSource != filename)
+    else if (_currentConnection.ConnectionString != string.Format( Properties.Settings.Default.DatabaseConnection, filename ))
     {
       if (_currentConnection.State == ConnectionState.Open)
       {
@@ -304,8 +304,8 @@ public sealed class SaveManager
       }
 
       SaveManager._withoutGuid = new SortedList<Guid, object>();
-      _currentConnection = new OleDbConnection(
-                "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filename );
+      _currentConnection = new OdbcConnection(
+                string.Format( Properties.Settings.Default.DatabaseConnection, filename ) );
       SaveManager._loadedObject = new SortedList<Type, SortedList<Guid, object>>();
       _createdTables = new SortedList<string, StringCollection>();
     }
@@ -343,7 +343,7 @@ public sealed class SaveManager
   }
 
   /// <summary>Connexion à la base de données courante.</summary>
-  public static OleDbConnection Connection
+  public static OdbcConnection Connection
   {
     get { return _currentConnection; }
     set { _currentConnection = value; }
@@ -583,7 +583,7 @@ public sealed class SaveManager
 
     string objTableName = GetStandardTableName( obj );
 
-    OleDbCommand cmd = new OleDbCommand();
+    OdbcCommand cmd = new OdbcCommand();
     cmd.Connection = Connection;
 
     StringBuilder insert = new StringBuilder( "INSERT INTO [" + objTableName + "] ([Uid], " );
@@ -654,7 +654,7 @@ public sealed class SaveManager
               AddColumn( listTableName, "ListValue", typeof(string) );
               AddColumn( listTableName, "TypeName", typeof(string) );
 
-              using (OleDbCommand cmd2 = new OleDbCommand())
+              using (OdbcCommand cmd2 = new OdbcCommand())
               {
                 cmd2.Connection = Connection;
                 // Existing element rows are cleared before rewriting so the stored list matches
@@ -745,28 +745,8 @@ public sealed class SaveManager
     if (_createdTables.ContainsKey( tableName ))
       return true;
 
-    bool bNowOpen = false;
-
-    // Restriction array for the OLE DB Columns schema: catalog, schema, table. Only the table name
-    // is set, so a table with no columns would count as missing.
-    string[] constraints = new string[3];
-    constraints[2] = tableName;
-    if (Connection.State != ConnectionState.Open)
-    {
-      bNowOpen = true;
-      // Only a connection that was closed here is closed again afterwards, so a caller's open
-      // connection stays open.
-      _currentConnection.Open();
-    }
-
-    DataTable schemaTable = Connection.GetOleDbSchemaTable(
-      OleDbSchemaGuid.Columns,
-      constraints );
-
-    if (bNowOpen)
-      Connection.Close();
-
-    return schemaTable.Rows.Count > 0;
+    // The columns of the table tell whether it exists (see DatabaseManager.GetColumnsName).
+    return DatabaseManager.CheckTableExists( Connection, tableName );
   }
 
   /// <summary>
@@ -779,7 +759,7 @@ public sealed class SaveManager
   {
     bool tableExists = CheckTableExists( tableName );
 
-    using (OleDbCommand cmd = new OleDbCommand())
+    using (OdbcCommand cmd = new OdbcCommand())
     {
       cmd.Connection = Connection;
       if (overwrite)
@@ -850,7 +830,7 @@ public sealed class SaveManager
     else
       sqlType = "TEXT(255)";
 
-    OleDbCommand cmd = new OleDbCommand() { Connection = Connection, CommandText = "ALTER TABLE [" + tableName + "] ADD [" + columnName + "] " + sqlType };
+    OdbcCommand cmd = new OdbcCommand() { Connection = Connection, CommandText = "ALTER TABLE [" + tableName + "] ADD [" + columnName + "] " + sqlType };
     cmd.ExecuteNonQuery();
     StringCollection columns;
     if (_createdTables.TryGetValue( tableName, out columns ))

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.ComponentModel;
 namespace LanteNor.BaseClasses
 {
@@ -97,7 +97,7 @@ namespace LanteNor.BaseClasses
             SaveManager.FillObject(this, values);
         }
         /// <summary>
-        /// Charge les propriétés de l'objet depuis un fichier sous forme OleDb
+        /// Charge les propriétés de l'objet depuis un fichier sous forme ODBC
         /// </summary>
         /// <param name="filename">Nom d'une table ODBC</param>
         /// <returns>L'objet trouvé dans le fichier</returns>
@@ -140,9 +140,9 @@ namespace LanteNor.BaseClasses
         {
             if (SaveManager.CheckTableExists(this.TableSaveName))
             {
-                // OleDb binds "?" placeholders by position, not by name, so the "@Uid" name has no
+                // ODBC binds "?" placeholders by position, not by name, so the "@Uid" name has no
                 // effect on matching.
-                OleDbCommand cmdComm = new OleDbCommand() { Connection = SaveManager.Connection, CommandText = "DELETE FROM " + TableSaveName + " WHERE [Uid]=?" };
+                OdbcCommand cmdComm = new OdbcCommand() { Connection = SaveManager.Connection, CommandText = "DELETE FROM " + TableSaveName + " WHERE [Uid]=?" };
                 // The Uid is compared in its string form, so it has to match the way SaveObject
                 // wrote it.
                 cmdComm.Parameters.AddWithValue("@Uid", this.Uid.ToString());

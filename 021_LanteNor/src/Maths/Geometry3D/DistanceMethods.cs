@@ -82,7 +82,7 @@ namespace LanteNor.Maths.Geometry3D
         {
             // The result is signed, and the sign tells which side of the plane the point is on. It
             // is a true distance only for a unit normal.
-            return Point3D.DotProduct(plane.Normal, point) + plane.Constant;
+            return Point3D.DotProduct(plane.Normal, point) - plane.Constant;
         }
 
         private DistanceMethods()
