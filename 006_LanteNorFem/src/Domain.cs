@@ -6,7 +6,6 @@ using LanteNor.Fem.Elements;
 using LanteNor.Fem.TimeIntegration;
 using LanteNor.Fem.LoadFunctions;
 using LanteNor.Fem.Matrices;
-using LanteNor.Fem.Exceptions;
 
 namespace LanteNor.Fem
 {

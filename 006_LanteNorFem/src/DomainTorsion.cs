@@ -302,11 +302,12 @@ namespace LanteNor.Fem {
         stream.WriteLine( "Solution Vector" );
         SolutionVector.PrintYourself( stream );
         stream.WriteLine( "Node w displacement" );
-        // Nodes with equation number 0 are restrained and print as zero warping.
+        // Nodes with equation number 0 are restrained and print as zero warping. The values come
+        // from the warping solution, since LinearSystem.Solution now holds the shear solution.
         for( int n = 0; n < _nodeList.Count; n++ ) {
           Dof Dof = _nodeList[n].Dofs[0];
           if( Dof.EquationNumber != 0 )
-            stream.WriteLine( _nodeList[n].Number.ToString().PadLeft( 8 ) + Dof.Solution.ToString( "0.00000e00" ).PadLeft( 20 ) );
+            stream.WriteLine( _nodeList[n].Number.ToString().PadLeft( 8 ) + SolutionVector[Dof.EquationNumber - 1].ToString( "0.00000e00" ).PadLeft( 20 ) );
           else
             stream.WriteLine( _nodeList[n].Number.ToString().PadLeft( 8 ) + 0.ToString( "0.00000e00" ).PadLeft( 20 ) );
         }

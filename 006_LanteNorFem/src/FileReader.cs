@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Globalization;
 using LanteNor.Fem.Elements;
 using LanteNor.Fem.TimeIntegration;
 using LanteNor.Fem.Loads;
@@ -168,7 +169,6 @@ namespace LanteNor.Fem
 
                 //Reading the complete line about a node
                 tokens = SplitLine(_streamReader.ReadLine());
-                _streamReader.BaseStream.Flush();
 
                 int indDof = GetIndexOf("nDofs", tokens);
                 int indCoord = GetIndexOf("coord", tokens);
@@ -397,7 +397,8 @@ namespace LanteNor.Fem
                 if (GetValueOf("conditions", tokens, out ints[0]))
                 {
                     aLoad.Conditions = new CharDictionary();
-                    for (int j = 1; j < ints[0]; j++)
+                    // The count is the number of tokens that follow: a key and its value per condition.
+                    for (int j = 1; j < ints[0]; j += 2)
                     {
                         if( GetValueOf("conditions", tokens, out key, j+1)){ if( GetValueOf("conditions", tokens, out value, j+2)){ aLoad.Conditions.Add(key[0], value); }else{ d.SetError("Missing value for condition " + key + " for Load #" + i.ToString());}  }else{ d.SetError("Missing 'key' #" + j.ToString() + " for Load #" + i.ToString()); }
                     }
@@ -435,12 +436,10 @@ namespace LanteNor.Fem
                 switch (aClass)
                 {
                     case "ConstantFunction":
-                        // The constant value is parsed as an integer, so a decimal entry like 2.5
-                        // becomes 0.
-                        aLTF = new ConstantFunction( tempVar, d, CInt(tokens[fIndex+1]));
+                        aLTF = new ConstantFunction( tempVar, d, CDbl(tokens[fIndex+1]));
                         break;
                     case "PeakFunction":
-                        aLTF = new PeakFunction(tempVar, d, CInt(tokens[tIndex +1]), CInt(tokens[fIndex+1]));
+                        aLTF = new PeakFunction(tempVar, d, CDbl(tokens[tIndex +1]), CDbl(tokens[fIndex+1]));
                         break;
                     case "PiecewiseLinFunction":
                         aLTF = new PiecewiseLinFunction(tempVar, d);
@@ -480,7 +479,7 @@ namespace LanteNor.Fem
             // > 0 rejects it.
             if (index > 0 && (array.Length > (index)))
             {
-                return double.TryParse(array[index], out value);
+                return double.TryParse(array[index], NumberStyles.Float, CultureInfo.InvariantCulture, out value);
             }
             else
             {
@@ -500,7 +499,7 @@ namespace LanteNor.Fem
             index = index + nCount;
             if (index > 0 && array.Length > (index))
             {
-                return int.TryParse(array[index], out value);
+                return int.TryParse(array[index], NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
             }
             else
             {
@@ -573,14 +572,14 @@ namespace LanteNor.Fem
         private int CInt(string sInt)
         {
             int value;
-            int.TryParse(sInt, out value);
+            int.TryParse(sInt, NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
             return value;
         }
 
         private double CDbl(string sDbl)
         {
             double value;
-            double.TryParse(sDbl, out value);
+            double.TryParse(sDbl, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
             return value;
         }
 
@@ -598,8 +597,8 @@ namespace LanteNor.Fem
             {
                 tokens = SplitLine(_streamReader.ReadLine());
             } while ((tokens == null || tokens[0] != word) && !_streamReader.EndOfStream);
-            // If the last line of the file is blank, tokens is null here and this check throws.
-            if (tokens.Length > 1)
+            // A word that is not in the file gives no items.
+            if (tokens != null && tokens[0] == word && tokens.Length > 1)
             { nValue = CInt(tokens[1]); }
             else
             { nValue = 0; }

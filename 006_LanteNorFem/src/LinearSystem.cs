@@ -1,7 +1,5 @@
 using LanteNor.Fem.Arrays;
 using LanteNor.Fem.Matrices;
-using LanteNor.Fem.Materials;
-using LanteNor.Fem.Exceptions;
 
 namespace LanteNor.Fem
 {

@@ -1,6 +1,8 @@
 using System;
 using LanteNor.Fem.Arrays;
 using System.IO;
+using System.Globalization;
+using System.Threading;
 
 namespace LanteNor.Fem
 {
@@ -11,6 +13,8 @@ namespace LanteNor.Fem
 		/// </summary>
 		static void Main(string[] args)
 		{
+			// The results appended to the model file are written the same on every machine.
+			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
 			string inputFileName = "";
 			if (args.Length>0 && File.Exists(args[0]))
 			{
@@ -45,8 +49,9 @@ namespace LanteNor.Fem
 				Environment.Exit(0);
 			}
 
-			// The linear system is sized from the domain before solving.
-			domain.LinearSystem.CarveYourselfFor(domain);
+			// The linear system and the two shear right hand sides are sized from the domain before
+			// solving.
+			((DomainTorsion)domain).CarveYourself();
 			domain.SolveYourself();
 		}
 

@@ -1,6 +1,5 @@
 using LanteNor.Fem.Matrices;
 using LanteNor.Fem.Gauss;
-using LanteNor.Fem.Timoshenko;
 
 namespace LanteNor.Fem.Elements
 {

@@ -1,6 +1,5 @@
 using LanteNor.Fem.Gauss;
 using LanteNor.Fem.Matrices;
-using LanteNor.Fem.Timoshenko.Plane;
 using LanteNor.Fem.Polynomials;
 using LanteNor.Fem.Interpolation;
 

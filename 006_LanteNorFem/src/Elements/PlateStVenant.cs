@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LanteNor.Fem.Materials;
 using LanteNor.Fem.Matrices;
 using LanteNor.Fem.Polynomials;
 using LanteNor.Fem.Gauss;

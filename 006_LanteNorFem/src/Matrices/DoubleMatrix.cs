@@ -62,7 +62,7 @@ namespace LanteNor.Fem.Matrices
             return idnt;
         }
         //--------------------------------------------------------------------------
-        public DoubleMatrix GiveCopy ()
+        public virtual DoubleMatrix GiveCopy ()
         {
             // Copies the value list so the copy and this matrix can be changed independently.
             return new DoubleMatrix () {_values = new List<double> (_values), _columns = this._columns, _rows = this._rows};

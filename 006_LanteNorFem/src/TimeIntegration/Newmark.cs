@@ -1,5 +1,4 @@
 using LanteNor.Fem.Arrays;
-using LanteNor.Fem.Numerotations;
 using LanteNor.Fem.Elements;
 using LanteNor.Fem.TimeIntegration;
 
