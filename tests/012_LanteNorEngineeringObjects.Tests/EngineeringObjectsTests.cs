@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using LanteNor.BaseClasses.Collections;
+using LanteNor.EngineeringObjects.Links;
+using LanteNor.EngineeringObjects.Materials;
+using LanteNor.EngineeringObjects.Nodes;
+using LanteNor.EngineeringObjects.Sections;
+using LanteNor.EngineeringObjects.Sections.Steel;
+using LanteNor.Maths.Geometry2D;
+using LanteNor.Maths.Points;
+using Xunit;
+
+namespace LanteNor.EngineeringObjects.Tests
+{
+    public class EngineeringObjectsTests
+    {
+        private static void Near(double expected, double actual, double relative)
+        {
+            Assert.True(Math.Abs(expected - actual) <= Math.Abs(expected) * relative,
+                string.Format("expected {0} within {1:P1}, got {2}", expected, relative, actual));
+        }
+
+        [Fact]
+        public void WSectionMatchesFlangesAndWeb()
+        {
+            // W310x39 (mm): d, b, web, flange, k1, k; the fillets of radius k - t add 1 to 1.5 %.
+            float d = 310, b = 165, w = 5.8f, t = 9.7f;
+            var section = new SectionW("W310x39", d, b, w, t, 12, 17.7f);
+            double h = d - 2 * t;
+            double ix = (b * Math.Pow(d, 3) - (b - w) * Math.Pow(h, 3)) / 12;
+            double iy = (2 * t * Math.Pow(b, 3) + h * Math.Pow(w, 3)) / 12;
+
+            Near(2 * b * t + h * w, section.Area, 1e-6);
+            Near(ix, section.InertiaX, 0.02);
+            Near(iy, section.InertiaY, 0.02);
+            Near(ix + iy, section.PolarInertia, 0.02);
+            Assert.IsType<SteelMaterial>(section.Material);
+        }
+
+        [Fact]
+        public void HssRoundMatchesTheRing()
+        {
+            double d = 168.3, t = 6.4, di = d - 2 * t;
+            var section = new SectionHssRound("HSS168x6.4", (float)d, (float)t);
+            double i = Math.PI / 64 * (Math.Pow(d, 4) - Math.Pow(di, 4));
+
+            // The circles are 36-gons: area 0.5 % and inertias 1 % under the true ring.
+            Near(Math.PI / 4 * (d * d - di * di), section.Area, 0.006);
+            Near(i, section.InertiaX, 0.012);
+            Near(i, section.InertiaY, 0.012);
+            Near(2 * i, section.PolarInertia, 0.012);
+        }
+
+        [Fact]
+        public void PolygonSectionMatchesTheTriangle()
+        {
+            // Right triangle with legs 120 and 90, its centroid on the origin.
+            var triangle = new SurfacePolygon();
+            triangle.AddPoint(-40, -30);
+            triangle.AddPoint(80, -30);
+            triangle.AddPoint(-40, 60);
+            var section = new SectionPolygon("Triangle", triangle);
+            double ix = 120 * Math.Pow(90, 3) / 36, iy = 90 * Math.Pow(120, 3) / 36;
+
+            Near(5400, section.Area, 1e-9);
+            Assert.Equal(0, section.Centroid.X, 6);
+            Assert.Equal(0, section.Centroid.Y, 6);
+            Near(ix, section.InertiaX, 1e-9);
+            Near(iy, section.InertiaY, 1e-9);
+            Near(ix + iy, section.PolarInertia, 0.005);
+            Assert.Throws<InvalidOperationException>(() => section.Depth = 10);
+        }
+
+        [Fact]
+        public void SteelAndConcreteFollowHookesLaw()
+        {
+            var steel = new SteelMaterial { YoungModulus = 200000, PoissonRatio = 0.3f, YieldStress = 350, UltimateStress = 450, Category = SteelMaterial.SteelCategory.G40 };
+            var concrete = new ConcreteMaterial { YoungModulus = 25000, PoissonRatio = 0.2f, Density = 2400 };
+
+            Assert.Equal(200, steel.GetStress(new Point3D(1, 0, 0), 0.001f), 3);
+            Assert.Equal(-50, concrete.GetStress(new Point3D(0, 0, 1), -0.002f), 3);
+            Assert.Equal(350, steel.YieldStress);
+        }
+
+        [Fact]
+        public void StressStrainCurveInterpolatesInsideAndSaturatesOutside()
+        {
+            var curve = new StressStrainCurve { { 0f, 0f }, { 0.002f, 400f }, { 0.02f, 450f } };
+
+            Assert.Equal(200f, curve.GetStressAtStrain(0.001f), 3);
+            Assert.Equal(425f, curve.GetStressAtStrain(0.011f), 3);
+            Assert.Equal(400f, curve.GetStressAtStrain(0.002f));
+            Assert.Equal(float.NegativeInfinity, curve.GetStressAtStrain(-0.001f));
+            Assert.Equal(float.PositiveInfinity, curve.GetStressAtStrain(0.03f));
+        }
+
+        [Fact]
+        public void NodesAndLinksRaiseTheirCollectionsEvents()
+        {
+            var nodes = new NodeCollection();
+            var added = new List<Node>();
+            var modified = new List<Node>();
+            nodes.ItemAdded += (s, e) => added.Add(e.NewItem);
+            nodes.ItemModified += (s, e) => modified.Add(e.NewItem);
+
+            Node a = nodes.AddFromPointIfAbsent(new Point3D(0, 0, 0), 0.001);
+            Node b = nodes.AddFromPointIfAbsent(new Point3D(3, 4, 0), 0.001);
+            Assert.Same(a, nodes.AddFromPointIfAbsent(new Point3D(0.0005, 0, 0), 0.001));
+            Assert.Equal(new[] { a, b }, added);
+
+            b.X = 6;
+            Assert.Equal(new[] { b }, modified);
+
+            var links = new LinkCollection();
+            var linksAdded = 0;
+            var linksRemoved = 0;
+            links.ItemAdded += (s, e) => linksAdded++;
+            links.ItemRemoved += (s, e) => linksRemoved++;
+            var link = new Link(a, b);
+            links.Add(link);
+            links.Remove(link);
+            Assert.Equal(1, linksAdded);
+            Assert.Equal(1, linksRemoved);
+            Assert.Same(b, link.NodeJ);
+        }
+    }
+}
