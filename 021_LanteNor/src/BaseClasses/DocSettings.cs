@@ -44,15 +44,15 @@ namespace LanteNor.BaseClasses
 
                     // Every save replaces all rows, so the table only ever holds the settings of
                     // the object last saved.
-                    command.CommandText = "DELETE * FROM " + this.TableSaveName;
+                    command.CommandText = "DELETE FROM " + this.TableSaveName;
                     command.ExecuteNonQuery();
 
-                    // Every public property is written, inherited ones included, one row per
-                    // property.
+                    // Every public property that Read can set again (public setter) is
+                    // written, inherited ones included, one row per property.
                     PropertyInfo[] props = this.GetType().GetProperties();
                     foreach (PropertyInfo prop in props)
                     {
-                        if (prop.CanRead)
+                        if (prop.CanRead && prop.GetSetMethod() != null)
                         {
                             // ODBC binds ? placeholders by position and ignores parameter names.
                             // The AddWithValue calls must stay in column order.

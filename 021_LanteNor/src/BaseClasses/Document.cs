@@ -52,21 +52,35 @@ namespace LanteNor.BaseClasses {
             _filename = filename;
         }
 
+        /// <summary>
+        /// A change to the object list marks a saved document Dirty, so the next Save rewrites
+        /// its row (and the list it points to). A document never saved stays New.
+        /// </summary>
         protected void OnItemRemoved(object sender, ListEventArgs<ExtendedObject> e) {
-            throw new Exception("The method or operation is not implemented.");
+            MarkDirty();
         }
 
         protected void OnItemModified(object sender, ListEventArgs<ExtendedObject> e) {
-            throw new Exception("The method or operation is not implemented.");
+            MarkDirty();
         }
 
         protected void OnItemAdded(object sender, ListEventArgs<ExtendedObject> e) {
-            throw new Exception("The method or operation is not implemented.");
+            MarkDirty();
+        }
+
+        private void MarkDirty() {
+            if (this.State == SaveState.NoChange) {
+                this.State = SaveState.Dirty;
+            }
         }
 
         #endregion
         #region Properties
 
+        /// <summary>
+        /// Saved in their own table (DocSettings.Save/Read), not as a column of the document.
+        /// </summary>
+        [MustSave(false)]
         public DocSettings Settings {
             get { return _settings; }
             protected set { _settings = value; }
@@ -106,6 +120,33 @@ namespace LanteNor.BaseClasses {
 
             return result;
         }
+
+        /// <summary>
+        /// Saves the document, its objects and its settings in the open database.
+        /// </summary>
+        public override bool Save() {
+            bool saved = base.Save();
+            return this.Settings.Save() && saved;
+        }
+
+        /// <summary>
+        /// Reopens the document saved in the file, with its objects and settings.
+        /// </summary>
+        /// <returns>The document, or null when the file holds none.</returns>
+        public override object Load(string filename) {
+            SaveManager.OpenConnection(filename);
+            bool hasDocument = SaveManager.CheckTableExists(this.TableSaveName);
+            SaveManager.EndConnection();
+            if (!hasDocument) {
+                return null;
+            }
+
+            Document document = (Document)base.Load(filename);
+            if (document != null) {
+                document.Settings.Read(filename);
+            }
+            return document;
+        }
         #endregion
 
         /// <summary>
@@ -132,6 +173,7 @@ namespace LanteNor.BaseClasses {
             this.Filename=filename;
         }
 
+        [MustSave(false)]
         public new T Settings { 
             // This cast works only while base.Settings holds a T. A subclass storing other
             // settings through the protected setter makes it throw InvalidCastException.

@@ -145,8 +145,10 @@ namespace LanteNor.BaseClasses
         /// <param name="e">Contains the event data</param>
         protected virtual void OnModified(EventArgs e)
         {
-            // This will mark the stata as Dirty when the property is modified.
-            this.State = SaveableObject.SaveState.Dirty;
+            // This will mark the state as Dirty when a saved property is modified. An object
+            // never saved stays New, so that its first save creates its row.
+            if (this.State == SaveableObject.SaveState.NoChange)
+                this.State = SaveableObject.SaveState.Dirty;
 
             // Modified handlers run after State is already Dirty.
             if (this.Modified != null)

@@ -26,6 +26,11 @@ public sealed class SaveManager
   /// Uid resolve to one instance.
   /// </summary>
   private static SortedList<Type, SortedList<Guid, object>> _loadedObject;
+  /// <summary>
+  /// Types are not comparable, so the cache orders them by their assembly-qualified name.
+  /// </summary>
+  private static readonly IComparer<Type> _typeComparer =
+    Comparer<Type>.Create( (a, b) => string.CompareOrdinal( a.AssemblyQualifiedName, b.AssemblyQualifiedName ) );
   private static OdbcConnection _currentConnection;
   /// <summary>
   /// Tables created or seen during this connection, each with the columns known to exist, so schema
@@ -97,17 +102,16 @@ public sealed class SaveManager
       // or throws.
       loadedObject = objectType.Assembly.CreateInstance( objectType.FullName );
 
-      // When the type has no cache entry yet, a new empty list is added but this object is not put
-      // into it, so the first object of each type is not cached and can be created again on a
-      // later read.
-      if (SaveManager._loadedObject.ContainsKey( objectType ))
-        SaveManager._loadedObject[objectType].Add( uid, loadedObject );
-      else
+      // Every loaded object is cached, so a later reference to the same Uid gets this instance.
+      if (!SaveManager._loadedObject.ContainsKey( objectType ))
         SaveManager._loadedObject.Add( objectType, new SortedList<Guid, object>() );
+      SaveManager._loadedObject[objectType].Add( uid, loadedObject );
 
       if (objectType.IsSubclassOf( typeof( SaveableObject ) ))
       {
         ((SaveableObject)loadedObject).Load( fieldValues );
+        // Just read from the file: saving it again updates its row.
+        ((SaveableObject)loadedObject).State = SaveableObject.SaveState.NoChange;
       }
       else if (typeof( System.Collections.ICollection ).IsAssignableFrom( objectType ))
       {
@@ -187,26 +191,26 @@ public sealed class SaveManager
     {
       fieldValues.Add( reader.GetName( i ), reader[i].ToString() );
     }
+    // The row is copied, so the reader is closed before the command is used again below.
+    reader.Close();
 
     loadedObject = objectType.Assembly.CreateInstance( objectType.FullName );
 
-    // Same caching rule as in the iterator: the first object of a type is not added to the cache.
-    if (_loadedObject.ContainsKey( objectType ))
-      _loadedObject[objectType].Add( uid, loadedObject );
-    else
+    // Same caching rule as in the iterator.
+    if (!_loadedObject.ContainsKey( objectType ))
       _loadedObject.Add( objectType, new SortedList<Guid, object>() );
+    _loadedObject[objectType].Add( uid, loadedObject );
     
     if (objectType.IsSubclassOf( typeof( SaveableObject) ))
     {
       ((SaveableObject)loadedObject).Load( fieldValues );
+      ((SaveableObject)loadedObject).State = SaveableObject.SaveState.NoChange;
     }
     else if (typeof( System.Collections.ICollection ).IsAssignableFrom( objectType ))
     {
       System.Collections.IList list = (System.Collections.IList)loadedObject;
       string listTableName = GetStandardTableName( objectType ) + "_List";
 
-      // The command is reused, but the first reader is still open. OLE DB may reject a second
-      // reader on the same connection while the first is open.
       cmd.CommandText = "SELECT [ListValue], [TypeName] FROM " + listTableName +
         " WHERE [UidList]='" + uid.ToString() + "'";
       OdbcDataReader innerReader = cmd.ExecuteReader();
@@ -249,10 +253,28 @@ public sealed class SaveManager
     foreach (string propertyName in fieldValues.Keys)
     {
       string value = fieldValues[propertyName];
-      PropertyInfo pi = loadedObject.GetType().GetProperty( propertyName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance );
+      // The saved property of that name: a property hidden by a "new" one of another type is
+      // skipped when it is not saved.
+      PropertyInfo pi = null;
+      foreach (PropertyInfo candidate in loadedObject.GetType().GetProperties( BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance ))
+      {
+        if (candidate.Name == propertyName && CheckIfMustSave( candidate ))
+        {
+          pi = candidate;
+          break;
+        }
+      }
       if (pi != null)
       {
-        if (typeof( IStringConverter ).IsAssignableFrom( pi.PropertyType ))
+        if (pi.PropertyType == typeof( string ))
+        {
+          pi.SetValue( loadedObject, value, null );
+        }
+        else if (pi.PropertyType == typeof( Guid ))
+        {
+          pi.SetValue( loadedObject, new Guid( value ), null );
+        }
+        else if (typeof( IStringConverter ).IsAssignableFrom( pi.PropertyType ))
         {
           IStringConverter strConverter = (IStringConverter)pi.PropertyType.Assembly.CreateInstance( pi.PropertyType.FullName );
           // A saved null converter is stored as the text '%NULL%', and that text is passed to
@@ -267,7 +289,16 @@ public sealed class SaveManager
         else if (pi.PropertyType.IsSubclassOf(typeof(object)))
         {
           object obj = ReadObject( pi.PropertyType, new Guid( value ) );
-          pi.SetValue( loadedObject, obj, null );
+          if (pi.CanWrite)
+            pi.SetValue( loadedObject, obj, null );
+          else
+          {
+            // A read-only list property keeps its own list, which gets the items read.
+            System.Collections.IList target = pi.GetValue( loadedObject, null ) as System.Collections.IList;
+            if (target != null && obj is System.Collections.IEnumerable)
+              foreach (object item in (System.Collections.IEnumerable)obj)
+                target.Add( item );
+          }
         }
       }
     }
@@ -292,7 +323,7 @@ public sealed class SaveManager
       _currentConnection = new OdbcConnection(
                string.Format( Properties.Settings.Default.DatabaseConnection, filename ) );
       SaveManager._withoutGuid = new SortedList<Guid, object>();
-      SaveManager._loadedObject = new SortedList<Type, SortedList<Guid, object>>();
+      SaveManager._loadedObject = new SortedList<Type, SortedList<Guid, object>>( _typeComparer );
       _createdTables = new SortedList<string, StringCollection>();
     }
     else if (_currentConnection.ConnectionString != string.Format( Properties.Settings.Default.DatabaseConnection, filename ))
@@ -306,7 +337,7 @@ public sealed class SaveManager
       SaveManager._withoutGuid = new SortedList<Guid, object>();
       _currentConnection = new OdbcConnection(
                 string.Format( Properties.Settings.Default.DatabaseConnection, filename ) );
-      SaveManager._loadedObject = new SortedList<Type, SortedList<Guid, object>>();
+      SaveManager._loadedObject = new SortedList<Type, SortedList<Guid, object>>( _typeComparer );
       _createdTables = new SortedList<string, StringCollection>();
     }
 
@@ -619,8 +650,8 @@ public sealed class SaveManager
         if (property.PropertyType.IsValueType ||
           (property.PropertyType == typeof( string )))
         {
-          // A null string property throws here on ToString.
-          val = "'" + EscapeSqlText( property.GetValue( obj, null ).ToString() ) + "', ";
+          // A null string property is saved as an empty text.
+          val = "'" + EscapeSqlText( Convert.ToString( property.GetValue( obj, null ) ) ) + "', ";
           update.Append( val );
           vals.Append( val );
         }

@@ -155,7 +155,7 @@ namespace LanteNor.BaseClasses
         #region >>>> Protected Overridable Properties
         /// <summary>
         /// Donne le nom de la table pour cet élément.
-        /// Par défaut, retourne le nom de la classe avec le préfix CD (ex: Truss --> CD_Truss, Maths.Truss --> CD_Maths_Truss).
+        /// Par défaut, retourne le nom de la table de l'attribut SaveTable, sinon le nom de la classe avec le préfix CD (ex: Truss --> CD_Truss, Maths.Truss --> CD_Maths_Truss).
         /// Vous pouvez surdéfinir cette fonction pour changer le nom de la table.
         /// </summary>
         /// <example>
@@ -168,7 +168,7 @@ namespace LanteNor.BaseClasses
         /// </example>
         [Category("Save data")]
         [Browsable(false)]
-        protected internal virtual String TableSaveName { get { return this.GetType().FullName.Replace("LanteNor", "CD").Replace(".", "_"); } }
+        protected internal virtual String TableSaveName { get { return SaveManager.GetStandardTableName(this.GetType()); } }
         /// <summary>
         /// Obtient/Modifie l'état de sauvegarde de cet élément
         /// </summary>

@@ -14,7 +14,7 @@ namespace LanteNor.Maths.Points
 	[TypeConverter(typeof(ExpandableObjectConverter))]
 	[Serializable]
 	[SaveTable("CD_Point2D")]
-	public struct Point2D : ISerializable, ICloneable, IPoint2D, IPoint, IComparable, IComparable<IPoint2D>
+	public struct Point2D : ISerializable, ICloneable, IPoint2D, IPoint, IComparable, IComparable<IPoint2D>, IStringConverter
 	{
 		#region Aliased members from IPoint2D
 		/// <summary>
@@ -200,20 +200,17 @@ namespace LanteNor.Maths.Points
 		{
 			try
 			{
-				// This pattern matches any text containing a comma, so the bracketed form below is
-				// never reached: "(1,2)" is captured here and fails in double.Parse, which sends
-				// the call to the catch block.
-				Regex regExXy = new Regex(@"(?<x>.*),(?<y>.*)");
+				// The bracketed form written by ToString, "(x, y)", is tried first: the plain
+				// pattern below matches any text containing a comma, brackets included.
+				Regex regExXy = new Regex(@"^\s*\((?<x>.*),(?<y>.*)\)\s*$");
 				Match matchXy = regExXy.Match(s);
 				if (matchXy.Success)
 				{
-					// double.Parse uses the current culture, so in cultures with a comma decimal
-					// separator "1,5,2" splits at the last comma into "1,5" and "2".
 					pt = new Point2D(double.Parse(matchXy.Result("${x}")), double.Parse(matchXy.Result("${y}")));
 					return true;
 				}
 
-				regExXy = new Regex(@"\((?<x>.*),(?<y>.*)\)");
+				regExXy = new Regex(@"(?<x>.*),(?<y>.*)");
 				matchXy = regExXy.Match(s);
 				if (matchXy.Success)
 				{
@@ -242,6 +239,17 @@ namespace LanteNor.Maths.Points
 				pt = Point2D.NaN;
 				return false;
 			}
+		}
+
+		/// <summary>
+		/// Reads the text written by <see cref="ToString()"/> (see <see cref="Parse"/>); NaN when it
+		/// does not parse. Used by SaveManager to read points saved as text.
+		/// </summary>
+		object IStringConverter.FromString(string value)
+		{
+			Point2D pt;
+			Parse(value, out pt);
+			return pt;
 		}
 		#endregion
 		#region FromPolar

@@ -14,7 +14,7 @@ namespace LanteNor.Maths.Points
     /// </remarks>
     [Serializable]
     [System.ComponentModel.TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
-    public struct Point3D : ISerializable, ICloneable, IPoint3D, IPoint
+    public struct Point3D : ISerializable, ICloneable, IPoint3D, IPoint, LanteNor.BaseClasses.IStringConverter
     {
         /// <summary>
         /// Permits to identify the Vertex
@@ -229,6 +229,16 @@ namespace LanteNor.Maths.Points
             // exception.
             try
             {
+                // The bracketed form written by ToString, "(x, y, z)", is tried first; the plain
+                // pattern below would also match it, brackets included, and fail to parse.
+                System.Text.RegularExpressions.Regex re2 = new System.Text.RegularExpressions.Regex(@"^\s*\((?<x>.*),(?<y>.*),(?<z>.*)\)\s*$");
+                System.Text.RegularExpressions.Match m2 = re2.Match(s);
+                if (m2.Success)
+                {
+                    pt = new Point3D(double.Parse(m2.Result("${x}")), double.Parse(m2.Result("${y}")), double.Parse(m2.Result("${z}")));
+                    return true;
+                }
+
                 // Needs at least two commas. The groups are greedy, so the last two commas in the
                 // text split the three fields.
                 System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex(@"(?<x>.*),(?<y>.*),(?<z>.*)");
@@ -246,24 +256,10 @@ namespace LanteNor.Maths.Points
                 }
                 else
                 {
-                    System.Text.RegularExpressions.Regex re2 = new System.Text.RegularExpressions.Regex(@"\((?<x>.*),(?<y>.*),(?<z>.*)\)");
-                    System.Text.RegularExpressions.Match m2 = re2.Match(s);
-
-                    if (m2.Success)
-                    {
-                        double x = double.Parse(m.Result("${x}"));
-                        double y = double.Parse(m.Result("${y}"));
-                        double z = double.Parse(m.Result("${z}"));
-                        pt = new Point3D(x, y, z);
-                        return true;
-                    }
-                    else
-                    {
-                        // A failed match also yields NaN, so callers can test pt.IsNaN as well as
-                        // the return value.
-                        pt = Point3D.NaN;
-                        return false;
-                    }
+                    // A failed match also yields NaN, so callers can test pt.IsNaN as well as
+                    // the return value.
+                    pt = Point3D.NaN;
+                    return false;
                 }
             }
             catch (Exception)
@@ -271,6 +267,17 @@ namespace LanteNor.Maths.Points
                 pt = Point3D.NaN;
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Reads the text written by <see cref="ToString()"/> (see <see cref="Parse"/>); NaN when it
+        /// does not parse. Used by SaveManager to read points saved as text.
+        /// </summary>
+        object LanteNor.BaseClasses.IStringConverter.FromString(string value)
+        {
+            Point3D pt;
+            Parse(value, out pt);
+            return pt;
         }
 
         /// <summary>
