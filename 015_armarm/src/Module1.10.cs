@@ -843,7 +843,7 @@ internal partial class Module1
 				{
 					uint moveBytes = (uint)(moveCount * 4);
 					int data = *(int*)((nint)thiS + 4);
-					ley(nIndex * 4 + data, moveBytes, end * 4 + data, moveBytes);
+					ley((void*)(nIndex * 4 + data), moveBytes, (void*)(end * 4 + data), moveBytes);
 				}
 				*(int*)((nint)thiS + 8) = *(int*)((nint)thiS + 8) - nCount;
 				return;
@@ -861,12 +861,12 @@ internal partial class Module1
 	{
 		// The page last used, stored at +272, is looked up first in the combination sheet. Only if
 		// no page is found there does the fixed IDD table below apply.
-		CPropertyPage* ptr = xef((CConfigurationCombinSheet*)((nint)thiS + 172), *(int*)((nint)prn(*(int*)((nint)thiS + 256)) + 272));
+		CPropertyPage* ptr = xef((CConfigurationCombinSheet*)((nint)thiS + 172), *(int*)((nint)prn((CVisualDoc*)(*(int*)((nint)thiS + 256))) + 272));
 		if (ptr != null)
 		{
 			return xee((CPropertySheet*)thiS, ptr);
 		}
-		int idd = *(int*)((nint)prn(*(int*)((nint)thiS + 256)) + 272);
+		int idd = *(int*)((nint)prn((CVisualDoc*)(*(int*)((nint)thiS + 256))) + 272);
 		switch (idd)
 		{
 			case 502:
@@ -895,7 +895,7 @@ internal partial class Module1
 
 	internal static unsafe void SetDernierIDD(CConfigurationSheet* thiS, int nIDD)
 	{
-		*(int*)((nint)prn(*(int*)((nint)thiS + 84)) + 272) = nIDD;
+		*(int*)((nint)prn((CVisualDoc*)(*(int*)((nint)thiS + 84))) + 272) = nIDD;
 	}
 
 	internal static unsafe void ChangeSpectre(CConfigurationSheet* thiS, int nSpectre)

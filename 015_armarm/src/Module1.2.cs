@@ -728,7 +728,7 @@ internal partial class Module1 {
                 if (moveCount != 0) {
                     uint byteCount = (uint)(moveCount * 4);
                     int data = *(int*)((nint)array + 4);
-                    ley(nIndex * 4 + data, byteCount, end * 4 + data, byteCount);
+                    ley((void*)(nIndex * 4 + data), byteCount, (void*)(end * 4 + data), byteCount);
                 }
                 *(int*)((nint)array + 8) = *(int*)((nint)array + 8) - nCount;
                 return;
@@ -746,7 +746,7 @@ internal partial class Module1 {
                 if (moveCount != 0) {
                     uint byteCount = (uint)(moveCount * 4);
                     int data = *(int*)((nint)array + 4);
-                    ley(nIndex * 4 + data, byteCount, end * 4 + data, byteCount);
+                    ley((void*)(nIndex * 4 + data), byteCount, (void*)(end * 4 + data), byteCount);
                 }
                 *(int*)((nint)array + 8) = *(int*)((nint)array + 8) - nCount;
                 return;

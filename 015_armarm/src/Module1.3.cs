@@ -814,7 +814,7 @@ internal partial class Module1
 			uint num = sxt(ar);
 			map(pThis, (int)num, -1);
 		}
-		msq(ar, *(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
+		msq(ar, (CDetGraphiqueObjet**)(*(int*)((byte*)pThis + 4)), *(int*)((byte*)pThis + 8));
 	}
 
 	internal unsafe static void moz(lz* pThis, CArchive* ar)
@@ -828,7 +828,7 @@ internal partial class Module1
 			uint num = sxt(ar);
 			msr(pThis, (int)num, -1);
 		}
-		msv(ar, *(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
+		msv(ar, (CPositionCoteReference**)(*(int*)((byte*)pThis + 4)), *(int*)((byte*)pThis + 8));
 	}
 
 	/// <summary>
@@ -939,7 +939,7 @@ internal partial class Module1
 			uint num = sxt(ar);
 			lzm(pThis, (int)num, -1);
 		}
-		mta(ar, *(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
+		mta(ar, (CLeader**)(*(int*)((byte*)pThis + 4)), *(int*)((byte*)pThis + 8));
 	}
 
 	internal unsafe static void mpv(mc* pThis, CArchive* ar)
@@ -953,7 +953,7 @@ internal partial class Module1
 			uint num = sxt(ar);
 			lzl(pThis, (int)num, -1);
 		}
-		mtb(ar, *(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
+		mtb(ar, (CTriCote**)(*(int*)((byte*)pThis + 4)), *(int*)((byte*)pThis + 8));
 	}
 
 	/// <summary>
@@ -1035,7 +1035,7 @@ internal partial class Module1
 			uint num = sxt(ar);
 			mtc(pThis, (int)num, -1);
 		}
-		mth(ar, *(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
+		mth(ar, (CObjetMouvement**)(*(int*)((byte*)pThis + 4)), *(int*)((byte*)pThis + 8));
 	}
 
 	internal unsafe static void mql(ow* pThis)
@@ -1142,7 +1142,7 @@ internal partial class Module1
 			uint num = sxt(ar);
 			mtk(pThis, (int)num, -1);
 		}
-		mtp(ar, *(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
+		mtp(ar, (CPoint2D**)(*(int*)((byte*)pThis + 4)), *(int*)((byte*)pThis + 8));
 	}
 
 	internal unsafe static void mre(oz* pThis)

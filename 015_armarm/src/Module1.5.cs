@@ -788,7 +788,7 @@ internal partial class Module1
                 if (moveCount != 0) {
                     bytes = (uint)(moveCount * 4);
                     data = *(int*)((IntPtr)((nint)array) + 4);
-                    ley(nIndex * 4 + data, bytes, end * 4 + data, bytes);
+                    ley((void*)(nIndex * 4 + data), bytes, (void*)(end * 4 + data), bytes);
                 }
                 *(int*)((IntPtr)((nint)array) + 8) = *(int*)((IntPtr)((nint)array) + 8) - nCount;
             }

@@ -303,7 +303,7 @@ internal unsafe partial class Module1
                 {
                     uint nBytes = (uint)( nMoveCount * 4 );
                     int pData = *(int*)( (byte*)pThis + 4 );
-                    ley( nIndex * 4 + pData, nBytes, nUpperBound * 4 + pData, nBytes );
+                    ley( (void*)(nIndex * 4 + pData), nBytes, (void*)(nUpperBound * 4 + pData), nBytes );
                 }
                 *(int*)( (byte*)pThis + 8 ) = *(int*)( (byte*)pThis + 8 ) - nCount;
                 return;

@@ -406,7 +406,7 @@ internal unsafe partial class Module1
                     // The source and destination can overlap, so ley is given both sizes for the
                     // overlapping move. For size 10, nIndex 2 and nCount 3, 5 elements (20 bytes)
                     // move from slot 5 to slot 2.
-                    ley(nIndex * 4 + data, bytes, end * 4 + data, bytes);
+                    ley((void*)(nIndex * 4 + data), bytes, (void*)(end * 4 + data), bytes);
                 }
                 *(int*)((nint)self + 8L) = *(int*)((nint)self + 8L) - nCount;
                 return;

@@ -75,7 +75,7 @@ internal partial class Module1 {
         if (moveCount != 0) {
             uint bytes = (uint)(moveCount * 4);
             int data = *(int*)((nint)a + 4);
-            ley(nIndex * 4 + data, bytes, end * 4 + data, bytes);
+            ley((void*)(nIndex * 4 + data), bytes, (void*)(end * 4 + data), bytes);
         }
         *(int*)((nint)a + 8) = *(int*)((nint)a + 8) - nCount;
     }

@@ -1,13 +1,11 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace arm_arm
-{
     internal partial class Module1
     {
         internal static unsafe void ltq(CArmatureLongCh* self, CDetailSelectionFacade* pSel)
         {
-            *(int*)((nint)self + 92) = pSel;
+            *(int*)((nint)self + 92) = (int)pSel;
         }
         /// <summary>
         /// Returns the object's address truncated to int.
@@ -18,7 +16,7 @@ namespace arm_arm
         }
         internal static unsafe CCartDibPal* lul(ku* self, void* pObjet)
         {
-            return *(int*)((nint)pObjet + 40);
+            return (CCartDibPal*)(*(int*)((nint)pObjet + 40));
         }
         internal static unsafe int lum(ku* self, void* pObjet)
         {
@@ -56,16 +54,16 @@ namespace arm_arm
             CDetGraphiqueObjet** element;
             CDetGraphiqueObjet** result;
             index = *(int*)((nint)self + 8);
-            array = *(int*)((nint)self + 4);
+            array = (lc*)(*(int*)((nint)self + 4));
             if (index >= 0 && index < *(int*)((nint)array + 8))
             {
-                element = index * 4 + *(int*)((nint)array + 4);
+                element = (CDetGraphiqueObjet**)(index * 4 + *(int*)((nint)array + 4));
                 result = element;
             }
             else
             {
                 AfxThrowInvalidArgException();
-                result = 0;
+                result = (CDetGraphiqueObjet**)0;
             }
 
             return result;
@@ -78,16 +76,16 @@ namespace arm_arm
             CDetGraphiqueObjet** element;
             CDetGraphiqueObjet** result;
             index = *(int*)((nint)self + 8);
-            array = *(int*)((nint)self + 4);
+            array = (lc*)(*(int*)((nint)self + 4));
             if (index >= 0 && index < *(int*)((nint)array + 8))
             {
-                element = index * 4 + *(int*)((nint)array + 4);
+                element = (CDetGraphiqueObjet**)(index * 4 + *(int*)((nint)array + 4));
                 result = element;
             }
             else
             {
                 AfxThrowInvalidArgException();
-                result = 0;
+                result = (CDetGraphiqueObjet**)0;
             }
 
             return result;
@@ -175,12 +173,12 @@ namespace arm_arm
             CArmatureLongNoeud** result;
             if (nIndex >= 0 && nIndex < *(int*)((nint)self + 8))
             {
-                result = nIndex * 4 + *(int*)((nint)self + 4);
+                result = (CArmatureLongNoeud**)(nIndex * 4 + *(int*)((nint)self + 4));
             }
             else
             {
                 AfxThrowInvalidArgException();
-                result = 0;
+                result = (CArmatureLongNoeud**)0;
             }
 
             return result;
@@ -214,7 +212,7 @@ namespace arm_arm
                     {
                         moveSize = (uint)(moveCount * 4);
                         data = *(int*)((nint)self + 4);
-                        ley(nIndex * 4 + data, moveSize, end * 4 + data, moveSize);
+                        ley((void*)(nIndex * 4 + data), moveSize, (void*)(end * 4 + data), moveSize);
                     }
 
                     *(int*)((nint)self + 8) = *(int*)((nint)self + 8) - nCount;
@@ -319,7 +317,7 @@ namespace arm_arm
                     }
                     else
                     {
-                        CArmatureLongNoeud** last = lastIndex * 4 + *(int*)((nint)self + 4);
+                        CArmatureLongNoeud** last = (CArmatureLongNoeud**)(lastIndex * 4 + *(int*)((nint)self + 4));
                         stillSorted = lxz(self, *(int*)last, newElement);
                     }
                 }
@@ -418,16 +416,16 @@ namespace arm_arm
             CXArmatureLong** element;
             CXArmatureLong** result;
             index = *(int*)((nint)self + 8);
-            array = *(int*)((nint)self + 4);
+            array = (kr*)(*(int*)((nint)self + 4));
             if (index >= 0 && index < *(int*)((nint)array + 8))
             {
-                element = index * 4 + *(int*)((nint)array + 4);
+                element = (CXArmatureLong**)(index * 4 + *(int*)((nint)array + 4));
                 result = element;
             }
             else
             {
                 AfxThrowInvalidArgException();
-                result = 0;
+                result = (CXArmatureLong**)0;
             }
             return result;
         }
@@ -439,16 +437,16 @@ namespace arm_arm
             CXArmatureLong** element;
             CXArmatureLong** result;
             index = *(int*)((nint)self + 8);
-            array = *(int*)((nint)self + 4);
+            array = (kr*)(*(int*)((nint)self + 4));
             if (index >= 0 && index < *(int*)((nint)array + 8))
             {
-                element = index * 4 + *(int*)((nint)array + 4);
+                element = (CXArmatureLong**)(index * 4 + *(int*)((nint)array + 4));
                 result = element;
             }
             else
             {
                 AfxThrowInvalidArgException();
-                result = 0;
+                result = (CXArmatureLong**)0;
             }
 
             return result;
@@ -565,7 +563,7 @@ namespace arm_arm
                     {
                         moveSize = (uint)(moveCount * 4);
                         data = *(int*)((nint)self + 4);
-                        ley(nIndex * 4 + data, moveSize, end * 4 + data, moveSize);
+                        ley((void*)(nIndex * 4 + data), moveSize, (void*)(end * 4 + data), moveSize);
                     }
 
                     *(int*)((nint)self + 8) = *(int*)((nint)self + 8) - nCount;
@@ -692,12 +690,12 @@ namespace arm_arm
             CDetGraphiqueObjet** result;
             if (nIndex >= 0 && nIndex < *(int*)((nint)self + 8))
             {
-                result = nIndex * 4 + *(int*)((nint)self + 4);
+                result = (CDetGraphiqueObjet**)(nIndex * 4 + *(int*)((nint)self + 4));
             }
             else
             {
                 AfxThrowInvalidArgException();
-                result = 0;
+                result = (CDetGraphiqueObjet**)0;
             }
 
             return result;
@@ -726,7 +724,7 @@ namespace arm_arm
                     {
                         moveSize = (uint)(moveCount * 4);
                         data = *(int*)((nint)self + 4);
-                        ley(nIndex * 4 + data, moveSize, end * 4 + data, moveSize);
+                        ley((void*)(nIndex * 4 + data), moveSize, (void*)(end * 4 + data), moveSize);
                     }
 
                     *(int*)((nint)self + 8) = *(int*)((nint)self + 8) - nCount;
@@ -752,8 +750,8 @@ namespace arm_arm
             {
                 lxu(self, *(int*)((nint)src + 8), -1);
                 count = *(int*)((nint)src + 8);
-                source = *(int*)((nint)src + 4);
-                dest = *(int*)((nint)self + 4);
+                source = (CArmatureLongNoeud**)(*(int*)((nint)src + 4));
+                dest = (CArmatureLongNoeud**)(*(int*)((nint)self + 4));
                 if (count != 0)
                 {
                     // A nonzero count with either buffer null throws before any element is
@@ -1026,7 +1024,7 @@ namespace arm_arm
 
         internal static unsafe CArmatureLongFacadeUI* lzb(CArmatureLongFacadeUI* self, CArmatureLongFacade* pFcd)
         {
-            *(int*)self = pFcd;
+            *(int*)self = (int)pFcd;
             return self;
         }
 
@@ -1039,12 +1037,12 @@ namespace arm_arm
             CPositionCoteReference** result;
             if (nIndex >= 0 && nIndex < *(int*)((nint)self + 8))
             {
-                result = nIndex * 4 + *(int*)((nint)self + 4);
+                result = (CPositionCoteReference**)(nIndex * 4 + *(int*)((nint)self + 4));
             }
             else
             {
                 AfxThrowInvalidArgException();
-                result = 0;
+                result = (CPositionCoteReference**)0;
             }
 
             return result;
@@ -1073,7 +1071,7 @@ namespace arm_arm
                     {
                         moveSize = (uint)(moveCount * 4);
                         data = *(int*)((nint)self + 4);
-                        ley(nIndex * 4 + data, moveSize, end * 4 + data, moveSize);
+                        ley((void*)(nIndex * 4 + data), moveSize, (void*)(end * 4 + data), moveSize);
                     }
 
                     *(int*)((nint)self + 8) = *(int*)((nint)self + 8) - nCount;
@@ -1086,7 +1084,7 @@ namespace arm_arm
 
         internal static unsafe void lzr(CArmatureTransCh* self, CDetailSelectionFacade* pSel)
         {
-            *(int*)((nint)self + 80) = pSel;
+            *(int*)((nint)self + 80) = (int)pSel;
         }
 
         /// <summary>
@@ -1132,7 +1130,7 @@ namespace arm_arm
 
         internal static unsafe CArmatureTransFacadeUI* mah(CArmatureTransFacadeUI* self, CArmatureTransFacade* pFcd)
         {
-            *(int*)self = pFcd;
+            *(int*)self = (int)pFcd;
             return self;
         }
 
@@ -1157,7 +1155,7 @@ namespace arm_arm
 
         internal static unsafe void mbk(CGroupeCableCh* self, CDetailSelectionFacade* pSel)
         {
-            *(int*)((nint)self + 80) = pSel;
+            *(int*)((nint)self + 80) = (int)pSel;
         }
 
         /// <summary>
@@ -1177,7 +1175,7 @@ namespace arm_arm
 
         internal static unsafe void mca(CGroupeCablePerteCh* self, CDetailSelectionFacade* pSel)
         {
-            *(int*)((nint)self + 80) = pSel;
+            *(int*)((nint)self + 80) = (int)pSel;
         }
         
         internal static unsafe void mco(mv* self, int nSaut)
@@ -1192,16 +1190,16 @@ namespace arm_arm
             CPostTension** element;
             CPostTension** result;
             index = *(int*)((nint)self + 8);
-            array = *(int*)((nint)self + 4);
+            array = (nd*)(*(int*)((nint)self + 4));
             if (index >= 0 && index < *(int*)((nint)array + 8))
             {
-                element = index * 4 + *(int*)((nint)array + 4);
+                element = (CPostTension**)(index * 4 + *(int*)((nint)array + 4));
                 result = element;
             }
             else
             {
                 AfxThrowInvalidArgException();
-                result = 0;
+                result = (CPostTension**)0;
             }
 
             return result;
@@ -1213,16 +1211,16 @@ namespace arm_arm
             CPostTension** element;
             CPostTension** result;
             index = *(int*)((nint)self + 8);
-            array = *(int*)((nint)self + 4);
+            array = (nd*)(*(int*)((nint)self + 4));
             if (index >= 0 && index < *(int*)((nint)array + 8))
             {
-                element = index * 4 + *(int*)((nint)array + 4);
+                element = (CPostTension**)(index * 4 + *(int*)((nint)array + 4));
                 result = element;
             }
             else
             {
                 AfxThrowInvalidArgException();
-                result = 0;
+                result = (CPostTension**)0;
             }
 
             return result;
@@ -1276,7 +1274,7 @@ namespace arm_arm
 
         internal static unsafe void mdc(mv* self, int nCount)
         {
-            mfd(*(int*)((nint)self + 4), *(int*)((nint)self + 8), nCount);
+            mfd((nn*)(*(int*)((nint)self + 4)), *(int*)((nint)self + 8), nCount);
         }
 
         internal static unsafe void mdh(mw* self, int nSaut)
@@ -1291,16 +1289,16 @@ namespace arm_arm
             CToron** element;
             CToron** result;
             index = *(int*)((nint)self + 8);
-            array = *(int*)((nint)self + 4);
+            array = (nf*)(*(int*)((nint)self + 4));
             if (index >= 0 && index < *(int*)((nint)array + 8))
             {
-                element = index * 4 + *(int*)((nint)array + 4);
+                element = (CToron**)(index * 4 + *(int*)((nint)array + 4));
                 result = element;
             }
             else
             {
                 AfxThrowInvalidArgException();
-                result = 0;
+                result = (CToron**)0;
             }
 
             return result;
@@ -1312,16 +1310,16 @@ namespace arm_arm
             CToron** element;
             CToron** result;
             index = *(int*)((nint)self + 8);
-            array = *(int*)((nint)self + 4);
+            array = (nf*)(*(int*)((nint)self + 4));
             if (index >= 0 && index < *(int*)((nint)array + 8))
             {
-                element = index * 4 + *(int*)((nint)array + 4);
+                element = (CToron**)(index * 4 + *(int*)((nint)array + 4));
                 result = element;
             }
             else
             {
                 AfxThrowInvalidArgException();
-                result = 0;
+                result = (CToron**)0;
             }
 
             return result;
@@ -1375,7 +1373,7 @@ namespace arm_arm
 
         internal static unsafe void mdv(mw* self, int nCount)
         {
-            mfg(*(int*)((nint)self + 4), *(int*)((nint)self + 8), nCount);
+            mfg((no*)(*(int*)((nint)self + 4)), *(int*)((nint)self + 8), nCount);
         }
 
         /// <summary>
@@ -1396,7 +1394,7 @@ namespace arm_arm
                 mfh(self, (int)newSize, -1);
             }
 
-            mfm(ar, *(int*)((nint)self + 4), *(int*)((nint)self + 8));
+            mfm(ar, (CTraceCable**)(*(int*)((nint)self + 4)), *(int*)((nint)self + 8));
         }
 
         internal static unsafe void mec(ni* self)
@@ -1458,7 +1456,7 @@ namespace arm_arm
                     }
                     else
                     {
-                        CTraceCable** last = lastIndex * 4 + *(int*)((nint)self + 4);
+                        CTraceCable** last = (CTraceCable**)(lastIndex * 4 + *(int*)((nint)self + 4));
                         stillSorted = mfn(self, *(int*)last, newElement);
                     }
                 }
@@ -1561,4 +1559,3 @@ namespace arm_arm
             return result;
         }
     }
-}
