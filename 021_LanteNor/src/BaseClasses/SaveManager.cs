@@ -501,9 +501,8 @@ public sealed class SaveManager
 
     string retVal = objType.FullName;
 
-    // Assumes FullName has at least 7 characters; a shorter name throws
-    // ArgumentOutOfRangeException. Example: "System.Int32" becomes "Int32".
-    if (retVal.Substring( 0, 7 ) == "System.")
+    // Example: "System.Int32" becomes "Int32".
+    if (retVal.StartsWith( "System." ))
     {
       retVal = retVal.Remove( 0, retVal.IndexOf( objType.Name ) );//enleve le "System." du début
     }
