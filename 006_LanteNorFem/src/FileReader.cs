@@ -533,6 +533,8 @@ namespace LanteNor.Fem
         /// </summary>
         private int GetIndexOf(string data, string[] array)
         {
+            // A line past the end of the file (null) holds no keyword.
+            if (array == null) { return -1; }
             data = data.ToLowerInvariant();
             for (int i = 0; i < array.Length; i++)
             {
