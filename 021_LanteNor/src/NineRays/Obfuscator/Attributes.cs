@@ -4,13 +4,13 @@ namespace NineRays.Obfuscator
 {
     // Prevent string encryption for this method
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor)]
-    class DontEncryptStringsAttribute:Attribute
+    public class DontEncryptStringsAttribute:Attribute
     {
         /// <summary>
-        /// Allowed only on methods and constructors; the internal constructor limits use to this
-        /// assembly.
+        /// Allowed only on methods and constructors. Public, so the parts that reference this
+        /// assembly use this one copy.
         /// </summary>
-        internal DontEncryptStringsAttribute()
+        public DontEncryptStringsAttribute()
             : base()
         {
         }
@@ -18,18 +18,18 @@ namespace NineRays.Obfuscator
    
 
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor)]
-    class DontStubAttribute:Attribute
+    public class DontStubAttribute:Attribute
     {
-        internal DontStubAttribute()
+        public DontStubAttribute()
             : base()
         {
         }
     }
 
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor)]
-    class DontAnonymizeAttribute:Attribute
+    public class DontAnonymizeAttribute:Attribute
     {
-        internal DontAnonymizeAttribute()
+        public DontAnonymizeAttribute()
             : base()
         {
         }
@@ -38,10 +38,10 @@ namespace NineRays.Obfuscator
     /// <summary>
     /// Without an AttributeUsage, this can go on any target but only once per target.
     /// </summary>
-    class SpecialNameAttribute : Attribute
+    public class SpecialNameAttribute : Attribute
     {
         private string name;
-        internal SpecialNameAttribute(string Name)
+        public SpecialNameAttribute(string Name)
             : base()
         {
             name = Name;
@@ -52,17 +52,17 @@ namespace NineRays.Obfuscator
 
     
 
-    class ObfuscateAttribute:Attribute
+    public class ObfuscateAttribute:Attribute
     {
-        internal ObfuscateAttribute()
+        public ObfuscateAttribute()
             : base()
         {
         }
     }
 
-    class NotObfuscateAttribute:Attribute
+    public class NotObfuscateAttribute:Attribute
     {
-        internal NotObfuscateAttribute()
+        public NotObfuscateAttribute()
             : base()
         {
         }
@@ -72,14 +72,14 @@ namespace NineRays.Obfuscator
     /// Several patterns may be listed on one assembly, since AllowMultiple is true.
     /// </summary>
     [AttributeUsage(AttributeTargets.Assembly, AllowMultiple= true)]
-    class NotObfuscateMembersAttribute:Attribute
+    public class NotObfuscateMembersAttribute:Attribute
     {
         /// <summary>
         /// The constructor always overwrites this initial value, so passing null leaves Pattern
         /// null.
         /// </summary>
         private string pattern = String.Empty;
-        internal NotObfuscateMembersAttribute(string pattern)
+        public NotObfuscateMembersAttribute(string pattern)
         {
             this.pattern = pattern;
         }
@@ -87,10 +87,10 @@ namespace NineRays.Obfuscator
     }
 
     [AttributeUsage(AttributeTargets.Assembly, AllowMultiple=true)]
-    class ObfuscateMembersAttribute:Attribute
+    public class ObfuscateMembersAttribute:Attribute
     {
         private string pattern = String.Empty;
-        internal ObfuscateMembersAttribute(string pattern)
+        public ObfuscateMembersAttribute(string pattern)
         {
             this.pattern = pattern;
         }
