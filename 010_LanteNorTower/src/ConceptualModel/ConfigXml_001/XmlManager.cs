@@ -139,7 +139,7 @@ namespace LanteNor.Tower.ConceptualModel.ConfigXml_001
                          })
                          .ForMember(dest => dest.xGlobal, opt =>
                          {
-                            // Null numeric values are written as 0.
+                            // Null numeric values are written as 0 (the proportions are never null).
                             opt.NullSubstitute(0);
                          })
                          .ForMember(dest => dest.yGlobal, opt =>
@@ -166,18 +166,6 @@ namespace LanteNor.Tower.ConceptualModel.ConfigXml_001
                          .ForMember(dest => dest.Ucs, opt =>
                          {
                             opt.MapFrom(src => src.Ucs);
-                         })
-                         .ForMember(dest => dest.MaskedProportion, opt =>
-                         {
-                             opt.NullSubstitute(0);
-                         })
-                         .ForMember(dest => dest.MaskedProportionIce, opt =>
-                         {
-                             opt.NullSubstitute(0);
-                         })
-                         .ForMember(dest => dest.IceTicknessProportion, opt =>
-                         {
-                            opt.NullSubstitute(0);
                          })
                          .ForMember(dest => dest.CoordType, opt =>
                          {

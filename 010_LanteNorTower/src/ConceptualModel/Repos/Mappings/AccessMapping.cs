@@ -64,8 +64,10 @@ namespace ConceptualModel.Repos.Mappings
             ValidBdName(DbName);
 
             FluentConfiguration configuration = GetFluentConfiguration();
-            // Writes the generated automapping files to a fixed folder on every schema creation.
-            configuration.Mappings(m => m.AutoMappings.ExportTo(@"C:\temp"));
+            // Writes the generated automapping files to a fixed folder on every schema creation,
+            // when that folder exists (writing into a missing folder fails the whole creation).
+            if (Directory.Exists(@"C:\temp"))
+                configuration.Mappings(m => m.AutoMappings.ExportTo(@"C:\temp"));
             configuration.ExposeConfiguration(BuildSchema);
             _factory = configuration.BuildSessionFactory();
 
@@ -106,11 +108,13 @@ namespace ConceptualModel.Repos.Mappings
         {
             // Automaps only types in the ConceptualModel namespace that have a member named "Id".
             // Lazy loading is disabled, so no proxies are needed when entities are used after the
-            // session closes.
+            // session closes. Read-only properties (Instance, MemberType, CableType) are computed,
+            // not stored.
             var modelMappings = AutoMap.AssemblyOf<CircularCableDef>().
                 Conventions.Add(FluentNHibernate.Conventions.Helpers.DefaultLazy.Never()).
                 Where(t => t.Namespace == "LanteNor.Tower.ConceptualModel" && HasAttributeNamed(t.GetMembers(), "Id")).
-                IncludeBase<AbstractLinearEquipmentDef>();
+                IncludeBase<AbstractLinearEquipmentDef>().
+                OverrideAll(map => map.IgnoreProperties(member => !member.CanWrite));
 
             // ODBC connection to the database file, from the CableDatabaseConnection setting ({0} is
             // the file); its default names the Access ODBC driver. _dbName must already be set by
@@ -120,8 +124,10 @@ namespace ConceptualModel.Repos.Mappings
                 Database(JetDriverConfiguration.Standard.
                 Provider("NHibernate.Connection.DriverConnectionProvider").
                 Dialect(GetDialect(connectionString)).
-                Driver("NHibernate.Driver.OdbcDriver").
+                Driver(GetDriver(connectionString)).
                 ConnectionString(connectionString).
+                // The ODBC provider lists no reserved words, so NHibernate must not ask for them.
+                Raw(NHibernate.Cfg.Environment.Hbm2ddlKeyWords, "none").
                 ShowSql()));
 
             configuration.Mappings(m => m.AutoMappings.Add(modelMappings));
@@ -137,9 +143,21 @@ namespace ConceptualModel.Repos.Mappings
         /// </summary>
         static string GetDialect(string connectionString)
         {
-            if (connectionString.IndexOf("SQLite", StringComparison.OrdinalIgnoreCase) >= 0)
-                return typeof(NHibernate.Dialect.SQLiteDialect).AssemblyQualifiedName;
+            if (IsSQLite(connectionString))
+                return typeof(SQLiteOdbcDialect).AssemblyQualifiedName;
             return typeof(NHibernate.Dialect.GenericDialect).AssemblyQualifiedName;
+        }
+
+        static string GetDriver(string connectionString)
+        {
+            if (IsSQLite(connectionString))
+                return typeof(SQLiteOdbcDriver).AssemblyQualifiedName;
+            return typeof(NHibernate.Driver.OdbcDriver).AssemblyQualifiedName;
+        }
+
+        static bool IsSQLite(string connectionString)
+        {
+            return connectionString.IndexOf("SQLite", StringComparison.OrdinalIgnoreCase) >= 0;
         }
 
         static bool HasAttributeNamed(MemberInfo[] members, string attribName)
