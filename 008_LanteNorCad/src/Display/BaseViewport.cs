@@ -572,6 +572,10 @@ namespace LanteNor.Cad.Display
 			if (sh is ArcSh) Draw((ArcSh) sh);
 			else
 			if (sh is Text2DSh) Draw((Text2DSh) sh);
+			else
+			if (sh is DimensionSh)
+				foreach (Shape part in sh.InternalShapes)
+					Draw(part);
 		}
 
 		/// <summary>
@@ -714,13 +718,13 @@ namespace LanteNor.Cad.Display
 			// Floor gives the lower-left grid corner of the cell that holds the point, even for
 			// negative coordinates: with spacing 10, x = -3 gives -10 and x = 27 gives 20. The
 			// loop below then picks the nearest of the four corners of that cell.
-			double xa = Math.Floor(pt.X / _gridSpacing) * _gridSpacing;
-			double ya = Math.Floor(pt.Y / _gridSpacing) * _gridSpacing;
+			double xa = Math.Floor(pt.X / CommandInterface.DotsSpacing) * CommandInterface.DotsSpacing;
+			double ya = Math.Floor(pt.Y / CommandInterface.DotsSpacing) * CommandInterface.DotsSpacing;
 			result = new Point2D(xa, ya);
 			for (int i = 0; i < 2; i++)
 				for (int j = 0; j < 2; j++)
 				{
-					pt2 = new Point2D(xa + (i * _gridSpacing), ya + (j * _gridSpacing));
+					pt2 = new Point2D(xa + (i * CommandInterface.DotsSpacing), ya + (j * CommandInterface.DotsSpacing));
 					// The comparison uses only X and Y, and the returned point is built from a 2D
 					// point, so the Z of the input is not carried over.
 					distance = Math.Abs(DistanceMethods.Distance(pt2, (Point2D) pt));
@@ -770,27 +774,27 @@ namespace LanteNor.Cad.Display
 
 		public void RenderGrid()
 		{
-			// The corners are projected before the _displayGrid check, so a subclass
+			// The corners are projected before the DisplayGrid check, so a subclass
 			// ProjectInWorld runs even when the grid is hidden.
 			Point3D ptMaxWindow = ProjectInWorld(0, 0);
 			Point3D ptMinWindow = ProjectInWorld(this.Width, this.Height);
 
-			if (!_displayGrid) return;
+			if (CommandInterface == null || !CommandInterface.DisplayGrid) return;
 
 			// No grid is drawn when more than 40 spacings fit in the visible height, which caps
 			// the dot count when zoomed out. ProjectInWorld(0,0) is the top-left corner, so its Y
 			// is the larger one when world Y points up.
-			if ((ptMaxWindow.Y - ptMinWindow.Y) / _gridSpacing > 40) return;
+			if ((ptMaxWindow.Y - ptMinWindow.Y) / CommandInterface.DotsSpacing > 40) return;
 
-			for (double x = ptMaxWindow.X; x < ptMinWindow.X + _gridSpacing; x += _gridSpacing)
+			for (double x = ptMaxWindow.X; x < ptMinWindow.X + CommandInterface.DotsSpacing; x += CommandInterface.DotsSpacing)
 			{
 				// Each loop value is floored onto the grid, so the dots stay on multiples of the
 				// spacing even though the window edges are not.
-				double xa = Math.Floor(x / _gridSpacing) * _gridSpacing;
-				for (double y = ptMinWindow.Y; y < ptMaxWindow.Y + _gridSpacing; y += _gridSpacing)
+				double xa = Math.Floor(x / CommandInterface.DotsSpacing) * CommandInterface.DotsSpacing;
+				for (double y = ptMinWindow.Y; y < ptMaxWindow.Y + CommandInterface.DotsSpacing; y += CommandInterface.DotsSpacing)
 				{
-					double ya = Math.Floor(y / _gridSpacing) * _gridSpacing;
-					Draw(new NodeSh(new Point3D(xa, ya, 0), PointStyle.Point, 2f, true));
+					double ya = Math.Floor(y / CommandInterface.DotsSpacing) * CommandInterface.DotsSpacing;
+					Draw(new NodeSh(new Point3D(xa, ya, 0), PointStyle.Point, 2f, true) { Attribs = new ShapeAttributes(Color.Gray, Color.Gray, 0f) });
 				}
 			}
 		}

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Drawing;
 using System.IO;
 using System.IO.IsolatedStorage;
@@ -516,6 +516,12 @@ namespace LanteNor.Cad.Display
         #region Construction Shape Manager
         private void constructionShapes_Modified(object sender, ConstructionShapeEventArgs e)
         {
+            // Shapes under construction that have no layer are drawn on the Construction layer.
+            foreach (Shape sh in _constructionShapes.Shapes)
+                foreach (Shape part in sh.Flatten())
+                    if (part.Layer == null)
+                        part.Layer = Construction;
+
             if (ConstructionShapeModified != null)
                 ConstructionShapeModified(sender, e);
         }
@@ -566,11 +572,11 @@ namespace LanteNor.Cad.Display
 
         public virtual void Open(string Filename)
         {
-            OleDbConnection cn = SaveManager.OpenConnection(Filename);
+            OdbcConnection cn = SaveManager.OpenConnection(Filename);
             // Layers from an earlier state are dropped before the file's layers are added. Shapes
             // already in the drawing are not removed here.
             _layerList.Clear();
-            OleDbDataAdapter da = new OleDbDataAdapter("SELECT * FROM DWG_Layer;", cn);
+            OdbcDataAdapter da = new OdbcDataAdapter("SELECT * FROM DWG_Layer;", cn);
             DataTable dtFrom1 = new DataTable();
             da.Fill(dtFrom1);
             foreach (DataRow drLayer in dtFrom1.Rows)
@@ -605,7 +611,7 @@ namespace LanteNor.Cad.Display
                 if (tab.ToLower().CompareTo("dwg_layer") != 0 && tab.ToLower().CompareTo("dwg_shapeattributes") != 0 && tab.ToLower().CompareTo("dwg_point") != 0)
                     if (tab.Length > "DWG_".Length && tab.Substring(0, "DWG_".Length) == "DWG_")
                     {
-                        da = new OleDbDataAdapter("SELECT * FROM [" + tab + "];", cn);
+                        da = new OdbcDataAdapter("SELECT * FROM [" + tab + "];", cn);
                         DataTable dtInit = new DataTable();
                         da.Fill(dtInit);
                         foreach (DataRow drNewShape in dtInit.Rows)
@@ -621,11 +627,11 @@ namespace LanteNor.Cad.Display
                             // Layers are loaded before shapes, so this lookup can find the layer a
                             // shape refers to. A layer id that failed to parse is looked up as 0.
                             newShape.Layer = GetLayerByID(refLayer);
-                            // OLE DB parameters are matched by position, not by name. The points
+                            // ODBC parameters are matched by position, not by name. The points
                             // come back in iOrder order, so the shape's point sequence is kept.
-                            OleDbCommand cmdPoints = new OleDbCommand("SELECT * FROM DWG_Point WHERE nRef_Shape = ? ORDER BY iOrder;", cn);
+                            OdbcCommand cmdPoints = new OdbcCommand("SELECT * FROM DWG_Point WHERE nRef_Shape = ? ORDER BY iOrder;", cn);
                             cmdPoints.Parameters.AddWithValue("@nRef_Shape", drNewShape["iID"]);
-                            da = new OleDbDataAdapter(cmdPoints);
+                            da = new OdbcDataAdapter(cmdPoints);
                             DataTable dt1 = new DataTable();
                             da.Fill(dt1);
                             foreach (DataRow drNewPoints in dt1.Rows)
@@ -684,8 +690,8 @@ namespace LanteNor.Cad.Display
                     else
                         throw new Exception("Ressource du fichier accdb introuvable");
                 }
-                OleDbConnection cnData = LanteNor.BaseClasses.SaveManager.OpenConnection(filename);
-                OleDbCommand cmd = new OleDbCommand();
+                OdbcConnection cnData = LanteNor.BaseClasses.SaveManager.OpenConnection(filename);
+                OdbcCommand cmd = new OdbcCommand();
                 cmd.Connection = cnData;
                 string[] tabs = SaveManager.GetTableNames();
 				// Every table starting with "DWG_" is dropped before writing, so the save fully

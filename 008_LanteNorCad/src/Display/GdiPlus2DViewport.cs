@@ -398,6 +398,9 @@ namespace LanteNor.Cad.Display
             PointF refText = ConvertPoint(text.Position);
             _brush.Color = text.Attribs.ColorFill;
             SetPen(text);
+            // A text without a fill colour of its own is written in its line colour.
+            if (text.Attribs.ColorFill == Color.Empty)
+                _brush.Color = _pen.Color;
 
             //storing graphic state
             GraphicsState state =_graphic.Save();
@@ -416,11 +419,38 @@ namespace LanteNor.Cad.Display
         }
 
         /// <summary>
-        /// Not Implemented yet
+        /// Draw an ellipse (a circle when both radii are equal), in the XY plane.
         /// </summary>
         public override void Draw(EllipseSh ellipse)
         {
-            throw new Exception("The method or operation is not implemented.");
+            if (ellipse.IsVisible == false)
+                return;
+
+            PointF center = ConvertPoint(ellipse.Center);
+            RectangleF rect = new RectangleF(center.X - (float)ellipse.RadiusX, center.Y - (float)ellipse.RadiusY,
+                                             2 * (float)ellipse.RadiusX, 2 * (float)ellipse.RadiusY);
+            if (_selectMode == false)
+            {
+                SetPen(ellipse);
+                if (ellipse.Attribs.ColorFill != Color.Empty)
+                {
+                    _brush.Color = ellipse.Attribs.ColorFill;
+                    _graphic.FillEllipse(_brush, rect);
+                }
+                _graphic.DrawEllipse(_pen, rect);
+            }
+            else if (ellipse.IsSelectable)
+            {
+                GraphicsPath path = new GraphicsPath();
+                path.AddEllipse(rect);
+                path.Flatten();
+                List<Point3D> intersectionPoints;
+                if (TestIfSelected(path, _selectCrossWindow, out intersectionPoints))
+                {
+                    if (_selectShapes.IndexOf(ellipse.ParentShapeSelection) < 0)
+                        _selectShapes.Add(ellipse.ParentShapeSelection);
+                }
+            }
         }
 
         #region function to convert point
@@ -652,6 +682,7 @@ namespace LanteNor.Cad.Display
             _graphic.SmoothingMode = SmoothingMode.HighSpeed;
             _graphic.Clear(BackColor);
             _graphic.Transform = _transform; //first matrice
+            RenderGrid();
 
             foreach (Shape shape in Drawing)
             {

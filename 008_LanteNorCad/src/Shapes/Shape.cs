@@ -845,7 +845,7 @@ namespace LanteNor.Cad.Shapes
         /// Méthode appelée pour sauvegarder les valeurs des paramètres de shape dans la base de données
         /// </summary>
         /// <param name="conn">Connexion à la base de données</param>
-        public virtual bool Save(System.Data.OleDb.OleDbConnection conn)
+        public virtual bool Save(System.Data.Odbc.OdbcConnection conn)
         {
             if (conn.State != System.Data.ConnectionState.Open)
                 conn.Open();
@@ -859,12 +859,12 @@ namespace LanteNor.Cad.Shapes
                 bool tableExist = SaveManager.CheckTableExists(tableName);
                 if (!tableExist)
                 {
-                    System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(
+                    System.Data.Odbc.OdbcCommand command = new System.Data.Odbc.OdbcCommand(
                         "CREATE TABLE " + tableName + "(iID Long, sName Text(255), iRef_Layer Long, PRIMARY KEY (iID))", conn);
                     command.ExecuteNonQuery();
                 }
 
-                System.Data.OleDb.OleDbCommand command2 = new System.Data.OleDb.OleDbCommand();
+                System.Data.Odbc.OdbcCommand command2 = new System.Data.Odbc.OdbcCommand();
                 command2.Connection = conn;
                 command2.CommandText = "INSERT INTO " + tableName + " (iID, sName, iRef_Layer) VALUES (?, ?, ?)";
                 command2.Parameters.AddWithValue("@iID", Id);
@@ -883,7 +883,7 @@ namespace LanteNor.Cad.Shapes
             return true;
         }
 
-        protected void SavePoints(System.Data.OleDb.OleDbConnection conn)
+        protected void SavePoints(System.Data.Odbc.OdbcConnection conn)
         {
             if (conn.State != System.Data.ConnectionState.Open)
                 conn.Open();
@@ -893,12 +893,12 @@ namespace LanteNor.Cad.Shapes
             bool tableExist = SaveManager.CheckTableExists("DWG_Point");
             if (!tableExist)
             {
-                System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(
+                System.Data.Odbc.OdbcCommand command = new System.Data.Odbc.OdbcCommand(
                     "CREATE TABLE DWG_Point(nRef_Shape Long, dX Double, dY Double, dZ Double, iOrder Integer)", conn);
                 command.ExecuteNonQuery();
             }
 
-            System.Data.OleDb.OleDbCommand command2 = new System.Data.OleDb.OleDbCommand();
+            System.Data.Odbc.OdbcCommand command2 = new System.Data.Odbc.OdbcCommand();
             command2.Connection = conn;
             command2.CommandText = "INSERT INTO DWG_Point (nRef_Shape, dX, dY, dZ, iOrder) VALUES (?, ?, ?, ?, ?)";
             // iOrder records each point's place in the list, so the points can be read back in

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.Odbc;
 
 using LanteNor.Maths;
 using LanteNor.Maths.Geometry3D;
@@ -290,7 +290,7 @@ namespace LanteNor.Cad.Shapes
         /// <summary>
         /// Sauvegarde chacune des formes de la liste.
         /// </summary>
-        public override bool Save(OleDbConnection conn)
+        public override bool Save(OdbcConnection conn)
         {
             foreach (Shape sh in _shapes)
                 sh.Save(conn);

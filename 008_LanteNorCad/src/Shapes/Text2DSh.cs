@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using LanteNor.Maths.Points;
 using LanteNor.Cad.Shapes.Handles;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using LanteNor.Maths;
 using LanteNor.Maths.Geometry3D;
 
@@ -133,7 +133,7 @@ namespace LanteNor.Cad.Shapes
             DefaultTransformFromLocal(theUCS);
         }
 
-        public override bool Save(OleDbConnection connection)
+        public override bool Save(OdbcConnection connection)
         {
             throw new Exception("The method or operation is not implemented.");
         }

@@ -1,7 +1,7 @@
 #region Using Directives
 
 using System;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Collections.Generic;
 
 using LanteNor.Maths;
@@ -100,7 +100,7 @@ namespace LanteNor.Cad.Shapes.Handles
             }
         }
 
-        public override bool Save(OleDbConnection connection)
+        public override bool Save(OdbcConnection connection)
         {
             throw new Exception("The method or operation is not implemented.");
         }

@@ -1,5 +1,5 @@
 using System;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using LanteNor.BaseClasses;
 
 namespace LanteNor.Cad.Shapes.ShAttributes
@@ -119,7 +119,7 @@ namespace LanteNor.Cad.Shapes.ShAttributes
         /// Opens the connection if it is not open, creates the table on first use, and inserts one
         /// row; saving the same Id twice breaks the primary key.
         /// </summary>
-        public override bool Save(OleDbConnection conn)
+        public override bool Save(OdbcConnection conn)
         {
             if (conn.State != System.Data.ConnectionState.Open)
                 conn.Open();
@@ -128,10 +128,10 @@ namespace LanteNor.Cad.Shapes.ShAttributes
             bool is_table_exist = SaveManager.CheckTableExists(str_table_name);
             if (!is_table_exist)
             {
-                OleDbCommand cmd = new OleDbCommand("CREATE TABLE " + str_table_name + "(iID Long PRIMARY KEY, sName Text(255), sColorFill Text(255), sColorBorder Text(255), nVisible Byte, nSelected Byte)", conn);
+                OdbcCommand cmd = new OdbcCommand("CREATE TABLE " + str_table_name + "(iID Long PRIMARY KEY, sName Text(255), sColorFill Text(255), sColorBorder Text(255), nVisible Byte, nSelected Byte)", conn);
                 cmd.ExecuteNonQuery();
             }
-            OleDbCommand myCommand = new OleDbCommand();
+            OdbcCommand myCommand = new OdbcCommand();
             myCommand.Connection = conn;
             myCommand.CommandText = "INSERT INTO " + str_table_name +
                 " (iID, sName, sColorFill, sColorBorder, nVisible, nSelected)" +

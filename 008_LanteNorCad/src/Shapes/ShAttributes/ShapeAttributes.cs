@@ -203,7 +203,7 @@ namespace LanteNor.Cad.Shapes.ShAttributes
 		/// Méthode appelée pour sauvegarder les valeurs des attributs dans la base de données
 		/// </summary>
 		/// <param name="conn">Connexion à la base de données</param>
-		public virtual bool Save(System.Data.OleDb.OleDbConnection conn)
+		public virtual bool Save(System.Data.Odbc.OdbcConnection conn)
 		{
             if (conn.State != System.Data.ConnectionState.Open)
                 conn.Open();
@@ -216,12 +216,12 @@ namespace LanteNor.Cad.Shapes.ShAttributes
             bool tableExist = SaveManager.CheckTableExists(tableName);
             if (!tableExist)
             {
-                System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(
+                System.Data.Odbc.OdbcCommand command = new System.Data.Odbc.OdbcCommand(
                     "CREATE TABLE " + tableName + "(iID Long PRIMARY KEY, sName Text(255), sColorFill Text(255), sColorBorder Text(255), nVisible Byte, nSelected Byte)", conn);
                 command.ExecuteNonQuery();
             }
 
-            System.Data.OleDb.OleDbCommand command2 = new System.Data.OleDb.OleDbCommand();
+            System.Data.Odbc.OdbcCommand command2 = new System.Data.Odbc.OdbcCommand();
             command2.Connection = conn;
             command2.CommandText = "INSERT INTO " + tableName + " (iID, sName, sColorFill, sColorBorder) VALUES (?, ?, ?, ?);";
             // iID is the primary key, so saving the same Id twice makes the second insert fail.
