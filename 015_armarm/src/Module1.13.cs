@@ -159,7 +159,7 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	internal static CPageAffElements.CAffEle** rui(CAffEleArray* self, int nIndex) {
 		if ((nIndex >= 0) && (nIndex < (*self).m_nSize)) {
-			return (CPageAffElements.CAffEle**)((*self).m_pData + nIndex);
+			return (*self).m_pData + nIndex;
 		}
 		AfxThrowInvalidArgException();
 		return null;
@@ -176,7 +176,7 @@ internal unsafe partial class Module1 {
 		uint nNewSize = sxt(ar);
 		rup(self, (int)(nNewSize), ((int)(-1)));
 		}
-		ruq(ar, (CPageAffElements.CAffEle**)(*self).m_pData, (*self).m_nSize);
+		ruq(ar, (*self).m_pData, (*self).m_nSize);
 	}
 	/// <summary>
 	/// Serializes pointer values as raw bytes, not the objects they point to. A null array with a
@@ -273,7 +273,7 @@ internal unsafe partial class Module1 {
 		CGroupeSectionArray* pTab = (*self).m_pSvTabGroupes;
 		// Out-of-range indices throw instead of returning a pointer past the array.
 		if ((nIndex >= 0) && (nIndex < (*pTab).m_nSize)) {
-			return (CGroupeSection**)((*pTab).m_pData + nIndex);
+			return (*pTab).m_pData + nIndex;
 		}
 		AfxThrowInvalidArgException();
 		return null;
@@ -282,7 +282,7 @@ internal unsafe partial class Module1 {
 		int nIndex = (*self).m_nIndice;
 		CGroupeSectionArray* pTab = (*self).m_pSvTabGroupes;
 		if ((nIndex >= 0) && (nIndex < (*pTab).m_nSize)) {
-			return (CGroupeSection**)((*pTab).m_pData + nIndex);
+			return (*pTab).m_pData + nIndex;
 		}
 		AfxThrowInvalidArgException();
 		return null;
@@ -358,7 +358,7 @@ internal unsafe partial class Module1 {
 			// shrinks.
 			if (nMoveCount != ((int)(0))) {
 				uint nBytes = (uint)(nMoveCount * sizeof(CGroupeSection*));
-				ley(((void*)((*self).m_pData + nIndex)), nBytes, ((void*)((*self).m_pData + nUpperBound)), nBytes);
+				ley(((*self).m_pData + nIndex), nBytes, ((*self).m_pData + nUpperBound), nBytes);
 			}
 			(*self).m_nSize -= nCount;
 		} else {
@@ -531,7 +531,7 @@ internal unsafe partial class Module1 {
 		uint nNewSize = sxt(ar);
 		sck(self, (int)(nNewSize), ((int)(-1)));
 		}
-		scl(ar, (CSelection**)(*self).m_pData, (*self).m_nSize);
+		scl(ar, (*self).m_pData, (*self).m_nSize);
 	}
 	internal static void sbr(CRecupereDeuxObjetsArray* self, CArchive* ar) {
 		if ((((*ar)).m_nMode & ((int)((uint)1))) == ((int)(((uint)0))))
@@ -550,7 +550,7 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	internal static CDNoeud.__l52.CBidon** sbx(CBidonArray* self, int nIndex) {
 		if ((nIndex >= 0) && (nIndex < (*self).m_nSize)) {
-			return (CDNoeud.__l52.CBidon**)((*self).m_pData + nIndex);
+			return (*self).m_pData + nIndex;
 		}
 		AfxThrowInvalidArgException();
 		return null;
@@ -562,7 +562,7 @@ internal unsafe partial class Module1 {
 		uint nNewSize = sxt(ar);
 		sco(self, (int)(nNewSize), ((int)(-1)));
 		}
-		scp(ar, (CDNoeud.__l52.CBidon**)(*self).m_pData, (*self).m_nSize);
+		scp(ar, (*self).m_pData, (*self).m_nSize);
 	}
 	/// <summary>
 	/// Same chunked raw-pointer transfer, for selection pointers.
@@ -698,7 +698,7 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	internal static CCadNo** sfe(CCadNoArray* self, int nIndex) {
 		if ((nIndex >= 0) && (nIndex < (*self).m_nSize)) {
-			return (CCadNo**)((*self).m_pData + nIndex);
+			return (*self).m_pData + nIndex;
 		}
 		AfxThrowInvalidArgException();
 		return null;

@@ -571,7 +571,7 @@ internal partial class Module1 {
         bool constructed = false;
         CVecteurPropreSet* result;
         try {
-            result = (CVecteurPropreSet*)(memory != null ? pap(memory, 0) : null);
+            result = memory != null ? pap(memory, 0) : null;
             constructed = true;
         } finally {
             if (!constructed) {
@@ -591,7 +591,7 @@ internal partial class Module1 {
         bool constructed = false;
         CResultatNoeudTHSet* result;
         try {
-            result = (CResultatNoeudTHSet*)(memory != null ? pax(memory, 0) : null);
+            result = memory != null ? pax(memory, 0) : null;
             constructed = true;
         } finally {
             if (!constructed) {
@@ -611,7 +611,7 @@ internal partial class Module1 {
         bool constructed = false;
         CResultatNoeudTHEPSet* result;
         try {
-            result = (CResultatNoeudTHEPSet*)(memory != null ? pbf(memory, 0) : null);
+            result = memory != null ? pbf(memory, 0) : null;
             constructed = true;
         } finally {
             if (!constructed) {
@@ -637,7 +637,7 @@ internal partial class Module1 {
         bool constructed = false;
         CResultatSupportSTSet* result;
         try {
-            result = (CResultatSupportSTSet*)(memory != null ? pbv(memory, 0) : null);
+            result = memory != null ? pbv(memory, 0) : null;
             constructed = true;
         } finally {
             if (!constructed) {
@@ -657,7 +657,7 @@ internal partial class Module1 {
         bool constructed = false;
         CSupportKGlobaleSet* result;
         try {
-            result = (CSupportKGlobaleSet*)(memory != null ? pcd(memory, 0) : null);
+            result = memory != null ? pcd(memory, 0) : null;
             constructed = true;
         } finally {
             if (!constructed) {
@@ -677,7 +677,7 @@ internal partial class Module1 {
         bool constructed = false;
         CResultatMembTHEPSet* result;
         try {
-            result = (CResultatMembTHEPSet*)(memory != null ? pcl(memory, 0) : null);
+            result = memory != null ? pcl(memory, 0) : null;
             constructed = true;
         } finally {
             if (!constructed) {

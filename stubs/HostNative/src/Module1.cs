@@ -9,8 +9,8 @@ namespace HostNative
     {
         public const string Library = "HostNative";
 
-        [DllImport(Library)] public static extern void* @new(uint p0);
-        [DllImport(Library)] public static extern void* @new(int p0);
+        [DllImport(Library)] public static extern CVecteurPropreSet* @new(uint p0);
+        [DllImport(Library)] public static extern CVecteurPropreSet* @new(int p0);
         [DllImport(Library)] public static extern void ___CxxCallUnwindDelDtor(delegate*<void*, void> p0, void* p1);
         [DllImport(Library)] public static extern int _atexit_m(delegate*<void> p0);
         [DllImport(Library)] public static extern void _invalid_parameter_noinfo();
@@ -70,7 +70,6 @@ namespace HostNative
         [DllImport(Library)] public static extern void InvalidateRect(int p0, void* p1, int p2);
         [DllImport(Library)] public static extern int IsWindow(int p0);
         [DllImport(Library)] public static extern void KillTimer(int p0, uint p1);
-        [DllImport(Library)] public static extern void ley(int p0, uint p1, int p2, uint p3);
         [DllImport(Library)] public static extern AFX_MSGMAP* lft();
         [DllImport(Library)] public static extern void lfy(CGraphiquePoutreMixteDlg* p0);
         [DllImport(Library)] public static extern void lga(CGraphiquePoutreMixteDlg* p0);
@@ -117,18 +116,11 @@ namespace HostNative
         [DllImport(Library)] public static extern void mem(ni* p0, CFindResultat* p1, CTraceCable* p2, void* p3);
         [DllImport(Library)] public static extern int memcpy_s(void* p0, uint p1, void* p2, uint p3);
         [DllImport(Library)] public static extern int memmove_s(void* p0, uint p1, void* p2, uint p3);
-        [DllImport(Library)] public static extern void mfb(mv* p0, int* p1);
-        [DllImport(Library)] public static extern void mfd(int p0, int p1, int p2);
-        [DllImport(Library)] public static extern void mfe(mw* p0, int* p1);
-        [DllImport(Library)] public static extern void mfg(int p0, int p1, int p2);
         [DllImport(Library)] public static extern void mfh(ng* p0, int p1, int p2);
         [DllImport(Library)] public static extern int mfj(ng* p0, CTraceCable* p1);
-        [DllImport(Library)] public static extern void mfk(ng* p0, ng* p1);
         [DllImport(Library)] public static extern void mfl(ng* p0, int p1, ng* p2);
         [DllImport(Library)] public static extern void mfl(ng* p0, int p1, CTraceCable* p2, int p3);
-        [DllImport(Library)] public static extern void mfm(CArchive* p0, int p1, int p2);
         [DllImport(Library)] public static extern bool mfn(ni* p0, int p1, CTraceCable* p2);
-        [DllImport(Library)] public static extern void mfs(nj* p0, int p1);
         [DllImport(Library)] public static extern AFX_MSGMAP* mhj();
         [DllImport(Library)] public static extern bool mhp(CTraceCableModeleDlg* p0);
         [DllImport(Library)] public static extern bool mhq(CTraceCableModeleDlg* p0);
@@ -283,12 +275,12 @@ namespace HostNative
         [DllImport(Library)] public static extern bool ozn(CDesignBetonPlaqueDlg* p0);
         [DllImport(Library)] public static extern AFX_MSGMAP* ozv();
         [DllImport(Library)] public static extern void ozy(CAnalyseTestsDlg* p0);
-        [DllImport(Library)] public static extern void* pap(CVecteurPropreSet* p0, int p1);
-        [DllImport(Library)] public static extern void* pax(CResultatNoeudTHSet* p0, int p1);
-        [DllImport(Library)] public static extern void* pbf(CResultatNoeudTHEPSet* p0, int p1);
-        [DllImport(Library)] public static extern void* pbv(CResultatSupportSTSet* p0, int p1);
-        [DllImport(Library)] public static extern void* pcd(CSupportKGlobaleSet* p0, int p1);
-        [DllImport(Library)] public static extern void* pcl(CResultatMembTHEPSet* p0, int p1);
+        [DllImport(Library)] public static extern CVecteurPropreSet* pap(CVecteurPropreSet* p0, int p1);
+        [DllImport(Library)] public static extern CResultatNoeudTHSet* pax(CResultatNoeudTHSet* p0, int p1);
+        [DllImport(Library)] public static extern CResultatNoeudTHEPSet* pbf(CResultatNoeudTHEPSet* p0, int p1);
+        [DllImport(Library)] public static extern CResultatSupportSTSet* pbv(CResultatSupportSTSet* p0, int p1);
+        [DllImport(Library)] public static extern CSupportKGlobaleSet* pcd(CSupportKGlobaleSet* p0, int p1);
+        [DllImport(Library)] public static extern CResultatMembTHEPSet* pcl(CResultatMembTHEPSet* p0, int p1);
         [DllImport(Library)] public static extern AFX_MSGMAP* pdb();
         [DllImport(Library)] public static extern void pdx(vp* p0);
         [DllImport(Library)] public static extern void pen(vo* p0, int p1, int p2);
@@ -353,7 +345,7 @@ namespace HostNative
         [DllImport(Library)] public static extern int qvh(CVisualApp* p0);
         [DllImport(Library)] public static extern int qvi(CVisualApp* p0);
         [DllImport(Library)] public static extern int qvj(int p0);
-        [DllImport(Library)] public static extern void* qxo(CVisualApp* p0);
+        [DllImport(Library)] public static extern CAffDocument* qxo(CVisualApp* p0);
         [DllImport(Library)] public static extern bool qyw(CVisualSecuriteFacade* p0, CVisualSecuriteFacade.FORFAITS p1, std.aah* p2);
         [DllImport(Library)] public static extern bool qyx(CVisualSecuriteFacade* p0, CVisualSecuriteFacade.FORFAITS p1, std.aah* p2);
         [DllImport(Library)] public static extern CConfigurationProjet* rbh(CConfigurationProjet* p0);
@@ -428,7 +420,7 @@ namespace HostNative
         [DllImport(Library)] public static extern void SetTimer(int p0, uint p1, uint p2, nint p3);
         [DllImport(Library)] public static extern void sfi(CPhotoFissureBaseArray* p0);
         [DllImport(Library)] public static extern void shr(CCadNoArray* p0, int p1, int p2);
-        [DllImport(Library)] public static extern void shv(CArchive* p0, int p1, int p2);
+        [DllImport(Library)] public static extern void shv(CArchive* p0, CCadNo** p1, int p2);
         [DllImport(Library)] public static extern int snc(tagMSG* p0);
         [DllImport(Library)] public static extern void spm(CTrussFacade.CParam* p0);
         [DllImport(Library)] public static extern CDNoeud* spr(CTrussFacade* p0, double p1, double p2, double p3, int p4);

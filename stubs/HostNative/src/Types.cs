@@ -21,7 +21,7 @@ public unsafe partial struct CAffDocument { }
 public unsafe partial struct CAffEleArray
 {
     public int m_nSize;
-    public int m_pData;
+    public CPageAffElements.CAffEle** m_pData;
 }
 public unsafe partial struct CAffOptionDiagramEF { }
 public unsafe partial struct CAffView { }
@@ -92,7 +92,7 @@ public unsafe partial struct CBetonResistance { }
 public unsafe partial struct CBidonArray
 {
     public int m_nSize;
-    public int m_pData;
+    public CDNoeud.__l52.CBidon** m_pData;
 }
 public unsafe partial struct CBitmap { }
 public unsafe partial struct CBitmapArray
@@ -107,7 +107,7 @@ public unsafe partial struct CCadNo { }
 public unsafe partial struct CCadNoArray
 {
     public int m_nSize;
-    public int m_pData;
+    public CCadNo** m_pData;
 }
 public unsafe partial struct CCameraBetonFacade { }
 public unsafe partial struct CCartDibPal { }
@@ -228,7 +228,7 @@ public unsafe partial struct CGroupeSection { }
 public unsafe partial struct CGroupeSectionArray
 {
     public int m_nSize;
-    public int m_pData;
+    public CGroupeSection** m_pData;
 }
 public unsafe partial struct CGroupeSectionCtn { }
 public unsafe partial struct CGroupeSectionIterateur
@@ -243,7 +243,7 @@ public unsafe partial struct CGroupeSectionIterateur
 public unsafe partial struct CGroupeSectionPtrArray
 {
     public int m_nSize;
-    public int m_pData;
+    public CGroupeSection** m_pData;
 }
 public unsafe partial struct CHysteresisDlg
 {
@@ -422,7 +422,7 @@ public unsafe partial struct CSectionAjouree { }
 public unsafe partial struct CSelection { }
 public unsafe partial struct CSelectionArray
 {
-    public void* m_pData;
+    public CSelection** m_pData;
     public int m_nMaxSize;
     public int m_nSize;
 }
