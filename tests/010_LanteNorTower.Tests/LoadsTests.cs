@@ -76,4 +76,24 @@ public class LoadsTests
         jalmetec.Vo = 40;
         Assert.True(Wind(tower, jalmetec) > jt);
     }
+
+    [Fact]
+    public void StandardsRunTogetherKeepTheirOwnLoads()
+    {
+        HostProject project;
+        Tower tower = HostTower.Build(out project);
+        EnvCanWindLoadScenario env = new EnvCanWindLoadScenario { GustFactor = 1, SpeedUpFactor = 1, A1Vent = 1, A2Vent = 0.01, A3Vent = 0.3,
+            ZhVent = 0.001, Z01Vent = 0.05, V01Vent = 30, ExposantVent = 0.2, NormeVersion = NORME_enum.NORME_TOUR_CSA_01 };
+        JalmeTecWindLoadScenario jalmetec = new JalmeTecWindLoadScenario { Vo = 30, Kr = 1, Kt = 1, NormeVersion = NORME_enum.NORME_TOUR_CSA_01 };
+        double alone = Wind(tower, env);
+
+        Scenarios both = new Scenarios();
+        both.Add(env);
+        both.Add(jalmetec);
+        tower.ClearLoads();
+        new WindLoadsGenerator().ApplyWindLoad(tower, both, GravityAxis.ZAxis, new List<ISection>(), null);
+        HostResults results = new HostResults();
+        ExportFcd.ExportEnvCanWindLoad(tower, results, env);
+        Assert.Equal(alone, results.Total, 6);
+    }
 }

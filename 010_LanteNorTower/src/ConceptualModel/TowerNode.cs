@@ -117,13 +117,13 @@ namespace LanteNor.Tower.ConceptualModel
         internal void AddToIcedDeadLoad(Force force, IceWeightScenario scenario)
         {
             IceLoadResults test = new IceLoadResults(scenario);
-            // The table is keyed by hash code alone, so two scenarios with equal ice thickness and
-            // density add into the same entry.
-            IceLoadResults results = _iceLoad[test.GetHashCode()] as IceLoadResults;
+            // The table is keyed by the results object (its scenario), so each scenario keeps its
+            // own entry.
+            IceLoadResults results = _iceLoad[test] as IceLoadResults;
             if (results == null)
             {
                 results = test;
-                _iceLoad[test.GetHashCode()] = results;
+                _iceLoad[test] = results;
             }
             // Loads are added rather than replaced, so calling this twice for one scenario doubles
             // that contribution.
@@ -139,7 +139,7 @@ namespace LanteNor.Tower.ConceptualModel
         internal Force GetIceLoad(IceWeightScenario scenario) 
         {
             var test = new IceLoadResults(scenario);
-            test = _iceLoad[test.GetHashCode()] as IceLoadResults;
+            test = _iceLoad[test] as IceLoadResults;
             if (test == null)
                 return new Force();
             else
@@ -155,13 +155,12 @@ namespace LanteNor.Tower.ConceptualModel
         internal void AddWindLoad(double load, WindLoadScenario scenario, Point3D dirVent)
         {
             WindLoadResults test = new WindLoadResults(load, scenario, dirVent);
-            // Keyed by hash only, like the ice table: a colliding scenario and direction share one
-            // running total.
-            WindLoadResults results = _windLoads[test.GetHashCode()] as WindLoadResults;
+            // Keyed like the ice table: one running total per scenario and direction.
+            WindLoadResults results = _windLoads[test] as WindLoadResults;
             if (results == null)
             {
                 results = test;
-                _windLoads[results.GetHashCode()] = results;
+                _windLoads[results] = results;
             }
             else
                 results.AddLoad(load);
@@ -176,7 +175,7 @@ namespace LanteNor.Tower.ConceptualModel
         internal double GetWindLoad(WindLoadScenario scenario, Point3D dirVent) 
         {
             WindLoadResults test = new WindLoadResults(0, scenario, dirVent);
-            test = _windLoads[test.GetHashCode()] as WindLoadResults;
+            test = _windLoads[test] as WindLoadResults;
             if (test == null)
                 return 0;
             else
