@@ -26,7 +26,7 @@ namespace LanteNor.Maths
         /// <summary>
         /// Compare deux valeurs avec la tolérance standard (<see cref="GeoFunctions.Tolerance"/>).
         /// </summary>
-        public static bool ApproxEquals(double a, double b)
+        public static bool ApproxEquals(this double a, double b)
         {
             return ApproxEquals(a, b, GeoFunctions.Tolerance);
         }
@@ -34,7 +34,7 @@ namespace LanteNor.Maths
         /// <summary>
         /// Vrai si |a - b| &lt;= tolerance. Deux infinis de même signe sont égaux; NaN n'est égal à rien.
         /// </summary>
-        public static bool ApproxEquals(double a, double b, double tolerance)
+        public static bool ApproxEquals(this double a, double b, double tolerance)
         {
             if (a == b) return true;
             return Math.Abs(a - b) <= tolerance;
