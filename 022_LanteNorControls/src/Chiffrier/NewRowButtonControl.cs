@@ -77,10 +77,9 @@ namespace LanteNor.Controls.Chiffrier
             _grid.Processing = true;
             try
             {
-                bs.AddNew();
+                object item = bs.AddNew();
                 bs.EndEdit();
-                // AddNew makes the new item current, so Position is its row.
-                _grid.RequestDefaultValue(bs.Position);
+                _grid.RequestDefaultValue(bs.IndexOf(item));
             }
             finally
             {
