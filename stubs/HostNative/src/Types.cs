@@ -8,7 +8,6 @@ public unsafe partial struct AFX_MSGMAP { }
 namespace ATL
 {
     public unsafe partial struct COleDateTime { }
-    public unsafe partial struct CString { }
     public unsafe partial struct bo { }
     public unsafe partial struct br { }
     public unsafe partial struct zn { }
@@ -100,7 +99,6 @@ public unsafe partial struct CBitmapArray
     public int m_nSize;
     public CBitmap** m_pData;
 }
-public unsafe partial struct CBoulon { }
 public unsafe partial struct CBoulonFacade { }
 public unsafe partial struct CButton { }
 public unsafe partial struct CCadNo { }
@@ -163,6 +161,7 @@ public unsafe partial struct CDObjet { }
 public unsafe partial struct CDObjetAff { }
 public unsafe partial struct CDPreObjet { }
 public unsafe partial struct CDProgressBar { }
+public unsafe partial struct CDQuad { }
 public unsafe partial struct CDSurface { }
 public unsafe partial struct CDToolbar { }
 public unsafe partial struct CDWinApp { }
@@ -259,12 +258,9 @@ public unsafe partial struct CListeTri { }
 public unsafe partial struct CMDIChildWnd { }
 public unsafe partial struct CMainFrame { }
 public unsafe partial struct CMasseNiveauFacade { }
-public unsafe partial struct CMateriau { }
 public unsafe partial struct CMateriauCtn { }
 public unsafe partial struct CMateriauFacade { }
 public unsafe partial struct CMatrice { }
-public unsafe partial struct CMembrure { }
-public unsafe partial struct CMessage { }
 public unsafe partial struct CMiseEnFormeMembrure { }
 public unsafe partial struct CMiseEnFormeMur4N { }
 public unsafe partial struct CMiseEnFormeNoeud { }
@@ -283,7 +279,6 @@ public unsafe partial struct CModeVibration { }
 public unsafe partial struct CModeVibrationFacade { }
 public unsafe partial struct CMurFacade { }
 public unsafe partial struct CNiveauSismiqueFacade { }
-public unsafe partial struct CNoeud { }
 public unsafe partial struct CNoeudDeplacement { }
 public unsafe partial struct CObject { }
 public unsafe partial struct CObjetCommun { }
@@ -381,10 +376,8 @@ public unsafe partial struct CPhotoFissureArray
     public int m_nSize;
 }
 public unsafe partial struct CPhotoFissureBaseArray { }
-public unsafe partial struct CPlaque { }
 public unsafe partial struct CPoint { }
 public unsafe partial struct CPoint2D { }
-public unsafe partial struct CPoint3D { }
 public unsafe partial struct CPointMrPr { }
 public unsafe partial struct CPointVue { }
 public unsafe partial struct CPositionCoteReference { }
@@ -446,7 +439,6 @@ public unsafe partial struct CStructureFacade
 {
     public bool m_bCreationBEton;
 }
-public unsafe partial struct CStud { }
 public unsafe partial struct CStudFacade { }
 public unsafe partial struct CStyle { }
 public unsafe partial struct CSupportKGlobaleSet { }
@@ -506,10 +498,6 @@ public unsafe partial struct CXArmatureLong { }
 public unsafe partial struct CXCombinaisonFacade { }
 public unsafe partial struct CXEnvelopFacade { }
 public unsafe partial struct CXFondationFacade { }
-public unsafe partial struct CXSection
-{
-    public int m_iClasseTypeCalcul;
-}
 public unsafe partial struct CXStructureFacade { }
 public unsafe partial struct CXSystemeContinuBetonFacade { }
 public unsafe partial struct CXTimeHisDlg { }
