@@ -328,9 +328,8 @@ namespace LanteNor.JallaNix.Serialization
                 if (result == MessageBoxResult.No)
                     return false;
 
-                // GetFileNameWithoutExtension drops the directory, so the converted file is
-                // created relative to the working directory, not beside the source.
-                FileInfo newFile = new FileInfo(Path.GetFileNameWithoutExtension(sourceFile.FullName) + SerializationResources.FILE_NEW_SUFFIX);
+                // The converted file is created beside the source.
+                FileInfo newFile = new FileInfo(Path.Combine(sourceFile.DirectoryName, Path.GetFileNameWithoutExtension(sourceFile.FullName) + SerializationResources.FILE_NEW_SUFFIX));
 
                 // Picks a different name if one is already taken, so an existing file is not
                 // overwritten.
@@ -341,9 +340,8 @@ namespace LanteNor.JallaNix.Serialization
                     IVersionConverter converter = _compatibilityManager.FindConverterToCurrentVersion(fileVersion);
                     _compatibilityManager.ApplyConverter(converter, sourceFile, newFile);
 
-                    // Built the same way as the converted file: the name only, so it also sits in
-                    // the working directory.
-                    FileInfo backupFile = new FileInfo(Path.GetFileNameWithoutExtension(sourceFile.FullName) + SerializationResources.FILE_BACKUP_SUFFIX);
+                    // Built the same way as the converted file, so it also sits beside the source.
+                    FileInfo backupFile = new FileInfo(Path.Combine(sourceFile.DirectoryName, Path.GetFileNameWithoutExtension(sourceFile.FullName) + SerializationResources.FILE_BACKUP_SUFFIX));
                     FileUtils.ChangeFileNameIfAlreadyExist(ref backupFile);
 
                     //Moves source file to backup
