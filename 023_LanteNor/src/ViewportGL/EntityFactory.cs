@@ -16,6 +16,7 @@ using devDept.Eyeshot.Labels;
 
 using Point3D = LanteNor.Maths.Points.Point3D;
 using Geometry = devDept.Geometry;
+using ShAttributes = LanteNor.Cad.Shapes.ShAttributes;
 
 namespace LanteNor.ViewportGL
 {

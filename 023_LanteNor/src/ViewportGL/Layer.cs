@@ -1,7 +1,6 @@
 using System;
 using devDept.Eyeshot.Entities;
 using LanteNor.Cad.Shapes.ShAttributes;
-using devDept.Eyeshot.Collections;
 
 namespace LanteNor.ViewportGL
 {

@@ -1,22 +1,12 @@
 using LanteNor.BaseClasses.Collections;
 using LanteNor.Cad.Commands;
-using LanteNor.Cad.RoadDesign;
-using LanteNor.Cad.RoadDesign.Layouts;
-using LanteNor.Cad.RoadDesign.LongitudinalWayTrace;
-using LanteNor.Cad.RoadDesign.RawWayTrace;
-using LanteNor.Cad.RoadDesign.Subsections;
-using LanteNor.Cad.RoadDesign.TrafficConcept;
-using LanteNor.Cad.RoadDesign.TransverseProfileDraw;
-using LanteNor.Cad.RoadDesign.TransverseProfiles;
 using LanteNor.Cad.Shapes;
 using LanteNor.Cad.Shapes.Handles;
 using LanteNor.Maths;
-using LanteNor.Maths.Lines;
 using LanteNor.Maths.Points;
 using LanteNor.ViewportGL;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
-using devDept.Eyeshot.Toolkit;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -157,6 +147,7 @@ namespace LanteNor.Cad.Display
         /// </summary>
         public OpenGlViewport()
         {
+            InitializeComponent();
             _plane = new devDept.Geometry.Plane(new devDept.Geometry.Point3D(0, 0, 0), new devDept.Geometry.Point3D(1, 0, 0),
                 new devDept.Geometry.Point3D(0, 1, 0));
 
@@ -178,7 +169,7 @@ namespace LanteNor.Cad.Display
         /// <summary>
         /// Get or set the drawing
         /// </summary>
-        public LanteNor.Cad.Shapes.Drawing Drawing
+        public LanteNor.Cad.Display.Drawing Drawing
         {
             internal get { return this._drawing; }
             set
@@ -929,7 +920,7 @@ namespace LanteNor.Cad.Display
         /// <param name="e">Added shape as argument</param>
         private void Drawing_ShapeAdded(object sender, ShapeEventArgs e)
         {
-            if (e.OccurenceType == ShapeEventArgs.Occurence.Shape)
+            if (e.OccurenceType == ShapeEventArgs.Occurence.Multiple)
             {
                 LanteNor.Cad.Shapes.ShapeList sl = e.ShapeSent as LanteNor.Cad.Shapes.ShapeList;
                 if (sl != null)
@@ -998,7 +989,7 @@ namespace LanteNor.Cad.Display
         private void Drawing_ShapeRemoved(object sender, ShapeEventArgs e)
         {
 
-            if (e.OccurenceType == ShapeEventArgs.Occurence.Shape)
+            if (e.OccurenceType == ShapeEventArgs.Occurence.Multiple)
             {
                 LanteNor.Cad.Shapes.ShapeList sl = e.ShapeSent as LanteNor.Cad.Shapes.ShapeList;
                 if (sl != null)
