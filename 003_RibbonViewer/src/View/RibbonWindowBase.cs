@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using System.Linq;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 using System.Collections.Generic;
 using System.Windows.Media;
 using System.ComponentModel;
@@ -28,9 +28,21 @@ namespace RibbonViewer.View
             Closing += new CancelEventHandler(RibbonWindowBase_Closing);
         }
 
+        /// <summary>
+        /// The window opens where, and as large as, it was left.
+        /// </summary>
         public RibbonWindowBase(ILayoutAdapter layout) : this()
         {
             _layout = layout;
+            if (_layout != null)
+            {
+                WindowStartupLocation = WindowStartupLocation.Manual;
+                Left = _layout.WindowLeft;
+                Top = _layout.WindowTop;
+                Width = _layout.WindowWidth;
+                Height = _layout.WindowHeight;
+                WindowState = _layout.WindowState;
+            }
         }
 
         #endregion
@@ -49,12 +61,26 @@ namespace RibbonViewer.View
         }
 
         /// <summary>
-        /// Saving happens before the window closes, while the dock site is still in the tree.
+        /// Saving happens before the window closes, while the dock site is still in the tree; the
+        /// window bounds are saved with the dock layout.
         /// </summary>
         void RibbonWindowBase_Closing(object sender, CancelEventArgs e)
         {
             if (_layout != null)
+            {
                 this.DockSite.SaveLayout();
+
+                // The bounds kept are those of the normal (not maximized) window.
+                Rect bounds = RestoreBounds;
+                if (!bounds.IsEmpty)
+                {
+                    _layout.WindowLeft = bounds.Left;
+                    _layout.WindowTop = bounds.Top;
+                    _layout.WindowWidth = bounds.Width;
+                    _layout.WindowHeight = bounds.Height;
+                }
+                _layout.WindowState = WindowState == WindowState.Minimized ? WindowState.Normal : WindowState;
+            }
         }
 
         /// <summary>

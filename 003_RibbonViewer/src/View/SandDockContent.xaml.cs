@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Automation.Peers;
 using Divelements.SandDock;
-using Divelements.SandDock.Rendering;
 using RibbonViewer.Utils;
 
 namespace RibbonViewer.View
