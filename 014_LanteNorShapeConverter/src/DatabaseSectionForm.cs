@@ -431,7 +431,7 @@ namespace LanteNor.ShapeConverter
                 DataGridViewRow dr = dataGridView1.SelectedRows[i];
 
                 String cmd1 = "SELECT [SECTION].csNumero, [SECTION].T_SECTION, " + comboBox1.Text + ".* FROM (" + comboBox1.Text + " INNER JOIN [SECTION] ON " + comboBox1.Text + ".nID = [SECTION].nID)";
-                System.Data.OleDb.OleDbDataAdapter dataAdapter1 = new System.Data.OleDb.OleDbDataAdapter(cmd1 + " WHERE [SECTION].nID=?", Properties.Settings.Default.VDBaseConnectionString);
+                System.Data.Odbc.OdbcDataAdapter dataAdapter1 = new System.Data.Odbc.OdbcDataAdapter(cmd1 + " WHERE [SECTION].nID=?", Properties.Settings.Default.VDBaseConnectionString);
                 // The first grid cell must hold the nID, since it is the only key used to match
                 // the row.
                 dataAdapter1.SelectCommand.Parameters.AddWithValue("@nID", dr.Cells[0].Value);
@@ -499,11 +499,11 @@ namespace LanteNor.ShapeConverter
 
             {
                 string cmd1 = "SELECT [SECTION].csNumero, [SECTION].T_SECTION, " + tableName + ".* FROM (" + tableName + " INNER JOIN [SECTION] ON " + tableName + ".nID = [SECTION].nID)";
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand();
-                cmd.Connection = new System.Data.OleDb.OleDbConnection(Properties.Settings.Default.VDBaseConnectionString);
+                System.Data.Odbc.OdbcCommand cmd = new System.Data.Odbc.OdbcCommand();
+                cmd.Connection = new System.Data.Odbc.OdbcConnection(Properties.Settings.Default.VDBaseConnectionString);
                 cmd.CommandText = cmd1;
 
-                System.Data.OleDb.OleDbDataAdapter tmp = new System.Data.OleDb.OleDbDataAdapter();
+                System.Data.Odbc.OdbcDataAdapter tmp = new System.Data.Odbc.OdbcDataAdapter();
                 tmp.SelectCommand = cmd;
                 // Cleared before Fill so that choosing the same table again does not add its rows
                 // twice.

@@ -144,44 +144,44 @@ namespace LanteNor.ShapeConverter {
             public event SECTION_XRowChangeEventHandler SECTION_XRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.ak += value;
+                    this.SECTION_XRowChangingEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.ak -= value;
+                    this.SECTION_XRowChangingEvent -= value;
                 }
             }
             
             public event SECTION_XRowChangeEventHandler SECTION_XRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.al += value;
+                    this.SECTION_XRowChangedEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.al -= value;
+                    this.SECTION_XRowChangedEvent -= value;
                 }
             }
             
             public event SECTION_XRowChangeEventHandler SECTION_XRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.am += value;
+                    this.SECTION_XRowDeletingEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.am -= value;
+                    this.SECTION_XRowDeletingEvent -= value;
                 }
             }
             
             public event SECTION_XRowChangeEventHandler SECTION_XRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.an += value;
+                    this.SECTION_XRowDeletedEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.an -= value;
+                    this.SECTION_XRowDeletedEvent -= value;
                 }
             }
             
@@ -356,32 +356,32 @@ namespace LanteNor.ShapeConverter {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.al != null)) {
-                    this.al(this, new SECTION_XRowChangeEvent(((SECTION_XRow)(e.Row)), e.Action));
+                if ((this.SECTION_XRowChangedEvent != null)) {
+                    this.SECTION_XRowChangedEvent(this, new SECTION_XRowChangeEvent(((SECTION_XRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.ak != null)) {
-                    this.ak(this, new SECTION_XRowChangeEvent(((SECTION_XRow)(e.Row)), e.Action));
+                if ((this.SECTION_XRowChangingEvent != null)) {
+                    this.SECTION_XRowChangingEvent(this, new SECTION_XRowChangeEvent(((SECTION_XRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.an != null)) {
-                    this.an(this, new SECTION_XRowChangeEvent(((SECTION_XRow)(e.Row)), e.Action));
+                if ((this.SECTION_XRowDeletedEvent != null)) {
+                    this.SECTION_XRowDeletedEvent(this, new SECTION_XRowChangeEvent(((SECTION_XRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.am != null)) {
-                    this.am(this, new SECTION_XRowChangeEvent(((SECTION_XRow)(e.Row)), e.Action));
+                if ((this.SECTION_XRowDeletingEvent != null)) {
+                    this.SECTION_XRowDeletingEvent(this, new SECTION_XRowChangeEvent(((SECTION_XRow)(e.Row)), e.Action));
                 }
             }
             
