@@ -79,9 +79,8 @@ namespace LanteNor.JallaNix
 				// Walks back from the target one version per step. For source 1 and target 3 it
 				// finds 2→3 and then 1→2, and stops once target equals 1.
 				target = target.GetPreviousVersion();
-				// Each step calls FindConverter again, so a pair that is not registered directly
-				// recurses through FindConversionSequence for that pair.
-				IVersionConverter directPreviousVersionConverter = FindConverter(target, currentTarget);
+				// Each step needs a converter registered for that pair; a missing one is reported.
+				IVersionConverter directPreviousVersionConverter = _convertersManager.GetConverter(target, currentTarget);
 				if (directPreviousVersionConverter == null)
 					throw new NotImplementedException(string.Format("Converter {0} to {1} is missing.", target.ToString(), currentTarget.ToString()));
 				converters.Push(directPreviousVersionConverter);
