@@ -80,14 +80,6 @@ namespace Divelements.SandDock
         internal Dock DockedPosition { get; set; }
 
         /// <summary>
-        /// True while the window is on screen in one of the site's groups.
-        /// </summary>
-        public bool IsOpen
-        {
-            get { return Parent is WindowGroup; }
-        }
-
-        /// <summary>
         /// Docks the window on the given side of its site and shows it.
         /// </summary>
         public void Dock(WindowOpenMethod openMethod, Dock dockLocation)
@@ -112,12 +104,7 @@ namespace Divelements.SandDock
         /// </summary>
         public void Open()
         {
-            Open(WindowOpenMethod.OnScreenActivate);
-        }
-
-        public void Open(WindowOpenMethod openMethod)
-        {
-            RequireSite().Show(this, openMethod, false);
+            RequireSite().Show(this, WindowOpenMethod.OnScreenActivate, false);
         }
 
         /// <summary>
