@@ -14,6 +14,9 @@ namespace LanteNor.Cad.Example
         static void Main(string[] args)
         {
             Application.EnableVisualStyles();
+            // Drawings are saved over ODBC; on this machine to SQLite files (the Access ODBC driver
+            // of the setting's default is not here).
+            LanteNor.BaseClasses.Properties.Settings.Default.DatabaseConnection = "Driver=SQLite3;Database={0}";
             Form form = new Form();
             form.Text = "LanteNor.Cad";
             form.Width = 900;

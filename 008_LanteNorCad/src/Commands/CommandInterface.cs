@@ -370,8 +370,17 @@ namespace LanteNor.Cad.Commands
         /// </summary>
         public void ProcessMouseMove(Point3D ptMouse)
         {
-            if (!IsCurrentMainCmd)
+            if (IsCurrentMainCmd)
+                return;
+            try
+            {
                 _currentCommand.ProcessMouseMove(this, ptMouse);
+            }
+            catch (Exception)
+            {
+                // A preview that cannot be drawn (e.g. of a shape that cannot be cloned) is left
+                // out; the step still takes its input.
+            }
         }
 
         private void Click(Point3D ptWorld, ShapeList shSelected)

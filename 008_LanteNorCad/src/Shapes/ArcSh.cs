@@ -43,6 +43,12 @@ namespace LanteNor.Cad.Shapes
             Points.Add(ptStart);
 
             _sweepAngle = sweepAngle;
+            // The arc starts at the start point: its angle in degrees, from 0 to 360.
+            _startAngle = (ptStart - ptCenter).DirectionXY * 180 / System.Math.PI;
+            if (_startAngle < 0)
+                {
+                _startAngle += 360;
+                }
             }
 
         /// <summary>
@@ -70,19 +76,15 @@ namespace LanteNor.Cad.Shapes
                 endAngle += 360;
                 }
 
-            // The sweep runs from the end angle to the start angle; a negative difference wraps,
-            // so start 30 and end 300 give -270 + 360 = 90.
-            double sweepAngle = startAngle - endAngle;
+            // The sweep runs counterclockwise from the start angle to the end angle, as the arc is
+            // drawn; a negative difference wraps, so start 300 and end 30 give -270 + 360 = 90.
+            double sweepAngle = endAngle - startAngle;
             if (sweepAngle < 0)
                 {
                 sweepAngle += 360;
                 }
 
-            ArcSh arcSh = new ArcSh(ptCenter, ptStart, sweepAngle);
-            // The start angle is set only here; the public constructor leaves it at zero.
-            arcSh._startAngle = startAngle;
-
-            return arcSh;
+            return new ArcSh(ptCenter, ptStart, sweepAngle);
 
             }
 
@@ -153,8 +155,7 @@ namespace LanteNor.Cad.Shapes
         /// <returns>a Clone of this object</returns>
         public override Shape Clone()
             {
-            // Only center, start and sweep go into the clone; the start angle is not passed on and
-            // the clone's is zero.
+            // Only center, start and sweep go into the clone; the start angle follows from them.
             ArcSh cloned = new ArcSh(Points[0], Points[1], _sweepAngle);
             cloned.Attribs=new ShapeAttributes (Attribs);
             return cloned;

@@ -318,7 +318,9 @@ namespace LanteNor.Cad.Shapes
                                 continue;
                                 }
                             Point3D ptIntersect = pt;
-                            if (origLine.IsSuperpose(ptIntersect, tolerance))
+                            // With extrapolation the point may lie past the ends of this line, as
+                            // for the closing segment of a polygon below.
+                            if (extrapolation || origLine.IsSuperpose(ptIntersect, tolerance))
                                 {
                                 list.Add(ptIntersect);
                                 }

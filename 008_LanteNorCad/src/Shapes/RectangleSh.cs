@@ -4,6 +4,13 @@ namespace LanteNor.Cad.Shapes
 {
 	public class RectangleSh : PolygonSh
 	{
+		/// <summary>
+		/// An empty rectangle whose corners are added afterwards (Drawing.Open reads them back).
+		/// </summary>
+		public RectangleSh()
+		{
+		}
+
 		public RectangleSh(double x1, double y1, double x2, double y2)
 			: this(new Point3D(x1, y1), new Point3D(x2, y2))
 		{

@@ -38,7 +38,8 @@ namespace LanteNor.Cad.Commands.Creation
 
         public void MouseMoveCenRad(CommandInterface cmdI, Point3D ptMousePos)
         {
-            Point3D ptFirst = (Point3D)_historyInput[_historyInput.Count - 1];
+            // Points are read past the typed keywords (Radius, Diameter) that the history also holds.
+            Point3D ptFirst = GetQueuedPoint(0);
             Point3D ptSecond = (Point3D)ptMousePos;
             double fRadius = (ptSecond - ptFirst).Length;
             cmdI.Drawing.ConstructionShapes.Set(new EllipseSh(ptFirst, fRadius));
@@ -46,7 +47,7 @@ namespace LanteNor.Cad.Commands.Creation
 
         public void MouseMoveCenDia(CommandInterface cmdI, Point3D ptMousePos)
         {
-            Point3D ptFirst = (Point3D)_historyInput[_historyInput.Count - 1];
+            Point3D ptFirst = GetQueuedPoint(0);
             Point3D ptSecond = (Point3D)ptMousePos;
             // In diameter mode the distance to the cursor is the full diameter, so it is halved; a
             // centre at (0,0) with the cursor at (10,0) gives radius 5.
@@ -95,9 +96,9 @@ namespace LanteNor.Cad.Commands.Creation
 
         public Command AddCenRad(CommandInterface cmdI, Command cmd)
         {
-            Point3D ptFirst = (Point3D)_historyInput[_historyInput.Count - 1];
-            // Count-2 holds the centre and Count-1 holds the point on the circle.
-            Point3D ptSecond = (Point3D)_historyInput[_historyInput.Count - 2];
+            // The newest point is on the circle and the one before it is the centre.
+            Point3D ptFirst = GetQueuedPoint(0);
+            Point3D ptSecond = GetQueuedPoint(1);
             double fRadius = (ptFirst - ptSecond).Length;
             cmdI.Drawing.AddShape(new EllipseSh(ptSecond, fRadius), true);
             return null;
@@ -105,8 +106,8 @@ namespace LanteNor.Cad.Commands.Creation
 
         public Command AddCenDia(CommandInterface cmdI, Command cmd)
         {
-            Point3D ptFirst = (Point3D)_historyInput[_historyInput.Count - 1];
-            Point3D ptSecond = (Point3D)_historyInput[_historyInput.Count - 2];
+            Point3D ptFirst = GetQueuedPoint(0);
+            Point3D ptSecond = GetQueuedPoint(1);
             double fRadius = (ptFirst - ptSecond).Length / 2;
             cmdI.Drawing.AddShape(new EllipseSh(ptSecond, fRadius), true);
             return null;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using LanteNor.Cad.Commands;
 using LanteNor.Cad.Shapes;
 
@@ -14,8 +15,8 @@ namespace LanteNor.Cad.Commands.Edition
             _name = "Explode";
 
             Add("ExplodeSelected     ", null, null, null, ExplodeSelected);
-            Add("&Select             ", typeof(ShapeList), "Select the object to explode then [Enter]", null, RecursiveCmd);
-            Add("  Explode           ", null, null, null, Explode);
+            Add("  &Select           ", typeof(ShapeList), "Select the object to explode then [Enter]", null, RecursiveCmd);
+            Add("    Explode         ", null, null, null, Explode);
         }
 
 
@@ -24,7 +25,8 @@ namespace LanteNor.Cad.Commands.Edition
             if (cmdI.Drawing.Selection.Count > 0)
             {
                 foreach (InfoSelection info in cmdI.Drawing.Selection.Informations)
-                    info.Shape.Explode();
+                    ReplaceByPieces(cmdI, info.Shape);
+                cmdI.Drawing.Selection.Clear();
 
                 return null;
             }
@@ -32,6 +34,17 @@ namespace LanteNor.Cad.Commands.Edition
             return NextCmd(cmdI, cmd);
         }
 
+
+        /// <summary>
+        /// The shape is replaced in the drawing by the pieces it explodes into.
+        /// </summary>
+        private static void ReplaceByPieces(CommandInterface cmdI, Shape shape)
+        {
+            List<Shape> pieces = shape.Explode();
+            cmdI.RemoveShape(shape);
+            foreach (Shape piece in pieces)
+                cmdI.AddShape(piece);
+        }
 
         /// <summary>
         /// All history entries are shapes here, as the only input step before this one collects a
@@ -43,10 +56,10 @@ namespace LanteNor.Cad.Commands.Edition
 
             while ((--i) >= 0)
             {
-                // The pieces returned by Explode are not used here.
                 Shape shape = (Shape)_historyInput[i];
-                shape.Explode();
+                ReplaceByPieces(cmdI, shape);
             }
+            cmdI.Drawing.Selection.Clear();
 
             return null;
         }

@@ -49,7 +49,10 @@ namespace LanteNor.Cad.Commands.Edition
             Shape shape = (Shape)_historyInput[0];
             Shape shapeClone = shape.Clone();
 
+            // Shape.Rotate turns about the world origin: the origin of rotation is brought there.
+            shapeClone.Move(-ptMoveOrigin);
             shapeClone.Rotate(fAngleRad, vRotationAxis);
+            shapeClone.Move(ptMoveOrigin);
             cmdI.Drawing.ConstructionShapes.Set(shapeClone);
         }
 
@@ -78,7 +81,9 @@ namespace LanteNor.Cad.Commands.Edition
             while ((--i) >= 0)
             {
                 Shape shape = (Shape)_historyInput[i];
+                shape.Move(-ptUserMoveStart);
                 shape.Rotate(fAngleRad, vRotationAxis);
+                shape.Move(ptUserMoveStart);
             }
 
             return null;

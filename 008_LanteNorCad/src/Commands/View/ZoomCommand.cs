@@ -92,25 +92,25 @@ namespace LanteNor.Cad.Commands.View {
             Point3D p4 = history[1];
 
             Point3D p5 = (p3 + p4) / 2;
-            // The window centre is projected to the screen before Translate moves the view, so the
-            // zoom pivot uses the pre-translation screen position.
-            Point2D p5Inter = cmdI.ActiveViewport.UnProjectOnScreen(p5.X, p5.Y, p5.Z);
             Point3D p6 = (p2 + p1) / 2;
             Point3D p7 = p6 - p5;
 
             cmdI.ActiveViewport.Translate((float)p7.X, (float)p7.Y, (float)p7.Z);
+            // The window centre, now in the middle of the view, is the zoom pivot.
+            Point2D p5Inter = cmdI.ActiveViewport.UnProjectOnScreen(p5.X, p5.Y, p5.Z);
 
             Point3D m8 = p2 - p1;
             Point3D m9 = p3 - p4;
             // Each ratio is the view extent over the window extent. For example, a view 100 wide
             // and 50 high with a window 25 by 20 gives 4 and 2.5.
-            double xZoom = m8.X / m9.X;
-            double yZoom = m8.Y / m9.Y;
+            // The ratios are sizes, whichever way the corners were picked and the screen Y runs.
+            double xZoom = Math.Abs(m8.X / m9.X);
+            double yZoom = Math.Abs(m8.Y / m9.Y);
             double zZoom = xZoom;
             // A flat view or window has zero depth, so the x ratio is reused instead of dividing
             // by zero.
             if (m8.Z != 0 && m9.Z != 0)
-                zZoom = m8.Z / m9.Z;
+                zZoom = Math.Abs(m8.Z / m9.Z);
 
             // The smallest ratio is taken so the whole window stays visible on every axis.
             double zoom = Math.Min(xZoom, Math.Min(yZoom, zZoom));
