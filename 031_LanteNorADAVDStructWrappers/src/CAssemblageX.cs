@@ -1,6 +1,5 @@
 using System;
 using LanteNor.ADACAD;
-using LanteNor.ADACAD.Calculations;
 using LanteNor.Maths;
 
 namespace LanteNor.ADA.VDStructWrappers

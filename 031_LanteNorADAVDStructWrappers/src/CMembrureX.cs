@@ -1,5 +1,4 @@
 using LanteNor.Maths.Points;
-using LanteNor.Xtman.CoreSteel;
 using LanteNor.ADACAD;
 using System;
 using System.Collections.Generic;
@@ -301,10 +300,21 @@ namespace LanteNor.ADA.VDStructWrappers
     }
 
     /// <summary>
-    /// Has no body, so both ref lists and the extra thickness come back untouched.
+    /// The generator's member carries no outline: both lists come back empty, whatever the extra
+    /// thickness.
     /// </summary>
-    public virtual void GetPolygonsSection(ref List<List<Point3D>> faceI, ref List<List<Point3D>> faceJ, double epaisseurSupp)
+    public virtual void GetPolygonsSection(out List<List<Point3D>> faceI, out List<List<Point3D>> faceJ, double epaisseurSupp)
     {
+      faceI = new List<List<Point3D>>();
+      faceJ = new List<List<Point3D>>();
+    }
+
+    /// <summary>
+    /// Always 0, as for the generators' own members.
+    /// </summary>
+    public virtual double Diametre
+    {
+      get { return 0; }
     }
     /// <summary>
     /// A null pointer clears the material. Otherwise a new wrapper is built around the native

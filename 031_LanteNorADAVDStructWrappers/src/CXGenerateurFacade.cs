@@ -75,5 +75,13 @@ namespace LanteNor.ADA.VDStructWrappers
       return bRet;
     }
 
+    /// <summary>
+    /// The node at this point from the node facade: the one already there, or a new free node.
+    /// </summary>
+    public virtual CNoeudX GetNoeud(double x, double y, double z)
+    {
+      return m_PNoeudFcd.GetNoeud(x, y, z, OBJETX.OBJETX_NOEUD, true);
+    }
+
 	}// End of class CXGenerateurFacade
 }// End of namespace 

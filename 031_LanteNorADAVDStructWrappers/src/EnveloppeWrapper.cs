@@ -28,6 +28,11 @@ namespace LanteNor.ADA.VDStructWrappers {
 				string xx = new string(_enveloppe->m_CsNom.m_szBuffer);
 				return xx;
 			}
+			set {
+				fixed (char* p = value) {
+					_enveloppe->m_CsNom.SetString(p);
+				}
+			}
 		}
 		unsafe public  virtual  int ID {
 			get {

@@ -35,6 +35,18 @@ namespace LanteNor.ADA.VDStructWrappers {
 				return xx;
 			}
 		}
+		unsafe public  virtual  TypeMateriau Type {
+			get {
+				TypeMateriau xx =  (TypeMateriau)_materiau->m_nType;
+				return xx;
+			}
+		}
+		unsafe public  virtual  double GetFu {
+			get {
+				double xx =  _materiau->m_fFu;
+				return xx;
+			}
+		}
 		public  virtual  IMateriau Self {
 			get {
 				IMateriau xx =   this;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using LanteNor.ADACAD;
 using LanteNor.Maths.Points;
@@ -34,6 +35,11 @@ namespace LanteNor.ADA.VDStructWrappers {
 				string xx =  new string( _membrure->m_CsNumero.m_szBuffer);
 				return xx;
 			}
+			set {
+				fixed (char* p = value) {
+					_membrure->m_CsNumero.SetString(p);
+				}
+			}
 		}
 		unsafe public virtual  Point3D PointI {
 			get {
@@ -41,11 +47,39 @@ namespace LanteNor.ADA.VDStructWrappers {
 				// here.
 				return (Point3D)new Point3D(Points3DTools.PointNativeToPoint3D((CPoint3D*)(*(_membrure->m_Line.m_pNoeud1)).m_Position));
 			}
+			// Moves the native node itself, so every member on that node sees the new position.
+			set {
+				Points3DTools.Point3DToPointNative(value, (*(_membrure->m_Line.m_pNoeud1)).m_Position);
+			}
 		}
 		unsafe public virtual  Point3D PointJ {
 			get {
 				return (Point3D)new Point3D(Points3DTools.PointNativeToPoint3D((CPoint3D*)(*(_membrure->m_Line.m_pNoeud2)).m_Position));
 			}
+			set {
+				Points3DTools.Point3DToPointNative(value, (*(_membrure->m_Line.m_pNoeud2)).m_Position);
+			}
+		}
+		/// <summary>
+		/// The height of the member's section; 0 when the member has no section.
+		/// </summary>
+		unsafe public virtual  double Diametre {
+			get {
+				if (_membrure->m_pSection == null) return 0;
+				return new SectionWrapper(_membrure->m_pSection).GetSectionHauteur();
+			}
+		}
+		/// <summary>
+		/// The section's outline at each end of the member, turned by the member's angle; empty
+		/// lists when the member has no section.
+		/// </summary>
+		unsafe public virtual  void GetPolygonsSection(out List<List<Point3D>> faceI, out List<List<Point3D>> faceJ, double epaisseurSupp) {
+			if (_membrure->m_pSection == null) {
+				faceI = new List<List<Point3D>>();
+				faceJ = new List<List<Point3D>>();
+				return;
+			}
+			new SectionWrapper(_membrure->m_pSection).GetPolygonsSection(out faceI, out faceJ, new List<Point3D> { PointI, PointJ }, _membrure->m_fAng, epaisseurSupp);
 		}
 		unsafe public virtual  IMateriau Materiau {
 			get {

@@ -30,21 +30,33 @@ namespace LanteNor.ADA.VDStructWrappers {
 			 // pointer fails on access.
 			 return new Point3D(Points3DTools.PointNativeToPoint3D((CPoint3D*)(_mur->m_Line.m_pNoeud1->m_Position))) ;
 			} 
+			set { 
+				Points3DTools.Point3DToPointNative(value, _mur->m_Line.m_pNoeud1->m_Position);
+			}
 		}
 	    unsafe public virtual  Point3D PointJ { 
 			get { 
 				return new Point3D(Points3DTools.PointNativeToPoint3D((CPoint3D*)(_mur->m_Line.m_pNoeud2->m_Position))) ;
 			} 
+			set { 
+				Points3DTools.Point3DToPointNative(value, _mur->m_Line.m_pNoeud2->m_Position);
+			}
 		}
 	    unsafe public virtual  Point3D PointK { 
 			get { 
 				return new Point3D(Points3DTools.PointNativeToPoint3D((CPoint3D*)(_mur->m_Line.m_pNoeud3->m_Position))) ;
 			} 
+			set { 
+				Points3DTools.Point3DToPointNative(value, _mur->m_Line.m_pNoeud3->m_Position);
+			}
 		}
 	    unsafe public virtual  Point3D PointL { 
 			get { 
 				return new Point3D(Points3DTools.PointNativeToPoint3D((CPoint3D*)(_mur->m_Line.m_pNoeud4->m_Position))) ;
 			} 
+			set { 
+				Points3DTools.Point3DToPointNative(value, _mur->m_Line.m_pNoeud4->m_Position);
+			}
 		}
 		/// <summary>
 		/// Clears the pointer only; later point reads then dereference null.

@@ -1,7 +1,7 @@
 using LanteNor.Maths.Points;
 using LanteNor.ADACAD;
 using System;
-using static LanteNor.ADA.VDStructWrappers.Module1;
+using static HostNative.Module1;
 using static LanteNor.ADA.VDStructWrappers.Points3DTools;
 
 namespace LanteNor.ADA.VDStructWrappers
@@ -32,15 +32,31 @@ namespace LanteNor.ADA.VDStructWrappers
 
     /// <summary>
     /// Reads the first entry of the node array. Each call returns a new Point3D converted from the
-    /// native point.
+    /// native point; setting one moves that native node.
     /// </summary>
-    public virtual Point3D PointI => new(PointNativeToPoint3D(_plancher->pNi[0].pt));
+    public virtual Point3D PointI
+    {
+      get => new(PointNativeToPoint3D(_plancher->pNi[0].pt));
+      set => Point3DToPointNative(value, _plancher->pNi[0].pt);
+    }
 
-    public virtual Point3D PointJ => new(PointNativeToPoint3D(_plancher->pNj[0].pt));
+    public virtual Point3D PointJ
+    {
+      get => new(PointNativeToPoint3D(_plancher->pNj[0].pt));
+      set => Point3DToPointNative(value, _plancher->pNj[0].pt);
+    }
 
-    public virtual Point3D PointK => new(PointNativeToPoint3D(_plancher->pNk[0].pt));
+    public virtual Point3D PointK
+    {
+      get => new(PointNativeToPoint3D(_plancher->pNk[0].pt));
+      set => Point3DToPointNative(value, _plancher->pNk[0].pt);
+    }
 
-    public virtual Point3D PointL => new(PointNativeToPoint3D(_plancher->pNl[0].pt));
+    public virtual Point3D PointL
+    {
+      get => new(PointNativeToPoint3D(_plancher->pNl[0].pt));
+      set => Point3DToPointNative(value, _plancher->pNl[0].pt);
+    }
 
     #endregion IPlancher
 

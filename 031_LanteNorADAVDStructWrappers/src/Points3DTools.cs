@@ -15,5 +15,13 @@ namespace LanteNor.ADA.VDStructWrappers {
 		unsafe static public Point3D PointNativeToPoint3D(CPoint3D *pt) {
 		  return new Point3D(pt->m_x,pt->m_y,pt->m_z);
 		}
+		/// <summary>
+		/// Writes x, y, z into three consecutive native doubles.
+		/// </summary>
+		unsafe static public void Point3DToPointNative(Point3D point, double* pt) {
+			pt[0] = point.X;
+			pt[1] = point.Y;
+			pt[2] = point.Z;
+		}
 	}
 }

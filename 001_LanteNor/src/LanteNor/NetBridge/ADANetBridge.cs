@@ -597,8 +597,8 @@ internal class GenerateurToursExportation : LanteNor.NetBridge.CGenerateurFacade
     public virtual void Transfert()
     {
         // Nodes go first, then members, then the selections that hold them.
-        this.Transfere(this.m_PNoeudFcd.m_PV, LanteNor.ADA.VDStructWrappers.OBJETX.OT_NOEUDX);
-        this.Transfere(this.m_PVMembrure, LanteNor.ADA.VDStructWrappers.OBJETX.OT_MEMBRUREX);
+        this.Transfere(this.m_PNoeudFcd.m_PV, LanteNor.ADA.VDStructWrappers.OBJETX.OBJETX_NOEUD);
+        this.Transfere(this.m_PVMembrure, LanteNor.ADA.VDStructWrappers.OBJETX.OBJETX_MEMBRURE);
         // Montants, Diagonales and Horizontales are always exported, even when empty; the other
         // fixed selections are exported only when they hold something.
         this.m_PVSelection.Add(this.m_selectionMontants);
@@ -645,7 +645,7 @@ internal class GenerateurToursExportation : LanteNor.NetBridge.CGenerateurFacade
             this.m_PVSelection.Add(this.m_selectionNiveauHauban[i]);
         }
 
-        this.Transfere(this.m_PVSelection, LanteNor.ADA.VDStructWrappers.OBJETX.OT_SELECTIONX);
+        this.Transfere(this.m_PVSelection, LanteNor.ADA.VDStructWrappers.OBJETX.OBJETX_SELECTION);
     }
 
     /// <summary>
@@ -656,7 +656,7 @@ internal class GenerateurToursExportation : LanteNor.NetBridge.CGenerateurFacade
     {
         CNoeudX vNd = null;
         vNd = this.GetNoeud(x, y, z);
-        vNd.m_nType = LanteNor.ADA.VDStructWrappers.OBJETX.OT_SUPPORT;
+        vNd.m_nType = LanteNor.ADA.VDStructWrappers.OBJETX.OBJETX_SUPPORT;
         return vNd;
     }
 }

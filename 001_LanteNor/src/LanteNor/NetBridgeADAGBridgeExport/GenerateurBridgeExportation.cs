@@ -64,10 +64,10 @@ namespace LanteNor.NetBridgeADAGBridgeExport
         /// </summary>
         public virtual void Transfert()
         {
-            Transfere(m_PNoeudFcd.m_PV, OBJETX.NoeudX);
-            Transfere(m_PVMembrure, OBJETX.MembrureX);
-            Transfere(m_PVSelection, OBJETX.VueX);
-            Transfere(m_PVConfiguration, OBJETX.ConfigurationX);
+            Transfere(m_PNoeudFcd.m_PV, OBJETX.OBJETX_NOEUD);
+            Transfere(m_PVMembrure, OBJETX.OBJETX_MEMBRURE);
+            Transfere(m_PVSelection, OBJETX.OBJETX_SELECTION);
+            Transfere(m_PVConfiguration, OBJETX.OBJETX_CONFIGURATION);
         }
 
         #endregion

@@ -85,7 +85,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
             // Nodes come from the facade by coordinates, so two members that share an end point
             // get the same node and whatever support settings were applied to it last.
             CNoeudX noeud = this.GetNoeud(point);
-            noeud.m_nType = OBJETX.NOEUD;
+            noeud.m_nType = OBJETX.OBJETX_NOEUD;
             return noeud;
         }
 
@@ -95,7 +95,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
         /// </summary>
         private void setCNoeudX_Support_Fixe(CNoeudX noeud)
         {
-            noeud.m_nType = OBJETX.SUPPORT;
+            noeud.m_nType = OBJETX.OBJETX_SUPPORT;
             noeud.m_nCondiRz = 1;
             noeud.m_nCondiRy = 1;
             noeud.m_nCondiRx = 1;
@@ -110,7 +110,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
         /// </summary>
         private void setCNoeudX_Support_Mx_Libre(CNoeudX noeud)
         {
-            noeud.m_nType = OBJETX.SUPPORT;
+            noeud.m_nType = OBJETX.OBJETX_SUPPORT;
             noeud.m_nCondiRz = 1;
             noeud.m_nCondiRy = 1;
             noeud.m_nCondiRx = 1;
@@ -125,7 +125,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
         /// </summary>
         private void setCNoeudX_Support_Rx_Fixe(CNoeudX noeud)
         {
-            noeud.m_nType = OBJETX.SUPPORT;
+            noeud.m_nType = OBJETX.OBJETX_SUPPORT;
             noeud.m_nCondiRz = 0;
             noeud.m_nCondiRy = 0;
             noeud.m_nCondiRx = 1;
@@ -136,7 +136,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
 
         private CNoeudX setCNoeudX_Noeud(CNoeudX noeud)
         {
-            noeud.m_nType = OBJETX.NOEUD;
+            noeud.m_nType = OBJETX.OBJETX_NOEUD;
             return noeud;
         }
 
