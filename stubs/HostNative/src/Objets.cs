@@ -13,11 +13,16 @@ namespace ATL
     }
 }
 
+/// <summary>A point: three doubles, read as m_x, m_y, m_z or as x, y, z.</summary>
+[StructLayout(LayoutKind.Explicit)]
 public unsafe partial struct CPoint3D
 {
-    public double m_x;
-    public double m_y;
-    public double m_z;
+    [FieldOffset(0)] public double m_x;
+    [FieldOffset(8)] public double m_y;
+    [FieldOffset(16)] public double m_z;
+    [FieldOffset(0)] public double x;
+    [FieldOffset(8)] public double y;
+    [FieldOffset(16)] public double z;
 }
 
 /// <summary>Base of the host's objects: identifier and number (the name shown to the user).</summary>
@@ -42,6 +47,9 @@ public unsafe partial struct CMateriau
 {
     public int m_ID;
     public ATL.CString m_CsNumero;
+
+    /// <summary>Kind of material (values named by no caller).</summary>
+    public enum MATERIAU { }
 }
 
 public unsafe partial struct CXSection

@@ -4,10 +4,13 @@
 #pragma warning disable CS0282
 
 public unsafe partial struct AFX_EXCEPTION_LINK { }
+public unsafe partial struct AFX_MODULE_STATE { }
 public unsafe partial struct AFX_MSGMAP { }
 namespace ATL
 {
     public unsafe partial struct COleDateTime { }
+    public unsafe partial struct IAtlStringMgr { }
+    public unsafe partial struct bk { }
     public unsafe partial struct bo { }
     public unsafe partial struct br { }
     public unsafe partial struct zn { }
@@ -15,6 +18,7 @@ namespace ATL
 public enum AXE_CARTESIEN { AXE_CARTESIEN_X = 0 }
 public unsafe partial struct CAcceleration { }
 public unsafe partial struct CAffApp { }
+public unsafe partial struct CAffConfiguration { }
 public unsafe partial struct CAffDatabase { }
 public unsafe partial struct CAffDocument { }
 public unsafe partial struct CAffEleArray
@@ -86,6 +90,7 @@ public unsafe partial struct CBCGPControlBar { }
 public unsafe partial struct CBCGPMDIFrameWnd { }
 public unsafe partial struct CBCGPToolBar { }
 public unsafe partial struct CBCGPToolbarComboBoxButton { }
+public unsafe partial struct CBDDocument { }
 public unsafe partial struct CBarrePositionCh { }
 public unsafe partial struct CBetonResistance { }
 public unsafe partial struct CBidonArray
@@ -120,12 +125,129 @@ public unsafe partial struct CChiffrierCtrlEnfant { }
 public unsafe partial struct CChildFrame { }
 public unsafe partial struct CClefTri { }
 public unsafe partial struct CClouFacade { }
+public unsafe partial struct CCm2CintrePiedDlg
+{
+    public float m_fEpaisseur;
+    public float m_fEpaisseur1;
+    public float m_fHauteurPied;
+    public float m_fHauteurTabliers;
+    public float m_fLargeurPiedestal;
+    public float m_fLargeurTabliers;
+    public float m_fE1;
+    public float m_fE2;
+    public float m_fE3;
+}
+public unsafe partial struct CCm2CintreRadierDlg
+{
+    public float m_fRB;
+    public float m_fRA;
+    public float m_fH;
+    public float m_fLargeurExtrados;
+    public float m_fLargeur;
+}
+public unsafe partial struct CCm2CintreSemelleDlg
+{
+    public float m_fRC;
+    public float m_fEpaisseur3;
+    public float m_fH;
+    public float m_fLargeur;
+    public float m_fE1;
+    public float m_fE2;
+}
+public unsafe partial struct CCm2OgiveRadierDlg { }
+public unsafe partial struct CCm2Panier2SemelleDlg
+{
+    public float m_fEpaisseur;
+    public float m_fRE;
+    public float m_fHp;
+    public float m_fRO;
+    public float m_fLargeur;
+    public float m_fE1;
+    public float m_fE2;
+}
+public unsafe partial struct CCm2PanierRadierDlg
+{
+    public float m_fRB;
+    public float m_fRA;
+    public float m_fH;
+    public float m_fL;
+    public float m_fEpaisseur3;
+    public float m_fLargeur;
+    public float m_fLargeurExtrados;
+}
+public unsafe partial struct CCm2PanierSemelleDlg
+{
+    public float m_fRF;
+    public float m_fRE;
+    public float m_fHs;
+    public float m_fLargeur;
+    public float m_fE;
+    public float m_fE1;
+    public float m_fE2;
+    public float m_fLargeurExtrados;
+}
+public unsafe partial struct CCm4StandardDlg { }
 public unsafe partial struct CCmdUI { }
 public unsafe partial struct CColonneChiffrier { }
 public unsafe partial struct CComEnvelop { }
 public unsafe partial struct CCombinaison { }
 public unsafe partial struct CComboBox { }
+public unsafe partial struct CComboBoxCtrl { }
+public unsafe partial struct CComboBoxItem { }
 public unsafe partial struct CComboBoxItemPtr { }
+public unsafe partial struct CConSpanPiedDlg
+{
+    public float m_fL1;
+    public float m_fL2;
+    public float m_fEpaisseur1;
+    public float m_fEpaisseur;
+    public float m_fL;
+    public float m_fH2;
+    public float m_fE;
+    public float m_fR1;
+    public float m_fR2;
+    public float m_fR3;
+    public double m_fT1;
+    public double m_fT2;
+    public double m_fT3;
+    public float m_fP;
+    public float m_fE1;
+    public float m_fE2;
+    public float m_fE3;
+}
+public unsafe partial struct CConSpanRadierDlg
+{
+    public float m_fL1;
+    public float m_fL2;
+    public float m_fEpaisseur;
+    public float m_fEpaisseur3;
+    public float m_fH2;
+    public float m_fE2;
+    public float m_fR1;
+    public float m_fR2;
+    public float m_fR3;
+    public double m_fT1;
+    public double m_fT2;
+    public double m_fT3;
+    public float m_fEpaisseur1;
+}
+public unsafe partial struct CConSpanSemelleDlg
+{
+    public float m_fL1;
+    public float m_fL2;
+    public float m_fE1;
+    public float m_fE;
+    public float m_fH2;
+    public float m_fE2;
+    public float m_fR1;
+    public float m_fR2;
+    public float m_fR3;
+    public double m_fT1;
+    public double m_fT2;
+    public double m_fT3;
+    public float m_fE3;
+    public float m_fE4;
+}
 public unsafe partial struct CConfigurationCombin { }
 public unsafe partial struct CConfigurationCombinSheet { }
 public unsafe partial struct CConfigurationModele { }
@@ -138,13 +260,47 @@ public unsafe partial struct CCoupeTransFacade { }
 public unsafe partial struct CCoupeTransFacadeUI { }
 public unsafe partial struct CCourbeInteractionDlg { }
 public unsafe partial struct CCourbeMrPr2D { }
+public unsafe partial struct CCustomPonceau
+{
+    public unsafe partial struct CCm2CintrePiedData { }
+    public unsafe partial struct CCm2CintreRadierData { }
+    public unsafe partial struct CCm2CintreSemelleData { }
+    public unsafe partial struct CCm2OgiveRadierData { }
+    public unsafe partial struct CCm2Panier2SemelleData { }
+    public unsafe partial struct CCm2PanierRadierData { }
+    public unsafe partial struct CCm2PanierSemelleData { }
+    public unsafe partial struct CCm4StandardData { }
+    public unsafe partial struct CConSpanPiedData { }
+    public unsafe partial struct CConSpanRadierData { }
+    public unsafe partial struct CConSpanSemelleData { }
+    public unsafe partial struct CPortiqueData { }
+    public unsafe partial struct CRectElasData { }
+    public unsafe partial struct CRectElasSemelleData { }
+    public unsafe partial struct CRectGousElasData { }
+    public unsafe partial struct CRectGousElasSemelleData { }
+    public unsafe partial struct CRectGousRigData { }
+    public unsafe partial struct CRectRigData { }
+    public unsafe partial struct CVoute2DiagPiedData { }
+    public unsafe partial struct CVoute2DiagRadierData { }
+    public unsafe partial struct CVoute2DiagSemelleData { }
+    public unsafe partial struct CVoute3DiagPiedData { }
+    public unsafe partial struct CVoute3DiagRadierData { }
+    public unsafe partial struct CVoute3DiagSemelleData { }
+    public unsafe partial struct CVouteP120PiedData { }
+    public unsafe partial struct CVouteP120RadierData { }
+    public unsafe partial struct CVouteP120SemelleData { }
+}
 public unsafe partial struct CDAffichageSheet { }
 public unsafe partial struct CDAfficheur { }
 public unsafe partial struct CDC { }
 public unsafe partial struct CDDL { }
+public unsafe partial struct CDDLL { }
+public unsafe partial struct CDDatabase { }
 public unsafe partial struct CDDesignationFcd { }
 public unsafe partial struct CDDocument { }
 public unsafe partial struct CDGestionBD { }
+public unsafe partial struct CDGestionData { }
+public unsafe partial struct CDIterateur { }
 public unsafe partial struct CDMenuBar { }
 public unsafe partial struct CDNoeud
 {
@@ -166,6 +322,7 @@ public unsafe partial struct CDSurface { }
 public unsafe partial struct CDToolbar { }
 public unsafe partial struct CDWinApp { }
 public unsafe partial struct CDataExchange { }
+public unsafe partial struct CDatabase { }
 public unsafe partial struct CDeckFacade { }
 public unsafe partial struct CDepNoeud3DTHCh { }
 public unsafe partial struct CDesignBetonPlaqueDlg { }
@@ -217,6 +374,10 @@ public unsafe partial struct CForfait { }
 public unsafe partial struct CFormePliageFacade { }
 public unsafe partial struct CFrameWnd { }
 public unsafe partial struct CGdiObject { }
+public unsafe partial struct CGestionBD
+{
+    public unsafe partial struct BD { }
+}
 public unsafe partial struct CGraphiquePoutreMixteDlg { }
 public unsafe partial struct CGraphiquePrecontraintDlg { }
 public unsafe partial struct CGroupeCableCh { }
@@ -244,6 +405,7 @@ public unsafe partial struct CGroupeSectionPtrArray
     public int m_nSize;
     public CGroupeSection** m_pData;
 }
+public enum CHARGE_M { M_DEAD = 0 }
 public unsafe partial struct CHysteresisDlg
 {
     public unsafe partial struct CMesMem { }
@@ -260,6 +422,7 @@ public unsafe partial struct CMainFrame { }
 public unsafe partial struct CMasseNiveauFacade { }
 public unsafe partial struct CMateriauCtn { }
 public unsafe partial struct CMateriauFacade { }
+public unsafe partial struct CMateriauIterateur { }
 public unsafe partial struct CMatrice { }
 public unsafe partial struct CMiseEnFormeMembrure { }
 public unsafe partial struct CMiseEnFormeMur4N { }
@@ -380,24 +543,42 @@ public unsafe partial struct CPoint { }
 public unsafe partial struct CPoint2D { }
 public unsafe partial struct CPointMrPr { }
 public unsafe partial struct CPointVue { }
+public unsafe partial class CPonceauDlg
+{
+    public object m_pDlg;
+    public float m_fB;
+    public float m_fCoef;
+    public CDDocument m_pDoc;
+    public CPonceauDlg(CDDocument pDoc) { m_pDoc = pDoc; }
+}
 public unsafe partial struct CPositionCoteReference { }
 public unsafe partial struct CPostTension { }
 public unsafe partial struct CPostTensionFacade { }
+public unsafe partial struct CPoubelleFac { }
 public unsafe partial struct CPrintInfo { }
 public unsafe partial struct CProfilCtn { }
 public unsafe partial struct CProgressCtrl { }
+public unsafe partial struct CProjetModifieDlg { }
 public unsafe partial struct CProjetSet { }
 public unsafe partial struct CProjetSet41 { }
+public unsafe partial struct CProjetSet50 { }
 public unsafe partial struct CPropertyPage { }
 public unsafe partial struct CPropertySheet { }
 public unsafe partial struct CRecordset { }
 public unsafe partial struct CRect { }
+public unsafe partial struct CRectElasDlg { }
+public unsafe partial struct CRectElasSemelleDlg { }
+public unsafe partial struct CRectGousElasDlg { }
+public unsafe partial struct CRectGousElasSemelleDlg { }
+public unsafe partial struct CRectGousRigDlg { }
+public unsafe partial struct CRecupere { }
 public unsafe partial struct CRecupereDeuxObjets { }
 public unsafe partial struct CRecupereDeuxObjetsArray
 {
     public int m_nSize;
     public CRecupereDeuxObjets** m_pData;
 }
+public unsafe partial struct CRecupereEdition { }
 public unsafe partial struct CResultatEFAjusteDlg { }
 public unsafe partial struct CResultatMembTHEPSet { }
 public unsafe partial struct CResultatNoeudTHEPSet { }
@@ -489,6 +670,129 @@ public unsafe partial struct CVisualSecuriteFacade
     public enum FORFAITS { LectOriginale = 0, LectPlusUnAnOr = 1, LectPlusUnAnArgent = 2, FormaToutAFacettes = 3, RectoriqueBase = 4, RectoriquePlusPlus = 5, RectoriquePlusDebutant = 6, LyhtoMixed = 7, LyhtoPlus = 8, LyhtoDebutant = 9, LicenceDemo = 10, LicenceCommerciale1000000 = 11, LicenceIndividuelle = 12, LicenceEducation = 13 }
 }
 public unsafe partial struct CVisualView { }
+public unsafe partial struct CVoute2DiagPiedDlg
+{
+    public float m_fHauteurPied;
+    public float m_fHauteurTabliers;
+    public float m_fH;
+    public float m_fB;
+    public float m_fEpaisseur1;
+    public float m_fLargeurPiedestal;
+    public float m_fEpaisseur;
+    public float m_fHauteurKeyway;
+    public float m_fLargeurTabliers;
+    public float m_fE1;
+    public float m_fE2;
+    public float m_fE3;
+}
+public unsafe partial struct CVoute2DiagRadierDlg
+{
+    public float m_fHauteurCadre1;
+    public float m_fH;
+    public float m_fEpaisseur3;
+    public float m_fEpaisseur1;
+    public float m_fLargeurExtrados;
+    public float m_fEpaisseur;
+    public float m_fHauteurCadre2;
+    public float m_fLargeur;
+}
+public unsafe partial struct CVoute2DiagSemelleDlg
+{
+    public float m_fHauteurCadre1;
+    public float m_fH;
+    public float m_fEpaisseur3;
+    public float m_fEpaisseur1;
+    public float m_fLargeur;
+    public float m_fEpaisseur;
+    public float m_fHauteurCadre2;
+    public float m_fE1;
+    public float m_fE2;
+}
+public unsafe partial struct CVoute3DiagPiedDlg
+{
+    public float m_fHauteurPied;
+    public float m_fHauteurTabliers;
+    public float m_fH;
+    public float m_fEpaisseur1;
+    public float m_fEpaisseur2;
+    public float m_fLargeurPiedestal;
+    public float m_fEpaisseur;
+    public float m_fHauteurKeyway;
+    public float m_fLargeurTabliers;
+    public float m_fE1;
+    public float m_fE2;
+    public float m_fE3;
+}
+public unsafe partial struct CVoute3DiagRadierDlg
+{
+    public float m_fHauteurCadre1;
+    public float m_fH;
+    public float m_fEpaisseur1;
+    public float m_fEpaisseur3;
+    public float m_fLargeurExtrados;
+    public float m_fEpaisseur;
+    public float m_fHauteurCadre2;
+    public float m_fLargeur;
+}
+public unsafe partial struct CVoute3DiagSemelleDlg
+{
+    public float m_fHauteurCadre1;
+    public float m_fH;
+    public float m_fEpaisseur1;
+    public float m_fEpaisseur2;
+    public float m_fLargeur;
+    public float m_fEpaisseur;
+    public float m_fHauteurCadre2;
+    public float m_fE1;
+    public float m_fE2;
+}
+public unsafe partial struct CVouteP120PiedDlg
+{
+    public float m_fRF;
+    public float m_fRE;
+    public float m_fHa;
+    public float m_fEpaisseur3;
+    public float m_fB;
+    public float m_fLargeurPiedestal;
+    public float m_fEpaisseur;
+    public float m_fEpaisseur1;
+    public float m_fHauteurKeyway;
+    public float m_fEpaisseur2;
+    public float m_fR;
+    public float m_fH;
+    public float m_fE1;
+    public float m_fE2;
+    public float m_fE3;
+}
+public unsafe partial struct CVouteP120RadierDlg
+{
+    public float m_fRB;
+    public float m_fRA;
+    public float m_fH;
+    public float m_fEpaisseur2;
+    public float m_fLargeurExtrados;
+    public float m_fEpaisseur;
+    public float m_fEpaisseur1;
+    public float m_fHauteurKeyway;
+    public float m_fEpaisseur3;
+    public float m_fR;
+    public float m_fLargeur;
+}
+public unsafe partial struct CVouteP120SemelleDlg
+{
+    public float m_fRC;
+    public float m_fH;
+    public float m_fHa;
+    public float m_fEpaisseur1;
+    public float m_fLargeur;
+    public float m_fEpaisseur;
+    public float m_fEpaisseur2;
+    public float m_fHauteurKeyway;
+    public float m_fEpaisseur3;
+    public float m_fR;
+    public float m_fE1;
+    public float m_fE2;
+}
 public unsafe partial struct CWinApp { }
 public unsafe partial struct CWnd { }
 public unsafe partial struct CWorkItemBase { }
@@ -498,9 +802,12 @@ public unsafe partial struct CXArmatureLong { }
 public unsafe partial struct CXCombinaisonFacade { }
 public unsafe partial struct CXEnvelopFacade { }
 public unsafe partial struct CXFondationFacade { }
+public unsafe partial struct CXNoeudFacade { }
 public unsafe partial struct CXStructureFacade { }
 public unsafe partial struct CXSystemeContinuBetonFacade { }
 public unsafe partial struct CXTimeHisDlg { }
+public unsafe partial struct CXVisualApp { }
+public unsafe partial struct CXVisualCtns { }
 public unsafe partial struct CXVisualSecuriteFacade
 {
     public enum NOM_MODULE {  }
@@ -514,20 +821,24 @@ public unsafe partial struct HWND__ { }
 public unsafe partial struct ILicencesRepo { }
 public enum MAJObjetApp { MAJ_SYSTEMECONTINUACIER = 0, MAJ_RN_BARRE = 1, MAJ_SECTION = 2, MAJ_TORON = 3, Modification = 4, MAJ_ANGLE = 5, MAJ_BOULON = 6, MAJ_MOBILE = 7, MAJ_GROUPEMATERIAU = 8, MAJ_POSTTENSION = 9, MAJ_MURMANUEL = 10, MAJ_STUD = 11, MAJ_MATERIAU = 12, MAJ_SOL = 13 }
 public enum MODIF_STATUS {  }
+public unsafe partial struct NativeBuffer { }
+public unsafe partial struct NativeHandle { }
+public enum PONCEAU_CHAR {  }
+public unsafe partial struct VDirection { }
 public unsafe partial struct VFind { }
 public enum VType { vtSMALLINT = 0, vtUDOUBLE = 1, vtULTINYINT = 2, vtBOOL = 3, vtSTRING_REF = 4, vtUFLOAT = 5, vtLONG = 6, vtULINT = 7, vtDOUBLE = 8, vtBLOB = 9, vtWORD = 10, vtTINYINT = 11, vtENUM_XBARRE = 12, vtCHAR = 13, vtFLOAT = 14, vtVOID_PTR = 15, vtDATE = 16, vtENUM_XTYPE_MOMENT = 17, vtROWID = 18, vtBYTE = 19, vtINT = 20, vtSTRING = 21, vtENUM_XTYPE_CONDITION = 22, vtINT_PTR = 23 }
-namespace aa
+public unsafe partial struct aa
 {
-    namespace __l2
+    public unsafe partial struct __l2
     {
         public unsafe partial struct CFiltre { }
     }
 }
 public unsafe partial struct aax { }
 public unsafe partial struct aaz { }
-namespace ab
+public unsafe partial struct ab
 {
-    namespace __l2
+    public unsafe partial struct __l2
     {
         public unsafe partial struct CFiltre { }
     }
@@ -537,23 +848,23 @@ public unsafe partial struct abh { }
 public unsafe partial struct abi { }
 public unsafe partial struct abj { }
 public unsafe partial struct abk { }
-namespace ac
+public unsafe partial struct ac
 {
-    namespace __l2
+    public unsafe partial struct __l2
     {
         public unsafe partial struct CFiltre { }
     }
 }
-namespace ad
+public unsafe partial struct ad
 {
-    namespace __l2
+    public unsafe partial struct __l2
     {
         public unsafe partial struct CFiltre { }
     }
 }
-namespace ae
+public unsafe partial struct ae
 {
-    namespace __l2
+    public unsafe partial struct __l2
     {
         public unsafe partial struct CFiltre { }
     }
@@ -562,9 +873,9 @@ public unsafe partial struct aec { }
 public unsafe partial struct aeh { }
 public unsafe partial struct aei { }
 public unsafe partial struct aej { }
-namespace af
+public unsafe partial struct af
 {
-    namespace __l2
+    public unsafe partial struct __l2
     {
         public unsafe partial struct CFiltre { }
     }
@@ -574,9 +885,9 @@ public unsafe partial struct bz { }
 public unsafe partial struct ca { }
 public unsafe partial struct cd { }
 public unsafe partial struct ch { }
-namespace f
+public unsafe partial struct f
 {
-    namespace __l2
+    public unsafe partial struct __l2
     {
         public unsafe partial struct CCadLienListeTri { }
     }
@@ -588,9 +899,9 @@ public unsafe partial struct fq { }
 public unsafe partial struct fu { }
 public unsafe partial struct fv { }
 public unsafe partial struct fw { }
-namespace g
+public unsafe partial struct g
 {
-    namespace __l2
+    public unsafe partial struct __l2
     {
         public unsafe partial struct CCadNoListeTri { }
     }
@@ -612,9 +923,9 @@ public unsafe partial struct hy { }
 public unsafe partial struct ig { }
 public unsafe partial struct ii { }
 public unsafe partial struct ik { }
-namespace j
+public unsafe partial struct j
 {
-    namespace __l2
+    public unsafe partial struct __l2
     {
         public unsafe partial struct CCadPlaqueListeTri { }
     }
@@ -626,6 +937,7 @@ public unsafe partial struct ju { }
 public unsafe partial struct jv { }
 public unsafe partial struct jy { }
 public unsafe partial struct jz { }
+public unsafe partial struct k { }
 public unsafe partial struct ka { }
 public unsafe partial struct kb { }
 public unsafe partial struct ke { }
@@ -656,9 +968,9 @@ public unsafe partial struct mg { }
 public unsafe partial struct mq { }
 public unsafe partial struct mv { }
 public unsafe partial struct mw { }
-namespace n
+public unsafe partial struct n
 {
-    namespace __l2
+    public unsafe partial struct __l2
     {
         public unsafe partial struct CObjetExterneVTListeTri { }
     }
@@ -677,9 +989,9 @@ public unsafe partial struct ns { }
 public unsafe partial struct nv { }
 public unsafe partial struct ny { }
 public unsafe partial struct nz { }
-namespace o
+public unsafe partial struct o
 {
-    namespace __l2
+    public unsafe partial struct __l2
     {
         public unsafe partial struct CObjetMouvementListeTri { }
     }
@@ -698,6 +1010,7 @@ public unsafe partial struct pc { }
 public unsafe partial struct pi { }
 public unsafe partial struct pk { }
 public unsafe partial struct pw { }
+public unsafe partial struct q { }
 public unsafe partial struct qb { }
 public unsafe partial struct qh { }
 public unsafe partial struct qi { }
@@ -722,7 +1035,7 @@ namespace std
     public unsafe partial struct aal { }
     public unsafe partial struct aam { }
     public unsafe partial struct aan { }
-    namespace aao
+    public unsafe partial struct aao
     {
         public unsafe partial struct _Node { }
     }
@@ -777,6 +1090,7 @@ public unsafe partial struct tq { }
 public unsafe partial struct tr { }
 public unsafe partial struct ts { }
 public unsafe partial struct tw { }
+public unsafe partial struct u { }
 public unsafe partial struct ud { }
 public unsafe partial struct ue { }
 public unsafe partial struct uf { }
