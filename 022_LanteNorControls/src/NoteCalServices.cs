@@ -1,25 +1,26 @@
 namespace LanteNor.Controls
 {
-    public interface NoteCalServices
+    /// <remarks>The host's note (001's NoteDeCalcul) derives from it and overrides its members.</remarks>
+    public abstract class NoteCalServices
     {
         /// <summary>
         /// Services a host window supplies so controls can print and count pages.
         /// </summary>
-        string CultureInfoName { get; }
+        public abstract string CultureInfoName { get; }
 
-        nint GetParentHandle();
+        public abstract nint GetParentHandle();
 
         /// <summary>
         /// Page count for the given device context handle.
         /// </summary>
-        int GetNbrPage(nint hdc);
+        public abstract int GetNbrPage(nint hdc);
 
-        void Print(nint hDc, int curPage);
+        public abstract void Print(nint hDc, int curPage);
 
-        bool Print(nint hDc);
+        public abstract bool Print(nint hDc);
 
-        string PrinterName { get; set; }
+        public abstract string PrinterName { get; set; }
 
-        string DocumentName { get; }
+        public abstract string DocumentName { get; }
     }
 }

@@ -58,8 +58,12 @@ public sealed class NoteCalculPrintPreview
 		_previewDialog = new System.Windows.Forms.PrintPreviewDialog();
 		System.Drawing.Bitmap printIcon = Properties.Resources.PrintPrevPrinter;
 		System.Drawing.Bitmap printSetupIcon = Properties.Resources.PrintPrevPrinterPref;
+		// The tool bar is a ToolStrip in the .NET dialog only (Mono's has a ToolBar): elsewhere
+		// the dialog keeps its own buttons.
+		bool hasToolStrip = _previewDialog.Controls.Count > 1 && _previewDialog.Controls[1] is System.Windows.Forms.ToolStrip;
 
 		// Haha, hacking. Sets the icon for the printbutton in the preview window.
+		if (hasToolStrip)
 		((System.Windows.Forms.ToolStrip)_previewDialog.Controls[1]).Items[0].Image = printIcon;
 
 		// Add print icons
@@ -113,13 +117,17 @@ public sealed class NoteCalculPrintPreview
 		};
 		_prevButton.ToolTipText = Properties.Resources.StrPrevious;
 
+		if (hasToolStrip)
+		{
 		((System.Windows.Forms.ToolStrip)_previewDialog.Controls[1]).Items.Insert(1, _printSetupButton);
 		((System.Windows.Forms.ToolStrip)_previewDialog.Controls[1]).Items.Insert(10, _prevButton);
 		((System.Windows.Forms.ToolStrip)_previewDialog.Controls[1]).Items.Insert(11, _nextButton);
 		((System.Windows.Forms.ToolStrip)_previewDialog.Controls[1]).Items.Insert(12, new System.Windows.Forms.ToolStripSeparator());
+		}
 
 		// A click on the page steps through the zoom menu entries: below 1 picks one entry, from 1
 		// up to 1.5 picks another, and any other zoom picks the first entry.
+		if (hasToolStrip)
 		_previewDialog.PrintPreviewControl.Click += delegate
 		{
 			double zoom = _previewDialog.PrintPreviewControl.Zoom;
