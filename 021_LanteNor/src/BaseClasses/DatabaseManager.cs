@@ -212,20 +212,33 @@ public sealed class DatabaseManager
       bNowOpen = true;
       connection.Open();
     }
-    DataTable schemaTable = connection.GetSchema( "Tables", constraints );
+    List<string> retVal = new List<string>();
+    try
+    {
+      DataTable schemaTable = connection.GetSchema( "Tables", constraints );
+      foreach(DataRow row in schemaTable.Rows)
+      {
+        // Column 2 of the Tables schema is TABLE_NAME.
+        retVal.Add(row[2].ToString());
+      }
+    }
+    catch (ArgumentNullException)
+    {
+      // Mono's OdbcConnection.GetSchema has no schema metadata and throws; the SQLite ODBC driver
+      // used on such machines lists its tables in sqlite_master.
+      using (DbCommand cmd = connection.CreateCommand())
+      {
+        cmd.CommandText = "SELECT name FROM sqlite_master WHERE type='table'";
+        using (DbDataReader reader = cmd.ExecuteReader())
+          while (reader.Read())
+            retVal.Add(reader.GetString(0));
+      }
+    }
 
     if (bNowOpen)
       connection.Close();
 
-    string[] retVal = new string[schemaTable.Rows.Count];
-    int i = 0;
-    foreach(DataRow row in schemaTable.Rows)
-    {
-      // Column 2 of the Tables schema is TABLE_NAME.
-      retVal[i++] = row[2].ToString();
-    }
-
-    return retVal;
+    return retVal.ToArray();
   }
   
 }
