@@ -1,8 +1,6 @@
 using System.Drawing;
 using LanteNor.Cad.Display;
-using LanteNor.OpenGlCad.ElementCad;
 using LanteNor.BaseClasses;
-using LanteNor.DataCad.Observers;
 
 namespace LanteNor.ADACAD
 {

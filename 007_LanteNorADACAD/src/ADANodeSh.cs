@@ -3,7 +3,6 @@ using System.ComponentModel;
 using LanteNor.Cad.Display;
 using LanteNor.Cad.Shapes;
 using LanteNor.Cad.Shapes.ShAttributes;
-using LanteNor.Common;
 using LanteNor.Maths;
 using LanteNor.Maths.Points;
 using System.Diagnostics;
@@ -31,7 +30,8 @@ namespace LanteNor.ADACAD
                 notifyingObj.PropertyChanged += notifyingObj_PropertyChanged;
             }
             _parent = parent;
-            this.PointStyle = PointStyle.Sphere;
+            // The point style of a circle, which the 3D viewport draws as a ball.
+            this.PointStyle = PointStyle.Circle;
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LanteNor.Maths.Utilities;
 using LanteNor.Maths.Points;
 
 namespace LanteNor.ADACAD

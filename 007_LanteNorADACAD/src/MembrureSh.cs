@@ -8,8 +8,6 @@ using LanteNor.Maths;
 using LanteNor.Cad.Shapes;
 using LanteNor.Maths.Points;
 using LanteNor.Cad.Shapes.ShAttributes;
-using LanteNor.Maths.Surfaces;
-using LanteNor.Cad.Geometry;
 using System.Diagnostics;
 
 namespace LanteNor.ADACAD
@@ -59,6 +57,9 @@ namespace LanteNor.ADACAD
             _membrure = membrure;
             _internalShapes = new ShapeList();
             this.Attribs.ColorBorder = Color.Black;
+            // The solid is built at once, as the wall, floor and plate shapes do; a subclass that
+            // overrides CreerShapes builds it again once its own fields are set.
+            CreerShapes();
         }
 
         /// <summary>

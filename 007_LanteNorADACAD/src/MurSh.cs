@@ -2,7 +2,6 @@ using System.Drawing;
 using LanteNor.Cad.Display;
 using LanteNor.Cad.Shapes;
 using LanteNor.Cad.Shapes.ShAttributes;
-using LanteNor.Common;
 using LanteNor.Maths;
 using LanteNor.Maths.Points;
 

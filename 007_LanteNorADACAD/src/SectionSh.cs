@@ -1,7 +1,6 @@
 using LanteNor.Cad.Display;
 using LanteNor.Cad.Shapes;
 using LanteNor.Cad.Shapes.ShAttributes;
-using LanteNor.Common;
 using LanteNor.Maths;
 using LanteNor.Maths.Points;
 

@@ -7,8 +7,6 @@ using LanteNor.BaseClasses;
 using LanteNor.Cad.Display;
 using LanteNor.Cad.Shapes;
 using LanteNor.Cad.Shapes.ShAttributes;
-using LanteNor.Common;
-using LanteNor.Globals;
 using devDept.Eyeshot;
 using LanteNor.ADACAD.Properties;
 namespace LanteNor.ADACAD

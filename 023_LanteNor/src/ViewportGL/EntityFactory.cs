@@ -432,7 +432,17 @@ namespace LanteNor.ViewportGL
                 cross.ColorMethod = colorMethodType.byEntity;
                 return cross;
             }
-            // Only the Cross point style is converted. Any other style throws.
+            if (node.PointStyle == ShAttributes.PointStyle.Circle)
+            {
+                // In 3D a circle point is a ball of radius HalfSize around the node.
+                MeshEx sphere = new MeshEx(meshNatureType.TriangleFan);
+                sphere.MakeSphere(node.HalfSize, 12, 8);
+                sphere.Translate(node.Position.X, node.Position.Y, node.Position.Z);
+                sphere.Color = node.Attribs.ColorBorder;
+                sphere.ColorMethod = colorMethodType.byEntity;
+                return sphere;
+            }
+            // Only the Cross and Circle point styles are converted. Any other style throws.
             throw new NotSupportedException();
         }
 

@@ -389,6 +389,39 @@ namespace devDept.Eyeshot.Entities
             }
         }
 
+        /// <summary>Closed sphere centred on the origin.</summary>
+        public void MakeSphere(double radius, int slices, int stacks)
+        {
+            slices = Math.Max(3, slices);
+            stacks = Math.Max(2, stacks);
+            int first = _vertices.Count;
+            _vertices.Add(new Point3D(0, 0, -radius));
+            for (int j = 1; j < stacks; j++)
+            {
+                double phi = Math.PI * j / stacks - Math.PI / 2;
+                for (int i = 0; i < slices; i++)
+                {
+                    double a = 2 * Math.PI * i / slices;
+                    _vertices.Add(new Point3D(radius * Math.Cos(phi) * Math.Cos(a), radius * Math.Cos(phi) * Math.Sin(a), radius * Math.Sin(phi)));
+                }
+            }
+            int north = _vertices.Count;
+            _vertices.Add(new Point3D(0, 0, radius));
+            for (int i = 0; i < slices; i++)
+            {
+                int i1 = (i + 1) % slices;
+                _triangles.Add(new IndexTriangle(first, first + 1 + i1, first + 1 + i));
+                for (int j = 0; j + 2 < stacks; j++)
+                {
+                    int a = first + 1 + j * slices, b = a + slices;
+                    _triangles.Add(new IndexTriangle(a + i, a + i1, b + i1));
+                    _triangles.Add(new IndexTriangle(a + i, b + i1, b + i));
+                }
+                int top = first + 1 + (stacks - 2) * slices;
+                _triangles.Add(new IndexTriangle(north, top + i, top + i1));
+            }
+        }
+
         /// <summary>Turns the mesh by the angle (radians) about the axis through the origin.</summary>
         public void Rotate(double angle, Vector3D axis)
         {
