@@ -8,6 +8,7 @@ public unsafe partial struct AFX_MODULE_STATE { }
 public unsafe partial struct AFX_MSGMAP { }
 namespace ATL
 {
+    public unsafe partial struct CMFCString { }
     public unsafe partial struct COleDateTime { }
     public unsafe partial struct IAtlStringMgr { }
     public unsafe partial struct bk { }
@@ -16,6 +17,7 @@ namespace ATL
     public unsafe partial struct zn { }
 }
 public enum AXE_CARTESIEN { AXE_CARTESIEN_X = 0 }
+public enum BPR_CHAR {  }
 public unsafe partial struct CAcceleration { }
 public unsafe partial struct CAffApp { }
 public unsafe partial struct CAffConfiguration { }
@@ -105,6 +107,7 @@ public unsafe partial struct CBitmapArray
     public CBitmap** m_pData;
 }
 public unsafe partial struct CBoulonFacade { }
+public unsafe partial struct CBprDlg { }
 public unsafe partial struct CButton { }
 public unsafe partial struct CCadNo { }
 public unsafe partial struct CCadNoArray
@@ -120,9 +123,13 @@ public unsafe partial struct CChargementHarmoniqueFacade { }
 public unsafe partial struct CChargemtFact { }
 public unsafe partial struct CChifVT { }
 public unsafe partial struct CChifVTParent { }
+public unsafe partial struct CChiffrier { }
 public unsafe partial struct CChiffrierCtrl { }
 public unsafe partial struct CChiffrierCtrlEnfant { }
+public unsafe partial struct CChiffrierDlg { }
+public unsafe partial struct CChiffrierIDlg { }
 public unsafe partial struct CChildFrame { }
+public unsafe partial struct CChoixStructureDlg { }
 public unsafe partial struct CClefTri { }
 public unsafe partial struct CClouFacade { }
 public unsafe partial struct CCm2CintrePiedDlg
@@ -250,9 +257,11 @@ public unsafe partial struct CConSpanSemelleDlg
 }
 public unsafe partial struct CConfigurationCombin { }
 public unsafe partial struct CConfigurationCombinSheet { }
+public unsafe partial struct CConfigurationItem { }
 public unsafe partial struct CConfigurationModele { }
 public unsafe partial struct CConfigurationProjet { }
 public unsafe partial struct CConfigurationSheet { }
+public unsafe partial struct CContenirListDetail { }
 public unsafe partial struct CContreplaque { }
 public unsafe partial struct CCoupeTrans { }
 public unsafe partial struct CCoupeTransCh { }
@@ -260,6 +269,13 @@ public unsafe partial struct CCoupeTransFacade { }
 public unsafe partial struct CCoupeTransFacadeUI { }
 public unsafe partial struct CCourbeInteractionDlg { }
 public unsafe partial struct CCourbeMrPr2D { }
+public unsafe partial struct CCuleeDlg { }
+public unsafe partial struct CCustomPile
+{
+    public unsafe partial struct CCuleeData { }
+    public unsafe partial struct CMurData { }
+    public unsafe partial struct CPileData { }
+}
 public unsafe partial struct CCustomPonceau
 {
     public unsafe partial struct CCm2CintrePiedData { }
@@ -321,6 +337,7 @@ public unsafe partial struct CDQuad { }
 public unsafe partial struct CDSurface { }
 public unsafe partial struct CDToolbar { }
 public unsafe partial struct CDWinApp { }
+public unsafe partial struct CDWinAppImpl { }
 public unsafe partial struct CDataExchange { }
 public unsafe partial struct CDatabase { }
 public unsafe partial struct CDeckFacade { }
@@ -353,7 +370,15 @@ public unsafe partial struct CDetailFrameWnd { }
 public unsafe partial struct CDetailSaveAsDlg { }
 public unsafe partial struct CDetailSelectionFacade { }
 public unsafe partial struct CDialog { }
+public unsafe partial struct CDirXDlg { }
+public unsafe partial struct CDirXVT { }
+public unsafe partial struct CDirYDlg { }
+public unsafe partial struct CDirYVT { }
+public unsafe partial struct CDirZDlg { }
+public unsafe partial struct CDirZVT { }
+public unsafe partial struct CDlgData { }
 public unsafe partial struct CDocument { }
+public unsafe partial struct CDriveInDlg { }
 public unsafe partial struct CDumpContext { }
 public unsafe partial struct CDxfOptionDlg
 {
@@ -367,7 +392,10 @@ public unsafe partial struct CEtape { }
 public unsafe partial struct CFactSupportFacade { }
 public unsafe partial struct CFactTraveeFacade { }
 public unsafe partial struct CFindResultat { }
+public unsafe partial struct CFondationColonne { }
 public unsafe partial struct CFondationCtn { }
+public unsafe partial struct CFondationCuleeDlg { }
+public unsafe partial struct CFondationSemelle { }
 public unsafe partial struct CFont { }
 public unsafe partial struct CFontePara { }
 public unsafe partial struct CForfait { }
@@ -410,8 +438,10 @@ public unsafe partial struct CHysteresisDlg
 {
     public unsafe partial struct CMesMem { }
 }
+public unsafe partial struct CInfoChiffrier { }
 public unsafe partial struct CInfoDynamique { }
 public unsafe partial struct CInfoSurfaceCouleurCtn { }
+public unsafe partial struct CLangueApp { }
 public unsafe partial struct CLeader { }
 public unsafe partial struct CLimiteSurCoteArray { }
 public unsafe partial struct CListBox { }
@@ -419,7 +449,10 @@ public unsafe partial struct CListClefTri { }
 public unsafe partial struct CListeTri { }
 public unsafe partial struct CMDIChildWnd { }
 public unsafe partial struct CMainFrame { }
+public unsafe partial struct CMapStringToPtr { }
 public unsafe partial struct CMasseNiveauFacade { }
+public unsafe partial struct CMatSecCh { }
+public unsafe partial struct CMatSecVT { }
 public unsafe partial struct CMateriauCtn { }
 public unsafe partial struct CMateriauFacade { }
 public unsafe partial struct CMateriauIterateur { }
@@ -440,6 +473,9 @@ public unsafe partial struct CModeCurseurFacade
 }
 public unsafe partial struct CModeVibration { }
 public unsafe partial struct CModeVibrationFacade { }
+public unsafe partial struct CMontantDlg { }
+public unsafe partial struct CMontantVT { }
+public unsafe partial struct CMurDlg { }
 public unsafe partial struct CMurFacade { }
 public unsafe partial struct CNiveauSismiqueFacade { }
 public unsafe partial struct CNoeudDeplacement { }
@@ -527,6 +563,7 @@ public unsafe partial struct CPageResultatEF
     public int pControles;
 }
 public unsafe partial struct CPageSpecification { }
+public unsafe partial struct CPaintDC { }
 public unsafe partial struct CParametreSet { }
 public unsafe partial struct CParoi4N { }
 public unsafe partial struct CParoi4NCtn { }
@@ -539,10 +576,14 @@ public unsafe partial struct CPhotoFissureArray
     public int m_nSize;
 }
 public unsafe partial struct CPhotoFissureBaseArray { }
+public unsafe partial struct CPictureVT { }
+public unsafe partial struct CPileCuleeDlg { }
+public unsafe partial struct CPileDlg { }
 public unsafe partial struct CPoint { }
 public unsafe partial struct CPoint2D { }
 public unsafe partial struct CPointMrPr { }
 public unsafe partial struct CPointVue { }
+public unsafe partial struct CPolygone2D { }
 public unsafe partial class CPonceauDlg
 {
     public object m_pDlg;
@@ -556,6 +597,7 @@ public unsafe partial struct CPostTension { }
 public unsafe partial struct CPostTensionFacade { }
 public unsafe partial struct CPoubelleFac { }
 public unsafe partial struct CPrintInfo { }
+public unsafe partial struct CProfil { }
 public unsafe partial struct CProfilCtn { }
 public unsafe partial struct CProgressCtrl { }
 public unsafe partial struct CProjetModifieDlg { }
@@ -593,6 +635,7 @@ public unsafe partial struct CScenarioFacade { }
 public unsafe partial struct CScrollBar { }
 public unsafe partial struct CSection { }
 public unsafe partial struct CSectionAjouree { }
+public unsafe partial struct CSeismeCNBDlg { }
 public unsafe partial struct CSelection { }
 public unsafe partial struct CSelectionArray
 {
@@ -623,6 +666,7 @@ public unsafe partial struct CStructureFacade
 public unsafe partial struct CStudFacade { }
 public unsafe partial struct CStyle { }
 public unsafe partial struct CSupportKGlobaleSet { }
+public unsafe partial struct CSystOrientPlqFacade { }
 public unsafe partial struct CSystemeContinu { }
 public unsafe partial struct CSystemeContinuAcier { }
 public unsafe partial struct CSystemeContinuBetonFacadeUI { }
@@ -633,6 +677,8 @@ public unsafe partial struct CTabIterateur
     public int m_nIndice;
 }
 public unsafe partial struct CToolDlg { }
+public unsafe partial struct CTopTieDlg { }
+public unsafe partial struct CTopTieVT { }
 public unsafe partial struct CToron { }
 public unsafe partial struct CToronFacade { }
 public unsafe partial struct CTraceCable { }
@@ -647,6 +693,8 @@ public unsafe partial struct CTrussFacade
         public enum COTE {  }
     }
 }
+public unsafe partial struct CTypePatteDlg { }
+public enum CULEE_CHAR { CULEE_CHAR_MUR = 0 }
 public unsafe partial struct CUnite { }
 public unsafe partial struct CUniteChoisie { }
 public unsafe partial struct CUniteChoisieFacade
@@ -799,10 +847,13 @@ public unsafe partial struct CWorkItemBase { }
 public unsafe partial struct CXAnaSta3D { }
 public unsafe partial struct CXAnalyseFacade { }
 public unsafe partial struct CXArmatureLong { }
+public unsafe partial struct CXChargementFacade { }
 public unsafe partial struct CXCombinaisonFacade { }
 public unsafe partial struct CXEnvelopFacade { }
+public unsafe partial struct CXFondation { }
 public unsafe partial struct CXFondationFacade { }
 public unsafe partial struct CXNoeudFacade { }
+public unsafe partial struct CXPieux { }
 public unsafe partial struct CXStructureFacade { }
 public unsafe partial struct CXSystemeContinuBetonFacade { }
 public unsafe partial struct CXTimeHisDlg { }
@@ -812,21 +863,115 @@ public unsafe partial struct CXVisualSecuriteFacade
 {
     public enum NOM_MODULE {  }
 }
+public unsafe partial struct ChiffrierCellList { }
+public unsafe partial struct ChiffrierColumnList { }
+public unsafe partial struct ChiffrierRowList { }
+public unsafe partial struct ColonneArray { }
+public unsafe partial struct ColonneChiffrierArray { }
+public unsafe partial struct ColonneChiffrierList { }
+namespace CrtDetails
+{
+    public unsafe partial struct LanguageSupport { }
+    public unsafe partial struct Progress
+    {
+        public enum State { PS_Begin = 0 }
+    }
+    public unsafe partial struct ThisModule { }
+}
+namespace CrtImplementationDetails
+{
+    public unsafe partial struct LanguageSupport { }
+    public unsafe partial struct Progress
+    {
+        public enum State { Uninitialized = 0 }
+    }
+    public unsafe partial struct ThisModule { }
+}
+public enum DI_TYPE {  }
+public unsafe partial struct DirXArray { }
+public unsafe partial struct DirXIterator { }
+public unsafe partial struct DirXList { }
+public unsafe partial struct DirXPtrArray { }
+public unsafe partial struct DirXVTArray { }
+public unsafe partial struct DirXVTArrayBase { }
+public unsafe partial struct DirXVTSortedArray { }
+public unsafe partial struct DirYArray { }
+public unsafe partial struct DirYIterator { }
+public unsafe partial struct DirYList { }
+public unsafe partial struct DirYPtrArray { }
+public unsafe partial struct DirZArray { }
+public unsafe partial struct DirZIterator { }
+public unsafe partial struct DirZList { }
+public unsafe partial struct DirZPtrArray { }
 public unsafe partial struct HBITMAP__ { }
 public unsafe partial struct HDC__ { }
 public unsafe partial struct HICON__ { }
 public unsafe partial struct HINSTANCE__ { }
 public unsafe partial struct HMENU__ { }
 public unsafe partial struct HWND__ { }
+public unsafe partial struct Handle { }
+public unsafe partial struct HandleHolder { }
+public unsafe partial struct IActionSurSelection { }
+public unsafe partial struct IComboStringFormat { }
 public unsafe partial struct ILicencesRepo { }
+public unsafe partial struct IndexHolder { }
+public unsafe partial struct IterableContainer { }
 public enum MAJObjetApp { MAJ_SYSTEMECONTINUACIER = 0, MAJ_RN_BARRE = 1, MAJ_SECTION = 2, MAJ_TORON = 3, Modification = 4, MAJ_ANGLE = 5, MAJ_BOULON = 6, MAJ_MOBILE = 7, MAJ_GROUPEMATERIAU = 8, MAJ_POSTTENSION = 9, MAJ_MURMANUEL = 10, MAJ_STUD = 11, MAJ_MATERIAU = 12, MAJ_SOL = 13 }
 public enum MODIF_STATUS {  }
+public enum MUR_CHAR {  }
+public unsafe partial struct MatSecArray { }
+public unsafe partial struct MatSecIterator { }
+public unsafe partial struct MatSecList { }
+public unsafe partial struct MatSecPtrArray { }
+public unsafe partial struct MessageArray { }
+public unsafe partial struct MontantArray { }
+public unsafe partial struct MontantIterator { }
+public unsafe partial struct MontantList { }
+public unsafe partial struct MontantPtrArray { }
 public unsafe partial struct NativeBuffer { }
 public unsafe partial struct NativeHandle { }
+namespace NativeLayout
+{
+    public unsafe partial struct COleDateTime { }
+    public unsafe partial struct IAtlStringMgr { }
+    public unsafe partial struct StringBase { }
+}
+public unsafe partial struct NodeArray { }
+public unsafe partial struct NodeArrayStorage { }
+public unsafe partial struct NodeIterator { }
+public unsafe partial struct ObjetAffArray { }
+public enum PILE_CHAR {  }
 public enum PONCEAU_CHAR {  }
+public unsafe partial struct PictureArray { }
+public unsafe partial struct PictureIterator { }
+public unsafe partial struct PictureList { }
+public unsafe partial struct PicturePtrArray { }
+public unsafe partial struct PieuxArray { }
+public unsafe partial struct PreObjetArray { }
+public unsafe partial struct SectionArray { }
+public unsafe partial struct SectionArrayStorage { }
+public unsafe partial struct SectionIterator { }
+public unsafe partial struct SortedListOwner
+{
+    public unsafe partial struct LocalScope
+    {
+        public unsafe partial struct CDirXVTListeTri { }
+    }
+}
+public unsafe partial struct StringHandleRoot { }
+public unsafe partial struct TopTieArray { }
+public unsafe partial struct TopTieIterator { }
+public unsafe partial struct TopTieList { }
+public unsafe partial struct TopTiePtrArray { }
 public unsafe partial struct VDirection { }
 public unsafe partial struct VFind { }
-public enum VType { vtSMALLINT = 0, vtUDOUBLE = 1, vtULTINYINT = 2, vtBOOL = 3, vtSTRING_REF = 4, vtUFLOAT = 5, vtLONG = 6, vtULINT = 7, vtDOUBLE = 8, vtBLOB = 9, vtWORD = 10, vtTINYINT = 11, vtENUM_XBARRE = 12, vtCHAR = 13, vtFLOAT = 14, vtVOID_PTR = 15, vtDATE = 16, vtENUM_XTYPE_MOMENT = 17, vtROWID = 18, vtBYTE = 19, vtINT = 20, vtSTRING = 21, vtENUM_XTYPE_CONDITION = 22, vtINT_PTR = 23 }
+public enum VType { vtSMALLINT = 0, vtUDOUBLE = 1, vtULTINYINT = 2, vtBOOL = 3, vtSTRING_REF = 4, vtUFLOAT = 5, vtLONG = 6, vtULINT = 7, vtDOUBLE = 8, vtBLOB = 9, vtWORD = 10, vtTINYINT = 11, vtENUM_XBARRE = 12, vtCHAR = 13, vtFLOAT = 14, vtVOID_PTR = 15, vtDATE = 16, vtENUM_XTYPE_MOMENT = 17, vtROWID = 18, vtBYTE = 19, vtINT = 20, vtSTRING = 21, vtENUM_XTYPE_CONDITION = 22, vtINT_PTR = 23, Byte = 24, Short = 25, UShort = 26, Int = 27, Long = 28, Float = 29, Double = 30, Bool = 31, UInt = 32, String = 33, Date = 34, Empty = 35, EnumValue = 36, Pointer = 37, ByteNull = 38, ShortNull = 39, UShortNull = 40, IntNull = 41, LongNull = 42, FloatNull = 43, DoubleNull = 44, StringNull = 45, Blob = 46, Array = 47, VT_UInt8 = 48, VT_Bool8 = 49, VT_Int16 = 50, VT_UInt16 = 51, VT_Int32 = 52, VT_UInt32 = 53, VT_Index = 54, VT_Real32 = 55, VT_Real64 = 56, VT_Bool32 = 57, VT_String = 58, VT_DateTime = 59, VT_Empty = 60, VT_Pointer = 61, VT_NullableUInt8 = 62, VT_NullableInt16 = 63, VT_NullableUInt16 = 64, VT_NullableInt32 = 65, VT_NullableUInt32 = 66, VT_NullableReal32 = 67, VT_NullableReal64 = 68, VT_NullableString = 69, VT_Binary = 70, VT_Blob = 71 }
+public unsafe partial struct _EXCEPTION_POINTERS { }
+public unsafe partial struct __POSITION { }
+public unsafe partial struct __enative_startup_state
+{
+    public static int __uninitialized;
+}
 public unsafe partial struct aa
 {
     public unsafe partial struct __l2
