@@ -104,6 +104,10 @@ namespace LanteNor.ViewportGL.Tests
                 drawing.RemoveShape(line, false);
                 Assert.DoesNotContain(after, vp.Entities);
 
+                var added = new LineSh(new Point3D(0, 2, 0), new Point3D(1, 2, 0));
+                drawing.AddMultiShapes(new ShapeList { added }, false);
+                Assert.Contains(added.CustomData, vp.Entities);
+
                 var entity = (Entity)other.CustomData;
                 layer.IsVisible = false;
                 Assert.False(vp.Layers[entity.LayerIndex].Visible);
