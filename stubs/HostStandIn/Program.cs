@@ -16,9 +16,12 @@ namespace HostStandIn
             {
                 case "batch":
                     return Batch(Array.IndexOf(args, "--pont") > 0);
+                case "comparateur":
+                    return Comparateur(args);
                 default:
                     Console.WriteLine("usage: HostStandIn.exe <command> [arguments]");
                     Console.WriteLine("  batch [--pont]   batch-analysis picker (013): prints the chosen files, run type and bExit");
+                    Console.WriteLine("  comparateur <folder> [--odbc <connection string>] [<id>=<envelope> ...]   results comparator (026) on the projects of <folder>");
                     return 1;
             }
         }
@@ -36,6 +39,47 @@ namespace HostStandIn
                 Console.WriteLine("document=" + document);
             }
             return 0;
+        }
+
+        /// <summary>
+        /// The host's comparator: it hands the envelopes of its document (id=name arguments) and
+        /// the path of its current project, Windows-style (the comparator keeps what is before the
+        /// last backslash: the folder). --odbc sets the comparator's DatabaseConnection setting
+        /// ({0} is the file; the Access driver by default). Nothing comes back.
+        /// </summary>
+        private static int Comparateur(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.WriteLine("usage: HostStandIn.exe comparateur <folder> [--odbc <connection string>] [<id>=<envelope> ...]");
+                return 1;
+            }
+            var enveloppes = new System.Collections.Generic.List<LanteNor.ADACAD.IEnveloppe>();
+            for (int i = 2; i < args.Length; i++)
+            {
+                if (args[i] == "--odbc" && i + 1 < args.Length)
+                {
+                    LanteNor.ADAComparateur.Properties.Settings.Default.DatabaseConnection = args[++i];
+                }
+                else if (args[i].Contains("="))
+                {
+                    string[] idNom = args[i].Split(new[] { '=' }, 2);
+                    enveloppes.Add(new Enveloppe { ID = int.Parse(idNom[0]), Nom = idNom[1] });
+                }
+            }
+            Application.EnableVisualStyles();
+            var fcd = new LanteNor.ADAComparateur.ComparateurFcd();
+            fcd.EnveloppesDisponibles = enveloppes;
+            fcd.Show(System.IO.Path.GetFullPath(args[1]).TrimEnd('/', '\\') + "\\");
+            Console.WriteLine("comparateur closed");
+            return 0;
+        }
+
+        /// <summary>An envelope of the host's document.</summary>
+        private class Enveloppe : LanteNor.ADACAD.IEnveloppe
+        {
+            public string Nom { get; set; }
+            public int ID { get; set; }
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Data.Odbc;
 using System.Windows.Forms;
 using System.Data;
 using System.IO;
+using LanteNor.ADAComparateur.Properties;
 
 namespace LanteNor.ADAComparateur.Model
 {
@@ -24,8 +25,8 @@ namespace LanteNor.ADAComparateur.Model
 
         #region methode Ouvrir Connexion
         /// <summary>
-        /// Returns an ODBC connection to an Access file, or throws FileNotFoundException when the
-        /// file is absent.
+        /// Returns an ODBC connection to a project file (the DatabaseConnection setting, the Access
+        /// driver by default), or throws FileNotFoundException when the file is absent.
         /// </summary>
         public OdbcConnection OpenConnection(String DBName)
         {
@@ -39,7 +40,7 @@ namespace LanteNor.ADAComparateur.Model
 
             try
             {
-                connexion = new OdbcConnection("Driver={Microsoft Access Driver (*.mdb)};DBQ=" + DBName);
+                connexion = new OdbcConnection(string.Format(Settings.Default.DatabaseConnection, DBName));
 
                 try 
                 {
@@ -54,7 +55,7 @@ namespace LanteNor.ADAComparateur.Model
                     {
                         // This replaces the first connection object, so only the second one is
                         // returned after a fallback.
-                        connexion = new OdbcConnection("Driver={Microsoft Access Driver (*.mdb)};DBQ=" + DBName + ";Uid = admin; Pwd = <password>;");
+                        connexion = new OdbcConnection(string.Format(Settings.Default.DatabaseConnection, DBName) + ";Uid = admin; Pwd = <password>;");
                         connexion.Open();
                     }
                     catch (Exception)

@@ -185,7 +185,7 @@ namespace LanteNor.ADAComparateur.GUI.ComparateurVD1
 			{
 				// The sort is set again every time the list is read so that newly bound rows keep
 				// the number and position order.
-				this.bindingSourceMembrure.Sort = "Numero ASC, Position ASC";
+				SortWhereSupported(this.bindingSourceMembrure, "Numero ASC, Position ASC");
 				return (BindingListWithEvents<ComparaisonMembrure>)this.bindingSourceMembrure.DataSource;
 			}
 			set
@@ -1207,7 +1207,19 @@ namespace LanteNor.ADAComparateur.GUI.ComparateurVD1
 		/// </summary>
 		private void _spreadSheetMembrure_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
 		{
-			this.bindingSourceMembrure.Sort = "Numero ASC, Position ASC";
+			SortWhereSupported(this.bindingSourceMembrure, "Numero ASC, Position ASC");
+		}
+
+		/// <summary>
+		/// Sets the sort as the .NET Framework's BindingSource does: only on a list that sorts on
+		/// several properties and is not sorted so yet (Mono's setter throws on other lists).
+		/// </summary>
+		private static void SortWhereSupported(BindingSource bindingSource, string sort)
+		{
+			if (bindingSource.SupportsAdvancedSorting && bindingSource.Sort != sort)
+			{
+				bindingSource.Sort = sort;
+			}
 		}
 	}
 }
