@@ -7,7 +7,7 @@ internal class CNoeudFacade : LanteNor.ADA.VDStructWrappers.CNoeudXFacade
         }
         public unsafe LanteNor.ADA.VDStructWrappers.CNoeudX GetNoeud(CPoint3D* pt)
         {
-            return GetNoeud(pt, LanteNor.ADA.VDStructWrappers.OBJETX.TYPE_LIBRE, true);
+            return GetNoeud(pt, LanteNor.ADA.VDStructWrappers.OBJETX.OBJETX_NOEUD, true);
         }
         public void SetSupportVertical(LanteNor.ADA.VDStructWrappers.CNoeudX pN)
         {
@@ -33,7 +33,7 @@ internal class CNoeudFacade : LanteNor.ADA.VDStructWrappers.CNoeudXFacade
         {
             for (int p = 0; p < m_PV.Count; p++)
             {
-                LanteNor.ADA.VDStructWrappers.CNoeudX n = m_PV[p];
+                LanteNor.ADA.VDStructWrappers.CNoeudX n = (LanteNor.ADA.VDStructWrappers.CNoeudX)m_PV[p];
                 if (n.m_bFondation)
                 {
                     // Multiplies in place, so calling this twice applies the factors twice.
@@ -52,7 +52,7 @@ internal class CNoeudFacade : LanteNor.ADA.VDStructWrappers.CNoeudXFacade
         {
             for (int p = 0; p < m_PV.Count; p++)
             {
-                LanteNor.ADA.VDStructWrappers.CNoeudX n = m_PV[p];
+                LanteNor.ADA.VDStructWrappers.CNoeudX n = (LanteNor.ADA.VDStructWrappers.CNoeudX)m_PV[p];
                 if (!n.m_bFondation)
                 {
                     n.m_nCondiRz = 0;

@@ -344,7 +344,7 @@ private VDStructWrappers.CMembrureX CreerMembrure(VDStructWrappers.CNoeudX pNi, 
 /// If the two-node CreerMembrure returns null, no angle, alignment, heights, eccentricities or load
 /// are applied, and null is passed back.
 /// </summary>
-private VDStructWrappers.CMembrureX CreerMembrureBase(VDStructWrappers.CNoeudX pNi, VDStructWrappers.CNoeudX pNj, double fAng, float fHi, float fHj, float fEzi, float fEzj, CHARGE_M nCharge, byte nAlign)
+private VDStructWrappers.CMembrureX CreerMembrure(VDStructWrappers.CNoeudX pNi, VDStructWrappers.CNoeudX pNj, double fAng, float fHi, float fHj, float fEzi, float fEzj, CHARGE_M nCharge, byte nAlign)
 {
 	var pM=CreerMembrure(pNi, pNj);
 	if (pM!=null) {
@@ -407,7 +407,7 @@ private double GetPressionProximite(double fx, double fy)
 private unsafe VDStructWrappers.CSystemeContinuX CreerSysco(NativeHandle* cs,  byte nSpec)
 {
 	VDStructWrappers.CSystemeContinuX pS=new VDStructWrappers.CSystemeContinuX();
-	pS.Text=new string(Module1.GetBkText((NativeBuffer*)cs));
+	pS.Text=new string(Module1.GetBkText((ATL.bk*)((NativeBuffer*)cs)));
 	if (nSpec==1) {
 		VDStructWrappers.CSpecBetonX spec=(VDStructWrappers.CSpecBetonX)m_pFcd.m_PVSpec[1];
 		pS.m_pSpec=spec;
@@ -461,7 +461,7 @@ private unsafe VDStructWrappers.CSystemeContinuX CreerSysco(NativeHandle* cs,  b
 private unsafe VDStructWrappers.CSystemeContinuX CreerSysco(NativeHandle* cs)
 {
 	VDStructWrappers.CSystemeContinuX pS=new VDStructWrappers.CSystemeContinuX();
-	pS.Text=new string(Module1.GetBkText((NativeBuffer*)cs));
+	pS.Text=new string(Module1.GetBkText((ATL.bk*)((NativeBuffer*)cs)));
 	pS.m_pSpec=GetSpec(0);
 	pS.m_fRecouvrementSup=0.05f;
 	pS.m_fRecouvrementInf=0.05f;
