@@ -10,6 +10,7 @@ using LanteNor.PolyMesh;
 using LanteNor.EngineeringObjects.Sections;
 using LanteNor.Units;
 using AdvanceShape.Properties;
+using Message = AdvanceShape.Properties.Message;
 using LanteNor.ShapeConverter;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Fem;
@@ -1279,6 +1280,7 @@ namespace AdvanceShape
             this.dockPanel.ActiveAutoHideContent = null;
             resources.ApplyResources(this.dockPanel, "dockPanel");
             this.dockPanel.Name = "dockPanel";
+            this.dockPanel.Theme = new DockTheme();
             this.dockPanel.ActiveDocumentChanged += new System.EventHandler(this.dockPanel_ActiveDocumentChanged);
             // 
 			// ApplicationForm
@@ -1670,9 +1672,9 @@ namespace AdvanceShape
 
                     // Fem Torsion Analysis
                     tssLabel1.Text = Message.AnalyseFEM;
-                    // The analysis log is filled by reference but is not written to the file.
+                    // The analysis log is filled but is not written to the file.
                     String log = null;
-                    mesh.FemAnalysis(ref log);
+                    mesh.FemAnalysis(out log);
                     // Only AlphaX and AlphaY come from the FEM result. Polar inertia, shear centre
                     // and warping constant are passed back with the section's own values. This
                     // must happen before the row is written, so the row holds the FEM values.

@@ -166,7 +166,7 @@ namespace AdvanceShape
 			}
 			this._polyMesh = new PolygonMesh(poly, section.Shape.Holes);
 			this.Viewports.Drawing.Clear();
-			this.Viewports.Drawing.AddShape(new RegionSh(section.Shape));
+			this.Viewports.Drawing.AddShape(new RegionSh(section.Shape), false);
 			
 			this.TabText = section.Name;
 			this.Text = this.TabText;
@@ -268,13 +268,13 @@ namespace AdvanceShape
 			PolygonSh polySh = new PolygonSh(_polyMesh);
 			polySh.IsSelectable = false;
 			polySh.Attribs.ColorBorder = Color.White;
-			this.Viewports.Drawing.AddShape(polySh);
+			this.Viewports.Drawing.AddShape(polySh, false);
 			foreach (Polygon2D poly in holes)
 			{
 				polySh = new PolygonSh(poly);
 				polySh.IsSelectable = false;
 				polySh.Attribs.ColorBorder = Color.White;
-				this.Viewports.Drawing.AddShape(polySh);
+				this.Viewports.Drawing.AddShape(polySh, false);
 			}
 			this.Viewports.ActiveViewport.ZoomAll();
 			this.Viewports.Refresh();
@@ -287,6 +287,8 @@ namespace AdvanceShape
 		
 		void tsmMesh_Click(object sender, EventArgs e)
 		{
+			if (this._polyMesh == null)
+				this._polyMesh = PolygonFromDrawing();
 			if (this._polyMesh == null)
 			{
 				MessageBox.Show(Properties.Message.Err_No_PolygonMesh);
@@ -315,6 +317,32 @@ namespace AdvanceShape
 			ADShapeFcd.App.Cursor = cursor;
 		}
 		
+		/// <summary>
+		/// The section drawn with the console's commands: its closed polylines, those on an
+		/// opening layer (the names the DXF import knows) being holes. Null when none is drawn or
+		/// the validation refuses one.
+		/// </summary>
+		private PolygonMesh PolygonFromDrawing()
+		{
+			Polygon2D mainPoly = null;
+			PolygonCollection holes = new PolygonCollection();
+			foreach (Shape sh in this.Drawing)
+			{
+				PolygonSh polySh = sh as PolygonSh;
+				if (polySh == null || polySh.Points.Count < 3)
+					continue;
+				Polygon2D poly = new Polygon2D(new List<Point3D>(polySh.Points));
+				string layer = polySh.Layer == null ? "" : polySh.Layer.Name;
+				if (layer == "OUVERTURE" || layer == "OUVERTURES" || layer == "OPENING" || layer == "OPENINGS")
+					holes.Add(poly);
+				else if (mainPoly == null)
+					mainPoly = poly;
+			}
+			if (mainPoly == null || !ValidatePolygons(mainPoly, holes))
+				return null;
+			return holes.Count > 0 ? new PolygonMesh(mainPoly, holes) : new PolygonMesh(mainPoly);
+		}
+		
 		void tsmCalculateProperties_Click(object sender, EventArgs e)
 		{
 			if (_polyMesh == null) return;
@@ -333,7 +361,7 @@ namespace AdvanceShape
 			{
 				this.SelectedObject = this._polyMesh.FemCalculator;
 				
-				CentroidSh centroid = new CentroidSh(_polyMesh.Center);
+				CentroidSh centroid = new CentroidSh(_polyMesh.Center, null);
 				ShearCenterSh shearCenter = new ShearCenterSh(_polyMesh.FemCalculator.Xs, _polyMesh.FemCalculator.Ys);
 				// The first axis uses angle 0 and the second the principal angle Phi, both drawn
 				// at 1.5 times the mesh bounds so they extend past the section.
@@ -343,10 +371,10 @@ namespace AdvanceShape
 				
 				mainAxis.Attribs.ColorBorder = Color.Orange;
 				principalAxis.Attribs.ColorBorder = Color.Purple;
-				Drawing.AddShape(mainAxis);
-				Drawing.AddShape(principalAxis);
-				Drawing.AddShape(centroid);
-				Drawing.AddShape(shearCenter);
+				Drawing.AddShape(mainAxis, false);
+				Drawing.AddShape(principalAxis, false);
+				Drawing.AddShape(centroid, false);
+				Drawing.AddShape(shearCenter, false);
 			}
 			
 			ADShapeFcd.App.Cursor = cursor;
@@ -468,6 +496,38 @@ namespace AdvanceShape
 				_polyMesh.FemAnalysis(out message);
 			}
 			
+			SectionCustomADA section = CreateSectionPerso(polyMesh);
+			bool isOk = true;
+			// isOk stays true for a general exception, so the finally block still closes the
+			// window; only an OutputStreamException keeps it open.
+			try
+			{
+				stream.Write(section);
+			}
+			catch (OutputStreamException ex)
+			{
+				string mess = LanteNor.ShapeConverter.Properties.Messages.ProblemeExportation;
+				if(!String.IsNullOrEmpty(ex.Message))
+					mess += ": \n" + ex.Message;
+				MessageBox.Show(mess);
+				isOk = false;
+			}
+			catch (Exception)
+			{
+				MessageBox.Show(LanteNor.ShapeConverter.Properties.Messages.ProblemeExportation);
+			}
+			finally
+			{
+				if (isOk)
+					this.Close();
+			}
+		}
+		
+		/// <summary>
+		/// The custom section the host receives, from the analysed mesh (values in base units).
+		/// </summary>
+		internal static SectionCustomADA CreateSectionPerso(PolygonMesh polyMesh)
+		{
 			SectionCalculator calculator = polyMesh.FemCalculator;
 
 			IUnitOfMeasurement _areaUOM = UnitFactory.SquareMillimeter;
@@ -532,30 +592,7 @@ namespace AdvanceShape
 			section.Class = 1;
 			section.Disponibility = 0;
 			section.Material = new SteelMaterial();
-			bool isOk = true;
-			// isOk stays true for a general exception, so the finally block still closes the
-			// window; only an OutputStreamException keeps it open.
-			try
-			{
-				stream.Write(section);
-			}
-			catch (OutputStreamException ex)
-			{
-				string mess = LanteNor.ShapeConverter.Properties.Messages.ProblemeExportation;
-				if(!String.IsNullOrEmpty(ex.Message))
-					mess += ": \n" + ex.Message;
-				MessageBox.Show(mess);
-				isOk = false;
-			}
-			catch (Exception)
-			{
-				MessageBox.Show(LanteNor.ShapeConverter.Properties.Messages.ProblemeExportation);
-			}
-			finally
-			{
-				if (isOk)
-					this.Close();
-			}
+			return section;
 		}
 		
 		internal void Mesh(double area)
@@ -573,8 +610,8 @@ namespace AdvanceShape
 				r.IsSelectable = false;
 				meshedPolys.Add(r);
 			}
-			this.Drawing.AddShape(mainRegion);
-			this.Drawing.AddShape(meshedPolys);
+			this.Drawing.AddShape(mainRegion, false);
+			this.Drawing.AddShape(meshedPolys, false);
 			this.Viewports.Refresh();
 		}
 		
@@ -649,8 +686,8 @@ namespace AdvanceShape
 				r.IsSelectable = false;
 				meshedPolys.Add(r);
 			}
-			this.Drawing.AddShape(mainRegion);
-			this.Drawing.AddShape(meshedPolys);
+			this.Drawing.AddShape(mainRegion, false);
+			this.Drawing.AddShape(meshedPolys, false);
 		}
 		void tsmCopyToClipboard_Click(object sender, EventArgs e)
 		{
@@ -716,11 +753,11 @@ namespace AdvanceShape
 			string message = "";
 			switch (error)
 			{
-				case Validator.ErrorCode.CROSSING_LINES:
-					message = string.Format(Properties.Message.Err_Overlapping_Lines, FormatPoints(poly.Points));
-					break;
-				case Validator.ErrorCode.OVERLAPPING_LINES:
+				case Validator.ErrorCode.LINES_INTERSECTION:
 					message = string.Format(Properties.Message.Err_Crossing_Lines, FormatPoints(poly.Points));
+					break;
+				case Validator.ErrorCode.LINES_OVERLAP:
+					message = string.Format(Properties.Message.Err_Overlapping_Lines, FormatPoints(poly.Points));
 					break;
 				case Validator.ErrorCode.NOT_A_POLYGON:
 					message = string.Format(Properties.Message.Err_Not_A_Polygon, FormatPoints(poly.Points));

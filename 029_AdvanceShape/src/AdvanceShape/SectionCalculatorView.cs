@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 
 using LanteNor.Controls;
-using LanteNor.Base;
 using LanteNor.Globalization;
 using LanteNor.Units;
 using LanteNor.Controls.PropertyGrid;
