@@ -5,8 +5,8 @@ using LanteNor.Controls.Chiffrier;
 namespace LanteNor.ADAComparateur
 {
     /// <summary>
-    /// The comparator's copy of the grid style 025 and 032 apply (theirs are the same); it goes
-    /// when 022 holds the one shared copy (see the README).
+    /// The comparator's copy of the grid style 025 and 032 apply (theirs do the same); it goes
+    /// when 022, which all its callers reference, holds the one shared copy.
     /// </summary>
     internal static class SpreadsheetStyle
     {
