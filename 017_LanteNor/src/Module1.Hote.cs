@@ -1,5 +1,6 @@
 // Native code of this module, inside the native host (not rebuilt; stubs/HostNative stands in for the host):
-// declared with the signatures its calls imply, because its names or argument types are this module's own.
+// declared with the signatures its calls imply, because its names or argument types are this module's own;
+// and the module's own globals.
 using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
