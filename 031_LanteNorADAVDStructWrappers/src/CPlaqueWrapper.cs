@@ -84,7 +84,9 @@ namespace LanteNor.ADA.VDStructWrappers
 		ROT_ROT = 3,
 		ROT_FIX = 2,
 		FIX_ROT = 1,
-		FIX_FIX = 0
+		FIX_FIX = 0,
+		ACIER_NON_CONTREVENTE = 4,
+		ACIER_CONTREVENTEMENT_EXECUTE_W = 5
 	}
 
 	public enum CLS_SUPPORT : byte
