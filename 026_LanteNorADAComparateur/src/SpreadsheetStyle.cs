@@ -5,8 +5,7 @@ using LanteNor.Controls.Chiffrier;
 namespace LanteNor.ADAComparateur
 {
     /// <summary>
-    /// The comparator's copy of the grid style 025 and 032 apply (theirs do the same); it goes
-    /// when 022, which all its callers reference, holds the one shared copy.
+    /// The comparator's grid style, the same as the one 025 and 032 apply to their own grids.
     /// </summary>
     internal static class SpreadsheetStyle
     {
