@@ -2,6 +2,8 @@
 // (031) read by name. Every object derived from CMessage starts with CMessage's fields, in the same order, so a
 // pointer to one can be read as a CMessage*, as the wrappers do. A node keeps one position, which the callers
 // read under the names they use (m_ptNoeud, position, m_Position, pt). Values are whatever the caller stores.
+// (With 031's additions: a section's properties and outline, a material's kind and Fu, a member's angle, and the
+// host's CString assignment the wrappers' setters use.)
 using System.Runtime.InteropServices;
 
 namespace ATL
@@ -10,6 +12,12 @@ namespace ATL
     public unsafe partial struct CString
     {
         public char* m_szBuffer;
+
+        /// <summary>Copies the zero-terminated text into a buffer of the string's own.</summary>
+        public void SetString(char* psz)
+        {
+            m_szBuffer = (char*)Marshal.StringToHGlobalUni(psz == null ? string.Empty : new string(psz));
+        }
     }
 }
 
@@ -47,6 +55,9 @@ public unsafe partial struct CMateriau
 {
     public int m_ID;
     public ATL.CString m_CsNumero;
+    /// <summary>Kind of material: 0 none, 1 wood, 2 concrete, 3 steel.</summary>
+    public byte m_nType;
+    public float m_fFu;
 
     /// <summary>Kind of material (values named by no caller).</summary>
     public enum MATERIAU { }
@@ -58,6 +69,20 @@ public unsafe partial struct CXSection
     public ATL.CString m_CsNumero;
     public byte m_nType;
     public int m_iClasseTypeCalcul;
+    /// <summary>Family of the section (angle, double angle, tube...), as the section trees group them.</summary>
+    public byte m_nFamille;
+    /// <summary>Name of the section tree branch.</summary>
+    public ATL.CString m_CsArbreNom;
+    public float m_fPoidsLineaire;
+    public float m_fAire;
+    public float m_fHauteur;
+    public float m_fIx;
+    public float m_fIy;
+    /// <summary>Angle of the principal axes to the horizontal, in radians.</summary>
+    public float m_fAlpha;
+    /// <summary>Outline of the section in its own plane: m_nNbPoints pairs x, y (x across, y up).</summary>
+    public double* m_pContour;
+    public int m_nNbPoints;
 }
 
 /// <summary>The two end nodes of a member.</summary>
@@ -83,6 +108,8 @@ public unsafe partial struct CMembrure
     public CLigne m_Line;
     public CMateriau* m_pMateriau;
     public CXSection* m_pSection;
+    /// <summary>Rotation of the section about the member's axis, in radians.</summary>
+    public float m_fAng;
 }
 
 public unsafe partial struct CMur4N
