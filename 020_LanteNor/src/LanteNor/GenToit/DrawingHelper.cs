@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LanteNor.Maths.Geometry;
 using LanteNor.Cad.Shapes;
 using LanteNor.ADACAD;
 using LanteNor.Cad.Shapes.ShAttributes;

@@ -1,8 +1,6 @@
 using System;
-using LanteNor.Numerique;
 using System.Windows.Media.Media3D;
 using LanteNor.Maths;
-using LanteNor.Stereo;
 using LanteNor.Maths.Points;
 
 namespace LanteNor.GenToit
@@ -41,7 +39,7 @@ namespace LanteNor.GenToit
             String msg = _controller.Parametres.Error;
             if (!String.IsNullOrEmpty(msg) || !(_controller.UI.EtapeParam.IsValid))
             {
-                _controller.UI.SendMessageToUser(Properties.Messages.ERR_INVALID_DATA);
+                _controller.UI.SendMessageToUser(String.Format(Properties.Messages.ERR_INVALID_DATA, msg));
                 return false;
             }
             return true;

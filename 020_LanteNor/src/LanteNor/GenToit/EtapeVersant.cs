@@ -6,7 +6,6 @@ using System.Drawing;
 using Ctrl = LanteNor.GenToit.GUI.Ctrl;
 using LanteNor.BaseClasses;
 using LanteNor.GenToit.Modele;
-using LanteNor.GenToit.GUI.Dialog;
 using LanteNor.GenToit.Properties;
 using LanteNor.Cad.Shapes;
 

@@ -2,6 +2,7 @@ using devDept.Eyeshot;
 using LanteNor.Cad.Display;
 using LanteNor.ADACAD;
 using LanteNor.Cad.Shapes.ShAttributes;
+using Layer = LanteNor.Cad.Shapes.ShAttributes.Layer;
 using System.Windows.Forms;
 using System.Drawing;
 

@@ -1,6 +1,7 @@
 using System;
 using LanteNor.GenToit;
 using LanteNor.Maths.Constant;
+using LanteNor.GenToit.GUI.Ctrl;
 using LanteNor.GenToit.Modele;
 
 namespace LanteNor.GenToit.GUI

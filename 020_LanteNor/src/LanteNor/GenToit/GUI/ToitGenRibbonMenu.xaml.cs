@@ -5,12 +5,9 @@ using System.Xml.Xsl;
 using System.Xml.Serialization;
 
 using LanteNor.Cad;
-using LanteNor.JallaNix.Geometrie.Element;
-using LanteNor.JallaNix.Materiaux;
-using LanteNor.JallaNix.Section;
 
-using MenuRubanBase = Microsoft.Windows.Controls.Ribbon.Ribbon;
-using MenuItem = Microsoft.Windows.Controls.Ribbon.RibbonButton;
+using MenuRubanBase = System.Windows.Controls.Ribbon.Ribbon;
+using MenuItem = System.Windows.Controls.Ribbon.RibbonButton;
 
 namespace LanteNor.GenToit.GUI
 {

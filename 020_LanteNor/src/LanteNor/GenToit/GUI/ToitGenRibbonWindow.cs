@@ -2,18 +2,18 @@ using System;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using Divelements.SandDock;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 using RibbonViewer.View;
-using LanteNor.Numerique;
 using System.Windows.Input;
 using RibbonViewer.ViewModel;
 using System.ComponentModel;
 using LanteNor.Maths.Constant;
+using LanteNor.GenToit.GUI.Ctrl;
 using LanteNor.GenToit.Modele;
 
 namespace LanteNor.GenToit.GUI
 {
-    public partial class ToitGenRibbonWindow : Microsoft.Windows.Controls.Ribbon.RibbonWindow, IGenToitNewUI, IDisposable
+    public partial class ToitGenRibbonWindow : System.Windows.Controls.Ribbon.RibbonWindow, IGenToitNewUI, IDisposable
     {
         #region événements
 
@@ -175,7 +175,7 @@ namespace LanteNor.GenToit.GUI
         /// </summary>
         private void Help_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
-            _helpManager.ShowHelp(content.LastActiveWindow != null? content.LastActiveWindow : (System.Windows.Input.IInputElement)e.Source);
+            _helpManager.ShowHelp(content.LastActiveWindow != null? content.LastActiveWindow : (System.Windows.IInputElement)e.Source);
             e.Handled = true;
         }
 

@@ -24,7 +24,7 @@ namespace LanteNor.GenToit.GUI
 		private void CreateShapes()
 		{
 			// Clearing first means a rebuild never duplicates member shapes.
-			_shapes.Clear();
+			Clear();
 			foreach (MembrureTruss item in Truss.Membrures)
 			{
 				MembrureSh membrureSh = new MembrureSh(item);

@@ -5,6 +5,7 @@ using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Points;
 using LanteNor.ADACAD;
 using LanteNor.ADA.VDStructWrappers;
+using Constant = LanteNor.Maths.Constant;
 
 namespace LanteNor.GenToit.Modele
 {

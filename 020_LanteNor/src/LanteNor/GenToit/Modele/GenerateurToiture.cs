@@ -6,7 +6,6 @@ using LanteNor.Maths;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Points;
-using LanteNor.Maths.Rotations;
 
 namespace LanteNor.GenToit.Modele
 {
@@ -319,7 +318,7 @@ namespace LanteNor.GenToit.Modele
             int indexPremierPlan = -1;
             for (int i = 0; i < geo.Versants.Count; i++)
             {
-                ProprieteVersant props = geo.Versants[i].Proprietes;
+                ProprietesVersant props = geo.Versants[i].Proprietes;
                 if (!props.IsParoiVerticale)
                 {
                     if (indexPremierPlan == -1)

@@ -5,7 +5,6 @@ using LanteNor.Maths.Points;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Maths;
 using LanteNor.Maths.Geometry3D;
-using LanteNor.Maths.Rotations;
 
 namespace LanteNor.GenToit.Modele
 {

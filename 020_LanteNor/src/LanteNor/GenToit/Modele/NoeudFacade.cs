@@ -38,7 +38,7 @@ namespace LanteNor.GenToit.Modele
             if (noeud == null)
             {
                 noeud = new CNoeudX();
-                noeud.m_nType = OBJETX.NOEUD_COURANT;
+                noeud.m_nType = OBJETX.OBJETX_NOEUD;
                 noeud.m_pt = new Point3D(x, y, z);
                 m_PV.Add(noeud);
             }

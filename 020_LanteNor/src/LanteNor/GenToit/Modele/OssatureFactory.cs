@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using LanteNor.Base;
 using LanteNor.Maths;
 using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Points;
@@ -448,8 +447,8 @@ namespace LanteNor.GenToit.Modele
 
             truss.Membrures.Add(new MembrureTruss(surbaisse, surbaisseOpp, MembrureTruss.MembrureUsage.TOP_CHORD));
             truss.Membrures.Add(new MembrureTruss(surbaisseOPt1, surbaisseOpOPt1, MembrureTruss.MembrureUsage.BOTTOM_CHORD));
-            truss.Membrures.Add(new MembrureTruss(surbaisseOPt1, surbaisseOpp, MembrureTruss.MembrureUsage.POST));
-            truss.Membrures.Add(new MembrureTruss(surbaisseOpOPt1, surbaisse, MembrureTruss.MembrureUsage.POST));
+            truss.Membrures.Add(new MembrureTruss(surbaisseOPt1, surbaisseOpp, MembrureTruss.MembrureUsage.REDONDANT_VERTI));
+            truss.Membrures.Add(new MembrureTruss(surbaisseOpOPt1, surbaisse, MembrureTruss.MembrureUsage.REDONDANT_VERTI));
 
             return truss;
         }

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using LanteNor.ADACAD;
 using LanteNor.BaseClasses.EnumType;
+using Enum = LanteNor.BaseClasses.EnumType.Enum;
 using LanteNor.Maths.Points;
 using LanteNor.Units;
 using Microsoft.Practices.EnterpriseLibrary.Validation;

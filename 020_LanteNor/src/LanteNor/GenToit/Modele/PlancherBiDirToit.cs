@@ -1,11 +1,7 @@
 using LanteNor.ADA.VDStructWrappers;
 using LanteNor.Maths.Constant;
-using LanteNor.Maths.Spatial;
-using LanteNor.Maths.Expressions;
 using LanteNor.Maths;
-using LanteNor.ADA.VDStructWrappers.Enum;
-using LanteNor.ADACAD.Loads;
-using LanteNor.Cad.Base;
+using LanteNor.Maths.Points;
 
 namespace LanteNor.GenToit.Modele  
 {
@@ -14,6 +10,16 @@ namespace LanteNor.GenToit.Modele
     /// </summary>
     internal class PlancherBiDirToit : PlancherToit 
     {
+        /// <summary>
+        /// Load distribution factor of each edge IJ, JK, KL, LI; none until set.
+        /// </summary>
+        private double[] _facteurRepartion = new double[4];
+
+        internal PlancherBiDirToit(ref Point3D ptI, ref Point3D ptJ, ref Point3D ptK, ref Point3D ptL)
+            : base(ref ptI, ref ptJ, ref ptK, ref ptL)
+        {
+        }
+
         #region Properties
         /// <summary>
         /// Distribution factors for edges IJ, JK, KL and LI are stored in _facteurRepartion slots 0

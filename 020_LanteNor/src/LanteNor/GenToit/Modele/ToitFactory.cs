@@ -1,4 +1,3 @@
-using LanteNor.Gestionnaires.Fichiers;
 using LanteNor.Maths;
 using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Points;

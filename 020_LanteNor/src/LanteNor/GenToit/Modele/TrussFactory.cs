@@ -54,11 +54,11 @@ namespace LanteNor.GenToit.Modele
 			// Top; otherwise it is a Factory post.
 			if (param.NbPanneauDroite == 0 || param.NbPanneauGauche == 0)
 			{
-				truss.AddMembrure(new MembrureTruss(pointBaseDroite, poinCapitale, MembrureTruss.MembrureUsage.Top));
+				truss.AddMembrure(new MembrureTruss(pointBaseDroite, poinCapitale, MembrureTruss.MembrureUsage.TOP_CHORD));
 			}
 			else
 			{
-				truss.AddMembrure(new MembrureTruss(pointBaseDroite, poinCapitale, MembrureTruss.MembrureUsage.Factory));
+				truss.AddMembrure(new MembrureTruss(pointBaseDroite, poinCapitale, MembrureTruss.MembrureUsage.REDONDANT_VERTI));
 			}
 			#endregion
 
@@ -86,10 +86,10 @@ namespace LanteNor.GenToit.Modele
 					Point3D top = new Point3D(index * span, riseTruss - (index * span * Math.Tan(angleDroite)), 0);
 					Point3D bottom = new Point3D(index * span, 0, 0);
 
-					truss.AddMembrure(new MembrureTruss(bottom, pointBaseDroite, MembrureTruss.MembrureUsage.Bottom));
-					truss.AddMembrure(new MembrureTruss(top, poinCapitale, MembrureTruss.MembrureUsage.Top));
-					truss.AddMembrure(new MembrureTruss(top, pointBaseDroite, MembrureTruss.MembrureUsage.Webbing));
-					truss.AddMembrure(new MembrureTruss(bottom, top, MembrureTruss.MembrureUsage.Factory));
+					truss.AddMembrure(new MembrureTruss(bottom, pointBaseDroite, MembrureTruss.MembrureUsage.BOTTOM_CHORD));
+					truss.AddMembrure(new MembrureTruss(top, poinCapitale, MembrureTruss.MembrureUsage.TOP_CHORD));
+					truss.AddMembrure(new MembrureTruss(top, pointBaseDroite, MembrureTruss.MembrureUsage.REDONDANT_DIAGO));
+					truss.AddMembrure(new MembrureTruss(bottom, top, MembrureTruss.MembrureUsage.REDONDANT_VERTI));
 
 					// Each panel links back to the previous node, so these two points must advance
 					// at the end of every pass.
@@ -119,10 +119,10 @@ namespace LanteNor.GenToit.Modele
 					Point3D top = new Point3D(-index * span, riseTruss - (index * span * Math.Tan(angleGauche)), 0);
 					Point3D bottom = new Point3D(-index * span, 0, 0);
 
-					truss.AddMembrure(new MembrureTruss(bottom, pointBaseDroite, MembrureTruss.MembrureUsage.Bottom));
-					truss.AddMembrure(new MembrureTruss(top, poinCapitale, MembrureTruss.MembrureUsage.Top));
-					truss.AddMembrure(new MembrureTruss(top, pointBaseDroite, MembrureTruss.MembrureUsage.Webbing));
-					truss.AddMembrure(new MembrureTruss(bottom, top, MembrureTruss.MembrureUsage.Factory));
+					truss.AddMembrure(new MembrureTruss(bottom, pointBaseDroite, MembrureTruss.MembrureUsage.BOTTOM_CHORD));
+					truss.AddMembrure(new MembrureTruss(top, poinCapitale, MembrureTruss.MembrureUsage.TOP_CHORD));
+					truss.AddMembrure(new MembrureTruss(top, pointBaseDroite, MembrureTruss.MembrureUsage.REDONDANT_DIAGO));
+					truss.AddMembrure(new MembrureTruss(bottom, top, MembrureTruss.MembrureUsage.REDONDANT_VERTI));
 
 					poinCapitale = top;
 					pointBaseDroite = bottom;
@@ -173,11 +173,11 @@ namespace LanteNor.GenToit.Modele
 
 			if (param.NbPanneauDroite == 0 || param.NbPanneauGauche == 0)
 			{
-				truss.AddMembrure(new MembrureTruss(pointBaseDroite, poinCapitale, MembrureTruss.MembrureUsage.Top));
+				truss.AddMembrure(new MembrureTruss(pointBaseDroite, poinCapitale, MembrureTruss.MembrureUsage.TOP_CHORD));
 			}
 			else
 			{
-				truss.AddMembrure(new MembrureTruss(pointBaseDroite, poinCapitale, MembrureTruss.MembrureUsage.Factory));
+				truss.AddMembrure(new MembrureTruss(pointBaseDroite, poinCapitale, MembrureTruss.MembrureUsage.REDONDANT_VERTI));
 			}
 			#endregion
 
@@ -200,10 +200,10 @@ namespace LanteNor.GenToit.Modele
 					Point3D top = new Point3D(index * span, riseTruss - (index * span * Math.Tan(angleDroite)), 0);
 					Point3D bottom = new Point3D(index * span, 0, 0);
 
-					truss.AddMembrure(new MembrureTruss(bottom, pointBaseDroite, MembrureTruss.MembrureUsage.Bottom));
-					truss.AddMembrure(new MembrureTruss(top, poinCapitale, MembrureTruss.MembrureUsage.Top));
-					truss.AddMembrure(new MembrureTruss(bottom, poinCapitale, MembrureTruss.MembrureUsage.Webbing));
-					truss.AddMembrure(new MembrureTruss(bottom, top, MembrureTruss.MembrureUsage.Factory));
+					truss.AddMembrure(new MembrureTruss(bottom, pointBaseDroite, MembrureTruss.MembrureUsage.BOTTOM_CHORD));
+					truss.AddMembrure(new MembrureTruss(top, poinCapitale, MembrureTruss.MembrureUsage.TOP_CHORD));
+					truss.AddMembrure(new MembrureTruss(bottom, poinCapitale, MembrureTruss.MembrureUsage.REDONDANT_DIAGO));
+					truss.AddMembrure(new MembrureTruss(bottom, top, MembrureTruss.MembrureUsage.REDONDANT_VERTI));
 
 					poinCapitale = top;
 					pointBaseDroite = bottom;
@@ -231,10 +231,10 @@ namespace LanteNor.GenToit.Modele
 					Point3D top = new Point3D(-index * span, riseTruss - (index * span * Math.Tan(angleGauche)), 0);
 					Point3D bottom = new Point3D(-index * span, 0, 0);
 
-					truss.AddMembrure(new MembrureTruss(bottom, pointBaseDroite, MembrureTruss.MembrureUsage.Bottom));
-					truss.AddMembrure(new MembrureTruss(top, poinCapitale, MembrureTruss.MembrureUsage.Top));
-					truss.AddMembrure(new MembrureTruss(bottom, poinCapitale, MembrureTruss.MembrureUsage.Webbing));
-					truss.AddMembrure(new MembrureTruss(bottom, top, MembrureTruss.MembrureUsage.Factory));
+					truss.AddMembrure(new MembrureTruss(bottom, pointBaseDroite, MembrureTruss.MembrureUsage.BOTTOM_CHORD));
+					truss.AddMembrure(new MembrureTruss(top, poinCapitale, MembrureTruss.MembrureUsage.TOP_CHORD));
+					truss.AddMembrure(new MembrureTruss(bottom, poinCapitale, MembrureTruss.MembrureUsage.REDONDANT_DIAGO));
+					truss.AddMembrure(new MembrureTruss(bottom, top, MembrureTruss.MembrureUsage.REDONDANT_VERTI));
 
 					poinCapitale = top;
 					pointBaseDroite = bottom;
@@ -261,12 +261,12 @@ namespace LanteNor.GenToit.Modele
 			Point3D ptPointe = new Point3D(posX, bottom.Y, 0);
 			if (!Point3D.ApproxEqual(ptPointe, top))
 			{
-				truss.AddMembrure(new MembrureTruss(ptPointe, top, MembrureTruss.MembrureUsage.Top));
+				truss.AddMembrure(new MembrureTruss(ptPointe, top, MembrureTruss.MembrureUsage.TOP_CHORD));
 			}
 
 			if (!Point3D.ApproxEqual(ptPointe, bottom))
 			{
-				truss.AddMembrure(new MembrureTruss(ptPointe, bottom, MembrureTruss.MembrureUsage.Bottom));
+				truss.AddMembrure(new MembrureTruss(ptPointe, bottom, MembrureTruss.MembrureUsage.BOTTOM_CHORD));
 			}
 
 			// The overhang extends the top-chord slope past the heel. b simplifies to overhang * P
@@ -285,7 +285,7 @@ namespace LanteNor.GenToit.Modele
 				}else{
 					posX -= overhang;
 				}
-				truss.AddMembrure(new MembrureTruss(new Point3D(posX, -b, 0), ptPointe, MembrureTruss.MembrureUsage.Top));
+				truss.AddMembrure(new MembrureTruss(new Point3D(posX, -b, 0), ptPointe, MembrureTruss.MembrureUsage.TOP_CHORD));
 			}
 		}
 

@@ -9,8 +9,6 @@ using System.Windows.Media.Imaging;
 using System.Drawing;
 using System.Windows.Interop;
 
-using LanteNor.JallaNix.Section;
-using LanteNor.JallaNix.Materiaux;
 using LanteNor.ControlsWPF;
 using LanteNor.ControlsWPF.Units;
 
