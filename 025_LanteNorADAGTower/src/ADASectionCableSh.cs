@@ -78,7 +78,7 @@ namespace LanteNor.ADAGTower
             {
                 if (_ListeSection[i].Numero == sectionName)
                 {
-                    _ListeSection[i].GetPolygonsSection(ref lstPolygons, ref lstPolygonsIce, centers, (float)angleBeta, IceTickeness);
+                    _ListeSection[i].GetPolygonsSection(out lstPolygons, out lstPolygonsIce, centers, (float)angleBeta, IceTickeness);
                     break;
                 }
             }

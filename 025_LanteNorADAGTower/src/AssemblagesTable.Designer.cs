@@ -4,9 +4,7 @@ using LanteNor.BaseClasses;
 using LanteNor.BaseClasses.Collections;
 using LanteNor.Controls;
 using LanteNor.Controls.Chiffrier;
-using LanteNor.GlobalisationLanteNor;
 using LanteNor.Globalization;
-using LanteNor.Globalization.Resources;
 
 namespace LanteNor.ADAGTower {
 	partial class AssemblagesTable {

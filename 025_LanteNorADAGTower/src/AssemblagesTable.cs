@@ -10,12 +10,9 @@ using LanteNor.ADACAD;
 using LanteNor.BaseClasses;
 using LanteNor.BaseClasses.Collections;
 using LanteNor.BaseClasses.EnumType;
-using LanteNor.BaseClasses.Graphic;
 using LanteNor.Controls;
 using LanteNor.Controls.Chiffrier;
-using LanteNor.GlobalisationLanteNor;
 using LanteNor.Globalization;
-using LanteNor.Globalization.Resources;
 using LanteNor.Units;
 
 namespace LanteNor.ADAGTower {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using LanteNor.ADACAD;
 using System.Collections;
-using LanteNor.Task;
 using LanteNor.Units;
 using LanteNor.Globalization;
 using System.Diagnostics;
@@ -18,7 +17,6 @@ using LanteNor.Tower.ConceptualModel.Config;
 using LanteNor.ADAGTower.Properties;
 using System.Xml.Schema;
 using System.Resources;
-using LanteNor.RegistrationInfo;
 
 namespace LanteNor.ADAGTower
 {

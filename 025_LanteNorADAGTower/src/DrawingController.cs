@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Linq;
 
 using LanteNor.ADAGTower.TowerGenerator;
-using LanteNor.ADAGGraphQc;
 using LanteNor.JallaNix;
 using LanteNor.JallaNix.Serialization;
-using LanteNor.ADACAD.Mrv;
 using LanteNor.Cad.Shapes;
 using LanteNor.Cad.Shapes.ShAttributes;
 using System.Drawing;
@@ -16,9 +14,7 @@ using LanteNor.ADACAD;
 
 using LanteNor.ADAGTower.TowerGenerator.Resources;
 using LanteNor.BaseClasses;
-using LanteNor.ADAGTower.IO;
 using System.Windows;
-using LanteNor.ADAGTower.ADACAD;
 using LanteNor.ADAGTower.Modele;
 
 namespace LanteNor.ADAGTower

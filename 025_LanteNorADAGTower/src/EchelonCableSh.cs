@@ -95,7 +95,7 @@ namespace LanteNor.ADAGTower
       {
         if (_ListeSection[i].Numero == sectionName)
         {
-          _ListeSection[i].GetPolygonsSection(ref PanelsCoords, ref Normals, EchelonPath, 0, IceTickeness);
+          _ListeSection[i].GetPolygonsSection(out PanelsCoords, out Normals, EchelonPath, 0, IceTickeness);
           break;
         }
       }

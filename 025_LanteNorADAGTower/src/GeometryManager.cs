@@ -1,7 +1,6 @@
 using System;
 using LanteNor.JallaNix.Serialization;
 using LanteNor.Controls;
-using LanteNor.WinTower.UomManager;
 using LanteNor.ADAGTower.Modele;
 
 namespace LanteNor.ADAGTower

@@ -12,7 +12,6 @@ using LanteNor.ADAGTower.TowerGenerator.GUI;
 using LanteNor.ADAGTower.TowerGenerator.CustomTreeViewImageRegistry;
 
 using LanteNor.Units;
-using LanteNor.Travees;
 using LanteNor.BaseClasses;
 using LanteNor.BaseClasses.Collections;
 using LanteNor.BaseClasses.EnumType;

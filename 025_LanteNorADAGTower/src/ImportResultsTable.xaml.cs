@@ -5,7 +5,6 @@ using LanteNor.Tower.ConceptualModel.ConfigXml_001;
 using LanteNor.BaseClasses;
 using System.Windows.Controls;
 using System.Windows;
-using LanteNor.ADAGTower.TowerGenerator.GUI.InputWindows;
 
 namespace LanteNor.ADAGTower
 {

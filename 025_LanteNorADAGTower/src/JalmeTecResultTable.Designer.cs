@@ -458,7 +458,7 @@ namespace LanteNor.ADAGTower
             // 
             // _csaWindResultsDecoratorBindingSource
             // 
-            this._csaWindResultsDecoratorBindingSource.DataSource = typeof(global::WindReportData.WindResultsDecorator);
+            this._csaWindResultsDecoratorBindingSource.DataSource = typeof(WindReportData.WindResultsDecorator);
             // 
             // JalmeTecResultTable
             // 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using LanteNor.Units;
-using WindReportData;
+using static LanteNor.ADAGTower.WindReportData;
 
 namespace LanteNor.ADAGTower
 {

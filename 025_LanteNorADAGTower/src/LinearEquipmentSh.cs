@@ -8,7 +8,6 @@ using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Points;
 using LanteNor.Tower.ConceptualModel;
 using System.Collections;
-using ADAGCommon;
 using LanteNor.ADACAD;
 
 namespace LanteNor.ADAGTower

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using LanteNor.BaseClasses.Collections;
-using LanteNor.Tower.ConceptualModel.Load;
-using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
 using LanteNor.Tower.ConceptualModel.Config;
 using LanteNor.Tower.ConceptualModel;
-using CoordinatesSystem = LanteNor.Tower.ConceptualModel.Load.CoordinatesSystem;
 
 namespace LanteNor.ADAGTower
 {

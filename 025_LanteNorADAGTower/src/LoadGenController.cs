@@ -597,7 +597,7 @@ namespace LanteNor.ADAGTower
 					var nodesh = new ADANodeSh(node);
 					nodesh.Attribs.ColorBorder = System.Drawing.Color.Red;
 					nodesh.Layer = _nodes;
-					nodesh.PointStyle = PointStyle.Cube;
+					nodesh.PointStyle = PointStyle.Square;
 					nodesh.HalfSize = 0.2f;
 					nodesh.IsSelectable = false; //On ne peu pas selectionner une node
 					shList.Add(nodesh);
@@ -927,7 +927,7 @@ namespace LanteNor.ADAGTower
 			
 			Panel p = MyTower.Levels[0].Panels[0];
 			double d = Math.Abs((p.NodeJ.Position - p.NodeI.Position).Length);
-			if (MyTower.Type == Tower.ConceptualModel.Tower.TowerType.Type1)
+			if (MyTower.Type == Tower.ConceptualModel.Tower.TowerType.TriangularTower)
 			{
 				double z = d / (Math.Sin(Math.PI / 3) * 2);
 				Point2D p1 = Point2D.FromPolar(2 * Math.PI, z);
@@ -937,7 +937,7 @@ namespace LanteNor.ADAGTower
 				lst.Add(new UcsDecorator(LoadGenControllerRes.FACE_2, p2.X, p2.Y, Math.PI / 2));
 				lst.Add(new UcsDecorator(LoadGenControllerRes.FACE_3, p3.X, p3.Y, -Math.PI / 6));
 			}
-			else if (MyTower.Type == Tower.ConceptualModel.Tower.TowerType.Type2)
+			else if (MyTower.Type == Tower.ConceptualModel.Tower.TowerType.SquareTower)
 			{
 				double z = d / (Math.Sin(Math.PI / 4) * 2);
 				Point2D p1 = Point2D.FromPolar(3 * Math.PI / 4, z);

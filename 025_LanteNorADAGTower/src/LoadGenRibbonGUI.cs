@@ -4,7 +4,6 @@ using LanteNor.ADAGTower.LoadGenerator;
 using LanteNor.Cad.Shapes;
 using LanteNor.Maths.Constant;
 using LanteNor.Maths.Points;
-using LanteNor.RibbonViewer.View;
 using LanteNor.Tower;
 using LanteNor.Tower.ConceptualModel.Config;
 using LanteNor.Tower.ConceptualModel.Equipement.Repos;
@@ -15,6 +14,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Input;
+using RibbonViewer.View;
 
 namespace LanteNor.ADAGTower
 {

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Microsoft.Windows.Controls.Ribbon;
-using LanteNor.Controls.Commands;
-using LanteNor.Resources;
+using System.Windows.Controls.Ribbon;
 
 namespace LanteNor.ADAGTower
 {	

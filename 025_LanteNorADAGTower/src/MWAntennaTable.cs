@@ -2,7 +2,6 @@
 
 using System.Windows.Forms;
 
-using LanteNor.Resources;
 using LanteNor.Tower.ConceptualModel;
 using LanteNor.Units;
 

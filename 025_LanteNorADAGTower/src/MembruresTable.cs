@@ -467,19 +467,20 @@ namespace LanteNor.ADAGTower
                 {
                     // b1 is editable only for the V family. The same call is repeated below the
                     // orientation step, with the same result.
-                    SetColumndistanceb1Enable(row, rowSection.GetFamille() == SectionFamille.Section_V, warningProfileVDisable);
+                    SetColumndistanceb1Enable(row, rowSection.GetFamille() == Constants.ProfileFamily.TF_SECTION_V, warningProfileVDisable);
 
                     // Orientation is editable only for the Z, LD and LDD section types.
-                    var rowSectionORientationIsSpecific = rowSection.GetSectionType() == SectionType.SECTION_Z ||
-                                           rowSection.GetSectionType() == SectionType.SECTION_LD ||
-                                           rowSection.GetSectionType() == SectionType.SECTION_LDD;
+                    var rowSectionORientationIsSpecific = rowSection.GetSectionType() == Constants.ProfileType.TS_SECTION_Z ||
+                                           rowSection.GetSectionType() == Constants.ProfileType.TS_SECTION_L_INEGAL ||
+                                           rowSection.GetSectionType() == Constants.ProfileType.TS_SECTION_2L_LONG ||
+                                           rowSection.GetSectionType() == Constants.ProfileType.TS_SECTION_2L_COURT;
                     SetOrientationProfile(row, rowSectionORientationIsSpecific, warningOrientationProfil);
 
 
-                    SetColumndistanceb1Enable(row, rowSection.GetFamille() == SectionFamille.Section_V, warningProfileVDisable);
+                    SetColumndistanceb1Enable(row, rowSection.GetFamille() == Constants.ProfileFamily.TF_SECTION_V, warningProfileVDisable);
                 }
 
-                var rowSectionIs2L = rowSection.GetFamille() == SectionFamille.Section_2L;
+                var rowSectionIs2L = rowSection.GetFamille() == Constants.ProfileFamily.TF_SECTION_2L;
                 Set2LColumndistance2LEnable(row, rowSectionIs2L, warningProfile2LDisable);
                 Set2LColumnEnable(row, rowSectionIs2L, warningProfile2LDisable);
 
@@ -511,7 +512,7 @@ namespace LanteNor.ADAGTower
                 }
                 // A round bar always gets its bolt count forced to 0 and the bolt cell locked.
                 // This runs after the assembly check, so that check saw the previous bolt count.
-                var sectionIsBarreRonde = rowSection.GetSectionType() == SectionType.SECTION_ROUND_BAR;
+                var sectionIsBarreRonde = rowSection.GetSectionType() == Constants.ProfileType.TS_SECTION_PLEIN_ROND;
                 if (sectionIsBarreRonde)
                 {
                     _spreadSheet[nbBoulon.Index, row].Value = 0;

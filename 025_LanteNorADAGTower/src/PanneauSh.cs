@@ -4,11 +4,9 @@ using System.Collections.Generic;
 using LanteNor.ADACAD;
 using LanteNor.BaseClasses;
 using LanteNor.Cad;
-using LanteNor.Cad.Attributes;
 using LanteNor.Cad.Shapes;
 using System.Drawing.Drawing2D;
 using LanteNor.Cad.Shapes.Handles;
-using LanteNor.Cad.Enumerations;
 using LanteNor.ADAGTower.Modele;
 using System.Drawing;
 

@@ -13,10 +13,8 @@ using LanteNor.ADAGTower.TowerGenerator.GUI;
 using LanteNor.BaseClasses;
 using LanteNor.ADAGTower.Properties;
 using LanteNor.Units;
-using LanteNor.Units.GUI;
 using UnitLib = LanteNor.Units.UnitCollection;
 using LanteNor.Controls.Chiffrier;
-using LanteNor.Controls.Chiffrier.Chiff_classes;
 
 namespace LanteNor.ADAGTower
 {

@@ -337,7 +337,7 @@ namespace LanteNor.ADAGTower
                     continue;
                 }
 
-                bool is2L = (section.GetFamille() == SectionDefinition.SectionFamilly.SECTION_FAMILY_DOUBLE_ANGLE);
+                bool is2L = (section.GetFamille() == Constants.ProfileFamily.TF_SECTION_2L);
                 Set2LColumndistance2LEnable(i, is2L, "", profileIncompatible2L);
 
                 Set2LColumnEnable(i, is2L, "", profileIncompatible2L);
@@ -374,7 +374,7 @@ namespace LanteNor.ADAGTower
                 }
                 // Round bars are forced to zero bolts, and the bolt cell is locked with an
                 // explanation.
-                bool solide = (section.GetSectionType() == SectionDefinition.SectionType.SECTION_TYPE_ROD);
+                bool solide = (section.GetSectionType() == Constants.ProfileType.TS_SECTION_PLEIN_ROND);
                 if (solide)
                 {
                     _spreadSheet[nbBoulon.Index, i].Value = 0;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using LanteNor.BaseClasses;
 using LanteNor.Cad.Shapes;
-using LanteNor.Cad.Shapes.Attributes;
 using LanteNor.Cad.Shapes.Handles;
 using LanteNor.Maths.Points;
 using LanteNor.ADAGTower.Modele;

@@ -1,4 +1,5 @@
 using System;
+using LanteNor.IxvaVo;
 
 namespace LanteNor.ADAGTower
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using LanteNor.ADAGTower.Modele;
-using LanteNor.Controls.CDDataGrid;
 
 namespace LanteNor.ADAGTower
 {

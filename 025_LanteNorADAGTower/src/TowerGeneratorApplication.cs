@@ -76,10 +76,7 @@ namespace LanteNor.ADAGTower {
 
             get {
                 if (_serializationService == null) {
-                    // Passes the _geometryManager field rather than the GeometryManager property,
-                    // so if this runs before GeometryManager has been read, the service receives
-                    // null.
-                    _serializationService = new GenericSerializationService<GeometrieTour>(new XmlSerialisationManager<GeometrieTour>(), _geometryManager,
+                    _serializationService = new GenericSerializationService<GeometrieTour>(new XmlSerialisationManager<GeometrieTour>(), GeometryManager,
                         CompatibilityManager.Instance);
                 } // end if
 

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using LanteNor.ADAGTower.LoadGenerator.Localization;
 using LanteNor.Tower.ConceptualModel.Config;
 using LanteNor.BaseClasses;
 using LanteNor.Units;
 using LanteNor.Controls.Chiffrier;
-using ADAGCommon;
 using LanteNor.Controls;
 
 namespace LanteNor.ADAGTower

@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LanteNor.Controls;
-using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
 
 using System.ComponentModel;
 using System.Drawing;
@@ -250,7 +250,7 @@ namespace LanteNor.ADAGTower
 
 		internal void SetNorme(NORME_enum Norme)
 		{
-			if(Norme == NORME_enum.CAN_CSA_S37_01)
+			if(Norme == NORME_enum.NORME_TOUR_CSA_01)
 			{
 				this._columnIsInFace.HeaderText = GUIMessageTitle.CLMN_TITLE_DANS_INCLUSION;
 				this._columnIsInFaceIce.HeaderText = GUIMessageTitle.CLMN_TITLE_DANS_INCLUSION_GLACE;
@@ -357,11 +357,7 @@ namespace LanteNor.ADAGTower
 			// other standard gets the face headers.
 			switch(m_norme)
 			{
-				case NORME_enum.IEEE_691:
-					this._columnIsInFace.HeaderText = GUIMessageTitle.CLMN_TITLE_FACE;
-					this._columnIsInFaceIce.HeaderText = GUIMessageTitle.CLMN_TITLE_FACE_GLACE;
-					break;
-				case NORME_enum.CAN_CSA_S37_01:
+				case NORME_enum.NORME_TOUR_CSA_01:
 					this._columnIsInFace.HeaderText = GUIMessageTitle.CLMN_TITLE_DANS_INCLUSION;
 					this._columnIsInFaceIce.HeaderText = GUIMessageTitle.CLMN_TITLE_DANS_INCLUSION_GLACE;
 					break;

@@ -8,7 +8,6 @@ using CdChiffrier = LanteNor.Controls.Chiffrier.CDChiffrier;
 using CvdChiffrierCmboClmn = LanteNor.Controls.Chiffrier.CDComboBoxColumn;
 using CvdTour = LanteNor.Tower.ConceptualModel;
 using Sum = LanteNor.Units.UnitContainer;
-using CvdUnity = LanteNor.Units.Unity;
 using TourEquipment = LanteNor.Tower.ConceptualModel.Config.MicrowaveEquipment;
 using AntennaType = LanteNor.Tower.ConceptualModel.MicrowaveEquipmentDef;
 

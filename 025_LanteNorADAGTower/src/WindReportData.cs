@@ -5,7 +5,7 @@ using System.ComponentModel;
 using LanteNor.Maths;
 using LanteNor.Tower;
 using LanteNor.Tower.ConceptualModel;
-using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
 using LanteNor.Tower.ConceptualModel.WindLoads;
 
 

@@ -103,7 +103,7 @@ namespace LanteNor.ADAGTower.LoadGenerator
             dialogue.ExistingEquipement = EquivalentEquipement;
             // Offers the Type of every equipment already in the database, so the user can see
             // which names are taken.
-            dialogue.NameAlreadyUsed = LanteNor.Tower.ConceptualModel.Equipement.Repos.Factory.Instance.GetBDRepo().GetAll().Select(x => x.Type).ToList();
+            dialogue.NameAlreadyUsed = LanteNor.Tower.ConceptualModel.Equipement.Repos.Factory.Instance.GetBDRepo(null).GetAll().Select(x => x.Type).ToList();
             dialogue.ShowDialog();                    
             
             if (dialogue.DialogResult == null)

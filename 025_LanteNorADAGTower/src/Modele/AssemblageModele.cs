@@ -1,7 +1,4 @@
-using LanteNor.Controls.Chiffrier.XML;
-using LanteNor.ADAGTower.Resources;
 using LanteNor.Globalization;
-using LanteNor.Controls.Chiffrier.Validation;
 using LanteNor.ADACAD;
 
 namespace LanteNor.ADAGTower.Modele

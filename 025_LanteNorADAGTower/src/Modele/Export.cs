@@ -152,6 +152,15 @@ namespace LanteNor.ADAGTower.Modele
         dest = 0;
     }
     /// <summary>
+    /// The bending conditions of the wrapper are typed CLM_FLEX, whose values are the same bytes.
+    /// </summary>
+    private void ConditionLimitMapping(ref CLM_FLEX dest, TourMembrure.EnumConditionsLimites org)
+    {
+      byte value = (byte)dest;
+      this.ConditionLimitMapping(ref value, org);
+      dest = (CLM_FLEX)value;
+    }
+    /// <summary>
     /// An unlisted value leaves dest unchanged.
     /// </summary>
     private void ConditionLimitMapping(ref byte dest, TourMembrure.EnumConditionsLimitesAxial org)

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 
 using LanteNor.ADACAD;
-using LanteNor.Maths.Geometry.Solid;
 using LanteNor.Maths.Points;
-using LanteNor.Cad.Geometry;
 
 namespace LanteNor.ADAGTower.Modele
 {

@@ -2,18 +2,10 @@ using System;
 using System.Collections.Generic;
 
 using LanteNor.BaseClasses;
-using LanteNor.Pulse;
-using LanteNor.Ponctuel;
-using LanteNor.ADAG;
-using LanteNor.Structures;
-using LanteNor.Materiaux;
 
 using System.ComponentModel;
-using LanteNor.Divers;
-using LanteNor.WPFToolkitExtended.IntegerUpDownWithTooltip;
 using System.Xml.Serialization;
 using System.Xml;
-using LanteNor.Localization;
 using LanteNor.ADACAD;
 using LanteNor.ADAGTower.TowerGenerator.Modele.Element;
 

@@ -54,7 +54,7 @@ namespace LanteNor.ADAGTower.Modele
         private String GetValueString()
         {
             var group = UnitContainer.Instance.GetUnitGroup("Length");
-            return group.FormatInCurrentUnit(Height, bRemoveVirgule: true);
+            return group.FormatInCurrentUnit(Height, true);
         }
 
         [XmlAttribute]

@@ -9,6 +9,7 @@ using LanteNor.ADAGTower.TowerGenerator.Resources;
 using LanteNor.BaseClasses.EnumType;
 using LanteNor.BaseClasses;
 using ADAG = LanteNor.ADAGTower.TowerGenerator;
+using Message = LanteNor.ADAGTower.TowerGenerator.Resources.Message;
 
 namespace LanteNor.ADAGTower.Modele
 {    

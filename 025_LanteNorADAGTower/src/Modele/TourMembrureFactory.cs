@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ADAGCommon.Services;
 
 namespace LanteNor.ADAGTower.Modele
 {

@@ -13,14 +13,10 @@ using LanteNor.BaseClasses.EnumType;
 using Enum = LanteNor.BaseClasses.EnumType.Enum;
 
 using LanteNor.ADAGTower.TowerGenerator.Modele.Element;
-using LanteNor.ADAGTower.TowerGenerator.Modele.Attache;
-using LanteNor.ADAGTower.ADAGTower.Compute;
 
 using System.Windows;
 
 using LanteNor.ADAGTower.Modele;
-using LanteNor.ADAGTower.View;
-using LanteNor.AToNET.ADAGTower.Modele;
 
 namespace LanteNor.ADAGTower.Modele
 {

@@ -232,7 +232,7 @@ namespace LanteNor.ADAGTower.Modele
                     Point interPt;
                     // If the lines do not intersect, nothing is added, so a parent expecting this
                     // point receives a shorter list.
-                    if (IntersectionMethods.Intersects(line1, line2, ref Alpha, ref Beta, ref ptIntersection, ref PtInLs))
+                    if (IntersectionMethods.Intersects(line1, line2, out Alpha, out Beta, out ptIntersection, out PtInLs))
                     {
                         interPt = command as Point;
                         interPt.FromPoint3D(ptIntersection);

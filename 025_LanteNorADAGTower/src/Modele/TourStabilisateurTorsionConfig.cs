@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using LanteNor.Maths.Points;
-using LanteNor.BaseClasses.MultiDispatch;
 using LanteNor.BaseClasses;
 using System.Xml.Serialization;
-using LanteNor.ADAGTower.TowerGenerator.Element;
 using LanteNor.ADAGTower.TowerGenerator.Modele.Element;
 
 namespace LanteNor.ADAGTower.Modele

@@ -66,7 +66,7 @@ namespace LanteNor.ADAGTower.TowerGenerator
             var nShape = new ADANodeSh(support);
             nShape.Attribs.ColorBorder = System.Drawing.Color.Red;
             nShape.Attribs.ColorFill = System.Drawing.Color.Red;
-            nShape.PointStyle = LanteNor.Cad.Shapes.ShAttributes.PointStyle.psSquare;
+            nShape.PointStyle = LanteNor.Cad.Shapes.ShAttributes.PointStyle.Square;
             nShape.HalfSize = .2f;
             nShape.IsSelectable = false;
             _drawing.AddShape(nShape, false);

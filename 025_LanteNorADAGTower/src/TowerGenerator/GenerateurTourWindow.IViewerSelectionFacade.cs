@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using LanteNor.Cad.Shapes;
-using LanteNor.Cad.Shapes.Blocks;
-using LanteNor.Cad.Shapes.Labellings;
 using LanteNor.Units;
 using LanteNor.ADAGTower.Modele;
 using LanteNor.ADAGTower.TowerGenerator;

@@ -2,18 +2,13 @@ using System.Drawing;
 using System.Windows;
 using System.Windows.Forms;
 
-using ADACAD;
-using ADACAD.ADAGTower;
-using ADACAD.ADAGTowerUtilities;
 
 using LanteNor.ADACAD;
 using LanteNor.JallaNix.Serialization;
 
 using LanteNor.ADAGTower.Properties;
 
-using LanteNor.Base.PropertyGrid;
 
-using LanteNor.CDObjets;
 
 using LanteNor.Cad;
 using LanteNor.Cad.Shapes;
@@ -29,23 +24,14 @@ using LanteNor.Maths.Points;
 using LanteNor.Tower;
 using LanteNor.Tower.ConceptualModel;
 using LanteNor.Tower.ConceptualModel.Config;
-using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
 using LanteNor.Tower.ConceptualModel.WindLoads;
-using LanteNor.Tower.Converters;
-using LanteNor.Tower._Events;
 
 using LanteNor.Units;
-using LanteNor.Units.Common;
-using LanteNor.Units.BaseUnits;
 
 using LanteNor.ViewportGL;
 
-using DevDept.Eyeshot;
-using DevDept.Eyeshot.Config;
-using DevDept.Eyeshot.Entities;
-using DevDept.Eyeshot.Translators;
 
-using ApplicationEventArgs = LanteNor.Controls.ApplicationEventArgs;
 
 using Color = System.Drawing.Color;
 using ICDObjets;
@@ -53,10 +39,7 @@ using System.Windows.Media;
 using LanteNor.ADAGTower.TowerGenerator.Modele.PGModel;
 
 using Drawing = System.Drawing;
-using LanteNor.ADAGTower.TowerGenerator.Calque;
-using LanteNor.ADAGTower.TowerGenerator.Sauvegarde;
 using LanteNor.ADAGTower.TowerGenerator.Controllers;
-using LanteNor.ADAGTower.TowerGenerator.Data;
 
 namespace LanteNor.ADAGTower.TowerGenerator
 {

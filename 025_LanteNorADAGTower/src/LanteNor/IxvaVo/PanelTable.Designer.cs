@@ -106,11 +106,11 @@ namespace LanteNor.IxvaVo
             // panelBuilderBindingSource
             // 
             this.panelBuilderBindingSource.AllowNew = false;
-            this.panelBuilderBindingSource.DataSource = typeof(LanteNor.IxvaVo.Modele.TourPanneau);
+            this.panelBuilderBindingSource.DataSource = typeof(LanteNor.ADAGTower.Modele.TourPanneau);
             // 
             // SectionNoBindingSource
             // 
-            this.SectionNoBindingSource.DataSource = typeof(LanteNor.IxvaVo.Modele.TourSection);
+            this.SectionNoBindingSource.DataSource = typeof(LanteNor.ADAGTower.Modele.TourSection);
             // 
             // _columnSection
             // 

@@ -11,9 +11,10 @@ using LanteNor.Controls.Chiffrier;
 using LanteNor.Controls.Chiffrier.ComboImage;
 using LanteNor.Tower;
 using LanteNor.Units;
-using LanteNor.IxvaVo.Modele;
-using LanteNor.ADACAD.Drawing.Tower;
-using LanteNor.IxvaVo.Properties;
+using LanteNor.ADAGTower;
+using LanteNor.ADAGTower.Modele;
+using TowerGenerator = LanteNor.ADAGTower.TowerGenerator;
+using LanteNor.ADAGTower.Properties;
 
 namespace LanteNor.IxvaVo
 {

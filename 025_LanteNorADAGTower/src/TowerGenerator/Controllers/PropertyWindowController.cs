@@ -5,15 +5,12 @@ using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
 
-using ADACAD.ADAGTower;
 
 using LanteNor.JallaNix;
 using LanteNor.JallaNix.Serialization;
 
 using System.Windows;
 
-using DevDept.Eyeshot;
-using DevDept.Eyeshot.Config;
 
 using LanteNor.ADAGTower.TowerGenerator.Modele.PGModel;
 using LanteNor.Controls;

@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows;
 using System.Windows.Input;
 using LanteNor.ADAGTower.TowerGenerator.Controllers;
+using System.Linq;
 
 namespace LanteNor.ADAGTower.TowerGenerator.GUI
 {

@@ -1,6 +1,7 @@
+using System.Windows.Controls.Ribbon;
+
 namespace LanteNor.ADAGTower.TowerGenerator.GUI
 {
-    using Microsoft.Windows.Controls.Ribbon;
     
     public partial class TowerRibbon : Ribbon
 	{

@@ -2,8 +2,6 @@
 
 using System.Windows;
 
-using LanteNor.Base.Mathematics;
-using LanteNor.Base.Mathematics.Geometry;
 using LanteNor.Units;
 using LanteNor.Tower.ConceptualModel;
 using LanteNor.Tower.ConceptualModel.Config;
