@@ -25,11 +25,20 @@ namespace LanteNor.ADA.ChargesNoeudsImport
         {
             Unite = unite;
             ID = unite->ID;
+            _nom = new string(NativeMethods.CBase_TchrToCS(&unite->Nom));
         }
 
         public UniteWrapper Instance
         {
             get { return this; }
+        }
+
+        /// <summary>
+        /// The unit's name, shown in the unit lists; null on a deserialized wrapper.
+        /// </summary>
+        public string Nom
+        {
+            get { return _nom; }
         }
 
         public int ID
@@ -62,6 +71,7 @@ namespace LanteNor.ADA.ChargesNoeudsImport
 
         #region Private
         private int _intId;
+        private string _nom;
         private unsafe CUnite* _unite = null;
         #endregion
     }
