@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows;
-using LanteNor.JallaNix.View;
 using LanteNor.ADAGPontLance.PontLanceGenerator;
-using LanteNor.ADAComparateur.Controller;
 using LanteNor.ADAGPontLance.Properties;
 using RibbonViewer.View;
 using Divelements.SandDock;

@@ -1,6 +1,5 @@
 using System;
 using LanteNor.JallaNix;
-using LanteNor.Base;
 
 namespace LanteNor.ADAGPontLance
 {

@@ -6,12 +6,10 @@ using LanteNor.ADAGPontLance.PontLanceGenerator;
 using LanteNor.BaseClasses;
 using LanteNor.Cad.Shapes;
 using LanteNor.Cad.Shapes.ShAttributes;
-using LanteNor.Style.Utility;
 using LanteNor.ADAGPontLance.PontLanceGenerator.Modele;
 using LanteNor.Controls;
 using LanteNor.BaseClasses.Collections;
 using LanteNor.ADACAD;
-using LanteNor.ADACAD.CAD;
 
 namespace LanteNor.ADAGPontLance
 {

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.IO;
-using LanteNor.ComponentModel;
 using LanteNor.JallaNix;
 using LanteNor.ADAGPontLance.PontLanceGenerator;
 using LanteNor.ADAGPontLance.Properties;

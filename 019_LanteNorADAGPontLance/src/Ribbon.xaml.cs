@@ -2,7 +2,7 @@ namespace LanteNor.ADAGPontLance
 {
     using System.Runtime.CompilerServices;
     using System.Windows;
-    using Microsoft.Windows.Controls.Ribbon;
+    using System.Windows.Controls.Ribbon;
 
     public partial class Ribbon
     {

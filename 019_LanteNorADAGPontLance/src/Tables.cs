@@ -9,8 +9,6 @@ using LanteNor.ADAComparateur.GUI.R_Theta;
 using LanteNor.ADAComparateur.GUI.Extremum;
 using LanteNor.ADAComparateur.GUI.Bearing;
 using LanteNor.ADAComparateur.GUI.Contrainte;
-using LanteNor.JallaNix.View;
-using LanteNor.ADAComparateur.Controller;
 using LanteNor.ADAComparateur.Model;
 using LanteNor.JallaNix;
 using LanteNor.ADAGPontLance.PontLanceGenerator;

@@ -1,7 +1,6 @@
 using System;
 using LanteNor.ADACAD;
 using LanteNor.JallaNix;
-using LanteNor.JallaNix.View;
 
 namespace LanteNor.ADAGPontLance
 {

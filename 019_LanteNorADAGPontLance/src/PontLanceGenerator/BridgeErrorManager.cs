@@ -1,5 +1,4 @@
 using System;
-using LanteNor.ADAG.GUI.Common.ADALogController;
 using System.Windows.Input;
 using Divelements.SandDock;
 using LanteNor.Controls;

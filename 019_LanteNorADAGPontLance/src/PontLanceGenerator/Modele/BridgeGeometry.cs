@@ -30,7 +30,7 @@ namespace LanteNor.ADAGPontLance.PontLanceGenerator.Modele
         private BindingListWithEvents<ThetaAppui> _thetaAppui = new BindingListWithEvents<ThetaAppui>();
         private BindingListWithEvents<RThetaAppui> _rThetaAppui = new BindingListWithEvents<RThetaAppui>();
         private BindingListWithEvents<ExtremumAppui> _extremumAppui = new BindingListWithEvents<ExtremumAppui>();
-        private BindingListWithEvents<ContrainteTable> _contrainte = new BindingListWithEvents<ContrainteTable>();
+        private BindingListWithEvents<ContrainteMembrure> _contrainte = new BindingListWithEvents<ContrainteMembrure>();
        
         internal BridgeGeometry()
         { }
@@ -125,7 +125,7 @@ namespace LanteNor.ADAGPontLance.PontLanceGenerator.Modele
             set { _extremumAppui = value; }
         }
         [XmlElement()]
-        public BindingListWithEvents<ContrainteTable> ContrainteTable
+        public BindingListWithEvents<ContrainteMembrure> ContrainteTable
         {
             get { return _contrainte; }
             set { _contrainte = value; }

@@ -1,15 +1,13 @@
 using System;
 using System.Collections.Generic;
 
-using LanteNor.Base.Serialization;
 using LanteNor.BaseClasses.EnumType;
+using EnumType = LanteNor.BaseClasses.EnumType;
 using LanteNor.ADACAD;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using LanteNor.BaseClasses.Collections;
 using LanteNor.BaseClasses;
-using LanteNor.ComparateurDocs.Documents3D.Modele;
-using LanteNor.PontLanceGenerator;
 
 
 

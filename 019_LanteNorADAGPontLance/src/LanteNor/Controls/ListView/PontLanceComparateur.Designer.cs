@@ -1016,7 +1016,7 @@ namespace LanteNor.Controls.ListView
                     
                             lstPoints3DNoeuds.Add(firstPt);
                             lstPoints3DNoeuds.Add(secondPt);
-                            foundSection.GetSectionPolygone(ref lstSectionPoints, lstPoints3DNoeuds);
+                            foundSection.GetSectionPolygone(out lstSectionPoints, lstPoints3DNoeuds);
                         }
                         for (int pos = 0; pos < rowsMemRes.Count(); pos++)
                         {
