@@ -662,10 +662,14 @@ namespace LanteNor.GenToit.Modele
             Line3D core2 = new Line3D(droite, sommet);
 
             // The frame has its origin at the apex foot on the base, X along the base and Y toward
-            // the apex.
+            // the apex. X is taken from the whole base, so a foot on droite (a right angle there,
+            // as on a corner roof) still gives an axis.
             Point3D pProj = cote.GetProjection(sommet);
+            // An apex on its base (a corner of no width, against a wall) makes no floor; the
+            // callers skip null.
+            if (Point3D.ApproxEqual(pProj, sommet)) return null;
 
-            Ucs ucs = new Ucs("", pProj, droite - pProj, sommet - pProj, Point3D.Zero);
+            Ucs ucs = new Ucs("", pProj, droite - gauche, sommet - pProj, Point3D.Zero);
             cote.TransformToLocal(ucs);
             cote1.TransformToLocal(ucs);
             core2.TransformToLocal(ucs);
@@ -923,11 +927,10 @@ namespace LanteNor.GenToit.Modele
                 plancher.RepartitionJK = 1;
                 plancher.RepartitionKL = 0;
                 plancher.RepartitionLI = 0;
-            }
 
-            // Runs even when plancher is null.
-            plancher.TransformFromLocal(ucsVersant);
-            plancher.TransformFromLocal(ucsToit);
+                plancher.TransformFromLocal(ucsVersant);
+                plancher.TransformFromLocal(ucsToit);
+            }
             return plancher;
         }
 
