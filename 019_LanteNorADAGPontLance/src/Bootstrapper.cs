@@ -155,7 +155,7 @@ namespace LanteNor.ADAGPontLance
 
         protected MainWindowViewModel CreateViewModel()
         {
-            return new MainWindowViewModel
+            var viewModel = new MainWindowViewModel
             {
                 Moments = new StepViewModel
                 {
@@ -198,6 +198,10 @@ namespace LanteNor.ADAGPontLance
                     Title = GUIString.WZ_STEP_EXTREMUM
                 },
             };
+            // The title follows the open file and its unsaved state; the controller lets go on
+            // application exit.
+            new TitleController(viewModel);
+            return viewModel;
         }
     }
 }

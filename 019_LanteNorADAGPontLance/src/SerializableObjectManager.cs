@@ -126,6 +126,8 @@ namespace LanteNor.ADAGPontLance
 		protected void OnStateChanged([SuppressMessage("Microsoft.Reliability", "CA2000:DisposeObjectsBeforeLosingScope")]SerializableObjectState newState)
 		{
 			_stateChanged.IfNotNull(e => e(newState));
+			// The title listens for "State".
+			RaisePropertyChanged("State");
 		}
 
 		protected void OnObjectChanging()
@@ -136,6 +138,8 @@ namespace LanteNor.ADAGPontLance
 		protected void OnObjectChanged(BridgeGeometry geometry)
 		{
 			_objectChanged.IfNotNull(e => e(geometry));
+			// The tables and the drawing listen for "Bridge".
+			RaisePropertyChanged("Bridge");
 		}
 
 		#endregion Methods

@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.ComponentModel;
@@ -12,6 +14,22 @@ namespace CreateExcel
         [DllImport("Kernel32.dll")]
         private static extern bool QueryPerformanceFrequency(out long lpFrequency);
 
+        /// <summary>
+        /// The same counter where Kernel32 is missing (Mono on Linux): Stopwatch reads the
+        /// system's high-resolution counter (on Windows, QueryPerformanceCounter itself).
+        /// </summary>
+        private static bool Counter(out long lpPerformanceCount)
+        {
+            try { return QueryPerformanceCounter(out lpPerformanceCount); }
+            catch (DllNotFoundException) { lpPerformanceCount = Stopwatch.GetTimestamp(); return Stopwatch.IsHighResolution; }
+        }
+
+        private static bool Frequency(out long lpFrequency)
+        {
+            try { return QueryPerformanceFrequency(out lpFrequency); }
+            catch (DllNotFoundException) { lpFrequency = Stopwatch.Frequency; return Stopwatch.IsHighResolution; }
+        }
+
         private long startTime, stopTime;
         private long freq;
 
@@ -23,7 +41,7 @@ namespace CreateExcel
 
             // Without a high-resolution counter the timer cannot work, so construction fails at
             // once.
-            if (QueryPerformanceFrequency(out freq) == false)
+            if (Frequency(out freq) == false)
             {
                 // high-performance counter not supported
                 throw new Win32Exception();
@@ -36,13 +54,13 @@ namespace CreateExcel
             // Yields the rest of the time slice so the start reading is less likely to be cut off
             // by a thread switch.
             Thread.Sleep(0);
-            QueryPerformanceCounter(out startTime);
+            Counter(out startTime);
         }
 
         // Stop the timer
         public void Stop()
         {
-            QueryPerformanceCounter(out stopTime);
+            Counter(out stopTime);
         }
         public double Duration
         {

@@ -109,8 +109,8 @@ namespace CreateExcel
             {
                 throw new FileNotFoundException();
             }
-            //Open odbc connection
-            OdbcConnection myConn = new OdbcConnection("Driver={Microsoft Access Driver (*.mdb)};DBQ=" + DBName);
+            //Open odbc connection (the DatabaseConnection setting, the Access driver by default)
+            OdbcConnection myConn = new OdbcConnection(string.Format(LanteNor.ADAGPontLance.Properties.Settings.Default.DatabaseConnection, DBName));
             myConn.Open();
             return myConn;
         }

@@ -54,8 +54,8 @@ private static ImageSource _image;
 
         private void ModelManager_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            // A different tower makes the listed errors stale, so they are hidden.
-            if (e.PropertyName == "Tower")
+            // A different bridge makes the listed errors stale, so they are hidden.
+            if (e.PropertyName == "Bridge")
             {
                 this.HideErrors();
             }

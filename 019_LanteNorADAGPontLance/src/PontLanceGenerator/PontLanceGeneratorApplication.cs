@@ -155,6 +155,8 @@ namespace LanteNor.ADAGPontLance.PontLanceGenerator
             // "C:\a\b.dgc" gives "C:\a"; a path without a backslash makes LastIndexOf return -1
             // and Substring throw.
             string FilePath = this.mFilePath.Substring(0, mFilePath.LastIndexOf("\\"));
+            // The selector lists the envelopes the comparator's facade was given: the host's.
+            new LanteNor.ADAComparateur.ComparateurFcd().EnveloppesDisponibles = Context.EnveloppesDisponibles;
             SelecteurVd1 window = new SelecteurVd1(FilePath, true);
             window.Show();
             return true;

@@ -1178,7 +1178,7 @@ namespace LanteNor.Controls.ListView
                     string filePathRes = Path.Combine(mFilePath,nameRes + "_R.vr1");
                     if (name1.Contains("vd1"))
                     {
-                        string path = mFilePath + "\\" + name1;
+                        string path = Path.Combine(mFilePath, name1);
                         OdbcConnection connection = mUtilitaire.OpenConnection(path);
                         name = Path.GetFileNameWithoutExtension(path);
                         mUtilitaire.FillDataset("SELECT MEMBRURE.nID, MEMBRURE.csNumero, MEMBRURE.nIDNi, MEMBRURE.nIDNj, MEMBRURE.nComportement, MEMBRURE.nAxeMobile, Membrure_Section.nIDSection FROM MEMBRURE INNER JOIN Membrure_Section ON MEMBRURE.nID = Membrure_Section.nID WHERE (((MEMBRURE.nComportement)<>2))", "", connection, name, 2, header);
