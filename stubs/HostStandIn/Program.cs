@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace HostStandIn
 {
-    internal static class Program
+    internal static partial class Program
     {
         [STAThread]
         private static int Main(string[] args)
@@ -18,10 +18,13 @@ namespace HostStandIn
                     return Batch(Array.IndexOf(args, "--pont") > 0);
                 case "comparateur":
                     return Comparateur(args);
+                case "gentoit":
+                    return GenToit(args);
                 default:
                     Console.WriteLine("usage: HostStandIn.exe <command> [arguments]");
                     Console.WriteLine("  batch [--pont]   batch-analysis picker (013): prints the chosen files, run type and bExit");
                     Console.WriteLine("  comparateur <folder> [--odbc <connection string>] [<id>=<envelope> ...]   results comparator (026) on the projects of <folder>");
+                    Console.WriteLine("  gentoit [<length> <width> [<height>]]   roof-truss generator (020, WPF: Windows only) on a rectangular roof support: prints the members and floors exported");
                     return 1;
             }
         }
