@@ -39,7 +39,9 @@ namespace LanteNor.GenToit
             String msg = _controller.Parametres.Error;
             if (!String.IsNullOrEmpty(msg) || !(_controller.UI.EtapeParam.IsValid))
             {
-                _controller.UI.SendMessageToUser(String.Format(Properties.Messages.ERR_INVALID_DATA, msg));
+                // The step controller shows LastError on the steps after this one.
+                this.LastError = ErrorEtape.Create(String.Format(Properties.Messages.ERR_INVALID_DATA, msg));
+                _controller.UI.SendMessageToUser(this.LastError.Message);
                 return false;
             }
             return true;
