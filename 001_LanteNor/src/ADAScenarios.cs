@@ -1,12 +1,8 @@
 using System;
 
-using LanteNor.Base;
-using LanteNor.Base.Configuration;
-using LanteNor.Tower.ConceptualModel.Config.Scenarios;
+using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
 using LanteNor.Units;
-using LanteNor.Base.CDForms;
 using LanteNor.ADA.VDStructWrappers;
-using LanteNor.Units.Geometry;
 using LanteNor.NetBridge;
 
 internal partial class ADAIceWeightScenario :  IceWeightScenario, IDisposable
@@ -57,9 +53,9 @@ internal partial class ADAIceWeightScenario :  IceWeightScenario, IDisposable
     }
 
     /// <summary>
-    /// Sealed so derived types cannot replace this entry point and skip Dispose(bool).
+    /// Not virtual, so derived types cannot replace this entry point and skip Dispose(bool).
     /// </summary>
-    public sealed override void Dispose()
+    public void Dispose()
     {
         this.Dispose(true);
         System.GC.SuppressFinalize(this);
@@ -107,7 +103,7 @@ internal partial class AdaCsaWindLoadScenario : CSAWindLoadScenario, IDisposable
         }
     }
 
-    public sealed override void Dispose()
+    public void Dispose()
     {
         this.Dispose(true);
         System.GC.SuppressFinalize(this);
@@ -155,7 +151,7 @@ internal partial class AdaEnvCanWindLoadScenario : EnvCanWindLoadScenario, IDisp
         }
     }
 
-    public sealed override void Dispose()
+    public void Dispose()
     {
         this.Dispose(true);
         System.GC.SuppressFinalize(this);
@@ -203,7 +199,7 @@ internal partial class AdaJalmeTecWindLoadScenario : JalmeTecWindLoadScenario, I
         }
     }
 
-    public sealed override void Dispose()
+    public void Dispose()
     {
         this.Dispose(true);
         System.GC.SuppressFinalize(this);

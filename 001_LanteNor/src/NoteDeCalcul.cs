@@ -62,6 +62,38 @@ internal class NoteDeCalcul : NoteCalServices
     }
 
     /// <summary>
+    /// The note's title, as the host names the document.
+    /// </summary>
+    public override unsafe string DocumentName
+    {
+        get { return m_pNoteDeCalcul->m_CsTitre.ToString(); }
+    }
+
+    /// <summary>
+    /// The host's window that owns the preview; zero when there is none.
+    /// </summary>
+    public override unsafe IntPtr GetParentHandle()
+    {
+        return CCrtNoteCalcul_GetParent(m_pNoteDeCalcul);
+    }
+
+    /// <summary>
+    /// Pages the host lays the note out on for this printer; -1 when it prints until Print(hDc) says it is done.
+    /// </summary>
+    public override unsafe int GetNbrPage(IntPtr hdc)
+    {
+        return CCrtNoteCalcul_GetNbrPage(m_pNoteDeCalcul, hdc);
+    }
+
+    /// <summary>
+    /// The host draws page curPage (one-based) of the note on hDc.
+    /// </summary>
+    public override unsafe void Print(IntPtr hDc, int curPage)
+    {
+        CCrtNoteCalcul_Print(m_pNoteDeCalcul, hDc, curPage);
+    }
+
+    /// <summary>
     /// Always returns false, and nothing is drawn to hDc.
     /// </summary>
     public override bool Print(IntPtr hDc)

@@ -1,15 +1,9 @@
 using System;
 
-using LanteNor.Base;
 using LanteNor.NetBridge;
 using LanteNor.ADA.VDStructWrappers;
 using LanteNor.Tower;
-using LanteNor.Tower.ConceptualModel.Session;
-using LanteNor.Tower.ConceptualModel.Config.Scenarios;
-using LanteNor.Tower.ConceptualModel.Config.Method;
-using ScenarioType = LanteNor.ADAGTower.ConceptualModel.Settings.ScenarioType;
-using LanteNor.Tower.ConceptualModel.Material;
-using LanteNor.ADAGTower.ConceptualModel.Settings;
+using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
 
 internal partial class TowerResults : LanteNor.Tower.ITowerResults, IDisposable
 {

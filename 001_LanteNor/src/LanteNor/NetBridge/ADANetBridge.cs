@@ -253,7 +253,7 @@ internal partial class GenToitExportation : LanteNor.NetBridge.CGenerateurFacade
                 continue;
             }
 
-            LanteNor.Maths.Geometry3D.Line3D vLine3D = new LanteNor.Maths.Geometry3D.Line3D(membrure.m_pNi.m_pt, membrure.m_pNj.m_pt);
+            LanteNor.Maths.Geometry3D.Line3D vLine3D = new LanteNor.Maths.Geometry3D.Line3D((LanteNor.Maths.Points.Point3D)membrure.m_pNi.m_pt, (LanteNor.Maths.Points.Point3D)membrure.m_pNj.m_pt);
             vPnoeud = new System.Collections.Generic.List<CNoeudX>();
             foreach (LanteNor.BaseClasses.Message vMessageNoeud in this._selectionNoeudScinder.m_PV)
             {
@@ -270,7 +270,7 @@ internal partial class GenToitExportation : LanteNor.NetBridge.CGenerateurFacade
                     continue;
                 }
 
-                if (LanteNor.Maths.Geometry3D.SuperimposedMethods.IsSuperimposed(vLine3D, vNoeud.m_pt, 0.0001))
+                if (LanteNor.Maths.Geometry3D.SuperimposedMethods.IsSuperimposed(vLine3D, (LanteNor.Maths.Points.Point3D)vNoeud.m_pt, 0.0001))
                 {
                     vPnoeud.Add(vNoeud);
                 }
@@ -661,7 +661,7 @@ internal class GenerateurToursExportation : LanteNor.NetBridge.CGenerateurFacade
     }
 }
 
-internal class TowerMemberWrapper : LanteNor.ADA.VDStructWrappers.MembrureWrapper, LanteNor.Tower.ConceptualModel.ITowerMember
+internal partial class TowerMemberWrapper : LanteNor.ADA.VDStructWrappers.MembrureWrapper, LanteNor.Tower.ConceptualModel.ITowerMember
 {
     private void InternalDispose()
     {
@@ -706,7 +706,7 @@ internal class TowerMemberWrapper : LanteNor.ADA.VDStructWrappers.MembrureWrappe
     }
 }
 
-internal class TowerNodeWrapper : LanteNor.ADA.VDStructWrappers.NoeudWrapper, LanteNor.Tower.ConceptualModel.ITowerNode
+internal partial class TowerNodeWrapper : LanteNor.ADA.VDStructWrappers.NoeudWrapper, LanteNor.Tower.ConceptualModel.ITowerNode
 {
     System.Collections.Generic.List<LanteNor.Tower.ConceptualModel.ITowerMember> _availableMembers;
 

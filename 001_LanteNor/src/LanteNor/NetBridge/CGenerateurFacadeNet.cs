@@ -7,30 +7,9 @@ using Guid = System.Guid;
 using LanteNor.BaseClasses;
 using LanteNor.NetBridge;
 using LanteNor.Units;
-using LanteNor.Units.General;
-using LanteNor.Units.Mecanique;
-using LanteNor.Units.Geometry;
-using LanteNor.Base;
-using LanteNor.Base.CDCoupes;
-using LanteNor.Base.CDForms;
 using LanteNor.ADA.VDStructWrappers;
 using LanteNor.Tower;
-using LanteNor.Tower.ConceptualModel.Session;
-using LanteNor.Tower.ConceptualModel.Config.Scenarios;
-using LanteNor.Tower.ConceptualModel.Config.Method;
-using LanteNor.Tower.ConceptualModel.Material;
-using LanteNor.ADAGTower.ConceptualModel.Settings;
-using LanteNor.ADAGBridge;
-using LanteNor.ADAGBridge.Conceptual;
-using LanteNor.ADAGBridge.Conceptual.Geometry.Sections;
-using LanteNor.ADAGBridge.Session;
-using LanteNor.ADAGBridge.Conceptual.Characteristics;
-using LanteNor.ADAGBridge.Conceptual.Characteristics.Base;
-using LanteNor.ADAGBridge.Materials;
-using LanteNor.EnginneringObjects.Model;
-using LanteNor.Base.CDEtageres;
-using LanteNor.ADAGenBuilding.ConceptualModel;
-using LanteNor.ADAGenBuilding.Conceptual.Types;
+using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
 
 namespace LanteNor.NetBridge
 {

@@ -90,6 +90,8 @@ namespace LanteNor.NetBridge
             this.lblVersion = new Label();
             this.lblChoix = new Label();
             this.treeViewRadioBox1 = new TreeViewRadioBox();
+            this.lblModules = new Label();
+            this.boxModules = new ListBox();
             this.listIcone = new ImageList(this.components);
             this._tvTooltip = new ToolTip(this.components);
             this.SuspendLayout();
@@ -189,6 +191,28 @@ namespace LanteNor.NetBridge
             this.treeViewRadioBox1.NodeMouseHover += new TreeNodeMouseHoverEventHandler(this.treeViewRadioBox1_NodeMouseHover);
             this.treeViewRadioBox1.MouseMove += new MouseEventHandler(this.treeViewRadioBox1_MouseMove);
             this.treeViewRadioBox1.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.treeViewRadioBox1_NodeMouseClick);
+            // 
+            // lblModules
+            // 
+            this.lblModules.AutoSize = true;
+            this.lblModules.BackColor = System.Drawing.Color.Transparent;
+            this.lblModules.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblModules.Location = new System.Drawing.Point(368, 217);
+            this.lblModules.Name = "lblModules";
+            this.lblModules.TabIndex = 8;
+            // 
+            // boxModules
+            // 
+            this.boxModules.BorderStyle = BorderStyle.None;
+            this.boxModules.DrawMode = DrawMode.OwnerDrawFixed;
+            this.boxModules.Font = new System.Drawing.Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.boxModules.ItemHeight = 20;
+            this.boxModules.Location = new System.Drawing.Point(370, 238);
+            this.boxModules.Name = "boxModules";
+            this.boxModules.SelectionMode = SelectionMode.None;
+            this.boxModules.Size = new System.Drawing.Size(296, 225);
+            this.boxModules.TabIndex = 9;
+            this.boxModules.DrawItem += new DrawItemEventHandler(this.boxModules_DrawItem);
             // 
             // listIcone
             // 

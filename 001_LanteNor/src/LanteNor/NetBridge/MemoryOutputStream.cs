@@ -1,10 +1,5 @@
-using LanteNor.ADA.Base.ADAGObjects;
 using LanteNor.ShapeConverter;
 using LanteNor.Globalization;
-using LanteNor.Units.General;
-using LanteNor.Units.Mecanique;
-using LanteNor.Units.Geometry;
-using LanteNor.Math;
 
 namespace LanteNor.NetBridge
 {

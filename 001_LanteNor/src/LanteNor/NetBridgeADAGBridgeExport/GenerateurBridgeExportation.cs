@@ -2,7 +2,6 @@ using LanteNor.NetBridge;
 using LanteNor.BaseClasses;
 using LanteNor.ADAGBridge;
 using LanteNor.ADAGPontLance;
-using LanteNor.ADA.Preprocessor;
 using LanteNor.ADA.VDStructWrappers;
 using System;
 using System.Collections.Generic;
