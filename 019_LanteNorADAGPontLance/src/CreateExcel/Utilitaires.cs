@@ -110,7 +110,7 @@ namespace CreateExcel
                 throw new FileNotFoundException();
             }
             //Open odbc connection (the DatabaseConnection setting, the Access driver by default)
-            OdbcConnection myConn = new OdbcConnection(string.Format(LanteNor.ADAGPontLance.Properties.Settings.Default.DatabaseConnection, DBName));
+            OdbcConnection myConn = new OdbcConnection(string.Format(LanteNor.ADAGPontLance.Properties.DatabaseSettings.Default.DatabaseConnection, DBName));
             myConn.Open();
             return myConn;
         }

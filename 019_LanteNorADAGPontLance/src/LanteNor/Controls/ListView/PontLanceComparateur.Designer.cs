@@ -324,6 +324,7 @@ namespace LanteNor.Controls.ListView
             this.cboEnveloppe.FormattingEnabled = true;
             this.cboEnveloppe.Name = "cboEnveloppe";
             this.cboEnveloppe.Sorted = true;
+            this.cboEnveloppe.SelectedIndexChanged += new System.EventHandler(this.cboEnveloppe_SelectedIndexChanged);
             // 
             // lblNomEnveloppe
             // 

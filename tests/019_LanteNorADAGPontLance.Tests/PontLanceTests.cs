@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Odbc;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using LanteNor.ADA.VDStructWrappers;
+using LanteNor.ADACAD;
+using LanteNor.ADAComparateur.GUI.ComparateurVD1;
+using LanteNor.ADAComparateur.GUI.Contrainte;
+using LanteNor.ADAComparateur.GUI.Moment_M;
+using LanteNor.ADAComparateur.GUI.Réaction_R;
+using LanteNor.ADAGPontLance.PontLanceGenerator;
+using LanteNor.ADAGPontLance.PontLanceGenerator.Modele;
+using LanteNor.Controls.Chiffrier;
+using LanteNor.Controls.ListView;
+using LanteNor.JallaNix;
+using Xunit;
+
+namespace LanteNor.ADAGPontLance.Tests
+{
+    /// <summary>
+    /// The launched-bridge tool as the host opens it (GenPontLanceFcd), with the tables wired as the
+    /// bootstrapper wires them; the stage projects are SQLite .vd1 and _R.vr1 files made here.
+    /// </summary>
+    public unsafe class PontLanceTests : IDisposable
+    {
+        private const string Sqlite = "Driver=SQLite3;Database={0}";
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "pontlance-" + Guid.NewGuid().ToString("N"));
+        private readonly List<IntPtr> blocs = new List<IntPtr>();
+        private readonly Host host = new Host();
+
+        public PontLanceTests()
+        {
+            Directory.CreateDirectory(folder);
+            Properties.DatabaseSettings.Default.DatabaseConnection = Sqlite;
+            LanteNor.ADAComparateur.Properties.Settings.Default.DatabaseConnection = Sqlite;
+        }
+
+        public void Dispose()
+        {
+            PontLanceGeneratorApplication.Current.ShutDown();
+            Directory.Delete(folder, true);
+            blocs.ForEach(Marshal.FreeHGlobal);
+        }
+
+        /// <summary>The host's document: it records what the tool asks it to generate.</summary>
+        private class Host : IExportPontLanceFcd
+        {
+            public readonly List<string> Generated = new List<string>();
+            public void Add(CMembrureX membrure) { }
+            public void Clear() { }
+            public void Transfert() { }
+            public CNoeudX GetNoeud(double x, double y, double z) { return null; }
+            public void GenererFichiers(double fPas, int pPas, double pDistance) { Generated.Add(fPas + " " + pPas + " " + pDistance); }
+        }
+
+        private class Enveloppe : IEnveloppe
+        {
+            public string Nom { get; set; }
+            public int ID { get; set; }
+        }
+
+        /// <summary>
+        /// The facade as the host fills it: section 7 (a 0.2 x 0.4 rectangle, area 0.08, Ix 1.0667e-3,
+        /// Iy 2.6667e-4), envelopes 1 ENV1 and 2 ENV2, and its file in the folder, Windows-style.
+        /// </summary>
+        private GenPontLanceFcd Facade()
+        {
+            CXSection* section = (CXSection*)Marshal.AllocHGlobal(sizeof(CXSection));
+            blocs.Add((IntPtr)section);
+            *section = default(CXSection);
+            section->m_ID = 7;
+            section->m_fAire = 0.08f;
+            section->m_fIx = 0.2f * 0.4f * 0.4f * 0.4f / 12;
+            section->m_fIy = 0.4f * 0.2f * 0.2f * 0.2f / 12;
+            double* contour = (double*)Marshal.AllocHGlobal(8 * sizeof(double));
+            blocs.Add((IntPtr)contour);
+            double[] xy = { -0.1, -0.2, 0.1, -0.2, 0.1, 0.2, -0.1, 0.2 };
+            for (int i = 0; i < 8; i++) contour[i] = xy[i];
+            section->m_pContour = contour;
+            section->m_nNbPoints = 4;
+            var fcd = new GenPontLanceFcd(host);
+            fcd.SectionDisponibles = new List<ISection> { new SectionWrapper(section) };
+            fcd.EnveloppesDisponibles = new List<IEnveloppe> { new Enveloppe { ID = 1, Nom = "ENV1" }, new Enveloppe { ID = 2, Nom = "ENV2" } };
+            fcd.AddMembers(new List<IMembrure>());
+            fcd.AddNodes(new List<INode>());
+            fcd.SetFilePath(folder + "\\pont.vd1");
+            return fcd;
+        }
+
+        /// <summary>The tables and the context as the bootstrapper joins them.</summary>
+        private static Tables WireTables()
+        {
+            Tables tables = Tables.CreateNew();
+            new TablesController(tables);
+            BridgeContext context = PontLanceGeneratorApplication.Current.Context;
+            context.TableCisaillement = tables.CisaillementTable;
+            context.TableAxial = tables.AxialTable;
+            context.TableDeflexion = tables.DeflexionTable;
+            context.TableExtremum = tables.ExtremumTable;
+            context.TableMoment = tables.MomentTable;
+            context.TableRTheta = tables.RThetaTable;
+            context.TableReaction = tables.ReactionTable;
+            context.TableTheta = tables.ThetaTable;
+            context.TableBearing = tables.BearingTable;
+            context.TableContrainte = tables.ContrainteTable;
+            return tables;
+        }
+
+        private static void Execute(OdbcConnection connection, string sql, params object[] values)
+        {
+            using (var command = new OdbcCommand(sql, connection))
+            {
+                foreach (object value in values) command.Parameters.AddWithValue("p" + command.Parameters.Count, value);
+                command.ExecuteNonQuery();
+            }
+        }
+
+        private static OdbcConnection Open(string file)
+        {
+            var connection = new OdbcConnection(string.Format(Sqlite, file));
+            connection.Open();
+            return connection;
+        }
+
+        /// <summary>
+        /// Stage k of the launch: the deck launched by 5 (k - 1). Nodes 1..4 at x = 10 (i - 1) + shift,
+        /// all supports: 1 and 4 free (nMz 0, rear of the structure and nose tip), 2 and 3 bearings
+        /// (nMz 1). Members 1 (1-2) and 2 (2-3) are beams, 3 (3-4) the nose, 4 a footing (not
+        /// compared); all of section 7. Envelope 1: Mx = k (10 m + z), Vy = 2k, Nz = -5k at z = 0 and
+        /// 10; node i moves (0.001 k, 0.002 k i); reaction Ry = 100 k + i.
+        /// </summary>
+        private void Stage(int k)
+        {
+            string name = Path.Combine(folder, "pont_E" + k);
+            double shift = 5 * (k - 1);
+            using (OdbcConnection vd1 = Open(name + ".vd1"))
+            {
+                Execute(vd1, "CREATE TABLE MEMBRURE (nID INTEGER, csNumero TEXT, nIDNi INTEGER, nIDNj INTEGER, nComportement INTEGER, nAxeMobile INTEGER)");
+                Execute(vd1, "CREATE TABLE Membrure_Section (nID INTEGER, nIDSection INTEGER)");
+                Execute(vd1, "CREATE TABLE NOEUD (nID INTEGER, csNumero TEXT, fX REAL, fY REAL)");
+                Execute(vd1, "CREATE TABLE SUPPORT (nID INTEGER, nMz INTEGER, nRy INTEGER)");
+                for (int m = 1; m <= 4; m++)
+                {
+                    Execute(vd1, "INSERT INTO MEMBRURE VALUES (?, ?, ?, ?, ?, ?)", m, "M" + m, m == 4 ? 1 : m, m == 4 ? 4 : m + 1, m == 4 ? 2 : 0, m == 3 ? 2 : 1);
+                    Execute(vd1, "INSERT INTO Membrure_Section VALUES (?, ?)", m, 7);
+                }
+                for (int i = 1; i <= 4; i++)
+                {
+                    Execute(vd1, "INSERT INTO NOEUD VALUES (?, ?, ?, ?)", i, "N" + i, 10.0 * (i - 1) + shift, 0.0);
+                    Execute(vd1, "INSERT INTO SUPPORT VALUES (?, ?, ?)", i, i == 2 || i == 3 ? 1 : 0, 1);
+                }
+            }
+            using (OdbcConnection vr1 = Open(name + "_R.vr1"))
+            {
+                Execute(vr1, "CREATE TABLE ENV_RES_MEMB (ID_MEM INTEGER, ID_COMENV INTEGER, TYPE INTEGER, z REAL, Mx REAL, My REAL, Vy REAL, Nz REAL)");
+                Execute(vr1, "CREATE TABLE ENV_RES_NO (nID INTEGER, nIDCombin INTEGER, nTYPE INTEGER, fu REAL, fv REAL)");
+                Execute(vr1, "CREATE TABLE ENV_RES_SUPPORT (ID_NO INTEGER, ID_COMENV INTEGER, Type INTEGER, Ry REAL)");
+                for (int m = 1; m <= 3; m++)
+                {
+                    foreach (double z in new[] { 0.0, 10.0 })
+                    {
+                        Execute(vr1, "INSERT INTO ENV_RES_MEMB VALUES (?, 1, 13, ?, ?, 0, ?, ?)", m, z, k * (10 * m + z), 2.0 * k, -5.0 * k);
+                        Execute(vr1, "INSERT INTO ENV_RES_MEMB VALUES (?, 2, 13, ?, 99, 0, 99, 99)", m, z);
+                    }
+                }
+                for (int i = 1; i <= 4; i++)
+                {
+                    Execute(vr1, "INSERT INTO ENV_RES_NO VALUES (?, 1, 13, ?, ?)", i, 0.001 * k, 0.002 * k * i);
+                    Execute(vr1, "INSERT INTO ENV_RES_SUPPORT VALUES (?, 1, 13, ?)", i, 100.0 * k + i);
+                }
+            }
+        }
+
+        private static T Control<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static object[] Row(CDChiffrier grid, int row)
+        {
+            return grid.Rows[row].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
+        }
+
+        [Fact]
+        public void ComparisonFillsTheTenTablesFromTheStagesOfTheProjectFolder()
+        {
+            Stage(1);
+            Stage(2);
+            Facade();
+            Tables tables = WireTables();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                PontLanceComparateur form = Application.OpenForms.OfType<PontLanceComparateur>().FirstOrDefault();
+                if (form == null) return;
+                timer.Stop();
+                Assert.Equal(new[] { "pont_E1.vd1", "pont_E2.vd1" }, Control<ListView>(form, "lstFiles").Items.Cast<ListViewItem>().Select(i => i.Text));
+                Control<CheckBox>(form, "chkSelectAll").Checked = true;
+                Control<Button>(form, "btnExport").PerformClick();
+            };
+            timer.Start();
+
+            Assert.True(PontLanceGeneratorApplication.Current.ComparerFichiers());
+
+            // Members (moment, shear, axial, stress): number, position, min, its stage, max, its stage, then stage 1, stage 2.
+            Assert.Equal(new object[] { "M1", 0.0, 10.0, "1", 20.0, "2", 10.0, 20.0 }, Row(tables.MomentTable.spreadsheet, 0));
+            Assert.Equal(6, tables.MomentTable.spreadsheet.RowCount);
+            Assert.Equal(new object[] { "M1", 0.0, -10.0, "2", -5.0, "1", -5.0, -10.0 }, Row(tables.AxialTable.spreadsheet, 0));
+            Assert.Equal(4.0, (double)Row(tables.CisaillementTable.spreadsheet, 5)[7]);
+            // Stress at M1, z = 0, stage 1: N/A - M y / Ix at the outline's corners, y = +-0.2.
+            double sigma = -5 / 0.08, bending = 10 * 0.2 / (0.2 * 0.4 * 0.4 * 0.4 / 12);
+            object[] stress = Row(tables.ContrainteTable.spreadsheet, 0);
+            Assert.Equal(sigma - bending, (double)stress[6], 2);
+            Assert.Equal(sigma + bending, (double)stress[7], 2);
+            // Supports (bearings 2 and 3 where stage 2 has them, x = 15 and 25) read on the beam that
+            // spans them in each stage (stage 1: member 2, nodes 2-3; stage 2: member 1, nodes 1-2):
+            // reaction at its first node with the max and its stage, deflexion, rotation, moment.
+            Assert.Equal(new object[] { "N2", 15.0, 201.0, "2", 102.0, 201.0 }, Row(tables.ReactionTable.spreadsheet, 0));
+            Assert.Equal(0.004 + 0.002 / 10 * (15 - 10.001), (double)Row(tables.DeflexionTable.spreadsheet, 0)[2], 5);
+            double theta = Math.Atan2(-0.002, -10);
+            Assert.Equal(theta, (double)Row(tables.ThetaTable.spreadsheet, 0)[2], 6);
+            Assert.Equal((2 * 20 + 2 * 30) / 2.0, (double)Row(tables.BearingTable.spreadsheet, 1)[3], 6);
+            // Reaction times rotation, and a last row with their sum (min and max over the stages).
+            Assert.Equal(3, tables.RThetaTable.spreadsheet.RowCount);
+            Assert.Equal(102 * theta, (double)Row(tables.RThetaTable.spreadsheet, 0)[4], 6);
+            // Rear of the structure and nose tip (free supports 1 and 4): their vertical position.
+            Func<object, object> round = v => v is double d ? Math.Round(d, 6) : v;
+            Assert.Equal(new object[] { "N1", 5.0, 0.002, 0.004 }, Row(tables.ExtremumTable.spreadsheet, 2).Select(round));
+            Assert.Equal(new object[] { GUIString.AVANT_NEZ, null, 0.008, 0.016 }, Row(tables.ExtremumTable.spreadsheet, 1).Select(round));
+            Assert.Equal(folder, tables.ReactionTable.Controls.OfType<Label>().Single().Text);
+        }
+    }
+}
