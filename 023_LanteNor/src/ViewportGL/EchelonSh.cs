@@ -19,6 +19,20 @@ namespace LanteNor.ViewportGL
         }
 
         /// <summary>
+        /// A ladder: the steps between two stringers (the rails) whose paths are kept.
+        /// </summary>
+        public EchelonSh(string sectionName, double angleBeta, Point3D center1, Point3D center2, Point3DCollection pathLeftStringer, Point3DCollection pathRightStringer)
+            : this(sectionName, angleBeta, center1, center2)
+        {
+            PathLeftStringer = pathLeftStringer;
+            PathRightStringer = pathRightStringer;
+        }
+
+        public Point3DCollection PathLeftStringer { get; private set; }
+
+        public Point3DCollection PathRightStringer { get; private set; }
+
+        /// <summary>
         /// Start and end of each step, in pairs.
         /// </summary>
         public List<Point3D> EchelonPath

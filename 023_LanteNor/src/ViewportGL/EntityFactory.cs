@@ -442,7 +442,18 @@ namespace LanteNor.ViewportGL
                 sphere.ColorMethod = colorMethodType.byEntity;
                 return sphere;
             }
-            // Only the Cross and Circle point styles are converted. Any other style throws.
+            if (node.PointStyle == ShAttributes.PointStyle.Square)
+            {
+                // In 3D a square point is a box of side 2 * HalfSize around the node (a four-sided
+                // prism, its corners on the axes).
+                MeshEx box = new MeshEx(meshNatureType.TriangleFan);
+                box.MakeCylinder(node.HalfSize * Math.Sqrt(2), 2 * node.HalfSize, 4);
+                box.Translate(node.Position.X, node.Position.Y, node.Position.Z - node.HalfSize);
+                box.Color = node.Attribs.ColorBorder;
+                box.ColorMethod = colorMethodType.byEntity;
+                return box;
+            }
+            // Only the Cross, Circle and Square point styles are converted. Any other style throws.
             throw new NotSupportedException();
         }
 
