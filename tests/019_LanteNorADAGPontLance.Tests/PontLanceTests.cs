@@ -16,6 +16,8 @@ using LanteNor.ADAGPontLance.PontLanceGenerator.Modele;
 using LanteNor.Controls.Chiffrier;
 using LanteNor.Controls.ListView;
 using LanteNor.JallaNix;
+using LanteNor.JallaNix.Serialization;
+using Version = LanteNor.JallaNix.Version;
 using Xunit;
 
 namespace LanteNor.ADAGPontLance.Tests
@@ -231,6 +233,90 @@ namespace LanteNor.ADAGPontLance.Tests
             Assert.Equal(new object[] { "N1", 5.0, 0.002, 0.004 }, Row(tables.ExtremumTable.spreadsheet, 2).Select(round));
             Assert.Equal(new object[] { GUIString.AVANT_NEZ, null, 0.008, 0.016 }, Row(tables.ExtremumTable.spreadsheet, 1).Select(round));
             Assert.Equal(folder, tables.ReactionTable.Controls.OfType<Label>().Single().Text);
+        }
+
+        [Fact]
+        public void BridgeSavedIsReadBackTheSameAndAnUnversionedFileIsUpgradedFirst()
+        {
+            PontLanceGeneratorApplication application = PontLanceGeneratorApplication.Current;
+            BridgeGeometry bridge = application.ModelManager.CreateNewObject();
+            bridge.MomentMembrure.Add(new MomentMembrure { Numero = "M1", Position = 2.5 });
+            bridge.ReactionMembrure.Add(new ReactionAppuis { Appuis = "N2", Position = 15 });
+            bridge.ContrainteTable.Add(new ContrainteMembrure { Numero = "M3", MaxValeur = 210, MaxEtape = "E2" });
+            var file = new FileInfo(Path.Combine(folder, "pont.xml"));
+
+            application.SerializationService.Serializer.Export(file, bridge);
+            BridgeGeometry read = application.SerializationService.Serializer.Import(file);
+
+            Assert.Equal(CompatibilityManager.Instance.CurrentVersion, CompatibilityManager.Instance.ExtractVersion(file));
+            Assert.Equal("M1 2.5", read.MomentMembrure.Single().Numero + " " + read.MomentMembrure.Single().Position);
+            Assert.Equal("N2 15", read.ReactionMembrure.Single().Appuis + " " + read.ReactionMembrure.Single().Position);
+            Assert.Equal("M3 210 E2", read.ContrainteTable.Single().Numero + " " + read.ContrainteTable.Single().MaxValeur + " " + read.ContrainteTable.Single().MaxEtape);
+            Assert.Empty(read.AxialMembrure);
+
+            // A file of before the versions: the upgrade gives it the current version, same content.
+            var old = new FileInfo(Path.Combine(folder, "ancien.xml"));
+            File.WriteAllText(old.FullName, File.ReadAllText(file.FullName).Replace(" Version=\"1\"", ""));
+            var upgraded = new FileInfo(Path.Combine(folder, "ancien.NEW"));
+            Version version = CompatibilityManager.Instance.ExtractVersion(old);
+            Assert.Same(Version.NO_VERSION, version);
+            CompatibilityManager.Instance.ApplyConverter(CompatibilityManager.Instance.FindConverterToCurrentVersion(version), old, upgraded);
+            Assert.Equal(CompatibilityManager.Instance.CurrentVersion, CompatibilityManager.Instance.ExtractVersion(upgraded));
+            Assert.Equal("M3", application.SerializationService.Serializer.Import(upgraded).ContrainteTable.Single().Numero);
+        }
+
+        [Fact]
+        public void OpenedBridgeIsTheOneTheTablesShowAndTheTitleNames()
+        {
+            Tables tables = WireTables();
+            var title = new MainWindowViewModel();
+            new TitleController(title);
+            var file = new FileInfo(Path.Combine(folder, "pont.xml"));
+            BridgeGeometry bridge = PontLanceGeneratorApplication.Current.ModelManager.CreateNewObject();
+            PontLanceGeneratorApplication.Current.SerializationService.Serializer.Export(file, bridge);
+
+            // What Open does once the file is read.
+            BridgeGeometry read = PontLanceGeneratorApplication.Current.SerializationService.Serializer.Import(file);
+            PontLanceGeneratorApplication.Current.ModelManager.State = SerializableObjectState.Changing;
+            PontLanceGeneratorApplication.Current.ModelManager.Object = read;
+            PontLanceGeneratorApplication.Current.ModelManager.State = SerializableObjectState.Saved;
+
+            Assert.Same(read.MomentMembrure, tables.MomentTable.ListeMembrures);
+            Assert.Same(read.CisaillementAppui, tables.CisaillementTable.ListeAppuis);
+            Assert.Same(read.ContrainteTable, tables.ContrainteTable.ListeMembrures);
+            Assert.Equal("pont.xml", title.CurrentFileName);
+            PontLanceGeneratorApplication.Current.ModelManager.State = SerializableObjectState.Dirty;
+            Assert.True(title.IsDirty);
+        }
+
+        [Fact]
+        public void GenerationHandsTheStepToTheHostOnlyWhenItIsLongerThanOneCentimetre()
+        {
+            Facade();
+            var messages = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => { messages.Add(f.Text); f.Close(); });
+            timer.Start();
+
+            Assert.True(PontLanceGeneratorApplication.Current.GenererFichiers(2.5, 4, 12));
+            Assert.False(PontLanceGeneratorApplication.Current.GenererFichiers(0.01, 4, 12));
+
+            timer.Stop();
+            Assert.Equal(new[] { "2.5 4 12" }, host.Generated);
+        }
+
+        [Fact]
+        public void AnalysisOpensTheSelectorOnTheProjectFolderWithTheHostsEnvelopes()
+        {
+            Stage(1);
+            Facade();
+
+            Assert.True(PontLanceGeneratorApplication.Current.Analyse());
+
+            SelecteurVd1 selector = Application.OpenForms.OfType<SelecteurVd1>().Single();
+            Assert.Equal(new[] { "ENV1", "ENV2" }, Control<ComboBox>(selector, "cboEnveloppe").Items.Cast<IEnveloppe>().Select(e => e.Nom));
+            Assert.Equal(folder, LanteNor.ADAComparateur.Properties.Settings.Default.cheminAcces);
+            selector.Close();
         }
     }
 }

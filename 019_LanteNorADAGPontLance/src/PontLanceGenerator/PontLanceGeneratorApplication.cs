@@ -139,7 +139,7 @@ namespace LanteNor.ADAGPontLance.PontLanceGenerator
         {
             // The step length must exceed 0.01; for example 0.01 or 0 shows the message and
             // returns false, and 0.02 passes.
-            if (fPas <= 0.01f)
+            if (fPas <= 0.01)
             {
                 System.Windows.Forms.MessageBox.Show(GUIString.ERROR_TEXTE_LONGUEUR_PAS);
                 return false;
