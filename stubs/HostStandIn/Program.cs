@@ -20,11 +20,14 @@ namespace HostStandIn
                     return Comparateur(args);
                 case "gentoit":
                     return GenToit(args);
+                case "pontlance":
+                    return PontLance(args);
                 default:
                     Console.WriteLine("usage: HostStandIn.exe <command> [arguments]");
                     Console.WriteLine("  batch [--pont]   batch-analysis picker (013): prints the chosen files, run type and bExit");
                     Console.WriteLine("  comparateur <folder> [--odbc <connection string>] [<id>=<envelope> ...]   results comparator (026) on the projects of <folder>");
                     Console.WriteLine("  gentoit [<length> <width> [<height>]]   roof-truss generator (020, WPF: Windows only) on a rectangular roof support: prints the members and floors exported");
+                    Console.WriteLine("  pontlance <folder> [<length> <span>] [<id>=<envelope> ...]   launched-bridge tool (019, WPF: Windows only) on a deck of members every <span>: prints the stage generation it asks for");
                     return 1;
             }
         }
