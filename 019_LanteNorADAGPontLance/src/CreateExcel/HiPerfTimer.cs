@@ -15,19 +15,19 @@ namespace CreateExcel
         private static extern bool QueryPerformanceFrequency(out long lpFrequency);
 
         /// <summary>
-        /// The same counter where Kernel32 is missing (Mono on Linux): Stopwatch reads the
+        /// The same counter where Kernel32 or its functions are missing (Mono on Linux): Stopwatch reads the
         /// system's high-resolution counter (on Windows, QueryPerformanceCounter itself).
         /// </summary>
         private static bool Counter(out long lpPerformanceCount)
         {
             try { return QueryPerformanceCounter(out lpPerformanceCount); }
-            catch (DllNotFoundException) { lpPerformanceCount = Stopwatch.GetTimestamp(); return Stopwatch.IsHighResolution; }
+            catch (TypeLoadException) { lpPerformanceCount = Stopwatch.GetTimestamp(); return Stopwatch.IsHighResolution; }
         }
 
         private static bool Frequency(out long lpFrequency)
         {
             try { return QueryPerformanceFrequency(out lpFrequency); }
-            catch (DllNotFoundException) { lpFrequency = Stopwatch.Frequency; return Stopwatch.IsHighResolution; }
+            catch (TypeLoadException) { lpFrequency = Stopwatch.Frequency; return Stopwatch.IsHighResolution; }
         }
 
         private long startTime, stopTime;
