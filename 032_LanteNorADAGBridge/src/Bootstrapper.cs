@@ -3,7 +3,6 @@ using System.Linq;
 using LanteNor.ADAGBridge.BridgeGenerator;
 using LanteNor.JallaNix;
 using LanteNor.ADAGBridge.BridgeGenerator.GUI;
-using LanteNor.ADAGBridge.BridgeGenerator.GUI.Controls;
 using RibbonViewer.View;
 using LanteNor.ADAGBridge.Properties;
 using LanteNor.ADAGBridge.BridgeGenerator.Manager;
@@ -12,6 +11,7 @@ using System.Windows.Forms;
 using LanteNor.Controls.Chiffrier;
 using RibbonViewer.ViewModel;
 using Divelements.SandDock;
+using LanteNor.ADAGPontLance;
 
 namespace LanteNor.ADAGBridge
 {

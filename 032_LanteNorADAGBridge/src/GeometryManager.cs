@@ -1,5 +1,4 @@
 using System;
-using LanteNor.ADACAD.Serialization.Cad.Objects.Csv;
 using LanteNor.Controls;
 using LanteNor.JallaNix.Serialization;
 using LanteNor.ADAGBridge.BridgeGenerator.Modele;

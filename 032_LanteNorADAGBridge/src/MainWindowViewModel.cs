@@ -1,5 +1,5 @@
 using LanteNor.Controls;
-using LanteNor.RibbonViewer.ViewModel;
+using RibbonViewer.ViewModel;
 
 namespace LanteNor.ADAGBridge
 {

@@ -1,7 +1,6 @@
 using System;
 using LanteNor.JallaNix;
 using LanteNor.ADAGBridge;
-using LanteNor.RibbonViewer;
 
 namespace LanteNor.ADAGBridge
 {

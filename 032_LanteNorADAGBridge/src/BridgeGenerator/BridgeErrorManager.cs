@@ -3,7 +3,6 @@ using System.Windows;
 
 using RibbonViewer;
 using RibbonViewer.Utils;
-using LanteNor.Base.Logging;
 using LanteNor.Controls;
 using Divelements.SandDock;
 using LanteNor.JallaNix;
@@ -12,7 +11,6 @@ using LanteNor.ADAGBridge.BridgeGenerator.Modele;
 using System.Windows.Input;
 using RibbonViewer.View;
 using LanteNor.ADAGBridge.BridgeGenerator.GUI;
-using LanteNor.ADAGBridge.BridgeGenerator.GUI.DatagridView;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Media;

@@ -8,9 +8,6 @@ using LanteNor.ADA.VDStructWrappers;
 using LanteNor.JallaNix.Serialization;
 using LanteNor.ADAGBridge.BridgeGenerator.Modele;
 using LanteNor.ADAGBridge.BridgeGenerator.GUI;
-using LanteNor.ADAGBridge.BridgeGenerator.Resulat;
-using LanteNor.Base;
-using LanteNor.ADAGBridge.BridgeGenerator.GUI.Report;
 
 namespace LanteNor.ADAGBridge.BridgeGenerator
 {

@@ -9,10 +9,8 @@ using LanteNor.Controls;
 using LanteNor.Controls.Chiffrier;
 using LanteNor.BaseClasses.EnumType;
 using LanteNor.ADACAD;
-using LanteNor.GlPlugin;
 using LanteNor.ADAGBridge.BridgeGenerator.Modele;
 using LanteNor.BaseClasses;
-using LanteNor.Base;
 using LanteNor.BaseClasses.Collections;
 
 namespace LanteNor.ADAGBridge.BridgeGenerator.GUI

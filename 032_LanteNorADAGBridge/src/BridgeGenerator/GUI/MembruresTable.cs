@@ -16,8 +16,7 @@ using LanteNor.BaseClasses.Collections;
 using LanteNor.BaseClasses.EnumType;
 using LanteNor.Controls.Chiffrier;
 using LanteNor.Controls.Chiffrier.ComboTreeView;
-using LanteNor.Loggin;
-using LanteNor.Reporting;
+using LanteNor.ADAGPontLance.PontLanceGenerator;
 using LanteNor.Units;
 
 #endregion

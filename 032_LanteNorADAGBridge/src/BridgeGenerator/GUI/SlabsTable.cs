@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using LanteNor.BaseClasses;
 using LanteNor.BaseClasses.EnumType;
-using LanteNor.Base;
 using LanteNor.Units;
 using LanteNor.ADACAD;
 using LanteNor.Controls.Chiffrier;

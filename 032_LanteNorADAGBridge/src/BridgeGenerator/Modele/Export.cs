@@ -465,13 +465,13 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
         /// <summary>
         /// Any value not listed maps to 0, which is the same code as FIX_FIX.
         /// </summary>
-        private void ConditionLimitMapping(ref byte dest, PontMembrure.EnumConditionsLimites org)
+        private void ConditionLimitMapping(ref CLM_FLEX dest, PontMembrure.EnumConditionsLimites org)
         {
-            if (org == PontMembrure.EnumConditionsLimites.FIX_FIX) { dest = 0; return; }
-            if (org == PontMembrure.EnumConditionsLimites.FIX_ROT) { dest = 1; return; }
-            if (org == PontMembrure.EnumConditionsLimites.ROT_FIX) { dest = 2; return; }
-            if (org == PontMembrure.EnumConditionsLimites.ROT_ROT) { dest = 3; return; }
-            dest = 0; // default to FIX_FIX
+            if (org == PontMembrure.EnumConditionsLimites.FIX_FIX) { dest = CLM_FLEX.FIX_FIX; return; }
+            if (org == PontMembrure.EnumConditionsLimites.FIX_ROT) { dest = CLM_FLEX.FIX_ROT; return; }
+            if (org == PontMembrure.EnumConditionsLimites.ROT_FIX) { dest = CLM_FLEX.ROT_FIX; return; }
+            if (org == PontMembrure.EnumConditionsLimites.ROT_ROT) { dest = CLM_FLEX.ROT_ROT; return; }
+            dest = CLM_FLEX.FIX_FIX; // default to FIX_FIX
         }
 
         /// <summary>

@@ -1,18 +1,8 @@
 using System.Collections.Generic;
 using LanteNor.ADACAD;
-using LanteNor.ADACAD.Loading;
-using LanteNor.Analyse.Calcul.Ponts;
-using LanteNor.Analyse.Results;
-using LanteNor.Analyse.Results.Ponts;
-using LanteNor.ADACAD.Math;
 using System;
 using LanteNor.Maths.Points;
-using LanteNor.Analyse.Results.Ponts.Membrures;
 using LanteNor.Units;
-using LanteNor.Base;
-using LanteNor.Analyse.Calcul.Ponts.Membrures;
-using LanteNor.Analyse.Types;
-using LanteNor.Analyse.GUI.Structures;
 
 namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
 {

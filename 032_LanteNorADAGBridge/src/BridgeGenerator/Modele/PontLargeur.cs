@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using LanteNor.BaseClasses;
 using LanteNor.ADACAD;
-using LanteNor.CdUnits;
 using System.ComponentModel;
 using System.Xml.Serialization;
 

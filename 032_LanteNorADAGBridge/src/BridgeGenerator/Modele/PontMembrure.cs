@@ -3,16 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using LanteNor.ADACAD;
-using LanteNor.ADACAD.Serialization;
 using LanteNor.Maths.Points;
-using LanteNor.Logging;
-using LanteNor.JallaNix.Logging;
 using LanteNor.BaseClasses.EnumType;
-using LanteNor.Serialization;
-using LanteNor.ADAGBridge.BridgeGenerator.Serialization;
-using LanteNor.ADACAD.Serialization.Cad.Objects.Csv;
 using LanteNor.ADAGBridge.BridgeGenerator.Resources;
-using LanteNor.Base.BaseServices;
 using Enum = LanteNor.BaseClasses.EnumType.Enum;
 
 namespace LanteNor.ADAGBridge.BridgeGenerator.Modele

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using LanteNor.ADAGBridge.BridgeGenerator.Langue;
 using LanteNor.BaseClasses;
 using LanteNor.BaseClasses.EnumType;
 using LanteNor.Globalization;
