@@ -16,6 +16,8 @@ using LanteNor.ADAGPontLance.PontLanceGenerator.Modele;
 using LanteNor.Controls.Chiffrier;
 using LanteNor.Controls.ListView;
 using LanteNor.JallaNix;
+using LanteNor.Cad.Shapes;
+using LanteNor.Maths.Points;
 using LanteNor.JallaNix.Serialization;
 using Version = LanteNor.JallaNix.Version;
 using Xunit;
@@ -32,6 +34,7 @@ namespace LanteNor.ADAGPontLance.Tests
         private readonly string folder = Path.Combine(Path.GetTempPath(), "pontlance-" + Guid.NewGuid().ToString("N"));
         private readonly List<IntPtr> blocs = new List<IntPtr>();
         private readonly Host host = new Host();
+        private ISection section;
 
         public PontLanceTests()
         {
@@ -48,14 +51,19 @@ namespace LanteNor.ADAGPontLance.Tests
         }
 
         /// <summary>The host's document: it records what the tool asks it to generate.</summary>
-        private class Host : IExportPontLanceFcd
+        private class Host : CXGenerateurFacade, IExportPontLanceFcd
         {
             public readonly List<string> Generated = new List<string>();
+            public Host() { m_PNoeudFcd = new CNoeudXFacade(); }
             public void Add(CMembrureX membrure) { }
             public void Clear() { }
             public void Transfert() { }
-            public CNoeudX GetNoeud(double x, double y, double z) { return null; }
             public void GenererFichiers(double fPas, int pPas, double pDistance) { Generated.Add(fPas + " " + pPas + " " + pDistance); }
+        }
+
+        private class Noeud : INode
+        {
+            public Point3D Position { get; set; }
         }
 
         private class Enveloppe : IEnveloppe
@@ -84,7 +92,8 @@ namespace LanteNor.ADAGPontLance.Tests
             section->m_pContour = contour;
             section->m_nNbPoints = 4;
             var fcd = new GenPontLanceFcd(host);
-            fcd.SectionDisponibles = new List<ISection> { new SectionWrapper(section) };
+            this.section = new SectionWrapper(section);
+            fcd.SectionDisponibles = new List<ISection> { this.section };
             fcd.EnveloppesDisponibles = new List<IEnveloppe> { new Enveloppe { ID = 1, Nom = "ENV1" }, new Enveloppe { ID = 2, Nom = "ENV2" } };
             fcd.AddMembers(new List<IMembrure>());
             fcd.AddNodes(new List<INode>());
@@ -317,6 +326,24 @@ namespace LanteNor.ADAGPontLance.Tests
             Assert.Equal(new[] { "ENV1", "ENV2" }, Control<ComboBox>(selector, "cboEnveloppe").Items.Cast<IEnveloppe>().Select(e => e.Nom));
             Assert.Equal(folder, LanteNor.ADAComparateur.Properties.Settings.Default.cheminAcces);
             selector.Close();
+        }
+
+        [Fact]
+        public void ViewShowsTheHostsMembersAndNodes()
+        {
+            GenPontLanceFcd fcd = Facade();
+            fcd.AddMembers(new List<IMembrure> { new CMembrureX { m_pNi = host.GetNoeud(0, 0, 0), m_pNj = host.GetNoeud(10, 0, 0), Numero = "M1", Section = section } });
+            fcd.AddNodes(new List<INode> { new Noeud { Position = new Point3D(10, 0, 0) } });
+
+            using (var viewer = new ViewerADACAD())
+            {
+                new ViewerController(viewer);
+
+                List<Shape> shapes = viewer.Drawing.ToList();
+                Assert.Equal(2, shapes.Count);
+                Assert.Equal(new Point3D(10, 0, 0), Assert.IsType<MembrureSh>(shapes[0]).LastPoint);
+                Assert.Equal(new Point3D(10, 0, 0), Assert.IsType<PolylineSh>(shapes[1]).GetCenter());
+            }
         }
     }
 }
