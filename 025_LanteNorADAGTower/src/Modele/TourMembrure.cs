@@ -1611,7 +1611,7 @@ namespace LanteNor.ADAGTower.Modele
                         _specsMissing.Add(value);
                         if (value != "")
                         {
-                            MessageBox.Show(String.Format(Message.SPEC_MISSING, value));
+                            System.Windows.Forms.MessageBox.Show(String.Format(Message.SPEC_MISSING, value));
                         }
                     }
                 }

@@ -148,7 +148,7 @@ namespace LanteNor.ADAGTower.Modele
             {
                 // On invalid XML a message box is shown and XMLgest stays null, so the return
                 // below throws NullReferenceException.
-                System.Windows.MessageBox.Show(PanelResources.DESCRIPTION_XML_PANNEAU_INVALIDE + "\n"  + ex.Message);
+                System.Windows.Forms.MessageBox.Show(PanelResources.DESCRIPTION_XML_PANNEAU_INVALIDE + "\n"  + ex.Message);
             }
             finally
             {
