@@ -156,6 +156,9 @@ namespace LanteNor.ADAGBridge
                 Traves = new StepViewModel() { Title = GUIString.WZ_STEP_TRAVES },
                 Largeurs = new StepViewModel() { Title = GUIString.WZ_STEP_LARGEURS }
             };
+            // The title follows the open file and its unsaved state; the controller lets go on
+            // application exit.
+            new TitleController(viewModel);
 
             return viewModel;
         }
