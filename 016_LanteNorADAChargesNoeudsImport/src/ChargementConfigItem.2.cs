@@ -8,7 +8,8 @@ namespace LanteNor.ADA.ChargesNoeudsImport
         #region IDataErrorInfo
         /// <summary>
         /// The error of one property, "" when it is valid; it also becomes Error. A column left empty
-        /// is not read (its component is zero); a column named must be an Excel column.
+        /// is not read (its component is zero); a column named must be an Excel column. A row without
+        /// a load case is not read either.
         /// </summary>
         public virtual string this[string columnName]
         {
@@ -18,10 +19,6 @@ namespace LanteNor.ADA.ChargesNoeudsImport
                 ColonneExcel colonne = null;
                 switch (columnName)
                 {
-                    case "ChargementADA":
-                        if (ChargementADA == null)
-                            erreur = "Sélectionner le chargement.";
-                        break;
                     case "NomColonneFx": colonne = ColonneFx; break;
                     case "NomColonneFy": colonne = ColonneFy; break;
                     case "NomColonneFz": colonne = ColonneFz; break;

@@ -74,6 +74,35 @@ namespace LanteNor.ADA.ChargesNoeudsImport
         }
 
         /// <summary>
+        /// Le chargement choisi dans la liste va à la ligne dès qu'il est choisi (sous Mono, la cellule
+        /// ne reçoit que le texte affiché, que la grille ne peut lier au chargement: l'édition de la
+        /// cellule, déjà appliquée, est alors abandonnée).
+        /// </summary>
+        private void dataGridView_EditingControlShowing(Object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            ComboBox combo = e.Control as ComboBox;
+            if (combo == null)
+                return;
+            combo.SelectedIndexChanged -= ChargementCombo_SelectedIndexChanged;
+            combo.SelectedIndexChanged += ChargementCombo_SelectedIndexChanged;
+        }
+
+        private void ChargementCombo_SelectedIndexChanged(Object sender, EventArgs e)
+        {
+            ChargementConfigItem item = _dataGridView.CurrentRow == null ? null : _dataGridView.CurrentRow.DataBoundItem as ChargementConfigItem;
+            ChargementWrapper chargement = ((ComboBox)sender).SelectedItem as ChargementWrapper;
+            if (item != null && chargement != null)
+                item.ChargementADA = chargement;
+        }
+
+        private void dataGridView_DataErrorChargement(Object sender, DataGridViewDataErrorEventArgs e)
+        {
+            if (e.ColumnIndex == _chargementColumn.Index && (e.Context & DataGridViewDataErrorContexts.Commit) != 0
+                && _dataGridView.CurrentRow != null && !_dataGridView.CurrentRow.IsNewRow)
+                _dataGridView.CancelEdit();
+        }
+
+        /// <summary>
         /// Valide la configuration puis importe les charges; la forme se ferme quand elles sont importées.
         /// </summary>
         private void btnOK_Click(Object sender, EventArgs e)

@@ -362,6 +362,8 @@ namespace LanteNor.ADA.ChargesNoeudsImport
             this._dataGridView.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridView_UserDeletedRow);
             this._dataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this._dataGridView_DataError);
             this._dataGridView.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dataGridView_DataBindingComplete);
+            this._dataGridView.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridView_EditingControlShowing);
+            this._dataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridView_DataErrorChargement);
             // 
             // _xlsColumnFx
             // 
@@ -557,6 +559,9 @@ namespace LanteNor.ADA.ChargesNoeudsImport
             // _chargementColumn
             // 
             this._chargementColumn.DataPropertyName = "ChargementADA";
+            this._chargementColumn.DataSource = this.chargementWrapperBindingSource;
+            this._chargementColumn.DisplayMember = "NomChargement";
+            this._chargementColumn.ValueMember = "Instance";
             this._chargementColumn.DisplayStyleForCurrentCellOnly = true;
             this._chargementColumn.HeaderText = "ChargementADA";
             this._chargementColumn.Name = "_chargementColumn";

@@ -24,6 +24,8 @@ namespace HostStandIn
                     return PontLance(args);
                 case "tower":
                     return Tower(args);
+                case "chargesnoeuds":
+                    return ChargesNoeuds(args);
                 default:
                     Console.WriteLine("usage: HostStandIn.exe <command> [arguments]");
                     Console.WriteLine("  batch [--pont]   batch-analysis picker (013): prints the chosen files, run type and bExit");
@@ -31,6 +33,7 @@ namespace HostStandIn
                     Console.WriteLine("  gentoit [<length> <width> [<height>]]   roof-truss generator (020, WPF: Windows only) on a rectangular roof support: prints the members and floors exported");
                     Console.WriteLine("  pontlance <folder> [<length> <span>] [<id>=<envelope> ...]   launched-bridge tool (019, WPF: Windows only) on a deck of members every <span>: prints the stage generation it asks for");
                     Console.WriteLine("  tower [<sides>] [--haubanee]   tower generator (025, WPF: Windows only), freestanding or guyed: prints the supports, members by usage, bracing and guys exported");
+                    Console.WriteLine("  chargesnoeuds <workbook.xlsx> [<number of nodes>]   node loads from Excel (016) into a model of nodes 1..n and two load cases: prints the loads received");
                     return 1;
             }
         }

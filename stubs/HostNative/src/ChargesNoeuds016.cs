@@ -126,7 +126,7 @@ public static unsafe class NativeMethods
     public static void CChargement_AjouteChargeNoeud(CChargement* chargement, CNoeud* noeud, float fx, float fy, float fz, float mx, float my, float mz)
     {
         int n = chargement->m_nChargesNoeuds;
-        chargement->m_pChargesNoeuds = (CChargeNoeud*)Marshal.ReAllocHGlobal((IntPtr)chargement->m_pChargesNoeuds, (IntPtr)((n + 1) * sizeof(CChargeNoeud)));
+        chargement->m_pChargesNoeuds = (CChargeNoeud*)Agrandit(chargement->m_pChargesNoeuds, (n + 1) * sizeof(CChargeNoeud));
         chargement->m_pChargesNoeuds[n] = new CChargeNoeud { m_pNoeud = noeud, m_fFx = fx, m_fFy = fy, m_fFz = fz, m_fMx = mx, m_fMy = my, m_fMz = mz };
         chargement->m_nChargesNoeuds = n + 1;
     }
@@ -150,9 +150,16 @@ public static unsafe class NativeMethods
 
     private static void Ajoute<T>(int* nombre, T*** tableau, T* element) where T : unmanaged
     {
-        *tableau = (T**)Marshal.ReAllocHGlobal((IntPtr)(*tableau), (IntPtr)((*nombre + 1) * sizeof(T*)));
+        *tableau = (T**)Agrandit(*tableau, (*nombre + 1) * sizeof(T*));
         (*tableau)[*nombre] = element;
         (*nombre)++;
+    }
+
+    private static void* Agrandit(void* bloc, int taille)
+    {
+        if (bloc == null)
+            return (void*)Marshal.AllocHGlobal(taille);
+        return (void*)Marshal.ReAllocHGlobal((IntPtr)bloc, (IntPtr)taille);
     }
 
     private static char* Chaine(string texte)
