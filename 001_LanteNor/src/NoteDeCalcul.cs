@@ -72,7 +72,7 @@ internal class NoteDeCalcul : NoteCalServices
     /// <summary>
     /// The host's window that owns the preview; zero when there is none.
     /// </summary>
-    public override unsafe IntPtr GetParentHandle()
+    public override unsafe nint GetParentHandle()
     {
         return CCrtNoteCalcul_GetParent(m_pNoteDeCalcul);
     }
@@ -80,7 +80,7 @@ internal class NoteDeCalcul : NoteCalServices
     /// <summary>
     /// Pages the host lays the note out on for this printer; -1 when it prints until Print(hDc) says it is done.
     /// </summary>
-    public override unsafe int GetNbrPage(IntPtr hdc)
+    public override unsafe int GetNbrPage(nint hdc)
     {
         return CCrtNoteCalcul_GetNbrPage(m_pNoteDeCalcul, hdc);
     }
@@ -88,7 +88,7 @@ internal class NoteDeCalcul : NoteCalServices
     /// <summary>
     /// The host draws page curPage (one-based) of the note on hDc.
     /// </summary>
-    public override unsafe void Print(IntPtr hDc, int curPage)
+    public override unsafe void Print(nint hDc, int curPage)
     {
         CCrtNoteCalcul_Print(m_pNoteDeCalcul, hDc, curPage);
     }
