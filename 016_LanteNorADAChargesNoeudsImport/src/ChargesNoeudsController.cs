@@ -252,8 +252,8 @@ namespace LanteNor.ADA.ChargesNoeudsImport
                         {
                             ChargementWrapper cwItemCourantADA = icw.Current;
                             // Only the stored name is trimmed; the live name is compared as is and
-                            // the comparison is case-sensitive.
-                            if (ccItemConVerif.ChargementADA.NomChargement.Trim().CompareTo(cwItemCourantADA.NomChargement) == 0)
+                            // the comparison is case-sensitive. A row without a load case matches none.
+                            if (ccItemConVerif.ChargementADA != null && ccItemConVerif.ChargementADA.NomChargement.Trim().CompareTo(cwItemCourantADA.NomChargement) == 0)
                             {
                                 ccItemConVerif.ChargementADA = cwItemCourantADA;
                                 boTrouve = true;
