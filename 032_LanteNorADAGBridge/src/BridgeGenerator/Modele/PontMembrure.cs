@@ -108,7 +108,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
 		{
 			// Serialised as the section's ToString text, so renaming a section in the shared list
 			// breaks the match when the file is loaded.
-			get { return _section != null ? _section.ToString() : ""; }
+			get { return ISection != null ? _section.ToString() : ""; }
 			// With no match the previous _section stays in place; the name alone is updated.
 			set { _sectionName = value; BindWithSection(); }
 		}
@@ -153,7 +153,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
 		public string LesGoujons
 		{
 			// Serialised as the stud's ToString text; an unmatched name is written back as "".
-			get { return _goujon != null ? _goujon.ToString() : "" ; }
+			get { return IStud != null ? _goujon.ToString() : "" ; }
 			set { _goujonName = value; BindWithGoujon(); }
 		}
 
@@ -194,7 +194,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
 		public string Materiau
 		{
 			// An empty string means no material was matched; it is not a valid material name.
-			get { return _materiau != null ? _materiau.ToString() : "" ; }
+			get { return IMateriau != null ? _materiau.ToString() : "" ; }
 			set { _materiauName = value; BindWithMeteriau(); }
 		}
 		[XmlIgnore]

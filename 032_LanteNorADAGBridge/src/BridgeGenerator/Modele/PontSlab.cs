@@ -339,7 +339,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
 		{
 			get
 			{
-				if (this._materiauCon != null)
+				if (this.IMateriauCon != null)
 					return this._materiauCon.ToString();
 				else
 					return "";
