@@ -22,6 +22,10 @@ namespace HostStandIn
                     return GenToit(args);
                 case "pontlance":
                     return PontLance(args);
+                case "about":
+                    return About(args);
+                case "licences":
+                    return Licences(args);
                 case "tower":
                     return Tower(args);
                 case "chargesnoeuds":
@@ -34,6 +38,8 @@ namespace HostStandIn
                     Console.WriteLine("  pontlance <folder> [<length> <span>] [<id>=<envelope> ...]   launched-bridge tool (019, WPF: Windows only) on a deck of members every <span>: prints the stage generation it asks for");
                     Console.WriteLine("  tower [<sides>] [--haubanee]   tower generator (025, WPF: Windows only), freestanding or guyed: prints the supports, members by usage, bracing and guys exported");
                     Console.WriteLine("  chargesnoeuds <workbook.xlsx> [<number of nodes>]   node loads from Excel (016) into a model of nodes 1..n and two load cases: prints the loads received");
+                    Console.WriteLine("  about [--plan batiment|pont|tour|premium] [--lng fr|en|es]   the host's About box (001) with its version, package, licence number and hotfixes");
+                    Console.WriteLine("  licences [--lng fr|en|es]   the licence choice (001) with the licence server's answer (every licence refused): prints what the host gets back");
                     return 1;
             }
         }
