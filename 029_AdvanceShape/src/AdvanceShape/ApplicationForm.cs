@@ -189,6 +189,7 @@ namespace AdvanceShape
             _propertyWindow.Show(dockPanel, DockState.DockRight);
 
             SetUnits();
+            ApplyVDBaseLocation();
 
             // Help for this form is looked up by topic id, so the value given through HelpKeyword
             // is used as a topic id, not as a search keyword.
@@ -1295,7 +1296,9 @@ namespace AdvanceShape
             this.Controls.Add(this.toolStripPanelTop);
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.mainMenu);
-            IsMdiContainer = true;
+            // The dock panel lays the documents out itself (DockingWindow, DockPanelSuite 3's
+            // style): no MDI client, which Mono would put in front of the dock panel.
+            IsMdiContainer = false;
             MainMenuStrip = this.mainMenu;
             this.Name = "ApplicationForm";
             this.Load += new System.EventHandler(this.ApplicationForm_Load);
@@ -1731,6 +1734,7 @@ namespace AdvanceShape
             if (win.ShowDialog() == DialogResult.OK)
             {
                 Settings.Default.VDBaseLocationString = win.VDBaseLocation;
+                ApplyVDBaseLocation();
             }
             // Settings are saved even when the dialog is cancelled. The unchanged value is then
             // written back.
@@ -1766,6 +1770,23 @@ namespace AdvanceShape
             
         }
         #endregion
+
+        /// <summary>
+        /// The section database the tool reads (Import, Special) and writes (export without a host
+        /// stream) is the one chosen in Customize: its path becomes the file entry (Database, else
+        /// Dbq) of the ShapeConverter's ODBC connection string. A path naming no file leaves that
+        /// string as it is.
+        /// </summary>
+        private static void ApplyVDBaseLocation()
+        {
+            string location = Settings.Default.VDBaseLocationString;
+            if (!File.Exists(location))
+                return;
+            LanteNor.ShapeConverter.Properties.Settings vdBase = LanteNor.ShapeConverter.Properties.Settings.Default;
+            System.Data.Odbc.OdbcConnectionStringBuilder builder = new System.Data.Odbc.OdbcConnectionStringBuilder(vdBase.VDBaseConnectionString);
+            builder[builder.ContainsKey("Database") ? "Database" : "Dbq"] = location;
+            vdBase.VDBaseConnectionString = builder.ConnectionString;
+        }
 
         /// <summary>
         /// Unit groups are added to the shared UnitContainer.Instance. The null checks mean each

@@ -150,6 +150,16 @@ namespace AdvanceShape
 		{
 			internal NoAutoHideStrip(DockPanel panel) : base(panel)
 			{
+				Visible = false;
+			}
+
+			/// <summary>
+			/// The strip covers the whole panel, relying on a window region to show only its tabs;
+			/// Mono does not shape child windows, so the strip, having no tabs, stays hidden.
+			/// </summary>
+			protected override void SetVisibleCore(bool value)
+			{
+				base.SetVisibleCore(false);
 			}
 
 			protected override int MeasureHeight()

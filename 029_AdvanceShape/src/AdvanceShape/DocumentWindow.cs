@@ -138,6 +138,7 @@ namespace AdvanceShape
 				// accepted, assuming it is the asterisk added on import.
 				this.TabText = this.TabText.Remove(this.TabText.Length - 1, 1);
 				this.Text = this.TabText;
+				_isDirty = false;
 			}
 		}
 		
@@ -169,6 +170,11 @@ namespace AdvanceShape
 			this.Viewports.Drawing.AddShape(new RegionSh(section.Shape), false);
 			
 			this.TabText = section.Name;
+			// A section never saved (taken from the database) is marked like a DXF import, which
+			// offers Save in the tab's menu.
+			_isDirty = section.State == SaveableObject.SaveState.notSaved;
+			if (_isDirty)
+				this.TabText += "*";
 			this.Text = this.TabText;
 			this.Viewports.Refresh();
 			this.Viewports.ActiveViewport.ZoomAll();
@@ -553,7 +559,7 @@ namespace AdvanceShape
 			double Rx = _linearUOM.ConvertToBaseUnit(calculator.Rx);
 			// Elastic modulus about X uses the farther fibre: Ixc = 1000, top 10, bottom 20 gives
 			// Sx = 1000 / 20 = 50.
-			double Sx = _sectionModulusUOM.ConvertToBaseUnit(calculator.Ixc/Math.Max(topfiber,botfiber));
+			double Sx = _inertiaUOM.ConvertToBaseUnit(calculator.Ixc)/Math.Max(topfiber,botfiber);
 			double ShearAreaX = _areaUOM.ConvertToBaseUnit(calculator.ShearAreaX);
 			double Zx = _sectionModulusUOM.ConvertToBaseUnit(calculator.Zx); // cubic millimeters
 			double QF_Ixc = _areaUOM.ConvertToBaseUnit(calculator.Ixc/calculator.Qx_t);
@@ -561,7 +567,7 @@ namespace AdvanceShape
 			double Iyc = _inertiaUOM.ConvertToBaseUnit(calculator.Iyc);
 			double Ry = _linearUOM.ConvertToBaseUnit(calculator.Ry);
 			// Same rule about Y with the larger of the left and right fibre distances.
-			double Sy = _sectionModulusUOM.ConvertToBaseUnit(calculator.Iyc/Math.Max(leftfiber, rightfiber));
+			double Sy = _inertiaUOM.ConvertToBaseUnit(calculator.Iyc)/Math.Max(leftfiber, rightfiber);
 			double ShearAreaY = _areaUOM.ConvertToBaseUnit(calculator.ShearAreaY);
 			double Zy = _sectionModulusUOM.ConvertToBaseUnit(calculator.Zy);
 			double QF_Iyc = _areaUOM.ConvertToBaseUnit(calculator.Iyc/calculator.Qy_t);
