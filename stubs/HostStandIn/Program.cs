@@ -18,6 +18,10 @@ namespace HostStandIn
                     return Batch(Array.IndexOf(args, "--pont") > 0);
                 case "comparateur":
                     return Comparateur(args);
+                case "advanceshape":
+                    return AdvanceShapeTool(args);
+                case "calculmaille":
+                    return CalculMailleCommand(args);
                 case "gentoit":
                     return GenToit(args);
                 case "pontlance":
@@ -34,6 +38,8 @@ namespace HostStandIn
                     Console.WriteLine("usage: HostStandIn.exe <command> [arguments]");
                     Console.WriteLine("  batch [--pont]   batch-analysis picker (013): prints the chosen files, run type and bExit");
                     Console.WriteLine("  comparateur <folder> [--odbc <connection string>] [<id>=<envelope> ...]   results comparator (026) on the projects of <folder>");
+                    Console.WriteLine("  advanceshape [--vdbase <file>]   section tool (029): prints each section sent back to the host");
+                    Console.WriteLine("  calculmaille \"<x,y x,y ...>\" \"<x,y ...>\"|- <max area>   section properties (029) without a window");
                     Console.WriteLine("  gentoit [<length> <width> [<height>]]   roof-truss generator (020, WPF: Windows only) on a rectangular roof support: prints the members and floors exported");
                     Console.WriteLine("  pontlance <folder> [<length> <span>] [<id>=<envelope> ...]   launched-bridge tool (019, WPF: Windows only) on a deck of members every <span>: prints the stage generation it asks for");
                     Console.WriteLine("  tower [<sides>] [--haubanee]   tower generator (025, WPF: Windows only), freestanding or guyed: prints the supports, members by usage, bracing and guys exported");
