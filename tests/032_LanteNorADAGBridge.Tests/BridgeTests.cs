@@ -11,7 +11,7 @@ using LanteNor.ADAGBridge.BridgeGenerator.GUI;
 using LanteNor.ADAGBridge.BridgeGenerator.Manager;
 using LanteNor.ADAGBridge.BridgeGenerator.Modele;
 using LanteNor.ADAGBridge.BridgeGenerator.Modele.Element;
-using LanteNor.Controls.Chiffrier.ComboTreeView;
+using LanteNor.JallaNix;
 using LanteNor.JallaNix.Serialization;
 using LanteNor.Maths.Points;
 using Xunit;
@@ -196,6 +196,65 @@ namespace LanteNor.ADAGBridge.Tests
                 Assert.Same(membrure, read.Largeurs[0].getPontMembrureList()[1]);
                 Assert.Equal(new Point3D(-0.5, 0, 0), read.Membrures[0].membrure.PointJ);
             }
+        }
+
+        [Fact]
+        public void ExportHandsTheHostTheNodesSupportsBearingsGapLinksMembersAndSlabOfATwoSpanBridge()
+        {
+            // Two spans of 20 over two girder lines 2 apart; a 0.1 gap between the spans, an
+            // elastomeric bearing at the far end, a composite slab on every girder.
+            BridgeGeometry bridge = Bridge(new[] { 20.0, 20 }, new[] { 2.0, 2 });
+            bridge.Traves[0].typeJoinFin = PontTrave.EnumTypeDeJoint.ESPACE;
+            bridge.Traves[0].ecartFin = 0.1;
+            bridge.Traves[1].neopreneFin = PontTrave.EnumNeoprene.NEOPRENE;
+            bridge.Slabs.Add(new PontSlab { Name = "D1" });
+            bridge.Membrures.ToList().ForEach(m => m.ObjDalleComposite = bridge.Slabs[0]);
+
+            // What ExportToADA does once PreExportationValidation accepts the bridge.
+            application.Export.Transfere(bridge);
+
+            // Nodes: x y z, type, restraints Rx Ry Rz Mx My Mz. The bearing's support hangs 0.3
+            // below the girder, its depth (1.0) and the slab (0.3).
+            Func<CNoeudX, string> noeud = n => string.Format("{0:0.##} {1:0.##} {2:0.##} {3} {4}{5}{6}{7}{8}{9}", ((Point3D)n.m_pt).X, ((Point3D)n.m_pt).Y, ((Point3D)n.m_pt).Z,
+                n.m_nType == OBJETX.OBJETX_SUPPORT ? "support" : "noeud", n.m_nCondiRx, n.m_nCondiRy, n.m_nCondiRz, n.m_nCondiMx, n.m_nCondiMy, n.m_nCondiMz);
+            Assert.Equal(new[]
+            {
+                "-20 0 -1 support 111111", "-0.05 0 -1 support 111011", "0.05 0 -1 support 111011", "20 0 -1 noeud 111010", "20 -1.6 -1 support 111111",
+                "-20 0 1 support 111111", "-0.05 0 1 support 111011", "0.05 0 1 support 111011", "20 0 1 noeud 111010", "20 -1.6 1 support 111111"
+            }, host.Noeuds.Select(noeud));
+
+            // Members: number, section, ends along X, Mx condition, moving axis, vertical
+            // alignment, behaviour, J offset, slab. Each girder line: gap link, first span,
+            // bearing, second span; the last line is on the moving axis.
+            Func<CMembrureX, string> membrure = m => string.Format("{0} {1} {2:0.##}>{3:0.##} {4} {5}{6}{7} {8:0.##} {9}", m.Numero, m.Section, ((Point3D)m.m_pNi.m_pt).X, ((Point3D)m.m_pNj.m_pt).X,
+                m.m_nCondiMx, m.m_nNumeroAxeMobile, m.m_nAligneVer, m.m_nComportement, m.m_fEzj, m.m_pDalleComposite == null ? "-" : m.m_pDalleComposite.Numero + "/" + m.m_pDalleComposite.m_ftc.ToString("0.##") + "/" + m.m_pDalleComposite.MateriauCon);
+            Assert.Equal(new[]
+            {
+                "0 RB1\" -0.05>0.05 ROT_ROT 010 0 -", "1 WRF1000x210 -20>-0.05 FIX_ROT 010 0 D1/0.3/Con050(24)", "0 RB12\" 20>20 FIX_ROT 003 -1.3 -", "2 WRF1000x210 0.05>20 ROT_FIX 010 0 D1/0.3/Con050(24)",
+                "0 RB1\" -0.05>0.05 ROT_ROT 110 0 -", "3 WRF1000x210 -20>-0.05 FIX_ROT 110 0 D1/0.3/Con050(24)", "0 RB12\" 20>20 FIX_ROT 003 -1.3 -", "4 WRF1000x210 0.05>20 ROT_FIX 110 0 D1/0.3/Con050(24)"
+            }, host.Membrures.Select(membrure));
+            Assert.Equal("350G/W/WT/AT Neilson 22mm", host.Membrures[1].Materiau + " " + host.Membrures[1].Stud);
+
+            // Then the chosen bridge type's project settings, and one transfer.
+            Assert.Equal(ConfigurationProjetList.getInstance().getConfigurationActuel().getCConfigurationX(), host.Configurations);
+            Assert.Equal("VC_CP_bProjetPoutreMixte True", host.Configurations[0].m_csNumero + " " + host.Configurations[0].m_bValeur);
+            Assert.Equal(1, host.Transferts);
+        }
+
+        [Fact]
+        public void SectionFilterOfEachBridgeTypeKeepsOnlyItsFamilies()
+        {
+            // The members table's filter: the current type's predicate, all_Section with none;
+            // the host's sections come sorted by name.
+            var attendues = new Dictionary<string, string> { { "Acier_Beton", "W610x125 WRF1000x210" }, { "Beton_Beton", "NEBT 1000 RB1\" RB12\"" }, { "all_Section", "C310x31 NEBT 1000 RB1\" RB12\" W610x125 WRF1000x210" } };
+            Assert.Equal(attendues.Keys.Take(2), ConfigurationProjetList.getInstance().getListeConfigProjet().Select(c => c.getPredicate()));
+            foreach (KeyValuePair<string, string> filtre in attendues)
+            {
+                var sections = new BindingListView<ISection>(application.Context.SectionDisponibles, FilterParsers.UsingReflexion) { Filter = filtre.Key };
+                Assert.Equal(filtre.Value, string.Join(" ", sections.Cast<ISection>()));
+            }
+            Exception inconnu = Assert.Throws<Exception>(() => new BindingListView<ISection>(application.Context.SectionDisponibles, FilterParsers.UsingReflexion) { Filter = "Acier" });
+            Assert.Equal("filter not found: Acier", inconnu.Message);
         }
     }
 }
