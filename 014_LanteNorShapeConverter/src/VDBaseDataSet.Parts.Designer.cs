@@ -342,6 +342,9 @@ namespace LanteNor.ShapeConverter {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class SECTION_LBETONDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
             private global::System.Data.DataColumn columnnID;
@@ -538,6 +541,9 @@ namespace LanteNor.ShapeConverter {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
+        [global::System.Serializable()]
+        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class SECTION_PERSON2DataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
             private global::System.Data.DataColumn columnSECTION_nID;
