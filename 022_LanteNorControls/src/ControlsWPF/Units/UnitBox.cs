@@ -18,7 +18,7 @@ namespace LanteNor.ControlsWPF.Units
             { DefaultUpdateSourceTrigger = UpdateSourceTrigger.LostFocus });
 
         public static readonly DependencyProperty UnitGroupProperty = DependencyProperty.Register(
-            "UnitGroup", typeof(string), typeof(UnitBox), new PropertyMetadata(null, OnValueChanged));
+            "UnitGroup", typeof(string), typeof(UnitBox), new PropertyMetadata(UnitContainer.GroupLength, OnValueChanged));
 
         /// <summary>Value in the base unit.</summary>
         public double Value
@@ -27,7 +27,7 @@ namespace LanteNor.ControlsWPF.Units
             set { SetValue(ValueProperty, value); }
         }
 
-        /// <summary>Name of the unit group in UnitContainer.Instance.</summary>
+        /// <summary>Name of the unit group in UnitContainer.Instance (Length unless set).</summary>
         public string UnitGroup
         {
             get { return (string)GetValue(UnitGroupProperty); }
