@@ -30,7 +30,7 @@ namespace LanteNor.BaseClasses.EnumType
     /// ressource <c>tableName</c> de l'assembly de la classe.
     /// </summary>
     [Serializable]
-    public abstract class Enum : IEnum
+    public abstract class Enum : IEnum, IComparable
     {
         private static readonly Dictionary<Type, List<IEnum>> _values = new Dictionary<Type, List<IEnum>>();
 
@@ -92,6 +92,15 @@ namespace LanteNor.BaseClasses.EnumType
         public override string ToString()
         {
             return Description;
+        }
+
+        /// <summary>
+        /// Ordre des valeurs, comme celui d'une énumération : par Value.
+        /// </summary>
+        public int CompareTo(object obj)
+        {
+            IEnum other = obj as IEnum;
+            return other == null ? 1 : _value.CompareTo(other.Value);
         }
 
         #endregion
