@@ -26,6 +26,8 @@ namespace HostStandIn
                     return GenToit(args);
                 case "pontlance":
                     return PontLance(args);
+                case "bridge":
+                    return Bridge(args);
                 case "about":
                     return About(args);
                 case "licences":
@@ -42,6 +44,7 @@ namespace HostStandIn
                     Console.WriteLine("  calculmaille \"<x,y x,y ...>\" \"<x,y ...>\"|- <max area>   section properties (029) without a window");
                     Console.WriteLine("  gentoit [<length> <width> [<height>]]   roof-truss generator (020, WPF: Windows only) on a rectangular roof support: prints the members and floors exported");
                     Console.WriteLine("  pontlance <folder> [<length> <span>] [<id>=<envelope> ...]   launched-bridge tool (019, WPF: Windows only) on a deck of members every <span>: prints the stage generation it asks for");
+                    Console.WriteLine("  bridge   girder-bridge generator (032, WPF: Windows only) with the host's sections, materials, studs and bars: prints the nodes, members and project settings exported");
                     Console.WriteLine("  tower [<sides>] [--haubanee]   tower generator (025, WPF: Windows only), freestanding or guyed: prints the supports, members by usage, bracing and guys exported");
                     Console.WriteLine("  chargesnoeuds <workbook.xlsx> [<number of nodes>]   node loads from Excel (016) into a model of nodes 1..n and two load cases: prints the loads received");
                     Console.WriteLine("  about [--plan batiment|pont|tour|premium] [--lng fr|en|es]   the host's About box (001) with its version, package, licence number and hotfixes");
