@@ -144,8 +144,8 @@ namespace HostStandIn
 
         /// <summary>
         /// Prints what the bridge's exporters transferred into the host's document: nodes (and
-        /// supports), members, floors, selections, configurations, and the load cases with their
-        /// node loads.
+        /// supports), members, floors, selections, configurations, the launch stages asked for, and
+        /// the load cases with their node loads.
         /// </summary>
         internal static unsafe void ImprimeDocument(CDDocument* doc)
         {
@@ -177,6 +177,10 @@ namespace HostStandIn
             {
                 CConfiguration* c = doc->m_ppConfigurations[i];
                 Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "configuration {0} {1} {2} {3} \"{4}\"", c->m_CsNumero, c->m_fValeur, c->m_nValeur, c->m_bValeur, c->m_CsValeur));
+            }
+            if (doc->m_nPasLancement > 0)
+            {
+                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "etapes de lancement pas={0} nombre={1} distance={2}", doc->m_fPasLancement, doc->m_nPasLancement, doc->m_fDistanceLancement));
             }
             for (int i = 0; i < doc->m_nChargements; i++)
             {

@@ -74,4 +74,25 @@ public unsafe class ExportationTests
         Assert.Equal(new[] { 9 }, Enumerable.Range(0, 10).Where(i => doc->m_ppMembrures[i]->m_pConnection != null));
         Assert.Equal(2f, doc->m_ppMembrures[9]->m_pConnection->m_fFr);
     }
+
+    [Fact]
+    public void BridgeMembersAndConfigurationsGoToTheHostOnceAndTheStagesAreAskedOfTheDocument()
+    {
+        CDDocument* doc = NativeMethods.CDDocument_Nouveau();
+        var fcd = new LanteNor.NetBridgeADAGBridgeExport.GenerateurBridgeExportation(doc);
+        CMembrureX membrure = Membrure(fcd, 0, 0, 20, 0);
+        fcd.Add(membrure);
+        fcd.Add(membrure);
+        fcd.Add(Membrure(fcd, 20, 0, 40, 0));
+        var configuration = new CConfigurationX { m_csNumero = "TYPE_PONT", m_nValeur = 1 };
+        fcd.Add(configuration);
+        fcd.Add(configuration);
+        fcd.Transfert();
+        fcd.GenererFichiers(0.5, 10, 40);
+
+        Assert.Equal(new[] { "0,0,0 20,0,0", "20,0,0 40,0,0" }, Membrures(doc));
+        Assert.Equal(1, doc->m_nConfigurations);
+        Assert.Equal("TYPE_PONT", doc->m_ppConfigurations[0]->m_CsNumero.ToString());
+        Assert.Equal(10, doc->m_nPasLancement);
+    }
 }

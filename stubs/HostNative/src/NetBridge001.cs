@@ -178,6 +178,10 @@ public unsafe partial struct CDDocument
     public CSelection** m_ppSelections;
     public int m_nConfigurations;
     public CConfiguration** m_ppConfigurations;
+    /// <summary>The last launch-stage generation asked of the document: step length, steps, distance (0 steps: none).</summary>
+    public double m_fPasLancement;
+    public int m_nPasLancement;
+    public double m_fDistanceLancement;
 }
 
 namespace HostNative
@@ -335,6 +339,14 @@ namespace HostNative
             configuration->m_CsValeur.m_szBuffer = Chaine(csValeur);
             Ajoute(&doc->m_nConfigurations, &doc->m_ppConfigurations, configuration);
             return configuration;
+        }
+
+        /// <summary>The document generates the files of the launch stages of its bridge (recorded here).</summary>
+        public static void CDDocument_GenererFichiers(CDDocument* doc, double fPas, int pPas, double pDistance)
+        {
+            doc->m_fPasLancement = fPas;
+            doc->m_nPasLancement = pPas;
+            doc->m_fDistanceLancement = pDistance;
         }
 
         #endregion

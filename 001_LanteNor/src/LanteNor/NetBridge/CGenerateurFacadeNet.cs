@@ -10,6 +10,7 @@ using LanteNor.Units;
 using LanteNor.ADA.VDStructWrappers;
 using LanteNor.Tower;
 using static LanteNor.Tower.ConceptualModel.Config.Scenarios;
+using LanteNor.ADAGBridge;
 
 namespace LanteNor.NetBridge
 {

@@ -70,5 +70,18 @@ namespace LanteNor.NetBridgeADAGBridgeExport
         }
 
         #endregion
+
+        #region IExportPontLanceFcd Members
+
+        /// <summary>
+        /// The document generates the files of the launch stages: steps of fPas, pPas of them, over
+        /// pDistance.
+        /// </summary>
+        public virtual unsafe void GenererFichiers(double fPas, int pPas, double pDistance)
+        {
+            CDDocument_GenererFichiers(m_pDoc, fPas, pPas, pDistance);
+        }
+
+        #endregion
     }
 }

@@ -4,6 +4,8 @@ using LanteNor.Cad;
 using LanteNor.ADA.VDStructWrappers;
 using LanteNor.Tower;
 using LanteNor.Tower.ConceptualModel;
+using LanteNor.NetBridgeADAGBridgeExport;
+using LanteNor.ADAGBridge;
 
 namespace LanteNor.Tower
 {
