@@ -34,6 +34,8 @@ namespace HostStandIn
                     return Licences(args);
                 case "tower":
                     return Tower(args);
+                case "towerloads":
+                    return TowerLoads(args);
                 case "chargesnoeuds":
                     return ChargesNoeuds(args);
                 default:
@@ -46,6 +48,7 @@ namespace HostStandIn
                     Console.WriteLine("  pontlance <folder> [<length> <span>] [<id>=<envelope> ...]   launched-bridge tool (019, WPF: Windows only) on a deck of members every <span>: prints the stage generation it asks for");
                     Console.WriteLine("  bridge   girder-bridge generator (032, WPF: Windows only) with the host's sections, materials, studs and bars: prints the nodes, members and project settings exported");
                     Console.WriteLine("  tower [<sides>] [--haubanee]   tower generator (025, WPF: Windows only), freestanding or guyed: prints the supports, members by usage, bracing and guys exported");
+                    Console.WriteLine("  towerloads <cables database> [csa|envcan|jalmetec] [--odbc <connection string>]   tower load generator (025, WPF: Windows only) on the host's 3-face tower: prints the node loads of each load case exported");
                     Console.WriteLine("  chargesnoeuds <workbook.xlsx> [<number of nodes>]   node loads from Excel (016) into a model of nodes 1..n and two load cases: prints the loads received");
                     Console.WriteLine("  about [--plan batiment|pont|tour|premium] [--lng fr|en|es]   the host's About box (001) with its version, package, licence number and hotfixes");
                     Console.WriteLine("  licences [--lng fr|en|es]   the licence choice (001) with the licence server's answer (every licence refused): prints what the host gets back");
