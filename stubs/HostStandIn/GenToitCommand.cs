@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using LanteNor.ADA.VDStructWrappers;
 using LanteNor.ADACAD;
 using LanteNor.BaseClasses;
-using LanteNor.Maths.Points;
 
 namespace HostStandIn
 {
@@ -14,9 +13,11 @@ namespace HostStandIn
     {
         /// <summary>
         /// The host's roof generator: it hands the facade the roof support (a floor of its model,
-        /// here a length x width rectangle at a height, gravity along Z), its steel (ID 508) and its
-        /// sections (ID 2 for webs, 3 for chords), then Show. On export the generator hands its
-        /// members and floors to the host's exporter, which prints them. The window is WPF: it opens
+        /// here a length x width rectangle at a height, gravity along Z), its steel (ID 508), its
+        /// sections (ID 2 for webs, 3 for chords) and the exporter with the names of the selections
+        /// it makes (the top chords, the whole roof), then Show. On export the generator hands its
+        /// members and floors to the bridge's exporter (001), which transfers them into the host's
+        /// document; the document is printed when the window closes. The window is WPF: it opens
         /// on Windows only.
         /// </summary>
         private static unsafe int GenToit(string[] args)
@@ -43,12 +44,17 @@ namespace HostStandIn
             corde->m_ID = 3;
             corde->m_CsNumero.m_szBuffer = HoteTexte("HSS102x102x6.4");
 
-            var facade = new LanteNor.GenToit.GenToitFacade(new ExportationToit());
+            CDDocument* doc = NativeMethods.CDDocument_Nouveau();
+            var exportation = new GenToitExportation(doc, support);
+            exportation.SetNomSelectMemTopCord("Membrures sup.");
+            exportation.SetNomSelectGlobale("Toit");
+            var facade = new LanteNor.GenToit.GenToitFacade(exportation);
             facade.SetAxeGravitaire(LanteNor.Maths.Constant.GravityAxis.Z);
             facade.MateriauxDisponibles = new List<IMateriau> { new MateriauWrapper(acier) };
             facade.SetSectionsDisponibles(new List<ISection> { new SectionWrapper(ame), new SectionWrapper(corde) });
             facade.AjouteSurfaceToiture(new PlancherWrapper(support));
             facade.Show();
+            ImprimeDocument(doc);
             Console.WriteLine("gentoit closed");
             return 0;
         }
@@ -72,56 +78,6 @@ namespace HostStandIn
             n->m_ptNoeud.m_y = y;
             n->m_ptNoeud.m_z = z;
             return n;
-        }
-
-        /// <summary>
-        /// The host's exporter: nodes found by position, members and floors kept as the generator
-        /// adds them, and printed when it transfers them.
-        /// </summary>
-        private class ExportationToit : CXGenerateurFacade, LanteNor.GenToit.IExportationFcd
-        {
-            private readonly List<KeyValuePair<string, CMembrureX>> _membrures = new List<KeyValuePair<string, CMembrureX>>();
-            private readonly List<KeyValuePair<string, CPlancherX>> _planchers = new List<KeyValuePair<string, CPlancherX>>();
-
-            public ExportationToit()
-            {
-                m_PNoeudFcd = new CNoeudXFacade();
-            }
-
-            public void AddTopCord(CMembrureX membrure) { _membrures.Add(new KeyValuePair<string, CMembrureX>("top", membrure)); }
-            public void AddWeb(CMembrureX membrure) { _membrures.Add(new KeyValuePair<string, CMembrureX>("web", membrure)); }
-            public void AddBottomCord(CMembrureX membrure) { _membrures.Add(new KeyValuePair<string, CMembrureX>("bottom", membrure)); }
-            public void AddPlancherUniDir(CPlancherX plancher) { _planchers.Add(new KeyValuePair<string, CPlancherX>("unidir", plancher)); }
-            public void AddPlancherBiDir(CPlancherX plancher) { _planchers.Add(new KeyValuePair<string, CPlancherX>("bidir", plancher)); }
-
-            public void Clear()
-            {
-                _membrures.Clear();
-                _planchers.Clear();
-                m_PNoeudFcd.m_PV.Clear();
-            }
-
-            public void Transfert()
-            {
-                foreach (KeyValuePair<string, CMembrureX> m in _membrures)
-                {
-                    Console.WriteLine("membrure {0} {1} {2} section={3} materiau={4} plis={5} condMx={6}", m.Key,
-                        Point(m.Value.m_pNi), Point(m.Value.m_pNj), m.Value.Section, m.Value.Materiau, m.Value.m_nPieces, m.Value.m_nCondiMx);
-                }
-                foreach (KeyValuePair<string, CPlancherX> p in _planchers)
-                {
-                    CPlancherBiDirX bi = p.Value as CPlancherBiDirX;
-                    Console.WriteLine("plancher {0} {1} {2} {3} {4}{5}", p.Key, Point(p.Value.m_pNi), Point(p.Value.m_pNj), Point(p.Value.m_pNk), Point(p.Value.m_pNl),
-                        bi == null ? "" : string.Format(CultureInfo.InvariantCulture, " repartition={0}/{1}/{2}/{3}", bi.m_fDistChargesIJ, bi.m_fDistChargesJK, bi.m_fDistChargesKL, bi.m_fDistChargesLI));
-                }
-                Console.WriteLine("noeuds={0} membrures={1} planchers={2}", m_PNoeudFcd.m_PV.Count, _membrures.Count, _planchers.Count);
-            }
-
-            private static string Point(CNoeudX noeud)
-            {
-                Point3D pt = (Point3D)noeud.m_pt;
-                return string.Format(CultureInfo.InvariantCulture, "({0:0.###},{1:0.###},{2:0.###})", pt.X, pt.Y, pt.Z);
-            }
         }
     }
 }

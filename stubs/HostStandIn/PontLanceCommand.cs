@@ -14,8 +14,9 @@ namespace HostStandIn
         /// The host's launched bridge: it hands the facade its sections (ID 1, a W610x125), its
         /// envelopes (id=name arguments), its deck (members and nodes every <span> along X over
         /// <length>) and the path of its project in <folder>, Windows-style (the tool keeps what is
-        /// before the last backslash), then Show. The tool hands back the stage generation
-        /// (GenererFichiers), which the host's document prints. The window is WPF: it opens on
+        /// before the last backslash), then Show. The tool hands the stage generation
+        /// (GenererFichiers) to the bridge's exporter (001), which asks it of the host's document;
+        /// the document is printed when the window closes. The window is WPF: it opens on
         /// Windows only.
         /// </summary>
         private static unsafe int PontLance(string[] args)
@@ -41,7 +42,8 @@ namespace HostStandIn
             w->m_ID = 1;
             w->m_CsNumero.m_szBuffer = HoteTexte("W610x125");
             var section = new SectionWrapper(w);
-            var document = new DocumentPontLance();
+            CDDocument* doc = NativeMethods.CDDocument_Nouveau();
+            var document = new LanteNor.NetBridgeADAGBridgeExport.GenerateurBridgeExportation(doc);
             var noeuds = new List<INode>();
             var membrures = new List<IMembrure>();
             CNoeudX precedent = null;
@@ -63,40 +65,9 @@ namespace HostStandIn
             facade.AddNodes(noeuds);
             facade.SetFilePath(Path.GetFullPath(args[1]).TrimEnd('/', '\\') + "\\pont.vd1");
             facade.Show();
+            ImprimeDocument(doc);
             Console.WriteLine("pontlance closed");
             return 0;
-        }
-
-        /// <summary>
-        /// The host's document: nodes found by position; the stage generation the tool asks for
-        /// is printed.
-        /// </summary>
-        private class DocumentPontLance : CXGenerateurFacade, LanteNor.ADAGPontLance.IExportPontLanceFcd
-        {
-            private readonly List<CMembrureX> _membrures = new List<CMembrureX>();
-
-            public DocumentPontLance()
-            {
-                m_PNoeudFcd = new CNoeudXFacade();
-            }
-
-            public void Add(CMembrureX membrure) { _membrures.Add(membrure); }
-
-            public void Clear()
-            {
-                _membrures.Clear();
-                m_PNoeudFcd.m_PV.Clear();
-            }
-
-            public void Transfert()
-            {
-                Console.WriteLine("membrures={0}", _membrures.Count);
-            }
-
-            public void GenererFichiers(double fPas, int pPas, double pDistance)
-            {
-                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "GenererFichiers pas={0} nombre={1} distance={2}", fPas, pPas, pDistance));
-            }
         }
     }
 }
