@@ -25,7 +25,9 @@ namespace AdvanceShape
 			InitializeComponent();
 			foreach (string culture in _cultures)
 				cboLanguage.Items.Add(new System.Globalization.CultureInfo(culture).NativeName);
-			int index = Array.IndexOf(_cultures, Settings.Default.Culture);
+			// The language shown is the one of the texts now on screen (French when no other fits).
+			string current = System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
+			int index = Array.FindIndex(_cultures, c => c.StartsWith(current + "-"));
 			cboLanguage.SelectedIndex = index < 0 ? 0 : index;
 		}
 

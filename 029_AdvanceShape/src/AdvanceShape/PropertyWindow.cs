@@ -17,12 +17,18 @@ namespace AdvanceShape
 		}
 
 		/// <summary>
-		/// The object shown in the grid; assigning the same object again shows it anew.
+		/// The object shown in the grid; assigning the same object again shows it anew (names and
+		/// descriptions in the current language).
 		/// </summary>
 		internal object SelectedObject
 		{
 			get { return propertyGrid.SelectedObject; }
-			set { propertyGrid.SelectedObject = value; }
+			set
+			{
+				if (value != null && value == propertyGrid.SelectedObject)
+					propertyGrid.SelectedObject = null;
+				propertyGrid.SelectedObject = value;
+			}
 		}
 
 		private void InitializeComponent()
