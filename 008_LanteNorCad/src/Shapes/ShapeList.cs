@@ -39,6 +39,21 @@ namespace LanteNor.Cad.Shapes
         }
 
         /// <summary>
+        /// La calque de la liste est aussi celle des formes qu'elle contient (le dessin ne donne
+        /// une calque qu'à la liste qu'on lui ajoute).
+        /// </summary>
+        public override ShAttributes.Layer Layer
+        {
+            get { return base.Layer; }
+            set
+            {
+                base.Layer = value;
+                foreach (Shape sh in _shapes)
+                    sh.Layer = value;
+            }
+        }
+
+        /// <summary>
         /// Repère des formes ajoutées ensuite : Add les ramène de ce repère au repère global.
         /// </summary>
         public Ucs LocalUcs
