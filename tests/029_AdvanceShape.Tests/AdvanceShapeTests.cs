@@ -11,6 +11,7 @@ using Message = AdvanceShape.Properties.Message;
 using AdvanceShape.Shapes;
 using LanteNor.Cad.Shapes;
 using LanteNor.EngineeringObjects.Sections;
+using LanteNor.EngineeringObjects.Sections.Steel;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Maths.Points;
 using Xunit;
@@ -153,6 +154,30 @@ INSERT INTO SECTION_PL (nID, d, b, AIRE) VALUES (2, 20, 5, 100);");
             Assert.Contains("Name; ", lines[0]);
             Assert.Single(lines, l => l.Contains("; PL10x5; "));
             Assert.Single(lines, l => l.Contains("; PL20x5; "));
+        }
+
+        [Fact]
+        public void AWSectionFromTheDatabaseIsSavedAndOpenedAgain()
+        {
+            Tool.SectionDatabase(@"
+INSERT INTO [SECTION] (nID, csNumero, T_SECTION) VALUES (1, 'W310x39', 1);
+INSERT INTO SECTION_W (nID, d, b, t, w, k, k1, AIRE, Ix, Iy, J, Cw) VALUES (1, 310, 165, 9.7, 5.8, 22, 16, 4930, 85100000, 7270000, 158000, 163000000000);");
+            string file = Path.Combine(Path.GetTempPath(), "W310x39-" + Guid.NewGuid().ToString("N") + ".mdb");
+            var tool = new Tool().Answer(Tool.LoadSections("SECTION_W", "W310x39")).Answer(Tool.ChooseFile(file))
+                .Answer(Tool.ChooseFile(file)).Answer(Tool.Type("100"));
+            tool.Run(app =>
+            {
+                Tool.Click(app.MainMenuStrip, "tsmAdaSection");
+                Tool.Click(app.ActiveDocument.TabPageContextMenuStrip, "tsmTabSave");
+                Assert.Equal("W310x39", app.ActiveDocument.TabText);
+                Tool.Click(app.MainMenuStrip, "tsmOpen");
+                DocumentWindow opened = app.ActiveDocument;
+                Assert.Equal("W310x39", opened.TabText);
+                Tool.Click(opened.MainMenuStrip, "tsmMeshAndCalculate");
+                var view = Assert.IsType<SectionCalculatorView>(ApplicationForm.PropertyGrid.SelectedObject);
+                Assert.Equal(new SectionW(310, 165, 5.8f, 9.7f, 16, 22).Shape.Area, view.Area, 3);
+            });
+            Assert.Empty(tool.Messages);
         }
 
         [Fact]

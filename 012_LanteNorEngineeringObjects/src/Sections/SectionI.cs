@@ -15,6 +15,9 @@ namespace LanteNor.EngineeringObjects.Sections {
             Name = name;
         }
 
+        /// <summary>For the save manager, which fills the dimensions from the saved row.</summary>
+        public SectionI() { }
+
         public SectionI(float d, float b, float w, float t)
         {
             _d = d;

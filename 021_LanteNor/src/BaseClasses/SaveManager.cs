@@ -51,7 +51,7 @@ public sealed class SaveManager
   {
     // Rows with an empty Uid add null entries to the list, so callers must handle null items.
     List<object> list = new List<object>();
-    string tableName = GetStandardTableName( objectType );
+    string tableName = GetSavedTableName( objectType );
 
     OdbcCommand cmd = new OdbcCommand();
     cmd.Connection = Connection;
@@ -176,7 +176,20 @@ public sealed class SaveManager
     if (_loadedObject.ContainsKey( objectType ) && _loadedObject[objectType].TryGetValue( uid, out loadedObject ))
       return loadedObject;
 
-    string tableName = GetStandardTableName( objectType );
+    // A reference declared with an abstract type was saved in the table of its object's own type.
+    if (objectType.IsAbstract)
+    {
+      foreach (Type concrete in objectType.Assembly.GetTypes())
+        if (concrete.IsSubclassOf( objectType ) && !concrete.IsAbstract && CheckTableExists( GetSavedTableName( concrete ) ))
+        {
+          loadedObject = ReadObject( concrete, uid );
+          if (loadedObject != null)
+            return loadedObject;
+        }
+      return null;
+    }
+
+    string tableName = GetSavedTableName( objectType );
 
     OdbcCommand cmd = new OdbcCommand();
     cmd.Connection = Connection;
@@ -264,6 +277,9 @@ public sealed class SaveManager
           break;
         }
       }
+      // A computed property (no setter) is saved but not read back; a read-only list gets the items read.
+      if (pi != null && !pi.CanWrite && !typeof( System.Collections.IList ).IsAssignableFrom( pi.PropertyType ))
+        pi = null;
       if (pi != null)
       {
         if (pi.PropertyType == typeof( string ))
@@ -280,6 +296,10 @@ public sealed class SaveManager
           // A saved null converter is stored as the text '%NULL%', and that text is passed to
           // FromString unchanged.
           pi.SetValue( loadedObject, strConverter.FromString( value ), null );
+        }
+        else if (pi.PropertyType.IsEnum)
+        {
+          pi.SetValue( loadedObject, Enum.Parse( pi.PropertyType, value ), null );
         }
         else if (pi.PropertyType.IsValueType)
         {
@@ -482,6 +502,17 @@ public sealed class SaveManager
       return so.TableSaveName;
     else
       return GetStandardTableName( obj.GetType() );
+  }
+
+  /// <summary>
+  /// The table that objects of this type are saved in: a SaveableObject names its own
+  /// (TableSaveName, read on an instance made without running a constructor).
+  /// </summary>
+  private static string GetSavedTableName(Type objType)
+  {
+    if (objType.IsSubclassOf( typeof( SaveableObject ) ) && !objType.IsAbstract)
+      return GetStandardTableName( System.Runtime.Serialization.FormatterServices.GetUninitializedObject( objType ) );
+    return GetStandardTableName( objType );
   }
 
   /// <summary>

@@ -15,6 +15,9 @@ namespace LanteNor.EngineeringObjects.Sections.Steel {
             Material = new SteelMaterial();
         }
 
+        /// <summary>For the save manager, which fills the dimensions from the saved row.</summary>
+        public SectionW() { }
+
         public SectionW(float d, float b, float w, float t, float k1, float k)
             : base(d, b, w, t) {
             _k = k;
