@@ -1,3 +1,4 @@
+// Host stand-in command 'chargesnoeuds': the node-load import from Excel (016) opened as the host opens it.
 using System;
 using System.Globalization;
 using System.Windows.Forms;

@@ -1,3 +1,5 @@
+// CDObjetsComp stand-in (see NativeHeap.cs): part of the managed replacement of the native CDObjetsComp library
+// behind 030_ICDObjets' bindings: tower members, wind faces and wind load areas, progress callback.
 namespace CDObjetsComp
 {
     using System;

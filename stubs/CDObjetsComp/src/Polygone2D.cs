@@ -1,3 +1,5 @@
+// CDObjetsComp stand-in (see NativeHeap.cs): part of the managed replacement of the native CDObjetsComp library
+// behind 030_ICDObjets' bindings: a polygon and its section properties.
 namespace CDObjetsComp
 {
     using System;
