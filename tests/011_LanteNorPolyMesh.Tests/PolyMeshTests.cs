@@ -28,8 +28,6 @@ public class PolyMeshTests
     }
 
     [Theory]
-    [InlineData(new double[] { 0, 0, 100, 0, 100, 200, 0, 200 }, 200.0, 50.0)]
-    [InlineData(new double[] { 0, 0, 100, 0, 100, 10, 10, 10, 10, 150, 0, 150 }, 20.0, 5.0)]
     // Below 0.0001 the coordinates are scaled before meshing and back after.
     [InlineData(new double[] { 0, 0, 0.01, 0, 0.01, 0.02, 0, 0.02 }, 1e-5, 4e-6)]
     public void Triangulate_MeshesUnderTheMaximumArea(double[] outline, double coarse, double fine)

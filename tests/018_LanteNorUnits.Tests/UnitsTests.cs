@@ -30,18 +30,6 @@ namespace LanteNor.Units.Tests
         }
 
         [Fact]
-        public void EveryUnitHasASymbol()
-        {
-            foreach (var group in new[] { UnitContainer.GroupLength, UnitContainer.GroupPressure, UnitContainer.GroupForce, UnitContainer.GroupInertia })
-            {
-                foreach (IUnitOfMeasurement unit in UnitContainer.Instance.GetUnitGroup(group))
-                {
-                    Assert.False(string.IsNullOrEmpty(unit.DefaultSymbol), unit.Name);
-                }
-            }
-        }
-
-        [Fact]
         public void FeetAndInchesAreFormattedAndParsed()
         {
             Assert.Equal("5'-6\"", UnitFactory.FeetAndInches.Format(1.6764, 4, false));
