@@ -30,6 +30,19 @@ public class LoadsTests
         Assert.Equal(ring * 20 * 9000, iced.Total, 0);
     }
 
+    [Fact]
+    public void DeadWeightOfACableEndingBetweenLevelsIsCountedOnce()
+    {
+        HostProject project;
+        Tower tower = HostTower.Build(out project);
+        LinearEquipment cable = ((List<LinearEquipment>)tower.Equipments)[0];
+        tower.Equipments = new List<LinearEquipment> { new LinearEquipment(cable.EquipmentDef, new[] { new Point3D(1.5, 0.3, 2), new Point3D(1.5, 0.3, 14) }) };
+        new LoadGenerator().ApplyWeightLoad(tower, GravityAxis.ZAxis, new List<ISection>(), null);
+        HostResults dead = new HostResults();
+        ExportFcd.ExportDeadLoads(tower, dead);
+        Assert.Equal(12 * 2.0, dead.Total, 3);
+    }
+
     static double Wind(Tower tower, Scenarios.WindLoadScenario scenario)
     {
         Scenarios scenarios = new Scenarios();

@@ -835,7 +835,7 @@ namespace LanteNor.Tower.ConceptualModel
         /// <summary>
         /// Clips the equipment's elevation range to the level. The equipment's own end is used when
         /// there is no neighbouring level or when it ends inside the level; otherwise the level
-        /// bound is used. Neighbouring levels are compared through their first node's elevation.
+        /// bound is used.
         /// </summary>
         private void GetBounds(LinearEquipment equipment, Level lvl, out double start, out double end)
         {
@@ -849,7 +849,7 @@ namespace LanteNor.Tower.ConceptualModel
                 throw new ArgumentNullException("equipment");
             }
 
-            if (lvl.LowerLevel == null || MathFunctions.Larger(geotool.GetElevation(equipment.Path.LowerBound), geotool.GetElevation(lvl.LowerLevel.Nodes[0].Position), TOL))
+            if (lvl.LowerLevel == null || MathFunctions.Larger(geotool.GetElevation(equipment.Path.LowerBound), lvl.BottomElevation, TOL))
             {
                 start = geotool.GetElevation(equipment.Path.LowerBound);
             }
@@ -858,7 +858,7 @@ namespace LanteNor.Tower.ConceptualModel
                 start = lvl.BottomElevation;
             }
 
-            if (lvl.UpperLevel == null || MathFunctions.Smaller(geotool.GetElevation(equipment.Path.UpperBound), geotool.GetElevation(lvl.UpperLevel.Nodes[0].Position), TOL))
+            if (lvl.UpperLevel == null || MathFunctions.Smaller(geotool.GetElevation(equipment.Path.UpperBound), lvl.TopElevation, TOL))
             {
                 end = geotool.GetElevation(equipment.Path.UpperBound);
             }
