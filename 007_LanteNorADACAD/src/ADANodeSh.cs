@@ -74,6 +74,11 @@ namespace LanteNor.ADACAD
         {
             get { return _parent.Position; }
         }
+
+        public override Point3D GetCenter()
+        {
+            return _parent.Position;
+        }
         #endregion
     }
 }

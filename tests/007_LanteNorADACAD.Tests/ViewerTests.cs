@@ -107,6 +107,30 @@ namespace LanteNor.ADACAD.Tests
             }
         }
 
+        [Fact]
+        public void ClickOnANodeSelectsIt()
+        {
+            var drawing = new ADADrawing();
+            var node = new ADANodeSh(new Node { Position = new Point3D(8, 8, 0) }) { HalfSize = 0.2f };
+            drawing.AddShape(new MembrureSh(new Member(new Point3D(0, 0, 0), new Point3D(5, 0, 0))), false);
+            drawing.AddShape(node, false);
+
+            using (var form = new Form { Size = new Size(800, 600) })
+            {
+                var viewer = new ViewerADACAD(drawing) { Dock = DockStyle.Fill };
+                form.Controls.Add(viewer);
+                form.Show();
+                Application.DoEvents();
+                Click(viewer, "btnTop");
+
+                Point at = viewer.Viewport.WorldToScreenWindows(new devDept.Geometry.Point3D(8, 8, 0));
+                var e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer.Viewport, new object[] { e });
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer.Viewport, new object[] { e });
+                Assert.Same(node, Assert.Single(drawing.Selection.Shapes));
+            }
+        }
+
         static void Click(ViewerADACAD viewer, string item)
         {
             ((ToolStripMenuItem)typeof(ViewerADACAD).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(viewer)).PerformClick();
