@@ -70,6 +70,8 @@ namespace LanteNor.GenToit.GUI
             menu.btnStep1.DataContext = step1ViewModel;
             menu.btnStep2.DataContext = step2ViewModel;
             menu.btnStep3.DataContext = step3ViewModel;
+            // The dock site that handles OpenTab is beside the ribbon, not above it.
+            menu.btnStep1.CommandTarget = menu.btnStep2.CommandTarget = menu.btnStep3.CommandTarget = content;
 
             // Opening the Default Tabs
             content.AddDocumentWindow(new SandDockTabDocument { DataContext = step1ViewModel, Guid = TabsGuid.Parameters, Child = _etapeParam,
