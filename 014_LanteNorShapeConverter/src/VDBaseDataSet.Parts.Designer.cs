@@ -25,11 +25,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSECTION_HSSRow(SECTION_HSSRow row) {
-                this.Rows.Remove(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
                 global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
                 global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
@@ -157,11 +152,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_ZRow NewSECTION_ZRow() {
-                return ((SECTION_ZRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new SECTION_ZRow(builder);
             }
@@ -201,11 +191,6 @@ namespace LanteNor.ShapeConverter {
                 if ((this.SECTION_ZRowDeletingEvent != null)) {
                     this.SECTION_ZRowDeletingEvent(this, new SECTION_ZRowChangeEvent(((SECTION_ZRow)(e.Row)), e.Action));
                 }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSECTION_ZRow(SECTION_ZRow row) {
-                this.Rows.Remove(row);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -396,22 +381,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SECTION_LBETONDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected SECTION_LBETONDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
                     base(info, context) {
                 this.InitVars();
@@ -526,14 +495,6 @@ namespace LanteNor.ShapeConverter {
             public global::System.Data.DataColumn TanAColumn {
                 get {
                     return this.columnTanA;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
                 }
             }
         }
@@ -652,22 +613,6 @@ namespace LanteNor.ShapeConverter {
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SECTION_PERSON2DataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -996,81 +941,6 @@ namespace LanteNor.ShapeConverter {
                 get {
                     return this.columnfQ;
                 }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_PERSON2Row this[int index] {
-                get {
-                    return ((SECTION_PERSON2Row)(this.Rows[index]));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void AddSECTION_PERSON2Row(SECTION_PERSON2Row row) {
-                this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_PERSON2Row AddSECTION_PERSON2Row(int SECTION_nID, string csNumero, string NOM_IMP, byte DISPO, byte nTypeMateriau, byte nPrive, byte T_SECTION, int SECTION_PERSON_nID, float Dinf, float Dsup, float Binf, float Bsup, float AIRE, float Ix, float Sx1, float Sx2, float rx, float Zx, float Iy, float Sy1, float Sy2, float ry, float Zy, float J, float fBetaxMxp, float fBetaxMxn, float Cw, float Wn, float Sw, float Qf, float Qw, float SA, byte Groupe, byte Use, float Hw, float Bt, float Acx, float Acy, float Dtau, float Crtx, float Crty, byte nClasse, byte nSymetrie, float fxo, float fyo, float fQ) {
-                SECTION_PERSON2Row rowSECTION_PERSON2Row = ((SECTION_PERSON2Row)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                    SECTION_nID,
-                    csNumero,
-                    NOM_IMP,
-                    DISPO,
-                    nTypeMateriau,
-                    nPrive,
-                    T_SECTION,
-                    SECTION_PERSON_nID,
-                    Dinf,
-                    Dsup,
-                    Binf,
-                    Bsup,
-                    AIRE,
-                    Ix,
-                    Sx1,
-                    Sx2,
-                    rx,
-                    Zx,
-                    Iy,
-                    Sy1,
-                    Sy2,
-                    ry,
-                    Zy,
-                    J,
-                    fBetaxMxp,
-                    fBetaxMxn,
-                    Cw,
-                    Wn,
-                    Sw,
-                    Qf,
-                    Qw,
-                    SA,
-                    Groupe,
-                    Use,
-                    Hw,
-                    Bt,
-                    Acx,
-                    Acy,
-                    Dtau,
-                    Crtx,
-                    Crty,
-                    nClasse,
-                    nSymetrie,
-                    fxo,
-                    fyo,
-                    fQ};
-                rowSECTION_PERSON2Row.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSECTION_PERSON2Row);
-                return rowSECTION_PERSON2Row;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

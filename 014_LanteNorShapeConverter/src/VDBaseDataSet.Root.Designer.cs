@@ -447,17 +447,9 @@ namespace LanteNor.ShapeConverter {
 
         public delegate void SECTION_SRowChangeEventHandler(object sender, SECTION_SRowChangeEvent e);
 
-        public delegate void SECTION_CRowChangeEventHandler(object sender, SECTION_CRowChangeEvent e);
-
-        public delegate void SECTION_LRowChangeEventHandler(object sender, SECTION_LRowChangeEvent e);
-
         public delegate void SECTION_2LRowChangeEventHandler(object sender, SECTION_2LRowChangeEvent e);
 
-        public delegate void SECTION_TRowChangeEventHandler(object sender, SECTION_TRowChangeEvent e);
-
         public delegate void SECTION_HSSRowChangeEventHandler(object sender, SECTION_HSSRowChangeEvent e);
-
-        public delegate void SECTION_PLRowChangeEventHandler(object sender, SECTION_PLRowChangeEvent e);
 
         public delegate void SECTION_WRFRowChangeEventHandler(object sender, SECTION_WRFRowChangeEvent e);
 
@@ -465,15 +457,7 @@ namespace LanteNor.ShapeConverter {
 
         public delegate void SECTION_ZRowChangeEventHandler(object sender, SECTION_ZRowChangeEvent e);
 
-        public delegate void SECTION_VRowChangeEventHandler(object sender, SECTION_VRowChangeEvent e);
-
-        public delegate void SECTION_FFRowChangeEventHandler(object sender, SECTION_FFRowChangeEvent e);
-
-        public delegate void SECTION_CAISSONRowChangeEventHandler(object sender, SECTION_CAISSONRowChangeEvent e);
-
         public delegate void SECTION_AASHTORowChangeEventHandler(object sender, SECTION_AASHTORowChangeEvent e);
-
-        public delegate void SECTION_NEBTRowChangeEventHandler(object sender, SECTION_NEBTRowChangeEvent e);
 
         public delegate void SECTION_LBETONRowChangeEventHandler(object sender, SECTION_LBETONRowChangeEvent e);
 
@@ -548,68 +532,6 @@ namespace LanteNor.ShapeConverter {
         ///Row event argument class
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        public class SECTION_CRowChangeEvent : global::System.EventArgs {
-
-            private SECTION_CRow eventRow;
-
-            private global::System.Data.DataRowAction eventAction;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_CRowChangeEvent(SECTION_CRow row, global::System.Data.DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_CRow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public global::System.Data.DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
-        }
-
-        /// <summary>
-        ///Row event argument class
-        ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        public class SECTION_LRowChangeEvent : global::System.EventArgs {
-
-            private SECTION_LRow eventRow;
-
-            private global::System.Data.DataRowAction eventAction;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_LRowChangeEvent(SECTION_LRow row, global::System.Data.DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_LRow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public global::System.Data.DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
-        }
-
-        /// <summary>
-        ///Row event argument class
-        ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public class SECTION_2LRowChangeEvent : global::System.EventArgs {
 
             private SECTION_2LRow eventRow;
@@ -641,37 +563,6 @@ namespace LanteNor.ShapeConverter {
         ///Row event argument class
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        public class SECTION_TRowChangeEvent : global::System.EventArgs {
-
-            private SECTION_TRow eventRow;
-
-            private global::System.Data.DataRowAction eventAction;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_TRowChangeEvent(SECTION_TRow row, global::System.Data.DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_TRow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public global::System.Data.DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
-        }
-
-        /// <summary>
-        ///Row event argument class
-        ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public class SECTION_HSSRowChangeEvent : global::System.EventArgs {
 
             private SECTION_HSSRow eventRow;
@@ -686,37 +577,6 @@ namespace LanteNor.ShapeConverter {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public SECTION_HSSRow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public global::System.Data.DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
-        }
-
-        /// <summary>
-        ///Row event argument class
-        ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        public class SECTION_PLRowChangeEvent : global::System.EventArgs {
-
-            private SECTION_PLRow eventRow;
-
-            private global::System.Data.DataRowAction eventAction;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_PLRowChangeEvent(SECTION_PLRow row, global::System.Data.DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_PLRow Row {
                 get {
                     return this.eventRow;
                 }
@@ -827,99 +687,6 @@ namespace LanteNor.ShapeConverter {
         ///Row event argument class
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        public class SECTION_VRowChangeEvent : global::System.EventArgs {
-
-            private SECTION_VRow eventRow;
-
-            private global::System.Data.DataRowAction eventAction;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_VRowChangeEvent(SECTION_VRow row, global::System.Data.DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_VRow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public global::System.Data.DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
-        }
-
-        /// <summary>
-        ///Row event argument class
-        ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        public class SECTION_FFRowChangeEvent : global::System.EventArgs {
-
-            private SECTION_FFRow eventRow;
-
-            private global::System.Data.DataRowAction eventAction;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_FFRowChangeEvent(SECTION_FFRow row, global::System.Data.DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_FFRow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public global::System.Data.DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
-        }
-
-        /// <summary>
-        ///Row event argument class
-        ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        public class SECTION_CAISSONRowChangeEvent : global::System.EventArgs {
-
-            private SECTION_CAISSONRow eventRow;
-
-            private global::System.Data.DataRowAction eventAction;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_CAISSONRowChangeEvent(SECTION_CAISSONRow row, global::System.Data.DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_CAISSONRow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public global::System.Data.DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
-        }
-
-        /// <summary>
-        ///Row event argument class
-        ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public class SECTION_AASHTORowChangeEvent : global::System.EventArgs {
 
             private SECTION_AASHTORow eventRow;
@@ -934,37 +701,6 @@ namespace LanteNor.ShapeConverter {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public SECTION_AASHTORow Row {
-                get {
-                    return this.eventRow;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public global::System.Data.DataRowAction Action {
-                get {
-                    return this.eventAction;
-                }
-            }
-        }
-
-        /// <summary>
-        ///Row event argument class
-        ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        public class SECTION_NEBTRowChangeEvent : global::System.EventArgs {
-
-            private SECTION_NEBTRow eventRow;
-
-            private global::System.Data.DataRowAction eventAction;
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_NEBTRowChangeEvent(SECTION_NEBTRow row, global::System.Data.DataRowAction action) {
-                this.eventRow = row;
-                this.eventAction = action;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_NEBTRow Row {
                 get {
                     return this.eventRow;
                 }

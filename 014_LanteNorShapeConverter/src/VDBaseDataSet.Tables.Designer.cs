@@ -30,36 +30,12 @@ namespace LanteNor.ShapeConverter {
 
             private global::System.Data.DataColumn columnnNbrPiecesY;
 
-            public event SECTION_PLRowChangeEventHandler SECTION_PLRowChanging;
-
-            public event SECTION_PLRowChangeEventHandler SECTION_PLRowChanged;
-
-            public event SECTION_PLRowChangeEventHandler SECTION_PLRowDeleting;
-
-            public event SECTION_PLRowChangeEventHandler SECTION_PLRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public SECTION_PLDataTable() {
                 this.TableName = "SECTION_PL";
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SECTION_PLDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -132,50 +108,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_PLRow this[int index] {
-                get {
-                    return ((SECTION_PLRow)(this.Rows[index]));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void AddSECTION_PLRow(SECTION_PLRow row) {
-                this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_PLRow AddSECTION_PLRow(int nID, string csNumero, byte T_SECTION, float d, float b, float AIRE, byte nTypePiece, byte nNbrPiecesX, byte nNbrPiecesY) {
-                SECTION_PLRow rowSECTION_PLRow = ((SECTION_PLRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                    nID,
-                    csNumero,
-                    T_SECTION,
-                    d,
-                    b,
-                    AIRE,
-                    nTypePiece,
-                    nNbrPiecesX,
-                    nNbrPiecesY};
-                rowSECTION_PLRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSECTION_PLRow);
-                return rowSECTION_PLRow;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_PLRow FindBynID(int nID) {
-                return ((SECTION_PLRow)(this.Rows.Find(new object[] {
-                            nID})));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -233,11 +165,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_PLRow NewSECTION_PLRow() {
-                return ((SECTION_PLRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new SECTION_PLRow(builder);
             }
@@ -246,50 +173,12 @@ namespace LanteNor.ShapeConverter {
             protected override global::System.Type GetRowType() {
                 return typeof(SECTION_PLRow);
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.SECTION_PLRowChanged != null)) {
-                    this.SECTION_PLRowChanged(this, new SECTION_PLRowChangeEvent(((SECTION_PLRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.SECTION_PLRowChanging != null)) {
-                    this.SECTION_PLRowChanging(this, new SECTION_PLRowChangeEvent(((SECTION_PLRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.SECTION_PLRowDeleted != null)) {
-                    this.SECTION_PLRowDeleted(this, new SECTION_PLRowChangeEvent(((SECTION_PLRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.SECTION_PLRowDeleting != null)) {
-                    this.SECTION_PLRowDeleting(this, new SECTION_PLRowChangeEvent(((SECTION_PLRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSECTION_PLRow(SECTION_PLRow row) {
-                this.Rows.Remove(row);
-            }
         }
 
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
         [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class SECTION_CDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
@@ -351,36 +240,12 @@ namespace LanteNor.ShapeConverter {
 
             private global::System.Data.DataColumn columnSA;
 
-            public event SECTION_CRowChangeEventHandler SECTION_CRowChanging;
-
-            public event SECTION_CRowChangeEventHandler SECTION_CRowChanged;
-
-            public event SECTION_CRowChangeEventHandler SECTION_CRowDeleting;
-
-            public event SECTION_CRowChangeEventHandler SECTION_CRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public SECTION_CDataTable() {
                 this.TableName = "SECTION_C";
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SECTION_CDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -593,70 +458,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_CRow this[int index] {
-                get {
-                    return ((SECTION_CRow)(this.Rows[index]));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void AddSECTION_CRow(SECTION_CRow row) {
-                this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_CRow AddSECTION_CRow(int nID, string csNumero, byte Groupe, byte Use, float d, float b, float t, float w, float Rmin, float Rmax, float BT, float HW, float k, float Dnom, float AIRE, float Ix, float Sx, float rx, float Iy, float Sy, float ry, float x, float J, float Cw, float xo, float T1, float T2, float Slp, float SA) {
-                SECTION_CRow rowSECTION_CRow = ((SECTION_CRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                    nID,
-                    csNumero,
-                    Groupe,
-                    Use,
-                    d,
-                    b,
-                    t,
-                    w,
-                    Rmin,
-                    Rmax,
-                    BT,
-                    HW,
-                    k,
-                    Dnom,
-                    AIRE,
-                    Ix,
-                    Sx,
-                    rx,
-                    Iy,
-                    Sy,
-                    ry,
-                    x,
-                    J,
-                    Cw,
-                    xo,
-                    T1,
-                    T2,
-                    Slp,
-                    SA};
-                rowSECTION_CRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSECTION_CRow);
-                return rowSECTION_CRow;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_CRow FindBynID(int nID) {
-                return ((SECTION_CRow)(this.Rows.Find(new object[] {
-                            nID})));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -774,11 +575,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_CRow NewSECTION_CRow() {
-                return ((SECTION_CRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new SECTION_CRow(builder);
             }
@@ -787,112 +583,12 @@ namespace LanteNor.ShapeConverter {
             protected override global::System.Type GetRowType() {
                 return typeof(SECTION_CRow);
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.SECTION_CRowChanged != null)) {
-                    this.SECTION_CRowChanged(this, new SECTION_CRowChangeEvent(((SECTION_CRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.SECTION_CRowChanging != null)) {
-                    this.SECTION_CRowChanging(this, new SECTION_CRowChangeEvent(((SECTION_CRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.SECTION_CRowDeleted != null)) {
-                    this.SECTION_CRowDeleted(this, new SECTION_CRowChangeEvent(((SECTION_CRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.SECTION_CRowDeleting != null)) {
-                    this.SECTION_CRowDeleting(this, new SECTION_CRowChangeEvent(((SECTION_CRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSECTION_CRow(SECTION_CRow row) {
-                this.Rows.Remove(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
-                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
-                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
-                VDBaseDataSet ds = new VDBaseDataSet();
-                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
-                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
-                any1.MinOccurs = new decimal(0);
-                any1.MaxOccurs = decimal.MaxValue;
-                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any1);
-                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
-                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
-                any2.MinOccurs = new decimal(1);
-                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any2);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute1.Name = "namespace";
-                attribute1.FixedValue = ds.Namespace;
-                type.Attributes.Add(attribute1);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute2.Name = "tableTypeName";
-                attribute2.FixedValue = "SECTION_CDataTable";
-                type.Attributes.Add(attribute2);
-                type.Particle = sequence;
-                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
-                if (xs.Contains(dsSchema.TargetNamespace)) {
-                    global::System.IO.MemoryStream s1 = new global::System.IO.MemoryStream();
-                    global::System.IO.MemoryStream s2 = new global::System.IO.MemoryStream();
-                    try {
-                        global::System.Xml.Schema.XmlSchema schema = null;
-                        dsSchema.Write(s1);
-                        for (global::System.Collections.IEnumerator schemas = xs.Schemas(dsSchema.TargetNamespace).GetEnumerator(); schemas.MoveNext(); ) {
-                            schema = ((global::System.Xml.Schema.XmlSchema)(schemas.Current));
-                            s2.SetLength(0);
-                            schema.Write(s2);
-                            if ((s1.Length == s2.Length)) {
-                                s1.Position = 0;
-                                s2.Position = 0;
-                                for (; ((s1.Position != s1.Length) 
-                                            && (s1.ReadByte() == s2.ReadByte())); ) {
-                                    ;
-                                }
-                                if ((s1.Position == s1.Length)) {
-                                    return type;
-                                }
-                            }
-                        }
-                    }
-                    finally {
-                        if ((s1 != null)) {
-                            s1.Close();
-                        }
-                        if ((s2 != null)) {
-                            s2.Close();
-                        }
-                    }
-                }
-                xs.Add(dsSchema);
-                return type;
-            }
         }
 
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
         [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class SECTION_CAISSONDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
@@ -930,36 +626,12 @@ namespace LanteNor.ShapeConverter {
 
             private global::System.Data.DataColumn columnfe7;
 
-            public event SECTION_CAISSONRowChangeEventHandler SECTION_CAISSONRowChanging;
-
-            public event SECTION_CAISSONRowChangeEventHandler SECTION_CAISSONRowChanged;
-
-            public event SECTION_CAISSONRowChangeEventHandler SECTION_CAISSONRowDeleting;
-
-            public event SECTION_CAISSONRowChangeEventHandler SECTION_CAISSONRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public SECTION_CAISSONDataTable() {
                 this.TableName = "SECTION_CAISSON";
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SECTION_CAISSONDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1088,58 +760,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_CAISSONRow this[int index] {
-                get {
-                    return ((SECTION_CAISSONRow)(this.Rows[index]));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void AddSECTION_CAISSONRow(SECTION_CAISSONRow row) {
-                this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_CAISSONRow AddSECTION_CAISSONRow(int nID, string csNumero, byte T_SECTION, float fL1, float fL2, float fL3, float fL4, float fL5, float fL6, float fL7, float fe1, float fe2, float fe3, float fe4, float fe5, float fe6, float fe7) {
-                SECTION_CAISSONRow rowSECTION_CAISSONRow = ((SECTION_CAISSONRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                    nID,
-                    csNumero,
-                    T_SECTION,
-                    fL1,
-                    fL2,
-                    fL3,
-                    fL4,
-                    fL5,
-                    fL6,
-                    fL7,
-                    fe1,
-                    fe2,
-                    fe3,
-                    fe4,
-                    fe5,
-                    fe6,
-                    fe7};
-                rowSECTION_CAISSONRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSECTION_CAISSONRow);
-                return rowSECTION_CAISSONRow;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_CAISSONRow FindBynID(int nID) {
-                return ((SECTION_CAISSONRow)(this.Rows.Find(new object[] {
-                            nID})));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -1221,11 +841,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_CAISSONRow NewSECTION_CAISSONRow() {
-                return ((SECTION_CAISSONRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new SECTION_CAISSONRow(builder);
             }
@@ -1234,112 +849,12 @@ namespace LanteNor.ShapeConverter {
             protected override global::System.Type GetRowType() {
                 return typeof(SECTION_CAISSONRow);
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.SECTION_CAISSONRowChanged != null)) {
-                    this.SECTION_CAISSONRowChanged(this, new SECTION_CAISSONRowChangeEvent(((SECTION_CAISSONRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.SECTION_CAISSONRowChanging != null)) {
-                    this.SECTION_CAISSONRowChanging(this, new SECTION_CAISSONRowChangeEvent(((SECTION_CAISSONRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.SECTION_CAISSONRowDeleted != null)) {
-                    this.SECTION_CAISSONRowDeleted(this, new SECTION_CAISSONRowChangeEvent(((SECTION_CAISSONRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.SECTION_CAISSONRowDeleting != null)) {
-                    this.SECTION_CAISSONRowDeleting(this, new SECTION_CAISSONRowChangeEvent(((SECTION_CAISSONRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSECTION_CAISSONRow(SECTION_CAISSONRow row) {
-                this.Rows.Remove(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
-                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
-                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
-                VDBaseDataSet ds = new VDBaseDataSet();
-                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
-                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
-                any1.MinOccurs = new decimal(0);
-                any1.MaxOccurs = decimal.MaxValue;
-                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any1);
-                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
-                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
-                any2.MinOccurs = new decimal(1);
-                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any2);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute1.Name = "namespace";
-                attribute1.FixedValue = ds.Namespace;
-                type.Attributes.Add(attribute1);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute2.Name = "tableTypeName";
-                attribute2.FixedValue = "SECTION_CAISSONDataTable";
-                type.Attributes.Add(attribute2);
-                type.Particle = sequence;
-                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
-                if (xs.Contains(dsSchema.TargetNamespace)) {
-                    global::System.IO.MemoryStream s1 = new global::System.IO.MemoryStream();
-                    global::System.IO.MemoryStream s2 = new global::System.IO.MemoryStream();
-                    try {
-                        global::System.Xml.Schema.XmlSchema schema = null;
-                        dsSchema.Write(s1);
-                        for (global::System.Collections.IEnumerator schemas = xs.Schemas(dsSchema.TargetNamespace).GetEnumerator(); schemas.MoveNext(); ) {
-                            schema = ((global::System.Xml.Schema.XmlSchema)(schemas.Current));
-                            s2.SetLength(0);
-                            schema.Write(s2);
-                            if ((s1.Length == s2.Length)) {
-                                s1.Position = 0;
-                                s2.Position = 0;
-                                for (; ((s1.Position != s1.Length) 
-                                            && (s1.ReadByte() == s2.ReadByte())); ) {
-                                    ;
-                                }
-                                if ((s1.Position == s1.Length)) {
-                                    return type;
-                                }
-                            }
-                        }
-                    }
-                    finally {
-                        if ((s1 != null)) {
-                            s1.Close();
-                        }
-                        if ((s2 != null)) {
-                            s2.Close();
-                        }
-                    }
-                }
-                xs.Add(dsSchema);
-                return type;
-            }
         }
 
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
         [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class SECTION_FFDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
@@ -1453,36 +968,12 @@ namespace LanteNor.ShapeConverter {
 
             private global::System.Data.DataColumn columnfQ;
 
-            public event SECTION_FFRowChangeEventHandler SECTION_FFRowChanging;
-
-            public event SECTION_FFRowChangeEventHandler SECTION_FFRowChanged;
-
-            public event SECTION_FFRowChangeEventHandler SECTION_FFRowDeleting;
-
-            public event SECTION_FFRowChangeEventHandler SECTION_FFRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public SECTION_FFDataTable() {
                 this.TableName = "SECTION_FF";
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SECTION_FFDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1877,96 +1368,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_FFRow this[int index] {
-                get {
-                    return ((SECTION_FFRow)(this.Rows[index]));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void AddSECTION_FFRow(SECTION_FFRow row) {
-                this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_FFRow AddSECTION_FFRow(int nID, string csNumero, byte T_SECTION, float AIRE, float Binf, float Bsup, float Cw, float Dinf, float Dsup, float Ix, float Iy, float J, float rx, float ry, float SA, float Dtau, string csCategorie, byte nForme, float fAnr, float fAe, float fXo, float t, float fXj, float fScMxp, float fScMxn, float fScMyp, float fScMyn, float fStMxp, float fStMxn, float fStMyp, float fStMyn, float fStnMxp, float fStnMxn, float fStnMyp, float fStnMyn, float fSxcMxp, float fSxcMxn, float fSycMyp, float fSycMyn, float fAwx, float fAwy, float fhx, float fhy, float fwxp, float fwxn, float fwyp, float fwyn, float fa, float fr1, byte nSymetrie, float fIycMxp, float fIycMxn, float fqsx, float fqsy, float fQ) {
-                SECTION_FFRow rowSECTION_FFRow = ((SECTION_FFRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                    nID,
-                    csNumero,
-                    T_SECTION,
-                    AIRE,
-                    Binf,
-                    Bsup,
-                    Cw,
-                    Dinf,
-                    Dsup,
-                    Ix,
-                    Iy,
-                    J,
-                    rx,
-                    ry,
-                    SA,
-                    Dtau,
-                    csCategorie,
-                    nForme,
-                    fAnr,
-                    fAe,
-                    fXo,
-                    t,
-                    fXj,
-                    fScMxp,
-                    fScMxn,
-                    fScMyp,
-                    fScMyn,
-                    fStMxp,
-                    fStMxn,
-                    fStMyp,
-                    fStMyn,
-                    fStnMxp,
-                    fStnMxn,
-                    fStnMyp,
-                    fStnMyn,
-                    fSxcMxp,
-                    fSxcMxn,
-                    fSycMyp,
-                    fSycMyn,
-                    fAwx,
-                    fAwy,
-                    fhx,
-                    fhy,
-                    fwxp,
-                    fwxn,
-                    fwyp,
-                    fwyn,
-                    fa,
-                    fr1,
-                    nSymetrie,
-                    fIycMxp,
-                    fIycMxn,
-                    fqsx,
-                    fqsy,
-                    fQ};
-                rowSECTION_FFRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSECTION_FFRow);
-                return rowSECTION_FFRow;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_FFRow FindBynID(int nID) {
-                return ((SECTION_FFRow)(this.Rows.Find(new object[] {
-                            nID})));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -2162,11 +1563,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_FFRow NewSECTION_FFRow() {
-                return ((SECTION_FFRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new SECTION_FFRow(builder);
             }
@@ -2175,112 +1571,12 @@ namespace LanteNor.ShapeConverter {
             protected override global::System.Type GetRowType() {
                 return typeof(SECTION_FFRow);
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.SECTION_FFRowChanged != null)) {
-                    this.SECTION_FFRowChanged(this, new SECTION_FFRowChangeEvent(((SECTION_FFRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.SECTION_FFRowChanging != null)) {
-                    this.SECTION_FFRowChanging(this, new SECTION_FFRowChangeEvent(((SECTION_FFRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.SECTION_FFRowDeleted != null)) {
-                    this.SECTION_FFRowDeleted(this, new SECTION_FFRowChangeEvent(((SECTION_FFRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.SECTION_FFRowDeleting != null)) {
-                    this.SECTION_FFRowDeleting(this, new SECTION_FFRowChangeEvent(((SECTION_FFRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSECTION_FFRow(SECTION_FFRow row) {
-                this.Rows.Remove(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
-                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
-                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
-                VDBaseDataSet ds = new VDBaseDataSet();
-                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
-                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
-                any1.MinOccurs = new decimal(0);
-                any1.MaxOccurs = decimal.MaxValue;
-                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any1);
-                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
-                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
-                any2.MinOccurs = new decimal(1);
-                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any2);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute1.Name = "namespace";
-                attribute1.FixedValue = ds.Namespace;
-                type.Attributes.Add(attribute1);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute2.Name = "tableTypeName";
-                attribute2.FixedValue = "SECTION_FFDataTable";
-                type.Attributes.Add(attribute2);
-                type.Particle = sequence;
-                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
-                if (xs.Contains(dsSchema.TargetNamespace)) {
-                    global::System.IO.MemoryStream s1 = new global::System.IO.MemoryStream();
-                    global::System.IO.MemoryStream s2 = new global::System.IO.MemoryStream();
-                    try {
-                        global::System.Xml.Schema.XmlSchema schema = null;
-                        dsSchema.Write(s1);
-                        for (global::System.Collections.IEnumerator schemas = xs.Schemas(dsSchema.TargetNamespace).GetEnumerator(); schemas.MoveNext(); ) {
-                            schema = ((global::System.Xml.Schema.XmlSchema)(schemas.Current));
-                            s2.SetLength(0);
-                            schema.Write(s2);
-                            if ((s1.Length == s2.Length)) {
-                                s1.Position = 0;
-                                s2.Position = 0;
-                                for (; ((s1.Position != s1.Length) 
-                                            && (s1.ReadByte() == s2.ReadByte())); ) {
-                                    ;
-                                }
-                                if ((s1.Position == s1.Length)) {
-                                    return type;
-                                }
-                            }
-                        }
-                    }
-                    finally {
-                        if ((s1 != null)) {
-                            s1.Close();
-                        }
-                        if ((s2 != null)) {
-                            s2.Close();
-                        }
-                    }
-                }
-                xs.Add(dsSchema);
-                return type;
-            }
         }
 
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
         [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class SECTION_LDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
@@ -2332,36 +1628,12 @@ namespace LanteNor.ShapeConverter {
 
             private global::System.Data.DataColumn columnSA;
 
-            public event SECTION_LRowChangeEventHandler SECTION_LRowChanging;
-
-            public event SECTION_LRowChangeEventHandler SECTION_LRowChanged;
-
-            public event SECTION_LRowChangeEventHandler SECTION_LRowDeleting;
-
-            public event SECTION_LRowChangeEventHandler SECTION_LRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public SECTION_LDataTable() {
                 this.TableName = "SECTION_L";
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SECTION_LDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2539,65 +1811,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_LRow this[int index] {
-                get {
-                    return ((SECTION_LRow)(this.Rows[index]));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void AddSECTION_LRow(SECTION_LRow row) {
-                this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_LRow AddSECTION_LRow(int nID, string csNumero, byte T_SECTION, float d, float b, float t, float RR, float Rxp, float Ryp, float BT, float DT, float k, float TanA, float Rop, float y, float Iy, float Sy, float ry, float x, float Xop, float Yop, float Ixy, float Omega, float SA) {
-                SECTION_LRow rowSECTION_LRow = ((SECTION_LRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                    nID,
-                    csNumero,
-                    T_SECTION,
-                    d,
-                    b,
-                    t,
-                    RR,
-                    Rxp,
-                    Ryp,
-                    BT,
-                    DT,
-                    k,
-                    TanA,
-                    Rop,
-                    y,
-                    Iy,
-                    Sy,
-                    ry,
-                    x,
-                    Xop,
-                    Yop,
-                    Ixy,
-                    Omega,
-                    SA};
-                rowSECTION_LRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSECTION_LRow);
-                return rowSECTION_LRow;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_LRow FindBynID(int nID) {
-                return ((SECTION_LRow)(this.Rows.Find(new object[] {
-                            nID})));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -2700,11 +1913,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_LRow NewSECTION_LRow() {
-                return ((SECTION_LRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new SECTION_LRow(builder);
             }
@@ -2713,112 +1921,12 @@ namespace LanteNor.ShapeConverter {
             protected override global::System.Type GetRowType() {
                 return typeof(SECTION_LRow);
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.SECTION_LRowChanged != null)) {
-                    this.SECTION_LRowChanged(this, new SECTION_LRowChangeEvent(((SECTION_LRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.SECTION_LRowChanging != null)) {
-                    this.SECTION_LRowChanging(this, new SECTION_LRowChangeEvent(((SECTION_LRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.SECTION_LRowDeleted != null)) {
-                    this.SECTION_LRowDeleted(this, new SECTION_LRowChangeEvent(((SECTION_LRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.SECTION_LRowDeleting != null)) {
-                    this.SECTION_LRowDeleting(this, new SECTION_LRowChangeEvent(((SECTION_LRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSECTION_LRow(SECTION_LRow row) {
-                this.Rows.Remove(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
-                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
-                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
-                VDBaseDataSet ds = new VDBaseDataSet();
-                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
-                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
-                any1.MinOccurs = new decimal(0);
-                any1.MaxOccurs = decimal.MaxValue;
-                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any1);
-                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
-                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
-                any2.MinOccurs = new decimal(1);
-                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any2);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute1.Name = "namespace";
-                attribute1.FixedValue = ds.Namespace;
-                type.Attributes.Add(attribute1);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute2.Name = "tableTypeName";
-                attribute2.FixedValue = "SECTION_LDataTable";
-                type.Attributes.Add(attribute2);
-                type.Particle = sequence;
-                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
-                if (xs.Contains(dsSchema.TargetNamespace)) {
-                    global::System.IO.MemoryStream s1 = new global::System.IO.MemoryStream();
-                    global::System.IO.MemoryStream s2 = new global::System.IO.MemoryStream();
-                    try {
-                        global::System.Xml.Schema.XmlSchema schema = null;
-                        dsSchema.Write(s1);
-                        for (global::System.Collections.IEnumerator schemas = xs.Schemas(dsSchema.TargetNamespace).GetEnumerator(); schemas.MoveNext(); ) {
-                            schema = ((global::System.Xml.Schema.XmlSchema)(schemas.Current));
-                            s2.SetLength(0);
-                            schema.Write(s2);
-                            if ((s1.Length == s2.Length)) {
-                                s1.Position = 0;
-                                s2.Position = 0;
-                                for (; ((s1.Position != s1.Length) 
-                                            && (s1.ReadByte() == s2.ReadByte())); ) {
-                                    ;
-                                }
-                                if ((s1.Position == s1.Length)) {
-                                    return type;
-                                }
-                            }
-                        }
-                    }
-                    finally {
-                        if ((s1 != null)) {
-                            s1.Close();
-                        }
-                        if ((s2 != null)) {
-                            s2.Close();
-                        }
-                    }
-                }
-                xs.Add(dsSchema);
-                return type;
-            }
         }
 
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
         [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class SECTION_TDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
@@ -2882,36 +1990,12 @@ namespace LanteNor.ShapeConverter {
 
             private global::System.Data.DataColumn columnSA;
 
-            public event SECTION_TRowChangeEventHandler SECTION_TRowChanging;
-
-            public event SECTION_TRowChangeEventHandler SECTION_TRowChanged;
-
-            public event SECTION_TRowChangeEventHandler SECTION_TRowDeleting;
-
-            public event SECTION_TRowChangeEventHandler SECTION_TRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public SECTION_TDataTable() {
                 this.TableName = "SECTION_T";
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SECTION_TDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3131,71 +2215,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_TRow this[int index] {
-                get {
-                    return ((SECTION_TRow)(this.Rows[index]));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void AddSECTION_TRow(SECTION_TRow row) {
-                this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_TRow AddSECTION_TRow(int nID, string csNumero, byte Groupe, byte Use, float d, float b, float t, float w, float Rmin, float Rmax, float BT, float HW, float k, float k1, float Dnom, float AIRE, float Ix, float Sx, float rx, float y, float Iy, float Sy, float ry, float J, float Cw, float yo, float Rop, float Omega, float BetX, float SA) {
-                SECTION_TRow rowSECTION_TRow = ((SECTION_TRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                    nID,
-                    csNumero,
-                    Groupe,
-                    Use,
-                    d,
-                    b,
-                    t,
-                    w,
-                    Rmin,
-                    Rmax,
-                    BT,
-                    HW,
-                    k,
-                    k1,
-                    Dnom,
-                    AIRE,
-                    Ix,
-                    Sx,
-                    rx,
-                    y,
-                    Iy,
-                    Sy,
-                    ry,
-                    J,
-                    Cw,
-                    yo,
-                    Rop,
-                    Omega,
-                    BetX,
-                    SA};
-                rowSECTION_TRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSECTION_TRow);
-                return rowSECTION_TRow;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_TRow FindBynID(int nID) {
-                return ((SECTION_TRow)(this.Rows.Find(new object[] {
-                            nID})));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -3316,11 +2335,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_TRow NewSECTION_TRow() {
-                return ((SECTION_TRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new SECTION_TRow(builder);
             }
@@ -3329,112 +2343,12 @@ namespace LanteNor.ShapeConverter {
             protected override global::System.Type GetRowType() {
                 return typeof(SECTION_TRow);
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.SECTION_TRowChanged != null)) {
-                    this.SECTION_TRowChanged(this, new SECTION_TRowChangeEvent(((SECTION_TRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.SECTION_TRowChanging != null)) {
-                    this.SECTION_TRowChanging(this, new SECTION_TRowChangeEvent(((SECTION_TRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.SECTION_TRowDeleted != null)) {
-                    this.SECTION_TRowDeleted(this, new SECTION_TRowChangeEvent(((SECTION_TRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.SECTION_TRowDeleting != null)) {
-                    this.SECTION_TRowDeleting(this, new SECTION_TRowChangeEvent(((SECTION_TRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSECTION_TRow(SECTION_TRow row) {
-                this.Rows.Remove(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
-                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
-                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
-                VDBaseDataSet ds = new VDBaseDataSet();
-                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
-                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
-                any1.MinOccurs = new decimal(0);
-                any1.MaxOccurs = decimal.MaxValue;
-                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any1);
-                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
-                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
-                any2.MinOccurs = new decimal(1);
-                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any2);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute1.Name = "namespace";
-                attribute1.FixedValue = ds.Namespace;
-                type.Attributes.Add(attribute1);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute2.Name = "tableTypeName";
-                attribute2.FixedValue = "SECTION_TDataTable";
-                type.Attributes.Add(attribute2);
-                type.Particle = sequence;
-                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
-                if (xs.Contains(dsSchema.TargetNamespace)) {
-                    global::System.IO.MemoryStream s1 = new global::System.IO.MemoryStream();
-                    global::System.IO.MemoryStream s2 = new global::System.IO.MemoryStream();
-                    try {
-                        global::System.Xml.Schema.XmlSchema schema = null;
-                        dsSchema.Write(s1);
-                        for (global::System.Collections.IEnumerator schemas = xs.Schemas(dsSchema.TargetNamespace).GetEnumerator(); schemas.MoveNext(); ) {
-                            schema = ((global::System.Xml.Schema.XmlSchema)(schemas.Current));
-                            s2.SetLength(0);
-                            schema.Write(s2);
-                            if ((s1.Length == s2.Length)) {
-                                s1.Position = 0;
-                                s2.Position = 0;
-                                for (; ((s1.Position != s1.Length) 
-                                            && (s1.ReadByte() == s2.ReadByte())); ) {
-                                    ;
-                                }
-                                if ((s1.Position == s1.Length)) {
-                                    return type;
-                                }
-                            }
-                        }
-                    }
-                    finally {
-                        if ((s1 != null)) {
-                            s1.Close();
-                        }
-                        if ((s2 != null)) {
-                            s2.Close();
-                        }
-                    }
-                }
-                xs.Add(dsSchema);
-                return type;
-            }
         }
 
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
         [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class SECTION_VDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
@@ -3492,36 +2406,12 @@ namespace LanteNor.ShapeConverter {
 
             private global::System.Data.DataColumn columnQy;
 
-            public event SECTION_VRowChangeEventHandler SECTION_VRowChanging;
-
-            public event SECTION_VRowChangeEventHandler SECTION_VRowChanged;
-
-            public event SECTION_VRowChangeEventHandler SECTION_VRowDeleting;
-
-            public event SECTION_VRowChangeEventHandler SECTION_VRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public SECTION_VDataTable() {
                 this.TableName = "SECTION_V";
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SECTION_VDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3720,68 +2610,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_VRow this[int index] {
-                get {
-                    return ((SECTION_VRow)(this.Rows[index]));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void AddSECTION_VRow(SECTION_VRow row) {
-                this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_VRow AddSECTION_VRow(int nID, string csNumero, byte Groupe, byte Use, float Dnom, float d, float b1, float t, float AIRE, float Ix, float Sx, float rx, float Iy, float Sy, float ry, float x, float J, float Cw, float SA, float ytop, float xrig, float rc, float rt, float Zx, float Zy, float Qx, float Qy) {
-                SECTION_VRow rowSECTION_VRow = ((SECTION_VRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                    nID,
-                    csNumero,
-                    Groupe,
-                    Use,
-                    Dnom,
-                    d,
-                    b1,
-                    t,
-                    AIRE,
-                    Ix,
-                    Sx,
-                    rx,
-                    Iy,
-                    Sy,
-                    ry,
-                    x,
-                    J,
-                    Cw,
-                    SA,
-                    ytop,
-                    xrig,
-                    rc,
-                    rt,
-                    Zx,
-                    Zy,
-                    Qx,
-                    Qy};
-                rowSECTION_VRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSECTION_VRow);
-                return rowSECTION_VRow;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_VRow FindBynID(int nID) {
-                return ((SECTION_VRow)(this.Rows.Find(new object[] {
-                            nID})));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -3893,11 +2721,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_VRow NewSECTION_VRow() {
-                return ((SECTION_VRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new SECTION_VRow(builder);
             }
@@ -3906,112 +2729,12 @@ namespace LanteNor.ShapeConverter {
             protected override global::System.Type GetRowType() {
                 return typeof(SECTION_VRow);
             }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.SECTION_VRowChanged != null)) {
-                    this.SECTION_VRowChanged(this, new SECTION_VRowChangeEvent(((SECTION_VRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.SECTION_VRowChanging != null)) {
-                    this.SECTION_VRowChanging(this, new SECTION_VRowChangeEvent(((SECTION_VRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.SECTION_VRowDeleted != null)) {
-                    this.SECTION_VRowDeleted(this, new SECTION_VRowChangeEvent(((SECTION_VRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.SECTION_VRowDeleting != null)) {
-                    this.SECTION_VRowDeleting(this, new SECTION_VRowChangeEvent(((SECTION_VRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSECTION_VRow(SECTION_VRow row) {
-                this.Rows.Remove(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
-                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
-                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
-                VDBaseDataSet ds = new VDBaseDataSet();
-                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
-                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
-                any1.MinOccurs = new decimal(0);
-                any1.MaxOccurs = decimal.MaxValue;
-                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any1);
-                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
-                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
-                any2.MinOccurs = new decimal(1);
-                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any2);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute1.Name = "namespace";
-                attribute1.FixedValue = ds.Namespace;
-                type.Attributes.Add(attribute1);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute2.Name = "tableTypeName";
-                attribute2.FixedValue = "SECTION_VDataTable";
-                type.Attributes.Add(attribute2);
-                type.Particle = sequence;
-                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
-                if (xs.Contains(dsSchema.TargetNamespace)) {
-                    global::System.IO.MemoryStream s1 = new global::System.IO.MemoryStream();
-                    global::System.IO.MemoryStream s2 = new global::System.IO.MemoryStream();
-                    try {
-                        global::System.Xml.Schema.XmlSchema schema = null;
-                        dsSchema.Write(s1);
-                        for (global::System.Collections.IEnumerator schemas = xs.Schemas(dsSchema.TargetNamespace).GetEnumerator(); schemas.MoveNext(); ) {
-                            schema = ((global::System.Xml.Schema.XmlSchema)(schemas.Current));
-                            s2.SetLength(0);
-                            schema.Write(s2);
-                            if ((s1.Length == s2.Length)) {
-                                s1.Position = 0;
-                                s2.Position = 0;
-                                for (; ((s1.Position != s1.Length) 
-                                            && (s1.ReadByte() == s2.ReadByte())); ) {
-                                    ;
-                                }
-                                if ((s1.Position == s1.Length)) {
-                                    return type;
-                                }
-                            }
-                        }
-                    }
-                    finally {
-                        if ((s1 != null)) {
-                            s1.Close();
-                        }
-                        if ((s2 != null)) {
-                            s2.Close();
-                        }
-                    }
-                }
-                xs.Add(dsSchema);
-                return type;
-            }
         }
 
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
         [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class SECTION_NEBTDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
@@ -4045,36 +2768,12 @@ namespace LanteNor.ShapeConverter {
 
             private global::System.Data.DataColumn columnfR4;
 
-            public event SECTION_NEBTRowChangeEventHandler SECTION_NEBTRowChanging;
-
-            public event SECTION_NEBTRowChangeEventHandler SECTION_NEBTRowChanged;
-
-            public event SECTION_NEBTRowChangeEventHandler SECTION_NEBTRowDeleting;
-
-            public event SECTION_NEBTRowChangeEventHandler SECTION_NEBTRowDeleted;
-
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public SECTION_NEBTDataTable() {
                 this.TableName = "SECTION_NEBT";
                 this.BeginInit();
                 this.InitClass();
                 this.EndInit();
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal SECTION_NEBTDataTable(global::System.Data.DataTable table) {
-                this.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
-                    this.CaseSensitive = table.CaseSensitive;
-                }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
-                    this.Locale = table.Locale;
-                }
-                if ((table.Namespace != table.DataSet.Namespace)) {
-                    this.Namespace = table.Namespace;
-                }
-                this.Prefix = table.Prefix;
-                this.MinimumCapacity = table.MinimumCapacity;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4189,56 +2888,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count {
-                get {
-                    return this.Rows.Count;
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_NEBTRow this[int index] {
-                get {
-                    return ((SECTION_NEBTRow)(this.Rows[index]));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void AddSECTION_NEBTRow(SECTION_NEBTRow row) {
-                this.Rows.Add(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_NEBTRow AddSECTION_NEBTRow(int nID, string csNumero, float fd, float fbb, float ftb, float fbt, float ftt, float fbc, float fh1, float fh2, float fw, float fR1, float fR2, float fR3, float fR4) {
-                SECTION_NEBTRow rowSECTION_NEBTRow = ((SECTION_NEBTRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
-                    nID,
-                    csNumero,
-                    fd,
-                    fbb,
-                    ftb,
-                    fbt,
-                    ftt,
-                    fbc,
-                    fh1,
-                    fh2,
-                    fw,
-                    fR1,
-                    fR2,
-                    fR3,
-                    fR4};
-                rowSECTION_NEBTRow.ItemArray = columnValuesArray;
-                this.Rows.Add(rowSECTION_NEBTRow);
-                return rowSECTION_NEBTRow;
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_NEBTRow FindBynID(int nID) {
-                return ((SECTION_NEBTRow)(this.Rows.Find(new object[] {
-                            nID})));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -4314,11 +2963,6 @@ namespace LanteNor.ShapeConverter {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public SECTION_NEBTRow NewSECTION_NEBTRow() {
-                return ((SECTION_NEBTRow)(this.NewRow()));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new SECTION_NEBTRow(builder);
             }
@@ -4326,105 +2970,6 @@ namespace LanteNor.ShapeConverter {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override global::System.Type GetRowType() {
                 return typeof(SECTION_NEBTRow);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanged(e);
-                if ((this.SECTION_NEBTRowChanged != null)) {
-                    this.SECTION_NEBTRowChanged(this, new SECTION_NEBTRowChangeEvent(((SECTION_NEBTRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowChanging(e);
-                if ((this.SECTION_NEBTRowChanging != null)) {
-                    this.SECTION_NEBTRowChanging(this, new SECTION_NEBTRowChangeEvent(((SECTION_NEBTRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleted(e);
-                if ((this.SECTION_NEBTRowDeleted != null)) {
-                    this.SECTION_NEBTRowDeleted(this, new SECTION_NEBTRowChangeEvent(((SECTION_NEBTRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
-                base.OnRowDeleting(e);
-                if ((this.SECTION_NEBTRowDeleting != null)) {
-                    this.SECTION_NEBTRowDeleting(this, new SECTION_NEBTRowChangeEvent(((SECTION_NEBTRow)(e.Row)), e.Action));
-                }
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void RemoveSECTION_NEBTRow(SECTION_NEBTRow row) {
-                this.Rows.Remove(row);
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
-                global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
-                global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
-                VDBaseDataSet ds = new VDBaseDataSet();
-                global::System.Xml.Schema.XmlSchemaAny any1 = new global::System.Xml.Schema.XmlSchemaAny();
-                any1.Namespace = "http://www.w3.org/2001/XMLSchema";
-                any1.MinOccurs = new decimal(0);
-                any1.MaxOccurs = decimal.MaxValue;
-                any1.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any1);
-                global::System.Xml.Schema.XmlSchemaAny any2 = new global::System.Xml.Schema.XmlSchemaAny();
-                any2.Namespace = "urn:schemas-microsoft-com:xml-diffgram-v1";
-                any2.MinOccurs = new decimal(1);
-                any2.ProcessContents = global::System.Xml.Schema.XmlSchemaContentProcessing.Lax;
-                sequence.Items.Add(any2);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute1 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute1.Name = "namespace";
-                attribute1.FixedValue = ds.Namespace;
-                type.Attributes.Add(attribute1);
-                global::System.Xml.Schema.XmlSchemaAttribute attribute2 = new global::System.Xml.Schema.XmlSchemaAttribute();
-                attribute2.Name = "tableTypeName";
-                attribute2.FixedValue = "SECTION_NEBTDataTable";
-                type.Attributes.Add(attribute2);
-                type.Particle = sequence;
-                global::System.Xml.Schema.XmlSchema dsSchema = ds.GetSchemaSerializable();
-                if (xs.Contains(dsSchema.TargetNamespace)) {
-                    global::System.IO.MemoryStream s1 = new global::System.IO.MemoryStream();
-                    global::System.IO.MemoryStream s2 = new global::System.IO.MemoryStream();
-                    try {
-                        global::System.Xml.Schema.XmlSchema schema = null;
-                        dsSchema.Write(s1);
-                        for (global::System.Collections.IEnumerator schemas = xs.Schemas(dsSchema.TargetNamespace).GetEnumerator(); schemas.MoveNext(); ) {
-                            schema = ((global::System.Xml.Schema.XmlSchema)(schemas.Current));
-                            s2.SetLength(0);
-                            schema.Write(s2);
-                            if ((s1.Length == s2.Length)) {
-                                s1.Position = 0;
-                                s2.Position = 0;
-                                for (; ((s1.Position != s1.Length) 
-                                            && (s1.ReadByte() == s2.ReadByte())); ) {
-                                    ;
-                                }
-                                if ((s1.Position == s1.Length)) {
-                                    return type;
-                                }
-                            }
-                        }
-                    }
-                    finally {
-                        if ((s1 != null)) {
-                            s1.Close();
-                        }
-                        if ((s2 != null)) {
-                            s2.Close();
-                        }
-                    }
-                }
-                xs.Add(dsSchema);
-                return type;
             }
         }
 

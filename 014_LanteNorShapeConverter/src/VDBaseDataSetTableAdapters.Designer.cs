@@ -41,17 +41,6 @@ namespace LanteNor.ShapeConverter.VDBaseDataSetTableAdapters {
                 }
                 return this._connection;
             }
-            set {
-                this._connection = value;
-                if ((this.Adapter.SelectCommand != null)) {
-                    this.Adapter.SelectCommand.Connection = value;
-                }
-                for (int i = 0; (i < this.CommandCollection.Length); i = (i + 1)) {
-                    if ((this.CommandCollection[i] != null)) {
-                        ((global::System.Data.Odbc.OdbcCommand)(this.CommandCollection[i])).Connection = value;
-                    }
-                }
-            }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -165,15 +154,6 @@ namespace LanteNor.ShapeConverter.VDBaseDataSetTableAdapters {
             }
             int returnValue = this.Adapter.Fill(dataTable);
             return returnValue;
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Select, true)]
-        public virtual VDBaseDataSet.SECTION_PERSON2DataTable GetData() {
-            this.Adapter.SelectCommand = this.CommandCollection[0];
-            VDBaseDataSet.SECTION_PERSON2DataTable dataTable = new VDBaseDataSet.SECTION_PERSON2DataTable();
-            this.Adapter.Fill(dataTable);
-            return dataTable;
         }
     }
 }
