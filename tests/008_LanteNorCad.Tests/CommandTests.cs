@@ -85,8 +85,6 @@ namespace LanteNor.Cad.Tests
         [InlineData("rect;1,1;4,3", "RectangleSh 1,1 4,1 4,3 1,3")]
         [InlineData("poly;0,0;4,0;4,3;*enter*", "PolygonSh 0,0 4,0 4,3")]
         [InlineData("poly;0,0;0,5;4,5;cr", "PolygonSh 0,0 0,5 4,5 4,0")]
-        [InlineData("t;2,3;30;Hello", "Text2DSh 2,3")]
-        [InlineData("dim;0,0;10,0;5,2;*enter*", "DimensionSh 0,0 10,0")]
         public void TypedCreationCommandsAddTheirShapeAtTheTypedPoints(string typed, string shapes)
         {
             using (var host = new Host())
@@ -103,7 +101,7 @@ namespace LanteNor.Cad.Tests
             using (var host = new Host())
             {
                 host.Type("arc;0,0;10,0;0,10;a;0,0;10,0;a;45;t;2,3;30;Hello;dim;0,0;10,0;5,2;Span");
-                Assert.Equal("ArcSh 0,0 10,0 | ArcSh 0,0 10,0", host.Shapes.Substring(0, 31));
+                Assert.Equal("ArcSh 0,0 10,0 | ArcSh 0,0 10,0 | Text2DSh 2,3 | DimensionSh 0,0 10,0", host.Shapes);
                 Assert.Equal(90, ((ArcSh)host.Drawing[0]).SweepAngle, 6);
                 Assert.Equal(45, ((ArcSh)host.Drawing[1]).SweepAngle, 6);
                 var text = (Text2DSh)host.Drawing[2];
@@ -149,6 +147,8 @@ namespace LanteNor.Cad.Tests
         [InlineData("pl;0,8;2,8;2,9;*enter*;explode;2,8.5;*enter*", "LineSh 0,0 10,0 | LineSh 0,5 10,5 | LineSh 0,8 2,8 | LineSh 2,8 2,9")]
         [InlineData("e;5,5;*enter*;u", "LineSh 0,0 10,0 | LineSh 0,5 10,5")]
         [InlineData("e;5,5;*enter*;u;r", "LineSh 0,0 10,0")]
+        [InlineData("mo;5,0;*enter*;0,0;@0,-2;co;5,5;*enter*;0,0;@20,0", "LineSh 0,-2 10,-2 | LineSh 0,5 10,5 | LineSh 20,5 30,5")]
+        [InlineData("line;4,-1;4,8;*enter*;trim;4,3;*enter*;8,0;*enter*;e;4,3;*enter*", "LineSh 0,0 4,0 | LineSh 0,5 10,5")]
         public void EditCommandsChangeTheDrawingAsAsked(string typed, string shapes)
         {
             using (var host = new Host())
@@ -286,6 +286,31 @@ namespace LanteNor.Cad.Tests
                 Assert.Equal("LineSh 0,0 10,0 | PolylineSh 0,5 10,5 10,9 | RectangleSh 1,1 2,1 2,2 1,2", host.Shapes);
                 Assert.Equal("Default Walls Walls", string.Join(" ", host.Drawing.Select(sh => sh.Layer.Name)));
                 Assert.Equal("Default Walls", string.Join(" ", host.Drawing.Layers.Select(layer => layer.Name)));
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void SavedCircleArcDimensionAndFrozenLayerOpenAsTheyWere()
+        {
+            LanteNor.BaseClasses.Properties.Settings.Default.DatabaseConnection = "Driver=SQLite3;Database={0}";
+            string file = Path.Combine(Path.GetTempPath(), "cad-" + Guid.NewGuid() + ".cdw");
+            using (var host = new Host())
+                host.Type("c;5,5;@2,0;arc;0,0;0,10;a;45;dim;0,0;10,0;5,2;Span;al;Walls;flayer;Walls;on;save;" + file);
+            using (var host = new Host())
+            {
+                host.Type("open;" + file);
+                Assert.Equal("ArcSh 0,0 0,10 | DimensionSh 0,0 10,0 | EllipseSh 5,5 7,5 5,7 3,5 5,3", string.Join(" | ", host.Drawing.Select(Host.Describe).OrderBy(d => d)));
+                var circle = host.Drawing.OfType<EllipseSh>().Single();
+                var arc = host.Drawing.OfType<ArcSh>().Single();
+                var dim = host.Drawing.OfType<DimensionSh>().Single();
+                Assert.Equal(2, circle.RadiusX, 6);
+                Assert.Equal(2, circle.RadiusY, 6);
+                Assert.Equal(90, arc.StartAngle, 6);
+                Assert.Equal(45, arc.SweepAngle, 6);
+                Assert.Equal("Span", dim.Label);
+                Assert.Equal(2, dim.LineOffset, 6);
+                Assert.True(host.Drawing.Layers.GetWithName("Walls").Frozen);
             }
             File.Delete(file);
         }

@@ -74,6 +74,9 @@ namespace LanteNor.Cad.Commands
         private Command _executing;
         private bool _nestedInput;
 
+        // A command (not the stand-alone Select) asked for a pick: the selection is its own.
+        private bool _commandPicks;
+
         public event EventHandler ZoomChanged;
 
         public CommandInterface(Drawing drawing, IConsole console)
@@ -495,6 +498,8 @@ namespace LanteNor.Cad.Commands
                 return;
             }
             _currentCommand = next;
+            if ((next.InputTypeRequested == typeof(Shape) || next.InputTypeRequested == typeof(ShapeList)) && next.Parent.Parent != _mainCommand)
+                _commandPicks = true;
             PromptUser();
         }
 
@@ -546,6 +551,10 @@ namespace LanteNor.Cad.Commands
                         break;
                 }
                 _drawing.ConstructionShapes.Clear();
+                // What a command picked ends with it; a stand-alone Select hands its set to the next.
+                if (_commandPicks)
+                    _drawing.Selection.Clear();
+                _commandPicks = false;
             }
             _selectionMode = ModeOfSelection.Default;
             _currentCommand = _mainCommand;

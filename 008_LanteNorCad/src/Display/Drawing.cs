@@ -644,6 +644,7 @@ namespace LanteNor.Cad.Display
                                 Point3D pt = new Point3D(X, Y, Z);
                                 newShape.Points.Add(pt);
                             }
+                            newShape.Load(drNewShape);
                             // Loaded shapes go in without undo entries, and no Modified handler is
                             // attached to them. Opening a file therefore leaves nothing to undo.
                             AddShape(newShape, false);

@@ -25,6 +25,10 @@ namespace LanteNor.Cad.Shapes
 
         #region Factories
 
+        public ArcSh()
+            {
+            }
+
         /// <summary>
         /// Creates an 'ArcSh' instance from a center, Point3D a specified radius and the 
         /// start and sweep angles.
@@ -312,6 +316,22 @@ namespace LanteNor.Cad.Shapes
 		    {            
 			DefaultScale (scaleOrigin ,scaleFactor);
 		    }
+
+        /// <summary>
+        /// The sweep angle is saved beside the points; the start angle comes from them.
+        /// </summary>
+        public override bool Save(System.Data.Odbc.OdbcConnection conn)
+            {
+            base.Save(conn);
+            SaveColumn(conn, "dSweepAngle", "Double", _sweepAngle);
+            return true;
+            }
+
+        protected internal override void Load(System.Data.DataRow row)
+            {
+            _sweepAngle = System.Convert.ToDouble(row["dSweepAngle"]);
+            _startAngle = new ArcSh(Center, Start, 0).StartAngle;
+            }
 
         #endregion Methods
         }

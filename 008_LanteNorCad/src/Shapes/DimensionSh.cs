@@ -18,6 +18,9 @@ namespace LanteNor.Cad.Shapes
             : this(ptStart, ptEnd, null)
         { }
 
+        public DimensionSh()
+        { }
+
         private string _label = null;
         private ShapeList _shapeList = new ShapeList();
         private double _extLineOffset = 0.1;
@@ -262,6 +265,23 @@ namespace LanteNor.Cad.Shapes
             _arrowHeight *= scaleFactor;
             _arrowWidth *= scaleFactor;
             _extLineOffset *= scaleFactor;
+        }
+
+        /// <summary>
+        /// The label and the line offset are saved beside the points; Load rebuilds the dimension.
+        /// </summary>
+        public override bool Save(System.Data.Odbc.OdbcConnection conn)
+        {
+            base.Save(conn);
+            SaveColumn(conn, "sLabel", "Text(255)", (object)_label ?? string.Empty);
+            SaveColumn(conn, "dLineOffset", "Double", _lineOffset);
+            return true;
+        }
+
+        protected internal override void Load(System.Data.DataRow row)
+        {
+            _label = row["sLabel"].ToString();
+            LineOffset = Convert.ToDouble(row["dLineOffset"]);
         }
     }
 }

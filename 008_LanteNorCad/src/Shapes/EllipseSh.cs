@@ -18,6 +18,11 @@ namespace LanteNor.Cad.Shapes
         private double _yRadius;
         private Point3D _normalDirection;
 
+        public EllipseSh()
+        {
+            _normalDirection = Point3D.ZAxis;
+        }
+
         public EllipseSh(Point3D center, double radius)
         {
             _xRadius = radius;
@@ -241,6 +246,14 @@ namespace LanteNor.Cad.Shapes
             return nearestPt;
         }
 
+
+        /// <summary>
+        /// Opened from its saved points: the radii come from the quadrant points.
+        /// </summary>
+        protected internal override void Load(System.Data.DataRow row)
+        {
+            ResetRadAndCenter();
+        }
 
         override protected internal List<IIntersect3D> GetIntersectionEntities()
         {

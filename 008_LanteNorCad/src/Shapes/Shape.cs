@@ -917,6 +917,31 @@ namespace LanteNor.Cad.Shapes
                 command2.ExecuteNonQuery();
             }
         }
+
+        /// <summary>
+        /// Saves a value the points do not hold in a column of the shape's table (added when
+        /// missing), on the row Save wrote; Load reads it back.
+        /// </summary>
+        protected void SaveColumn(System.Data.Odbc.OdbcConnection conn, string column, string sqlType, object value)
+        {
+            if (ParentObject != null)
+                return;
+            String tableName = "DWG_" + this.GetType().Name;
+            if (!SaveManager.CheckIfColumnExist(tableName, column))
+                new System.Data.Odbc.OdbcCommand("ALTER TABLE " + tableName + " ADD " + column + " " + sqlType, conn).ExecuteNonQuery();
+            System.Data.Odbc.OdbcCommand command = new System.Data.Odbc.OdbcCommand("UPDATE " + tableName + " SET " + column + " = ? WHERE iID = ?", conn);
+            command.Parameters.AddWithValue("@" + column, value);
+            command.Parameters.AddWithValue("@iID", Id);
+            command.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// Drawing.Open calls it once the shape's saved points are back, with the row Save wrote:
+        /// the shape rebuilds there what its points do not hold.
+        /// </summary>
+        protected internal virtual void Load(System.Data.DataRow row)
+        {
+        }
         #endregion
 
 

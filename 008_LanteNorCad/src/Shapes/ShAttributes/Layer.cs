@@ -135,7 +135,7 @@ namespace LanteNor.Cad.Shapes.ShAttributes
             myCommand.Connection = conn;
             myCommand.CommandText = "INSERT INTO " + str_table_name +
                 " (iID, sName, sColorFill, sColorBorder, nVisible, nSelected)" +
-                " VALUES (" + this.Id + ", ?, ?, ?, " + this.IsVisible + ", " + this.IsSelected + ");";
+                " VALUES (" + this.Id + ", ?, ?, ?, " + this.IsVisible + ", " + this.IsSelectable + ");";
             myCommand.Parameters.AddWithValue("@sName", this.Name ?? string.Empty);
             myCommand.Parameters.AddWithValue("@sColorFill", this.ColorFill.Name ?? string.Empty);
             myCommand.Parameters.AddWithValue("@sColorBorder", this.ColorBorder.Name ?? string.Empty);
