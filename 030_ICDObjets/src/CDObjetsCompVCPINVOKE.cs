@@ -260,143 +260,31 @@ class CDObjetsCompVCPINVOKE {
   public static void delete_ICMembrureList(HandleRef jarg1) { Delete(jarg1); }
   
   // List_Point3DList: std::vector<List<N.CPoint3D>>
-  public static void List_Point3DList_Clear(HandleRef jarg1) { O<List<List<N.CPoint3D>>>(jarg1).Clear(); }
   public static void List_Point3DList_Add(HandleRef jarg1, HandleRef jarg2) { O<List<List<N.CPoint3D>>>(jarg1).Add(O<List<N.CPoint3D>>(jarg2)); }
   public static uint List_Point3DList_size(HandleRef jarg1) { return (uint)O<List<List<N.CPoint3D>>>(jarg1).Count; }
-  public static uint List_Point3DList_capacity(HandleRef jarg1) { return (uint)O<List<List<N.CPoint3D>>>(jarg1).Capacity; }
-  public static void List_Point3DList_reserve(HandleRef jarg1, uint jarg2) { N.Vector.Reserve(O<List<List<N.CPoint3D>>>(jarg1), jarg2); }
-  public static IntPtr new_List_Point3DList__SWIG_0() { return New(new List<List<N.CPoint3D>>()); }
-  public static IntPtr new_List_Point3DList__SWIG_1(HandleRef jarg1) { return New(N.Vector.New(O<List<List<N.CPoint3D>>>(jarg1))); }
-  public static IntPtr new_List_Point3DList__SWIG_2(int jarg1) { return New(N.Vector.New<List<N.CPoint3D>>(jarg1)); }
-  public static IntPtr List_Point3DList_getitemcopy(HandleRef jarg1, int jarg2) { return P(N.Vector.GetItem(O<List<List<N.CPoint3D>>>(jarg1), jarg2)); }
   public static IntPtr List_Point3DList_getitem(HandleRef jarg1, int jarg2) { return P(N.Vector.GetItem(O<List<List<N.CPoint3D>>>(jarg1), jarg2)); }
-  public static void List_Point3DList_setitem(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.SetItem(O<List<List<N.CPoint3D>>>(jarg1), jarg2, O<List<N.CPoint3D>>(jarg3)); }
-  public static void List_Point3DList_AddRange(HandleRef jarg1, HandleRef jarg2) { N.Vector.AddRange(O<List<List<N.CPoint3D>>>(jarg1), O<List<List<N.CPoint3D>>>(jarg2)); }
-  public static IntPtr List_Point3DList_GetRange(HandleRef jarg1, int jarg2, int jarg3) { return New(N.Vector.GetRange(O<List<List<N.CPoint3D>>>(jarg1), jarg2, jarg3)); }
-  public static void List_Point3DList_Insert(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.Insert(O<List<List<N.CPoint3D>>>(jarg1), jarg2, O<List<N.CPoint3D>>(jarg3)); }
-  public static void List_Point3DList_InsertRange(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.InsertRange(O<List<List<N.CPoint3D>>>(jarg1), jarg2, O<List<List<N.CPoint3D>>>(jarg3)); }
-  public static void List_Point3DList_RemoveAt(HandleRef jarg1, int jarg2) { N.Vector.RemoveAt(O<List<List<N.CPoint3D>>>(jarg1), jarg2); }
-  public static void List_Point3DList_RemoveRange(HandleRef jarg1, int jarg2, int jarg3) { N.Vector.RemoveRange(O<List<List<N.CPoint3D>>>(jarg1), jarg2, jarg3); }
-  public static IntPtr List_Point3DList_Repeat(HandleRef jarg1, int jarg2) { return New(N.Vector.Repeat(O<List<N.CPoint3D>>(jarg1), jarg2)); }
-  public static void List_Point3DList_Reverse__SWIG_0(HandleRef jarg1) { O<List<List<N.CPoint3D>>>(jarg1).Reverse(); }
-  public static void List_Point3DList_Reverse__SWIG_1(HandleRef jarg1, int jarg2, int jarg3) { N.Vector.Reverse(O<List<List<N.CPoint3D>>>(jarg1), jarg2, jarg3); }
-  public static void List_Point3DList_SetRange(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.SetRange(O<List<List<N.CPoint3D>>>(jarg1), jarg2, O<List<List<N.CPoint3D>>>(jarg3)); }
-  public static bool List_Point3DList_Contains(HandleRef jarg1, HandleRef jarg2) { return O<List<List<N.CPoint3D>>>(jarg1).Contains(O<List<N.CPoint3D>>(jarg2)); }
-  public static int List_Point3DList_IndexOf(HandleRef jarg1, HandleRef jarg2) { return O<List<List<N.CPoint3D>>>(jarg1).IndexOf(O<List<N.CPoint3D>>(jarg2)); }
-  public static int List_Point3DList_LastIndexOf(HandleRef jarg1, HandleRef jarg2) { return O<List<List<N.CPoint3D>>>(jarg1).LastIndexOf(O<List<N.CPoint3D>>(jarg2)); }
-  public static bool List_Point3DList_Remove(HandleRef jarg1, HandleRef jarg2) { return O<List<List<N.CPoint3D>>>(jarg1).Remove(O<List<N.CPoint3D>>(jarg2)); }
-  public static void delete_List_Point3DList(HandleRef jarg1) { Delete(jarg1); }
   
   // ICWindLoadAreaList: std::vector<N.CWindLoadArea>
-  public static void ICWindLoadAreaList_Clear(HandleRef jarg1) { O<List<N.CWindLoadArea>>(jarg1).Clear(); }
   public static void ICWindLoadAreaList_Add(HandleRef jarg1, HandleRef jarg2) { O<List<N.CWindLoadArea>>(jarg1).Add(O<N.CWindLoadArea>(jarg2)); }
-  public static uint ICWindLoadAreaList_size(HandleRef jarg1) { return (uint)O<List<N.CWindLoadArea>>(jarg1).Count; }
-  public static uint ICWindLoadAreaList_capacity(HandleRef jarg1) { return (uint)O<List<N.CWindLoadArea>>(jarg1).Capacity; }
-  public static void ICWindLoadAreaList_reserve(HandleRef jarg1, uint jarg2) { N.Vector.Reserve(O<List<N.CWindLoadArea>>(jarg1), jarg2); }
   public static IntPtr new_ICWindLoadAreaList__SWIG_0() { return New(new List<N.CWindLoadArea>()); }
-  public static IntPtr new_ICWindLoadAreaList__SWIG_1(HandleRef jarg1) { return New(N.Vector.New(O<List<N.CWindLoadArea>>(jarg1))); }
-  public static IntPtr new_ICWindLoadAreaList__SWIG_2(int jarg1) { return New(N.Vector.New<N.CWindLoadArea>(jarg1)); }
-  public static IntPtr ICWindLoadAreaList_getitemcopy(HandleRef jarg1, int jarg2) { return P(N.Vector.GetItem(O<List<N.CWindLoadArea>>(jarg1), jarg2)); }
   public static IntPtr ICWindLoadAreaList_getitem(HandleRef jarg1, int jarg2) { return P(N.Vector.GetItem(O<List<N.CWindLoadArea>>(jarg1), jarg2)); }
-  public static void ICWindLoadAreaList_setitem(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.SetItem(O<List<N.CWindLoadArea>>(jarg1), jarg2, O<N.CWindLoadArea>(jarg3)); }
-  public static void ICWindLoadAreaList_AddRange(HandleRef jarg1, HandleRef jarg2) { N.Vector.AddRange(O<List<N.CWindLoadArea>>(jarg1), O<List<N.CWindLoadArea>>(jarg2)); }
-  public static IntPtr ICWindLoadAreaList_GetRange(HandleRef jarg1, int jarg2, int jarg3) { return New(N.Vector.GetRange(O<List<N.CWindLoadArea>>(jarg1), jarg2, jarg3)); }
-  public static void ICWindLoadAreaList_Insert(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.Insert(O<List<N.CWindLoadArea>>(jarg1), jarg2, O<N.CWindLoadArea>(jarg3)); }
-  public static void ICWindLoadAreaList_InsertRange(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.InsertRange(O<List<N.CWindLoadArea>>(jarg1), jarg2, O<List<N.CWindLoadArea>>(jarg3)); }
-  public static void ICWindLoadAreaList_RemoveAt(HandleRef jarg1, int jarg2) { N.Vector.RemoveAt(O<List<N.CWindLoadArea>>(jarg1), jarg2); }
-  public static void ICWindLoadAreaList_RemoveRange(HandleRef jarg1, int jarg2, int jarg3) { N.Vector.RemoveRange(O<List<N.CWindLoadArea>>(jarg1), jarg2, jarg3); }
-  public static IntPtr ICWindLoadAreaList_Repeat(HandleRef jarg1, int jarg2) { return New(N.Vector.Repeat(O<N.CWindLoadArea>(jarg1), jarg2)); }
-  public static void ICWindLoadAreaList_Reverse__SWIG_0(HandleRef jarg1) { O<List<N.CWindLoadArea>>(jarg1).Reverse(); }
-  public static void ICWindLoadAreaList_Reverse__SWIG_1(HandleRef jarg1, int jarg2, int jarg3) { N.Vector.Reverse(O<List<N.CWindLoadArea>>(jarg1), jarg2, jarg3); }
-  public static void ICWindLoadAreaList_SetRange(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.SetRange(O<List<N.CWindLoadArea>>(jarg1), jarg2, O<List<N.CWindLoadArea>>(jarg3)); }
-  public static bool ICWindLoadAreaList_Contains(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CWindLoadArea>>(jarg1).Contains(O<N.CWindLoadArea>(jarg2)); }
-  public static int ICWindLoadAreaList_IndexOf(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CWindLoadArea>>(jarg1).IndexOf(O<N.CWindLoadArea>(jarg2)); }
-  public static int ICWindLoadAreaList_LastIndexOf(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CWindLoadArea>>(jarg1).LastIndexOf(O<N.CWindLoadArea>(jarg2)); }
-  public static bool ICWindLoadAreaList_Remove(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CWindLoadArea>>(jarg1).Remove(O<N.CWindLoadArea>(jarg2)); }
   public static void delete_ICWindLoadAreaList(HandleRef jarg1) { Delete(jarg1); }
   
   // ICWindFaceList: std::vector<N.CWindFace>
-  public static void ICWindFaceList_Clear(HandleRef jarg1) { O<List<N.CWindFace>>(jarg1).Clear(); }
   public static void ICWindFaceList_Add(HandleRef jarg1, HandleRef jarg2) { O<List<N.CWindFace>>(jarg1).Add(O<N.CWindFace>(jarg2)); }
-  public static uint ICWindFaceList_size(HandleRef jarg1) { return (uint)O<List<N.CWindFace>>(jarg1).Count; }
-  public static uint ICWindFaceList_capacity(HandleRef jarg1) { return (uint)O<List<N.CWindFace>>(jarg1).Capacity; }
-  public static void ICWindFaceList_reserve(HandleRef jarg1, uint jarg2) { N.Vector.Reserve(O<List<N.CWindFace>>(jarg1), jarg2); }
   public static IntPtr new_ICWindFaceList__SWIG_0() { return New(new List<N.CWindFace>()); }
-  public static IntPtr new_ICWindFaceList__SWIG_1(HandleRef jarg1) { return New(N.Vector.New(O<List<N.CWindFace>>(jarg1))); }
-  public static IntPtr new_ICWindFaceList__SWIG_2(int jarg1) { return New(N.Vector.New<N.CWindFace>(jarg1)); }
-  public static IntPtr ICWindFaceList_getitemcopy(HandleRef jarg1, int jarg2) { return P(N.Vector.GetItem(O<List<N.CWindFace>>(jarg1), jarg2)); }
-  public static IntPtr ICWindFaceList_getitem(HandleRef jarg1, int jarg2) { return P(N.Vector.GetItem(O<List<N.CWindFace>>(jarg1), jarg2)); }
-  public static void ICWindFaceList_setitem(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.SetItem(O<List<N.CWindFace>>(jarg1), jarg2, O<N.CWindFace>(jarg3)); }
-  public static void ICWindFaceList_AddRange(HandleRef jarg1, HandleRef jarg2) { N.Vector.AddRange(O<List<N.CWindFace>>(jarg1), O<List<N.CWindFace>>(jarg2)); }
-  public static IntPtr ICWindFaceList_GetRange(HandleRef jarg1, int jarg2, int jarg3) { return New(N.Vector.GetRange(O<List<N.CWindFace>>(jarg1), jarg2, jarg3)); }
-  public static void ICWindFaceList_Insert(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.Insert(O<List<N.CWindFace>>(jarg1), jarg2, O<N.CWindFace>(jarg3)); }
-  public static void ICWindFaceList_InsertRange(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.InsertRange(O<List<N.CWindFace>>(jarg1), jarg2, O<List<N.CWindFace>>(jarg3)); }
-  public static void ICWindFaceList_RemoveAt(HandleRef jarg1, int jarg2) { N.Vector.RemoveAt(O<List<N.CWindFace>>(jarg1), jarg2); }
-  public static void ICWindFaceList_RemoveRange(HandleRef jarg1, int jarg2, int jarg3) { N.Vector.RemoveRange(O<List<N.CWindFace>>(jarg1), jarg2, jarg3); }
-  public static IntPtr ICWindFaceList_Repeat(HandleRef jarg1, int jarg2) { return New(N.Vector.Repeat(O<N.CWindFace>(jarg1), jarg2)); }
-  public static void ICWindFaceList_Reverse__SWIG_0(HandleRef jarg1) { O<List<N.CWindFace>>(jarg1).Reverse(); }
-  public static void ICWindFaceList_Reverse__SWIG_1(HandleRef jarg1, int jarg2, int jarg3) { N.Vector.Reverse(O<List<N.CWindFace>>(jarg1), jarg2, jarg3); }
-  public static void ICWindFaceList_SetRange(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.SetRange(O<List<N.CWindFace>>(jarg1), jarg2, O<List<N.CWindFace>>(jarg3)); }
-  public static bool ICWindFaceList_Contains(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CWindFace>>(jarg1).Contains(O<N.CWindFace>(jarg2)); }
-  public static int ICWindFaceList_IndexOf(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CWindFace>>(jarg1).IndexOf(O<N.CWindFace>(jarg2)); }
-  public static int ICWindFaceList_LastIndexOf(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CWindFace>>(jarg1).LastIndexOf(O<N.CWindFace>(jarg2)); }
-  public static bool ICWindFaceList_Remove(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CWindFace>>(jarg1).Remove(O<N.CWindFace>(jarg2)); }
   public static void delete_ICWindFaceList(HandleRef jarg1) { Delete(jarg1); }
   
   // ICPlaneList: std::vector<N.CPlane>
-  public static void ICPlaneList_Clear(HandleRef jarg1) { O<List<N.CPlane>>(jarg1).Clear(); }
   public static void ICPlaneList_Add(HandleRef jarg1, HandleRef jarg2) { O<List<N.CPlane>>(jarg1).Add(O<N.CPlane>(jarg2)); }
-  public static uint ICPlaneList_size(HandleRef jarg1) { return (uint)O<List<N.CPlane>>(jarg1).Count; }
-  public static uint ICPlaneList_capacity(HandleRef jarg1) { return (uint)O<List<N.CPlane>>(jarg1).Capacity; }
-  public static void ICPlaneList_reserve(HandleRef jarg1, uint jarg2) { N.Vector.Reserve(O<List<N.CPlane>>(jarg1), jarg2); }
   public static IntPtr new_ICPlaneList__SWIG_0() { return New(new List<N.CPlane>()); }
-  public static IntPtr new_ICPlaneList__SWIG_1(HandleRef jarg1) { return New(N.Vector.New(O<List<N.CPlane>>(jarg1))); }
-  public static IntPtr new_ICPlaneList__SWIG_2(int jarg1) { return New(N.Vector.New<N.CPlane>(jarg1)); }
-  public static IntPtr ICPlaneList_getitemcopy(HandleRef jarg1, int jarg2) { return P(N.Vector.GetItem(O<List<N.CPlane>>(jarg1), jarg2)); }
-  public static IntPtr ICPlaneList_getitem(HandleRef jarg1, int jarg2) { return P(N.Vector.GetItem(O<List<N.CPlane>>(jarg1), jarg2)); }
-  public static void ICPlaneList_setitem(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.SetItem(O<List<N.CPlane>>(jarg1), jarg2, O<N.CPlane>(jarg3)); }
-  public static void ICPlaneList_AddRange(HandleRef jarg1, HandleRef jarg2) { N.Vector.AddRange(O<List<N.CPlane>>(jarg1), O<List<N.CPlane>>(jarg2)); }
-  public static IntPtr ICPlaneList_GetRange(HandleRef jarg1, int jarg2, int jarg3) { return New(N.Vector.GetRange(O<List<N.CPlane>>(jarg1), jarg2, jarg3)); }
-  public static void ICPlaneList_Insert(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.Insert(O<List<N.CPlane>>(jarg1), jarg2, O<N.CPlane>(jarg3)); }
-  public static void ICPlaneList_InsertRange(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.InsertRange(O<List<N.CPlane>>(jarg1), jarg2, O<List<N.CPlane>>(jarg3)); }
-  public static void ICPlaneList_RemoveAt(HandleRef jarg1, int jarg2) { N.Vector.RemoveAt(O<List<N.CPlane>>(jarg1), jarg2); }
-  public static void ICPlaneList_RemoveRange(HandleRef jarg1, int jarg2, int jarg3) { N.Vector.RemoveRange(O<List<N.CPlane>>(jarg1), jarg2, jarg3); }
-  public static IntPtr ICPlaneList_Repeat(HandleRef jarg1, int jarg2) { return New(N.Vector.Repeat(O<N.CPlane>(jarg1), jarg2)); }
-  public static void ICPlaneList_Reverse__SWIG_0(HandleRef jarg1) { O<List<N.CPlane>>(jarg1).Reverse(); }
-  public static void ICPlaneList_Reverse__SWIG_1(HandleRef jarg1, int jarg2, int jarg3) { N.Vector.Reverse(O<List<N.CPlane>>(jarg1), jarg2, jarg3); }
-  public static void ICPlaneList_SetRange(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.SetRange(O<List<N.CPlane>>(jarg1), jarg2, O<List<N.CPlane>>(jarg3)); }
-  public static bool ICPlaneList_Contains(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CPlane>>(jarg1).Contains(O<N.CPlane>(jarg2)); }
-  public static int ICPlaneList_IndexOf(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CPlane>>(jarg1).IndexOf(O<N.CPlane>(jarg2)); }
-  public static int ICPlaneList_LastIndexOf(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CPlane>>(jarg1).LastIndexOf(O<N.CPlane>(jarg2)); }
-  public static bool ICPlaneList_Remove(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CPlane>>(jarg1).Remove(O<N.CPlane>(jarg2)); }
   public static void delete_ICPlaneList(HandleRef jarg1) { Delete(jarg1); }
   
   // IMeshedSurfaceList: std::vector<N.CMeshedSurface>
-  public static void IMeshedSurfaceList_Clear(HandleRef jarg1) { O<List<N.CMeshedSurface>>(jarg1).Clear(); }
   public static void IMeshedSurfaceList_Add(HandleRef jarg1, HandleRef jarg2) { O<List<N.CMeshedSurface>>(jarg1).Add(O<N.CMeshedSurface>(jarg2)); }
   public static uint IMeshedSurfaceList_size(HandleRef jarg1) { return (uint)O<List<N.CMeshedSurface>>(jarg1).Count; }
-  public static uint IMeshedSurfaceList_capacity(HandleRef jarg1) { return (uint)O<List<N.CMeshedSurface>>(jarg1).Capacity; }
-  public static void IMeshedSurfaceList_reserve(HandleRef jarg1, uint jarg2) { N.Vector.Reserve(O<List<N.CMeshedSurface>>(jarg1), jarg2); }
   public static IntPtr new_IMeshedSurfaceList__SWIG_0() { return New(new List<N.CMeshedSurface>()); }
-  public static IntPtr new_IMeshedSurfaceList__SWIG_1(HandleRef jarg1) { return New(N.Vector.New(O<List<N.CMeshedSurface>>(jarg1))); }
-  public static IntPtr new_IMeshedSurfaceList__SWIG_2(int jarg1) { return New(N.Vector.New<N.CMeshedSurface>(jarg1)); }
-  public static IntPtr IMeshedSurfaceList_getitemcopy(HandleRef jarg1, int jarg2) { return P(N.Vector.GetItem(O<List<N.CMeshedSurface>>(jarg1), jarg2)); }
   public static IntPtr IMeshedSurfaceList_getitem(HandleRef jarg1, int jarg2) { return P(N.Vector.GetItem(O<List<N.CMeshedSurface>>(jarg1), jarg2)); }
-  public static void IMeshedSurfaceList_setitem(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.SetItem(O<List<N.CMeshedSurface>>(jarg1), jarg2, O<N.CMeshedSurface>(jarg3)); }
-  public static void IMeshedSurfaceList_AddRange(HandleRef jarg1, HandleRef jarg2) { N.Vector.AddRange(O<List<N.CMeshedSurface>>(jarg1), O<List<N.CMeshedSurface>>(jarg2)); }
-  public static IntPtr IMeshedSurfaceList_GetRange(HandleRef jarg1, int jarg2, int jarg3) { return New(N.Vector.GetRange(O<List<N.CMeshedSurface>>(jarg1), jarg2, jarg3)); }
-  public static void IMeshedSurfaceList_Insert(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.Insert(O<List<N.CMeshedSurface>>(jarg1), jarg2, O<N.CMeshedSurface>(jarg3)); }
-  public static void IMeshedSurfaceList_InsertRange(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.InsertRange(O<List<N.CMeshedSurface>>(jarg1), jarg2, O<List<N.CMeshedSurface>>(jarg3)); }
-  public static void IMeshedSurfaceList_RemoveAt(HandleRef jarg1, int jarg2) { N.Vector.RemoveAt(O<List<N.CMeshedSurface>>(jarg1), jarg2); }
-  public static void IMeshedSurfaceList_RemoveRange(HandleRef jarg1, int jarg2, int jarg3) { N.Vector.RemoveRange(O<List<N.CMeshedSurface>>(jarg1), jarg2, jarg3); }
-  public static IntPtr IMeshedSurfaceList_Repeat(HandleRef jarg1, int jarg2) { return New(N.Vector.Repeat(O<N.CMeshedSurface>(jarg1), jarg2)); }
-  public static void IMeshedSurfaceList_Reverse__SWIG_0(HandleRef jarg1) { O<List<N.CMeshedSurface>>(jarg1).Reverse(); }
-  public static void IMeshedSurfaceList_Reverse__SWIG_1(HandleRef jarg1, int jarg2, int jarg3) { N.Vector.Reverse(O<List<N.CMeshedSurface>>(jarg1), jarg2, jarg3); }
-  public static void IMeshedSurfaceList_SetRange(HandleRef jarg1, int jarg2, HandleRef jarg3) { N.Vector.SetRange(O<List<N.CMeshedSurface>>(jarg1), jarg2, O<List<N.CMeshedSurface>>(jarg3)); }
-  public static bool IMeshedSurfaceList_Contains(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CMeshedSurface>>(jarg1).Contains(O<N.CMeshedSurface>(jarg2)); }
-  public static int IMeshedSurfaceList_IndexOf(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CMeshedSurface>>(jarg1).IndexOf(O<N.CMeshedSurface>(jarg2)); }
-  public static int IMeshedSurfaceList_LastIndexOf(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CMeshedSurface>>(jarg1).LastIndexOf(O<N.CMeshedSurface>(jarg2)); }
-  public static bool IMeshedSurfaceList_Remove(HandleRef jarg1, HandleRef jarg2) { return O<List<N.CMeshedSurface>>(jarg1).Remove(O<N.CMeshedSurface>(jarg2)); }
   public static void delete_IMeshedSurfaceList(HandleRef jarg1) { Delete(jarg1); }
   
   // ICPoint2D

@@ -1,23 +1,13 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Collections;
-using System.Collections.Generic;
 
 namespace ICDObjets {
-
-using System;
-using System.Runtime.InteropServices;
-using System.Collections;
-using System.Collections.Generic;
-using System.Collections.Generic;
 
 /// <summary>
 /// Managed view of a native list of wind load areas. The native object is released only when swigCMemOwn is
 /// true.
 /// </summary>
-public class ICWindLoadAreaList : IDisposable, IList<ICWindLoadArea>, ICollection<ICWindLoadArea>, IEnumerable<ICWindLoadArea>
-    , IEnumerable
- {
+public class ICWindLoadAreaList : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
@@ -50,316 +40,24 @@ public class ICWindLoadAreaList : IDisposable, IList<ICWindLoadArea>, ICollectio
       GC.SuppressFinalize(this);
     }
   }
-/// <summary>
-/// A null collection throws before any Add. A non-ICWindLoadArea element fails the cast in the loop,
-/// after earlier elements have already been added.
-/// </summary>
-public
- ICWindLoadAreaList(ICollection c) : this() {
-    if (c == null)
-      throw new ArgumentNullException("c");
-    foreach (ICWindLoadArea element in c) {
-      this.Add(element);
-    }
-  }
 
-
-  public bool IsFixedSize {
-    get {
-      return false;
-    }
-  }
-  public bool IsReadOnly {
-    get {
-      return false;
-    }
-  }
   public ICWindLoadArea this[int index] {
     get {
       return getitem(index);
     }
-    set {
-      setitem(index, value);
-    }
-  }
-
-  public int Capacity {
-    get {
-      return (int)capacity();
-    }
-    set {
-      // Rejects any capacity below the current count. For example, with 4 items, 2 throws and 10
-      // reserves space.
-      if (value < size())
-        throw new ArgumentOutOfRangeException("Capacity");
-      reserve((uint)value);
-    }
-  }
-
-  public int Count {
-    get {
-      return (int)size();
-    }
-  }
-
-  public bool IsSynchronized {
-    get {
-      return false;
-    }
-  }
-
-  public void CopyTo(ICWindLoadArea[] array)
-  {
-    CopyTo(0, array, 0, this.Count);
-  }
-
-  public void CopyTo(ICWindLoadArea[] array, int arrayIndex)
-  {
-    CopyTo(0, array, arrayIndex, this.Count);
-  }
-
-  /// <summary>
-  /// Validation completes before copying starts. For example, arrayIndex 3, count 5 into an array
-  /// of length 7 fails because 3+5 &gt; 7.
-  /// </summary>
-  public void CopyTo(int index, ICWindLoadArea[] array, int arrayIndex, int count)
-  {
-    if (array == null)
-      throw new ArgumentNullException("array");
-    if (index < 0)
-      throw new ArgumentOutOfRangeException("index", "Value is less than zero");
-    if (arrayIndex < 0)
-      throw new ArgumentOutOfRangeException("arrayIndex", "Value is less than zero");
-    if (count < 0)
-      throw new ArgumentOutOfRangeException("count", "Value is less than zero");
-    if (array.Rank > 1)
-      throw new ArgumentException("Multi dimensional array.", "array");
-    if (index+count > this.Count || arrayIndex+count > array.Length)
-      throw new ArgumentException("Number of elements to copy is too large.");
-    for (int i=0; i<count; i++)
-      array.SetValue(getitemcopy(index+i), arrayIndex+i);
-  }
-
-  IEnumerator<ICWindLoadArea> System.Collections.Generic.IEnumerable<ICWindLoadArea>.GetEnumerator() {
-    return new ICWindLoadAreaListEnumerator(this);
-  }
-
-  IEnumerator IEnumerable.GetEnumerator() {
-    return new ICWindLoadAreaListEnumerator(this);
-  }
-
-  public ICWindLoadAreaListEnumerator GetEnumerator() {
-    return new ICWindLoadAreaListEnumerator(this);
-  }
-
-  // Type-safe enumerator
-  /// Note that the IEnumerator documentation requires an InvalidOperationException to be thrown
-  /// whenever the collection is modified. This has been done for changes in the size of the
-  /// collection but not when one of the elements of the collection is modified as it is a bit
-  /// tricky to detect unmanaged code that modifies the collection under our feet.
-  public sealed class ICWindLoadAreaListEnumerator : System.Collections.Generic.IEnumerator<ICWindLoadArea>, IDisposable, System.Collections.IEnumerator {
-    private ICWindLoadAreaList collectionRef;
-    private int currentIndex;
-    private object currentObject;
-    private int currentSize;
-
-/// <summary>
-/// The count is fixed at creation, and a later size change is reported as modification. Element
-/// replacement at the same size is not detected.
-/// </summary>
-public ICWindLoadAreaListEnumerator(ICWindLoadAreaList collection) {
-      collectionRef = collection;
-      currentIndex = -1;
-      currentObject = null;
-      currentSize = collectionRef.Count;
-    }
-
-    // Type-safe iterator Current
-    public ICWindLoadArea Current {
-      get {
-        if (currentIndex == -1)
-          throw new InvalidOperationException("Enumeration not started.");
-        if (currentIndex > currentSize - 1)
-          throw new InvalidOperationException("Enumeration finished.");
-        if (currentObject == null)
-          throw new InvalidOperationException("Collection modified.");
-        return (ICWindLoadArea)currentObject;
-      }
-    }
-
-    // Type-unsafe IEnumerator.Current
-    object System.Collections.IEnumerator.Current {
-      get {
-        return Current;
-      }
-    }
-
-    public bool MoveNext() {
-      int size = collectionRef.Count;
-      // Both conditions must hold: the next index must be in range, and the size must be unchanged
-      // since construction.
-      bool moveOkay = (currentIndex+1 < size) && (size == currentSize);
-
-      if (moveOkay) {
-        currentIndex++;
-        currentObject = collectionRef[currentIndex];
-      } else {
-        currentObject = null;
-      }
-      return moveOkay;
-    }
-
-    /// <summary>
-    /// The position is cleared first, so even when this throws the enumerator is back before the
-    /// start.
-    /// </summary>
-    public void Reset() {
-      currentIndex = -1;
-      currentObject = null;
-      if (collectionRef.Count != currentSize) {
-        throw new InvalidOperationException("Collection modified.");
-      }
-    }
-
-
-    public void Dispose() {
-        currentIndex = -1;
-        currentObject = null;
-    }
-  }
-
-  public void Clear() {
-    CDObjetsCompVCPINVOKE.ICWindLoadAreaList_Clear(swigCPtr);
   }
 
   public void Add(ICWindLoadArea x) {
     CDObjetsCompVCPINVOKE.ICWindLoadAreaList_Add(swigCPtr, ICWindLoadArea.getCPtr(x));
   }
 
-  private uint size() {
-    uint ret = CDObjetsCompVCPINVOKE.ICWindLoadAreaList_size(swigCPtr);
-    return ret;
-  }
-
-  private uint capacity() {
-    uint ret = CDObjetsCompVCPINVOKE.ICWindLoadAreaList_capacity(swigCPtr);
-    return ret;
-  }
-
-  private void reserve(uint n) {
-    CDObjetsCompVCPINVOKE.ICWindLoadAreaList_reserve(swigCPtr, n);
-  }
-
-
   public ICWindLoadAreaList() : this(CDObjetsCompVCPINVOKE.new_ICWindLoadAreaList__SWIG_0(), true) {
-  }
-
-  public ICWindLoadAreaList(ICWindLoadAreaList other) : this(CDObjetsCompVCPINVOKE.new_ICWindLoadAreaList__SWIG_1(ICWindLoadAreaList.getCPtr(other)), true) {
-    if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public ICWindLoadAreaList(int capacity) : this(CDObjetsCompVCPINVOKE.new_ICWindLoadAreaList__SWIG_2(capacity), true) {
-    if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  /// <summary>
-  /// Non-owning wrapper, so disposing it leaves the native element alone.
-  /// </summary>
-  private ICWindLoadArea getitemcopy(int index) {
-    IntPtr cPtr = CDObjetsCompVCPINVOKE.ICWindLoadAreaList_getitemcopy(swigCPtr, index);
-    ICWindLoadArea ret = (cPtr == IntPtr.Zero) ? null : new ICWindLoadArea(cPtr, false);
-    if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
   }
 
   private ICWindLoadArea getitem(int index) {
     IntPtr cPtr = CDObjetsCompVCPINVOKE.ICWindLoadAreaList_getitem(swigCPtr, index);
     ICWindLoadArea ret = (cPtr == IntPtr.Zero) ? null : new ICWindLoadArea(cPtr, false);
     if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  private void setitem(int index, ICWindLoadArea val) {
-    CDObjetsCompVCPINVOKE.ICWindLoadAreaList_setitem(swigCPtr, index, ICWindLoadArea.getCPtr(val));
-    if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public void AddRange(ICWindLoadAreaList values) {
-    CDObjetsCompVCPINVOKE.ICWindLoadAreaList_AddRange(swigCPtr, ICWindLoadAreaList.getCPtr(values));
-    if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  /// <summary>
-  /// The result owns its native list, so it must be disposed or left to the finalizer.
-  /// </summary>
-  public ICWindLoadAreaList GetRange(int index, int count) {
-    IntPtr cPtr = CDObjetsCompVCPINVOKE.ICWindLoadAreaList_GetRange(swigCPtr, index, count);
-    ICWindLoadAreaList ret = (cPtr == IntPtr.Zero) ? null : new ICWindLoadAreaList(cPtr, true);
-    if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  public void Insert(int index, ICWindLoadArea x) {
-    CDObjetsCompVCPINVOKE.ICWindLoadAreaList_Insert(swigCPtr, index, ICWindLoadArea.getCPtr(x));
-    if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public void InsertRange(int index, ICWindLoadAreaList values) {
-    CDObjetsCompVCPINVOKE.ICWindLoadAreaList_InsertRange(swigCPtr, index, ICWindLoadAreaList.getCPtr(values));
-    if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public void RemoveAt(int index) {
-    CDObjetsCompVCPINVOKE.ICWindLoadAreaList_RemoveAt(swigCPtr, index);
-    if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public void RemoveRange(int index, int count) {
-    CDObjetsCompVCPINVOKE.ICWindLoadAreaList_RemoveRange(swigCPtr, index, count);
-    if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  /// <summary>
-  /// The result owns its native memory. A null value becomes a zero pointer for the native call.
-  /// </summary>
-  public static ICWindLoadAreaList Repeat(ICWindLoadArea value, int count) {
-    IntPtr cPtr = CDObjetsCompVCPINVOKE.ICWindLoadAreaList_Repeat(ICWindLoadArea.getCPtr(value), count);
-    ICWindLoadAreaList ret = (cPtr == IntPtr.Zero) ? null : new ICWindLoadAreaList(cPtr, true);
-    if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-    return ret;
-  }
-
-  public void Reverse() {
-    CDObjetsCompVCPINVOKE.ICWindLoadAreaList_Reverse__SWIG_0(swigCPtr);
-  }
-
-  public void Reverse(int index, int count) {
-    CDObjetsCompVCPINVOKE.ICWindLoadAreaList_Reverse__SWIG_1(swigCPtr, index, count);
-    if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public void SetRange(int index, ICWindLoadAreaList values) {
-    CDObjetsCompVCPINVOKE.ICWindLoadAreaList_SetRange(swigCPtr, index, ICWindLoadAreaList.getCPtr(values));
-    if (CDObjetsCompVCPINVOKE.SWIGPendingException.Pending) throw CDObjetsCompVCPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public bool Contains(ICWindLoadArea value) {
-    bool ret = CDObjetsCompVCPINVOKE.ICWindLoadAreaList_Contains(swigCPtr, ICWindLoadArea.getCPtr(value));
-    return ret;
-  }
-
-  public int IndexOf(ICWindLoadArea value) {
-    int ret = CDObjetsCompVCPINVOKE.ICWindLoadAreaList_IndexOf(swigCPtr, ICWindLoadArea.getCPtr(value));
-    return ret;
-  }
-
-  public int LastIndexOf(ICWindLoadArea value) {
-    int ret = CDObjetsCompVCPINVOKE.ICWindLoadAreaList_LastIndexOf(swigCPtr, ICWindLoadArea.getCPtr(value));
-    return ret;
-  }
-
-  public bool Remove(ICWindLoadArea value) {
-    bool ret = CDObjetsCompVCPINVOKE.ICWindLoadAreaList_Remove(swigCPtr, ICWindLoadArea.getCPtr(value));
     return ret;
   }
 }
