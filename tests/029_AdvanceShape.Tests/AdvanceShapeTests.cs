@@ -84,6 +84,23 @@ namespace AdvanceShape.Tests
         }
 
         [Fact]
+        public void TheCentroidMarkAndAxesOfAnLSectionAreAtTheCentroidNotTheMiddleOfItsBounds()
+        {
+            var tool = new Tool().Answer(Tool.Type("200"));
+            tool.Run(app =>
+            {
+                DocumentWindow doc = NewDrawnDocument(app, "pl", "0,0", "200,0", "200,50", "50,50", "50,150", "0,150", "close");
+                Tool.Click(doc.MainMenuStrip, "tsmMeshAndCalculate");
+                // Legs 200 x 50 and 50 x 100: centroid (75, 50); the bounds' middle is (100, 75).
+                Point3D centroid = doc.Drawing.OfType<CentroidSh>().Single().Position;
+                Assert.Equal(75, centroid.X, 6);
+                Assert.Equal(50, centroid.Y, 6);
+                Assert.All(doc.Drawing.OfType<AxisSh>().SelectMany(axis => axis.OfType<LineSh>()),
+                    line => Assert.Equal(0, line.GetDistance(new Point3D(75, 50)), 3));
+            });
+        }
+
+        [Fact]
         public void AnEmptyDocumentOrASelfCrossingOutlineGetsTheToolsMessage()
         {
             string bowTie = Tool.Dxf(("0", new double[] { 0, 0, 100, 100, 100, 0, 0, 100 }));

@@ -367,7 +367,7 @@ namespace AdvanceShape
 			{
 				this.SelectedObject = this._polyMesh.FemCalculator;
 				
-				CentroidSh centroid = new CentroidSh(_polyMesh.Center, null);
+				CentroidSh centroid = new CentroidSh(_polyMesh.FemCalculator.Xc, _polyMesh.FemCalculator.Yc, null);
 				ShearCenterSh shearCenter = new ShearCenterSh(_polyMesh.FemCalculator.Xs, _polyMesh.FemCalculator.Ys);
 				// The first axis uses angle 0 and the second the principal angle Phi, both drawn
 				// at 1.5 times the mesh bounds so they extend past the section.
