@@ -1,33 +1,30 @@
 // The host's calls of the section tool AdvanceShape (029): ADShapeFcd.Show and ADShapeFcd.CalculMaille,
-// with the host's section memory as output stream (here: printed).
+// with the host's section memory (001's MemoryOutputStream) as output stream, printed after the tool returns.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using AdvanceShape;
-using LanteNor.EngineeringObjects.Sections;
+using HostNative;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Maths.Points;
-using LanteNor.ShapeConverter;
+using LanteNor.NetBridge;
 
 namespace HostStandIn
 {
     internal static partial class Program
     {
-        /// <summary>The host's section memory: prints every section the tool hands back.</summary>
-        private class PrintingSectionStream : ISectionADAOutputStream
+        /// <summary>The host's section memory (stubs/HostNative) after the tool: every section the tool handed to it.</summary>
+        private static unsafe void ImprimeSectionsMemoire()
         {
-            public void Write(Section section)
+            for (int i = 0; i < Module1.VD_NbSectionsMemoire; i++)
             {
-                Console.WriteLine("section=" + section.Name + " (" + section.GetType().Name + ")");
-                foreach (PropertyInfo info in section.GetType().GetProperties())
-                {
-                    if (info.Name == "Shape" || info.GetIndexParameters().Length > 0)
-                        continue;
-                    Console.WriteLine("  " + info.Name + "=" + Convert.ToString(info.GetValue(section, null), CultureInfo.InvariantCulture));
-                }
+                CXSection* s = Module1.VD_SectionsMemoire[i];
+                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "section {0} aire={1} hauteur={2} Ix={3} Iy={4} points={5}",
+                    s->m_CsNumero, s->m_fAire, s->m_fHauteur, s->m_fIx, s->m_fIy, s->m_nNbPoints));
+                for (int j = 0; j < s->m_nNbPoints; j++)
+                    Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "  {0},{1}", s->m_pContour[2 * j], s->m_pContour[2 * j + 1]));
             }
         }
 
@@ -49,8 +46,9 @@ namespace HostStandIn
             int vdBase = Array.IndexOf(args, "--vdbase");
             PrepareAdvanceShape(vdBase > 0 && vdBase + 1 < args.Length ? args[vdBase + 1] : null);
             Application.EnableVisualStyles();
-            ADShapeFcd.Show(new PrintingSectionStream(), ADShapeFcd.VIEW_OPTION.MODAL, null);
+            ADShapeFcd.Show(new MemoryOutputStream(), ADShapeFcd.VIEW_OPTION.MODAL, null);
             Console.WriteLine("closed");
+            ImprimeSectionsMemoire();
             return 0;
         }
 
@@ -67,8 +65,9 @@ namespace HostStandIn
                 return 1;
             }
             PrepareAdvanceShape(null);
-            ADShapeFcd.CalculMaille(new PrintingSectionStream(), ReadPolygon(args[1]), ReadPolygon(args[2]),
+            ADShapeFcd.CalculMaille(new MemoryOutputStream(), ReadPolygon(args[1]), ReadPolygon(args[2]),
                 double.Parse(args[3], CultureInfo.InvariantCulture));
+            ImprimeSectionsMemoire();
             return 0;
         }
 

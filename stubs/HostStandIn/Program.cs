@@ -42,8 +42,8 @@ namespace HostStandIn
                     Console.WriteLine("usage: HostStandIn.exe <command> [arguments]");
                     Console.WriteLine("  batch [--pont]   batch-analysis picker (013): prints the chosen files, run type and bExit");
                     Console.WriteLine("  comparateur <folder> [--odbc <connection string>] [<id>=<envelope> ...]   results comparator (026) on the projects of <folder>");
-                    Console.WriteLine("  advanceshape [--vdbase <file>]   section tool (029): prints each section sent back to the host");
-                    Console.WriteLine("  calculmaille \"<x,y x,y ...>\" \"<x,y ...>\"|- <max area>   section properties (029) without a window");
+                    Console.WriteLine("  advanceshape [--vdbase <file>]   section tool (029): on close, prints the host's section memory (the sections sent to the host)");
+                    Console.WriteLine("  calculmaille \"<x,y x,y ...>\" \"<x,y ...>\"|- <max area>   section properties (029) without a window, printed from the host's section memory");
                     Console.WriteLine("  gentoit [<length> <width> [<height>]]   roof-truss generator (020, WPF: Windows only) on a rectangular roof support: prints the members and floors exported");
                     Console.WriteLine("  pontlance <folder> [<length> <span>] [<id>=<envelope> ...]   launched-bridge tool (019, WPF: Windows only) on a deck of members every <span>: prints the stage generation it asks for");
                     Console.WriteLine("  bridge   girder-bridge generator (032, WPF: Windows only) with the host's sections, materials, studs and bars: prints the nodes, members and project settings exported");
