@@ -38,4 +38,16 @@ public unsafe class NoteEtSectionTests
         Assert.Equal((float)section.InertiaX, recue->m_fIx);
         Assert.Equal(4, recue->m_nNbPoints);
     }
+
+    [Fact]
+    public void ACustomSectionOfTheSectionToolReachesTheHostsSectionsWithoutOutline()
+    {
+        int avant = Module1.VD_NbSectionsMemoire;
+        var section = new SectionCustomADA("L200x150") { Dsup = 0.1f, Dinf = 0.05f };
+        section.SetMechanicalProperties(0.015, 2.5e-5, 5.3e-5, 0.7, new LanteNor.Maths.Points.Point2D(0.075, 0.05));
+        new MemoryOutputStream().Write(section);
+        CXSection* recue = Module1.VD_SectionsMemoire[avant];
+        Assert.Equal(0.015f, recue->m_fAire);
+        Assert.Equal(0, recue->m_nNbPoints);
+    }
 }

@@ -9,12 +9,13 @@ namespace LanteNor.NetBridge
     {
         /// <summary>
         /// The section goes to the host's memory of sections: its name, area, depth, inertias and
-        /// outline (the first polygon of its shape that is not a hole; none when it has no shape).
+        /// outline (the first polygon of its shape that is not a hole; none when it has no shape: a
+        /// custom section, such as the section tool sends, builds none).
         /// </summary>
         public unsafe void Write(Section section)
         {
             List<double> contour = new List<double>();
-            if (section.Shape != null)
+            if (!(section is SectionCustomADA) && section.Shape != null)
             {
                 foreach (SurfacePolygon polygone in section.Shape.Polygons)
                 {
