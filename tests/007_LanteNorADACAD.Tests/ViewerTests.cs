@@ -99,36 +99,20 @@ namespace LanteNor.ADACAD.Tests
                 Click(viewer, "btnTop");
                 Assert.Equal(-1.0, vp.Camera.Direction.Z, 9);
 
-                Point at = vp.WorldToScreenWindows(new devDept.Geometry.Point3D(2.5, 3, 0));
-                var e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vp, new object[] { e });
-                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vp, new object[] { e });
+                ClickAt(vp, 2.5, 3);
                 Assert.Same(m2, Assert.Single(drawing.Selection.Shapes));
+                // A node is picked like a member.
+                ClickAt(vp, 8, 8);
+                Assert.Same(node, Assert.Single(drawing.Selection.Shapes));
             }
         }
 
-        [Fact]
-        public void ClickOnANodeSelectsIt()
+        static void ClickAt(LanteNor.Cad.Display.OpenGlViewport viewport, double x, double y)
         {
-            var drawing = new ADADrawing();
-            var node = new ADANodeSh(new Node { Position = new Point3D(8, 8, 0) }) { HalfSize = 0.2f };
-            drawing.AddShape(new MembrureSh(new Member(new Point3D(0, 0, 0), new Point3D(5, 0, 0))), false);
-            drawing.AddShape(node, false);
-
-            using (var form = new Form { Size = new Size(800, 600) })
-            {
-                var viewer = new ViewerADACAD(drawing) { Dock = DockStyle.Fill };
-                form.Controls.Add(viewer);
-                form.Show();
-                Application.DoEvents();
-                Click(viewer, "btnTop");
-
-                Point at = viewer.Viewport.WorldToScreenWindows(new devDept.Geometry.Point3D(8, 8, 0));
-                var e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer.Viewport, new object[] { e });
-                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewer.Viewport, new object[] { e });
-                Assert.Same(node, Assert.Single(drawing.Selection.Shapes));
-            }
+            Point at = viewport.WorldToScreenWindows(new devDept.Geometry.Point3D(x, y, 0));
+            var e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewport, new object[] { e });
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewport, new object[] { e });
         }
 
         static void Click(ViewerADACAD viewer, string item)
