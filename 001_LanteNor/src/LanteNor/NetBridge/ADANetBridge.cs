@@ -212,6 +212,7 @@ internal partial class GenToitExportation : LanteNor.NetBridge.CGenerateurFacade
         this.m_PNoeudFcd.m_PV.Clear();
         this._selectionMemTopCord.m_PV.Clear();
         this._selectionNoeudScinder.m_PV.Clear();
+        this._noeudScinderBottomCord.m_PV.Clear();
     }
 
     public void SetNomSelectMemTopCord(string name)
