@@ -51,6 +51,9 @@ namespace LanteNor.NetBridgeADAGBridgeExport
         public virtual void Clear()
         {
             m_PNoeudFcd.m_PV.Clear();
+            m_PVMembrure.Clear();
+            m_PVSelection.Clear();
+            m_PVConfiguration.Clear();
         }
 
         #endregion
