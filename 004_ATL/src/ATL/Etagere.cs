@@ -116,6 +116,7 @@ class CEtagere : System.IDisposable
 			{
 				Module1.DestroyDlgData(pData);
 				Module1.delete(pData);
+				m_PData = null;
 			}
 		}
 	}
