@@ -2143,8 +2143,8 @@ internal partial class Module1
     internal static bool IsWithinByteTolerance(byte A, byte B, byte Tolerance)
     {
         int result;
-        byte b = (byte)((uint)A - (uint)B);
-        if (b >= -Tolerance && (uint)b <= (uint)Tolerance)
+        int b = (int)A - (int)B;
+        if (b >= -Tolerance && b <= Tolerance)
         {
             result = 1;
         }
@@ -2176,8 +2176,8 @@ internal partial class Module1
     internal static bool IsWithinUShortTolerance(ushort A, ushort B, ushort Tolerance)
     {
         int result;
-        ushort num = (ushort)((uint)A - (uint)B);
-        if (num >= -Tolerance && (uint)num <= (uint)Tolerance)
+        int num = (int)A - (int)B;
+        if (num >= -Tolerance && num <= Tolerance)
         {
             result = 1;
         }
