@@ -243,9 +243,9 @@ namespace LanteNor.Fem {
     public void PrintYourself( StreamWriter swriter ) {
       if( swriter != null ) {
         swriter.WriteLine( "dof {0} of Node {1} :", _number, _node.Number );
-        // Throws when the dof has no boundary condition.
+        // Prints "none" when the dof has no boundary condition.
         swriter.WriteLine( "equation {0}    BC {1}", _equationNumber,
-          _boundCond.Number );
+          _boundCond != null ? (object)_boundCond.Number : "none" );
         swriter.WriteLine( "_unknowns : " );
         _unknowns.PrintYourself( swriter );
         if( _pastUnknowns != null ) {
