@@ -204,6 +204,7 @@ namespace LanteNor.Fem.Elements
         DomainTorsion dom = (DomainTorsion) this.Domain;
         DoubleArray equivForceVectsX = dom._rightHandSideShearX;
         DoubleArray equivForceVectsY = dom._rightHandSideShearY;
+        DoubleArray NodeCoordRel = new DoubleArray(_nodeList.Count * 2);
 
         for (int j = 0; j < _nodeList.Count; j++)
         {
@@ -211,6 +212,8 @@ namespace LanteNor.Fem.Elements
             Dof dof              = current.Dofs[0];
             NodeCoordX[j] = 0;
             NodeCoordY[j] = 0;
+            NodeCoordRel[2 * j]     = current.Coordinates[0] - dom.Xc;
+            NodeCoordRel[2 * j + 1] = current.Coordinates[1] - dom.Yc;
             // Equation number 0 marks a constrained dof, which keeps a zero value; others are
             // 1-based into the right-hand-side arrays.
             if (dof.EquationNumber != 0)
@@ -236,10 +239,18 @@ namespace LanteNor.Fem.Elements
             DoubleArray NodeCoordByX = b.Multiply(NodeCoordX);
             DoubleArray NodeCoordByY = b.Multiply(NodeCoordY);
 
-            // _array_ke and _array_he come from the last Gauss point of ComputeBodyLoadVectorAt,
-            // so that method has to run first; the same pair is reused at every point here.
-            DoubleArray ItmpX = _array_ke.GiveCopy().Scale(-1);
-            DoubleArray ItmpY = _array_he.GiveCopy().Scale(-1);
+            // The k and h vectors are evaluated at this Gauss point, as in ComputeBodyLoadVectorAt.
+            DoubleArray globCoord = ComputeNmatrixAt(gp).Multiply(NodeCoordRel);
+            double dx2 = globCoord[0] * globCoord[0] - globCoord[1] * globCoord[1];
+            double dy2 = 2.0 * globCoord[0] * globCoord[1];
+            DoubleArray ke = new DoubleArray(2);
+            DoubleArray he = new DoubleArray(2);
+            ke[0] = (dom.IxC*dx2 - dom.IxyC*dy2)*m;
+            ke[1] = (dom.IxyC*dx2 + dom.IxC*dy2)*m;
+            he[0] = (-(dom.IxyC*dx2) + dom.IyC*dy2)*m;
+            he[1] = (-(dom.IyC*dx2) - dom.IxyC*dy2)*m;
+            DoubleArray ItmpX = ke.GiveCopy().Scale(-1);
+            DoubleArray ItmpY = he.GiveCopy().Scale(-1);
             DoubleArray NxTempX = NodeCoordByX.Adds (ItmpX);
             DoubleArray NxTempY = NodeCoordByY.Adds (ItmpY);
 
