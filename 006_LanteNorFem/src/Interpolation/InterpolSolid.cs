@@ -110,8 +110,8 @@ namespace LanteNor.Fem.Interpolation
 		}
 
 		/// <summary>
-		/// Product of one factor per axis. A coordinate of ±1 gives 0.5 + c*x; a coordinate of 0
-		/// gives 1 - x^2. For example, node 9 (0,1,1) gives (1 - x^2)(0.5 + y)(0.5 + z).
+		/// Product of one factor per axis. A coordinate of ±1 gives 0.5 + 0.5*c*x; a coordinate of 0
+		/// gives 1 - x^2. For example, node 9 (0,1,1) gives (1 - x^2)(0.5 + 0.5*y)(0.5 + 0.5*z).
 		/// </summary>
 		private PolynomialXYZ GetPoly(DoubleMatrix Coords, int nNode)
 		{
@@ -138,6 +138,7 @@ namespace LanteNor.Fem.Interpolation
 				// polynomial, so changing it with Set afterwards is allowed.
 				PolynomialTerm term = new PolynomialTerm(factorToTimes, 0, 0, 0);
 				Xi[cpt].add(term);
+				coordi *= factorToTimes;
 
 				switch (cpt)
 				{
