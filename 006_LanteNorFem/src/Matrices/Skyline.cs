@@ -190,9 +190,13 @@ namespace LanteNor.Fem.Matrices
                 // entries are 0 or less.
                 m = Math.Max(m, loc[i]);
             }
-            // GrowTo throws when asked not to grow, so it is only called when the list is missing
-            // or too short.
-            if (_columnList == null || m > _columnList.Count)
+            // GrowTo throws when asked not to grow, so it is only called when the list is too
+            // short.
+            if (_columnList == null)
+            {
+                _columnList = new List<Column>();
+            }
+            if (m > _columnList.Count)
             {
                 GrowTo(m);
             }
