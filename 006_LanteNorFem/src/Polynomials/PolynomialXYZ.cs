@@ -76,9 +76,16 @@ namespace LanteNor.Fem.Polynomials
 		}
 		public void times(PolynomialXYZ PolyXYZ) // Polynomial = [Polynomial] * (Polynomial)
 		{
-			for (PolynomialTerm term = PolyXYZ._firstTerm; term != null; term = term._nextTerm)
+			PolynomialXYZ original = new PolynomialXYZ();
+			original.add(this);
+			PolynomialTerm first = PolyXYZ._firstTerm;
+			_firstTerm = null;
+			for (PolynomialTerm term = first; term != null; term = term._nextTerm)
 			{
-				times(term);
+				PolynomialXYZ part = new PolynomialXYZ();
+				part.add(original);
+				part.times(term);
+				add(part);
 			}
 		}
 
@@ -122,6 +129,7 @@ namespace LanteNor.Fem.Polynomials
 			PolynomialTerm termPartialD = polyPartialD._firstTerm;
 			while (termMe != null) {
 				termPartialD = termMe.GivePartialDerivative(nDeriv);
+				polyPartialD.add(termPartialD);
 				termMe = termMe._nextTerm;
 				termPartialD = termPartialD._nextTerm;
 			}
