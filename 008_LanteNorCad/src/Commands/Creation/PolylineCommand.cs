@@ -52,9 +52,9 @@ namespace LanteNor.Cad.Commands.Creation
             // history.
             InputHistory.RemoveAt(DirectParent.InputHistory.Count - 1);
 
-            // If a point precedes it, that point and its construction line are dropped together,
-            // keeping one line per segment.
-            if (InputHistory.Count > 0 &&
+            // If a point other than the first precedes it, that point and its construction line
+            // are dropped together, keeping one line per segment.
+            if (InputHistory.Count > 1 &&
                  InputHistory[InputHistory.Count - 1] is Point3D)
             {
                 InputHistory.RemoveAt(InputHistory.Count - 1);
