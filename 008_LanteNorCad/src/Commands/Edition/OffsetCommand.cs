@@ -38,14 +38,15 @@ namespace LanteNor.Cad.Commands.Edition
         private bool _sourceLayer = true;
         private Command EraseSource(CommandInterface cmdI, Command cmd)
         {
-            // Accepts only current or source; any other text returns this step so it is asked
+            // Accepts only yes or no; any other text returns this step so it is asked
             // again.
-            if (LastString.ToLower() == "current")
-                _sourceLayer = false;
-            else if (LastString.ToLower() == "source")
-                _sourceLayer = true;
+            if (LastString.ToLower() == "yes")
+                _eraseOriginal = true;
+            else if (LastString.ToLower() == "no")
+                _eraseOriginal = false;
             else
                 return cmd;
+            _historyInput.Clear();
             return NextCmd(cmdI, cmd.Parent);
         }
 
