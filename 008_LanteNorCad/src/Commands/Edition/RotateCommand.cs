@@ -27,10 +27,8 @@ namespace LanteNor.Cad.Commands.Edition
         /// </summary>
         public void MMoveRotate(CommandInterface cmdI, Point3D ptMousePos)
         {
-            CheckUserInputArguments(3);
-
-            Point3D ptMoveOrigin = (Point3D)_historyInput[1];
-            Point3D ptFirst = (Point3D)_historyInput[2];
+            Point3D ptMoveOrigin = (Point3D)_historyInput[_historyInput.Count - 2];
+            Point3D ptFirst = (Point3D)_historyInput[_historyInput.Count - 1];
             Point3D ptMove = ptMousePos;
 
             // Both arms are normalized so their dot product is the cosine of the angle; e.g. arms
