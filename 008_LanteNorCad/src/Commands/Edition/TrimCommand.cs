@@ -75,7 +75,9 @@ namespace LanteNor.Cad.Commands.Edition
                 }
             }
 
-            return null;
+            cmdI.Drawing.Selection.Clear();
+
+            return NextCmd(cmdI, cmd);
         }
 
         private Command Exit(CommandInterface cmdI, Command cmd)
