@@ -74,9 +74,9 @@ namespace LanteNor.Cad.Commands.Misc
             }
             else
             {
-                // On cancel the input is cleared before moving to the "OpenFile" step.
+                // On cancel the input is cleared before moving to the "SaveFile" step.
                 _historyInput.RemoveAt(0);
-                return cmd.Parent.GetNextCommand("OpenFile");
+                return cmd.Parent.GetNextCommand("SaveFile");
             }
         }
     }
