@@ -23,6 +23,9 @@ namespace LanteNor.Cad.Commands
 
         private string _promptCharacter = _defaultCharacter;
 
+        private bool _stackShown = true;
+        private int _historyHeight;
+
         /// <summary>
         ///Stocke le string de la nouvelle commande envoyée.
         /// </summary>
@@ -56,16 +59,24 @@ namespace LanteNor.Cad.Commands
                    if (value == true)
                    {
                        //set text box and this width
-                       this.Top = _historyTextbox.Top;
-                       this.Height = _commandTextbox.Height + _historyTextbox.Height;
+                       if (!_stackShown)
+                       {
+                           this.Top -= _historyHeight;
+                           this.Height = _commandTextbox.Height + _historyHeight;
+                       }
                        _historyTextbox.Visible = true;
                    }
                    else
                    {
-                       this.Top = _commandTextbox.Top;
-                       this.Height = _commandTextbox.Height;
+                       if (_stackShown)
+                       {
+                           _historyHeight = _historyTextbox.Height;
+                           this.Top += _historyHeight;
+                           this.Height = _commandTextbox.Height;
+                       }
                        _historyTextbox.Visible = false;
                    }
+                   _stackShown = value;
                }
            }
 
