@@ -287,7 +287,8 @@ namespace LanteNor.Cad.Display
 		{
 			if(!Focused)
 			{
-				_drawing.Invalidate();
+				if (_drawing != null)
+					_drawing.Invalidate();
 				Focus();
 			}
 			
@@ -327,6 +328,8 @@ namespace LanteNor.Cad.Display
 					{
 						if(_commandInterface.UseSnap)
 							_snapNode = _commandInterface.GetSnapNode(ptMouseWorld, GetSelectionUnderMouse(e.Location, true));
+						else
+							_snapNode = null;
 						
 						// An object snap wins over the grid and ortho. Grid snap is applied before
 						// ortho, so ortho constrains the snapped point.
@@ -835,7 +838,8 @@ namespace LanteNor.Cad.Display
 		{
 			if(!Focused)
 			{
-				_drawing.Invalidate();
+				if (_drawing != null)
+					_drawing.Invalidate();
 				Focus();
 			}
 			Cursor = CommandInterface.GetCursor();
@@ -975,6 +979,7 @@ namespace LanteNor.Cad.Display
 			                         	this.tsmEnter});
 			this.cmnu.Name = "cmnu";
 			this.cmnu.Size = new System.Drawing.Size(117, 92);
+			this.cmnu.Opening += new System.ComponentModel.CancelEventHandler(this.cmnu_Opening);
 			// 
 			// tsmOrder
 			// 
@@ -992,12 +997,14 @@ namespace LanteNor.Cad.Display
 			this.tsmBringFront.Name = "tsmBringFront";
 			this.tsmBringFront.Size = new System.Drawing.Size(141, 22);
 			this.tsmBringFront.Text = "Bring to front";
+			this.tsmBringFront.Click += new System.EventHandler(this.tsmBringFront_Click);
 			// 
 			// tsmSendBack
 			// 
 			this.tsmSendBack.Name = "tsmSendBack";
 			this.tsmSendBack.Size = new System.Drawing.Size(141, 22);
 			this.tsmSendBack.Text = "Send to back";
+			this.tsmSendBack.Click += new System.EventHandler(this.tsmSendBack_Click);
 			// 
 			// tsmAvancer
 			// 
@@ -1016,6 +1023,7 @@ namespace LanteNor.Cad.Display
 			this.tsmErase.Name = "tsmErase";
 			this.tsmErase.Size = new System.Drawing.Size(116, 22);
 			this.tsmErase.Text = "Erase";
+			this.tsmErase.Click += new System.EventHandler(this.tsmErase_Click);
 			// 
 			// tsmProperty
 			// 
