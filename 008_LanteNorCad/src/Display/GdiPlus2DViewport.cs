@@ -392,8 +392,8 @@ namespace LanteNor.Cad.Display
                 return;
 
             StringFormat sf = new StringFormat();
-            sf.Alignment = text.VAlign;
-            sf.LineAlignment = text.HAlign;
+            sf.Alignment = text.HAlign;
+            sf.LineAlignment = text.VAlign;
 
             PointF refText = ConvertPoint(text.Position);
             _brush.Color = text.Attribs.ColorFill;
@@ -633,6 +633,7 @@ namespace LanteNor.Cad.Display
         {
             // The bottom buffer is copied first, so the selection overlay sits on the current
             // scene without redrawing the whole drawing.
+            if (_graphic != null) _graphic.Dispose();
             _graphic = Graphics.FromImage(_bufferTop);
             _graphic.DrawImage(_bufferBottom, 0, 0);
             _graphic.SmoothingMode = SmoothingMode.HighSpeed;
@@ -646,12 +647,14 @@ namespace LanteNor.Cad.Display
             foreach (HandleSh handle in Drawing.Selection.Handles)
                 Draw((NodeSh)handle);
 
-            // A new screen Graphics is made on every call.
-            this.CreateGraphics().DrawImage(_bufferTop, 0, 0);
+            // A new screen Graphics is made on every call and released after drawing.
+            using (Graphics screen = this.CreateGraphics())
+                screen.DrawImage(_bufferTop, 0, 0);
         }
 
         private void RenderConstructionShape()
         {
+            if (_graphic != null) _graphic.Dispose();
             _graphic = Graphics.FromImage(_bufferTop);
             _graphic.DrawImage(_bufferBottom, 0, 0);
             _graphic.SmoothingMode = SmoothingMode.HighSpeed;
@@ -670,7 +673,8 @@ namespace LanteNor.Cad.Display
                 Draw(shape);
             }
 
-            this.CreateGraphics().DrawImage(_bufferTop, 0, 0);
+            using (Graphics screen = this.CreateGraphics())
+                screen.DrawImage(_bufferTop, 0, 0);
         }
 
         public override void RenderScene()
@@ -678,6 +682,7 @@ namespace LanteNor.Cad.Display
             if (Drawing == null)
                 return;
 
+            if (_graphic != null) _graphic.Dispose();
             _graphic = Graphics.FromImage(_bufferBottom);
             _graphic.SmoothingMode = SmoothingMode.HighSpeed;
             _graphic.Clear(BackColor);
@@ -689,7 +694,8 @@ namespace LanteNor.Cad.Display
                 Draw(shape);
             }
 
-            this.CreateGraphics().DrawImage(_bufferBottom, 0, 0);
+            using (Graphics screen = this.CreateGraphics())
+                screen.DrawImage(_bufferBottom, 0, 0);
         }
 
         protected override void OnResize(EventArgs eventargs)
@@ -700,7 +706,10 @@ namespace LanteNor.Cad.Display
                 // Only the first real size triggers ZoomAll, so a later resize keeps the user's
                 // current view.
                 bool firstTimeResizing = _bufferBottom == null;
+                if (_graphic != null) _graphic.Dispose();
                 _graphic = CreateGraphics();
+                if (_bufferBottom != null) _bufferBottom.Dispose();
+                if (_bufferTop != null) _bufferTop.Dispose();
                 _bufferBottom = new Bitmap(Width, Height);
                 _bufferTop = new Bitmap(Width, Height);
                 if (firstTimeResizing)
@@ -773,6 +782,7 @@ namespace LanteNor.Cad.Display
         {
             // The new shape is drawn on top of the existing scene instead of re-rendering
             // everything.
+            if (_graphic != null) _graphic.Dispose();
             _graphic = Graphics.FromImage(_bufferBottom);
             _graphic.DrawImage(_bufferBottom, 0,0);
             _graphic.Transform = _transform;
