@@ -283,11 +283,11 @@ namespace LanteNor.Cad.Display
 			if (parent.Parent is SplitContainer)
 			{
 				SplitContainer sc = (SplitContainer)parent.Parent;
-				BaseViewport otherVp;
+				Control otherVp;
 				if (sc.Panel1.Controls[0] == _activeViewport)
-					otherVp = (BaseViewport)sc.Panel2.Controls[0];
+					otherVp = sc.Panel2.Controls[0];
 				else
-					otherVp = (BaseViewport)sc.Panel1.Controls[0];
+					otherVp = sc.Panel1.Controls[0];
 
 				sc.Panel1.Controls.Clear();
 				sc.Panel2.Controls.Clear();
@@ -301,9 +301,23 @@ namespace LanteNor.Cad.Display
 				_activeViewport.GotFocus -= viewport_GotFocus;
 				_activeViewport.LostFocus -= viewport_LostFocus;
 				_listViewports.Remove(_activeViewport);
-				_activeViewport = otherVp;
+				_activeViewport = FindViewport(otherVp);
 				_activeViewport.Focus();
 			}
+		}
+
+		private static BaseViewport FindViewport(Control control)
+		{
+			BaseViewport vp = control as BaseViewport;
+			if (vp != null)
+				return vp;
+			foreach (Control child in control.Controls)
+			{
+				vp = FindViewport(child);
+				if (vp != null)
+					return vp;
+			}
+			return null;
 		}
 		#endregion
 
