@@ -576,7 +576,8 @@ namespace LanteNor.Cad.Display
 			mousewheel_f /= 100;
 			mousewheel_f ++;
 			
-			_displayEngine.Zoom(mousewheel_f, e.Location.X, e.Location.Y);
+			if (_displayEngine != null)
+				_displayEngine.Zoom(mousewheel_f, e.Location.X, e.Location.Y);
 
 			base.OnMouseWheel (e);
 
@@ -585,6 +586,11 @@ namespace LanteNor.Cad.Display
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			_currentScreenPoint = e.Location;			
+			if (_displayEngine == null)
+			{
+				base.OnMouseMove(e);
+				return;
+			}
 			Point3D worldPoint = _displayEngine.ProjectInWorld(e.X, e.Y);
 
 			//rotate view if Shift is pressed, translate otherwise...
@@ -841,7 +847,8 @@ namespace LanteNor.Cad.Display
 
         public void ZoomAll()
         {
-            _displayEngine.ZoomAll();
+            if (_displayEngine != null)
+                _displayEngine.ZoomAll();
         }
 		#endregion
 
