@@ -175,9 +175,9 @@ namespace LanteNor.Cad.Shapes
 
         protected internal override void StretchFromHandle(StretchHandleSh h)
         {
-            // The handle position is added as a displacement, not assigned as an absolute point,
-            // and the child shapes are not rebuilt here.
-            Points[h.Index] = Point3D.Add(Points[h.Index], h.Position);
+            // The handle position is assigned as an absolute point, then the child shapes are rebuilt.
+            Points[h.Index] = h.Position;
+            this.CreateShapes();
         }
 
         public override void TransformToLocal(Ucs theUCS)
@@ -254,11 +254,18 @@ namespace LanteNor.Cad.Shapes
 
         /// <summary>
         /// Child shapes are scaled in place and the sizes are scaled too, so a later rebuild keeps
-        /// the scaled proportions; the anchor points themselves are not changed here.
+        /// the scaled proportions; the anchor points are scaled about the same origin.
         /// </summary>
         public override void Scale(Point3D scaleOrigin, double scaleFactor)
         {
             foreach (Shape sh in _shapeList) sh.Scale(scaleOrigin, scaleFactor);
+            for (int i = 0; i < Points.Count; i++)
+            {
+                Point3D p = Points[i];
+                Points[i] = new Point3D(scaleOrigin.X + (p.X - scaleOrigin.X) * scaleFactor,
+                    scaleOrigin.Y + (p.Y - scaleOrigin.Y) * scaleFactor,
+                    scaleOrigin.Z + (p.Z - scaleOrigin.Z) * scaleFactor);
+            }
             // Font size is multiplied by the factor: size 1 scaled by 2 becomes 2.
             _textFont = new Font(_textFont.FontFamily, _textFont.Size * (float)scaleFactor, _textFont.Style, _textFont.Unit, _textFont.GdiCharSet, _textFont.GdiVerticalFont);
             _lineOffset *= scaleFactor;
