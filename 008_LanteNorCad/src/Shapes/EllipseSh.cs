@@ -185,6 +185,8 @@ namespace LanteNor.Cad.Shapes
         public override void Scale(Point3D scaleOrigin, double scaleFactor)
         {
             base.DefaultScale(scaleOrigin, scaleFactor);
+            _xRadius *= Math.Abs(scaleFactor);
+            _yRadius *= Math.Abs(scaleFactor);
         }
 
         public override void Move(double fxTrans, double fyTrans, double fzTrans)
