@@ -277,9 +277,18 @@ namespace LanteNor.Cad.Shapes
         /// <param name="scaleFactor">Facteur utilisé pour chacune des coordonnées de la forme courante</param>
         public override void Scale(Point3D scaleOrigin, double scaleFactor)
         {
-            // Only changes the drawn size; the position does not move toward or away from
-            // scaleOrigin.
-            _halfSize *= (float)scaleFactor;
+            // Moves the position relative to scaleOrigin; the drawn size only changes when it is
+            // not in pixels.
+            if (this.Points.Count > 0)
+            {
+                Point3D p = this.Points[0];
+                this.Points[0] = new Point3D(
+                    scaleOrigin.X + (p.X - scaleOrigin.X) * scaleFactor,
+                    scaleOrigin.Y + (p.Y - scaleOrigin.Y) * scaleFactor,
+                    scaleOrigin.Z + (p.Z - scaleOrigin.Z) * scaleFactor);
+            }
+            if (!_isPixelSize)
+                _halfSize *= (float)scaleFactor;
         }
         #endregion
     }
