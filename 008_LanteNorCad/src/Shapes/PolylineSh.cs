@@ -161,6 +161,7 @@ namespace LanteNor.Cad.Shapes
       LineSh line;
       foreach (Point3D p in selectionPoints)
       {
+        line2 = new Line3D(Points[0], Points[1]);
         if (line2.IsSuperpose(p, 1E-4))
         {
           OnModifying(EventArgs.Empty);
