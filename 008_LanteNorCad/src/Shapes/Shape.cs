@@ -71,7 +71,7 @@ namespace LanteNor.Cad.Shapes
         public Shape(bool selectionnable)
         {
             // Attribs stays null here until a layer is set or Attribs is assigned, and FillColor
-            // or LineWidth would then throw.
+            // or LineWidth then fall back to their empty values.
             _isSelectable = selectionnable;
         }
 
@@ -123,7 +123,7 @@ namespace LanteNor.Cad.Shapes
             {
                 // Attribs may be the Layer itself when the shape has no attributes of its own, and
                 // is null when there is no layer either.
-                if (this.Attribs.ColorFill != Color.Empty)
+                if (this.Attribs != null && this.Attribs.ColorFill != Color.Empty)
                     return this.Attribs.ColorFill;
                 else if (this.Layer != null)
                     return this.Layer.ColorFill;
@@ -142,7 +142,7 @@ namespace LanteNor.Cad.Shapes
             {
                 // A negative width means unset and falls back to the layer; without a layer the
                 // width is 0.
-                if (this.Attribs.LineWidth >= 0.0f)
+                if (this.Attribs != null && this.Attribs.LineWidth >= 0.0f)
                     return this.Attribs.LineWidth;
                 else if (this.Layer != null)
                     return this.Layer.LineWidth;
@@ -869,14 +869,15 @@ namespace LanteNor.Cad.Shapes
                 command2.CommandText = "INSERT INTO " + tableName + " (iID, sName, iRef_Layer) VALUES (?, ?, ?)";
                 command2.Parameters.AddWithValue("@iID", Id);
                 command2.Parameters.AddWithValue("@sName", (object)Name ?? String.Empty);
-                // Throws NullReferenceException when the shape has no layer.
-                command2.Parameters.AddWithValue("@iRef_Layer", Layer.Id);
+                // Writes a null reference when the shape has no layer.
+                command2.Parameters.AddWithValue("@iRef_Layer", Layer != null ? (object)Layer.Id : DBNull.Value);
                 command2.ExecuteNonQuery();
 
-                // This overwrites the Id of whatever Attribs returns, which may be the shared
-                // Layer when the shape has no attributes of its own.
-                Attribs.Id = this.Id;
-                Attribs.Save(conn);
+                // When the shape has no attributes of its own, a copy of what Attribs returns is
+                // saved, so the shared Layer keeps its Id.
+                ShapeAttributes attribs = this._attributes ?? new ShapeAttributes(this.Attribs);
+                attribs.Id = this.Id;
+                attribs.Save(conn);
 
                 SavePoints(conn);
             }
