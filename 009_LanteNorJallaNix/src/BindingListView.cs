@@ -119,8 +119,9 @@ namespace LanteNor.JallaNix
         {
             if (e.IsRangeEvent)
             {
-                // Range removals raise no ListChanged event here, unlike the single-item path.
+                // A range removal raises a single Reset rather than one ItemDeleted per item.
                 e.OldItems.ToList().ForEach(x => Remove(x));
+                OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, 0));
             }
             else
             {
@@ -179,8 +180,10 @@ namespace LanteNor.JallaNix
 
         public void RemoveFilter()
         {
-            // The current filter is kept; setting the same Filter string afterwards returns early
-            // without reapplying it.
+            // The current filter is cleared, so later source changes are not filtered and setting
+            // a Filter string afterwards applies it again.
+            _currentFilter = new EmptyFilter<T>();
+            _currentFilterString = string.Empty;
             Clear();
             _innerBindingList.ToList().ForEach(t => Add(t));
             OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, 0));
