@@ -29,9 +29,9 @@ namespace LanteNor.JallaNix
 		{
 			using (FileStream fsInput = sourceFile.OpenRead())
 			{
-				// OpenWrite does not truncate, so if the output is shorter than an existing
-				// destination file, old bytes remain at its end.
-				using (FileStream fsOutput = destinationFile.OpenWrite())
+				// FileMode.Create truncates an existing destination file, so no old bytes
+				// remain at its end when the output is shorter.
+				using (FileStream fsOutput = destinationFile.Open(FileMode.Create, FileAccess.Write))
 				{
 					converter.Convert(fsInput, fsOutput);
 				}
