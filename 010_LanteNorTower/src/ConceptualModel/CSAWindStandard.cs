@@ -222,8 +222,8 @@ namespace LanteNor.Tower.ConceptualModel
             if (scenario.NormeVersion == NORME_enum.NORME_TOUR_CSA_01)
             {
                 // The CSA-01 exponent rule gives (30/10)^0.2 = 1.246 at 30 m, clamped to [0.9,
-                // 2.0]; a negative height gives NaN, which passes through both clamps.
-                q = Math.Pow(height / 10, 0.2);
+                // 2.0]; a height of zero or less takes the floor of 0.9.
+                q = height > 0 ? Math.Pow(height / 10, 0.2) : 0;
                 q = Math.Max(q, 0.9);
                 q = Math.Min(q, 2.0);
             }
