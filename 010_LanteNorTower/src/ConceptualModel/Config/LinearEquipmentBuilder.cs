@@ -157,6 +157,7 @@ namespace LanteNor.Tower.ConceptualModel.Config
                     PropertyChangedEventArgsEx e = new PropertyChangedEventArgsEx("EquipmentDef", Element.EquipmentDef , value);
                     Element.EquipmentDef = value;
                     UpdatePath();
+                    EventManager.RaisePropertyChangeEvent(this, e);
                 }
             }
             get { return Element.EquipmentDef; }
@@ -448,8 +449,8 @@ namespace LanteNor.Tower.ConceptualModel.Config
                 EventManager.OnPropertyChanged(this, "EquipmentPathType", ref _pathType, ref value); 
                 UpdatePath();
             }
-            // Items that cannot have their route changed always report vertical here, but GetPath
-            // reads the stored field, which a setter may have changed.
+            // Items that cannot have their route changed always report vertical here, and GetPath
+            // follows the same reported value.
             get
             {
                 if (isCablePathModifiable())
@@ -600,11 +601,11 @@ namespace LanteNor.Tower.ConceptualModel.Config
         /// </summary>
         private Point3DCollection GetPath(Point3D start, double endElevation)
         { 
-            if(_pathType == PathType.VERTICAL)
+            if(EquipmentPathType == PathType.VERTICAL)
                 return LinearEquipment.GetVerticalPath(start, _endElevation);
-            else if(_pathType == PathType.UPRIGHT)
+            else if(EquipmentPathType == PathType.UPRIGHT)
                 return GetPathSelonMontant(start, _endElevation);
-            else if (_pathType == PathType.FACE)
+            else if (EquipmentPathType == PathType.FACE)
                 return GetPathSelonFace(start, _endElevation);
             return LinearEquipment.GetVerticalPath(start, _endElevation);
         }
@@ -615,7 +616,7 @@ namespace LanteNor.Tower.ConceptualModel.Config
             if (closestPanel != null)
             {
                 GeometricTools tools = GeometricTools.Singleton;
-                Point3D ptStart = TransformPath(Point3D.NaN, tools);
+                Point3D ptStart = start;
                 double dist1, dist2;
                 dist1 = closestPanel.NodeI.Position.GetDistanceWith(ptStart);
                 dist2 = closestPanel.NodeJ.Position.GetDistanceWith(ptStart);
@@ -632,7 +633,7 @@ namespace LanteNor.Tower.ConceptualModel.Config
             if (closestPanel != null)
             {
                 GeometricTools tools = GeometricTools.Singleton;
-                Point3D ptStart = TransformPath(Point3D.NaN, tools);
+                Point3D ptStart = start;
                 return FollowPath(tools, tower.ListLinePenteFace, ptStart, endElevation, closestPanel);
             }
             return LinearEquipment.GetVerticalPath(start, _endElevation);
@@ -640,8 +641,8 @@ namespace LanteNor.Tower.ConceptualModel.Config
 
         /// <summary>
         /// Picks the face whose first panel's normal points most nearly in the start point's
-        /// direction in plan. Both angles are brought into 0 to 2π before comparing, and the plain
-        /// difference is used, so directions on either side of the 0 / 2π seam count as far apart.
+        /// direction in plan. Both angles are brought into 0 to 2π before comparing, and the
+        /// difference is taken around the circle, so directions on either side of the 0 / 2π seam count as close.
         /// Returns null with no tower or no faces.
         /// </summary>
         private Panel FindClosestPanel()
@@ -662,9 +663,11 @@ namespace LanteNor.Tower.ConceptualModel.Config
                 double dir2 = Tower.GetAngleOfPt3D(tower.Faces[PanelCount].GetPanel(0).Plane.Normal);
                 if (dir2 < 0)
                     dir2 += 2 * Math.PI;
-                if (minDif > MathFunctions.Abs(dir2 - dir))
+                double dif = MathFunctions.Abs(dir2 - dir);
+                dif = Math.Min(dif, 2 * Math.PI - dif);
+                if (minDif > dif)
                 {
-                    minDif = MathFunctions.Abs(dir2 - dir);
+                    minDif = dif;
                     panIndex = PanelCount;
                 }
             }
