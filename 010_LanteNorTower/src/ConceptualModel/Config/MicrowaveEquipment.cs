@@ -93,19 +93,21 @@ namespace LanteNor.Tower.ConceptualModel.Config
         public double ZcgIce { get; private set; }
         public double Poids { get; private set; }
         /// <summary>
-        /// Weight scales linearly with the shared static EpaisseurGlace relative to the
-        /// definition's reference thickness. Example: Poids 50 at reference 25 with EpaisseurGlace
-        /// 12.5 gives 25. The private setter discards assigned values.
+        /// Weight scales linearly from Poids towards the iced weight with the shared static
+        /// EpaisseurGlace relative to the definition's reference thickness. Example: Poids 50 and
+        /// iced weight 70 at reference 25 with EpaisseurGlace 12.5 gives 60. The private setter
+        /// stores the iced weight at the reference thickness.
         /// </summary>
         public double PoidsIce {
             get { 
                 if (_microwaveDef != null && _microwaveDef.EpaisseurGlaceReference > 0)
-                    return Poids / _microwaveDef.EpaisseurGlaceReference * EpaisseurGlace;
+                    return Poids + (_poidsIce - Poids) / _microwaveDef.EpaisseurGlaceReference * EpaisseurGlace;
                 else
                     return Poids;
             }
-            private set { }
+            private set { _poidsIce = value; }
         }
+        private double _poidsIce = 0;
         public double EpaisseurGlaceReference{ get; private set; }
         #endregion
 
