@@ -45,12 +45,12 @@ namespace LanteNor.Tower.ConceptualModel
         }
 
         /// <summary>
-        /// Returns pi times the product of the two diameters, e.g. 0.04 and 0.02 give about
-        /// 0.00251.
+        /// Returns pi times the product of the two diameters divided by four, e.g. 0.04 and 0.02 give about
+        /// 0.000628.
         /// </summary>
         public override double GetSectionArea()
         {
-            return HeightDiameter * WidthDiameter * Math.PI;
+            return HeightDiameter * WidthDiameter * Math.PI / 4.0;
         }
 
         /// <summary>
