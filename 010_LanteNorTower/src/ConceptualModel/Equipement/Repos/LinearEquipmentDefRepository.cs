@@ -117,7 +117,10 @@ namespace LanteNor.Tower.ConceptualModel.Equipement.Repos
             foreach (var equipmentDef in newOrModifiedEquip)
             {
                 if (!_equipDefs.Contains(equipmentDef))
+                {
+                    ((ILinearEquipmentDef)equipmentDef).SeqId = ++seqid;
                     _equipDefs.Add(equipmentDef);
+                }
             }
 
             List<T> toRemove = new List<T>();
