@@ -143,15 +143,15 @@ namespace LanteNor.Tower.ConceptualModel
         }
 
         /// <summary>
-        /// Length of the overlap between the given range and the chunk. Abs means disjoint ranges
-        /// give a positive gap, not zero; for example a chunk of 10 to 20 asked for 25 to 30
-        /// returns 5.
+        /// Length of the overlap between the given range and the chunk. Disjoint ranges give
+        /// zero; for example a chunk of 10 to 20 asked for 25 to 30
+        /// returns 0.
         /// </summary>
         public double GetLengthBetween(double bottomElevation, double topElevation)
         {
             double top = Math.Min(topElevation, this._topElevation);
             double bottom = Math.Max(bottomElevation, this._bottomelevation);
-            return Math.Abs(top - bottom);
+            return Math.Max(0, top - bottom);
         }
 
         /// <summary>
