@@ -187,11 +187,11 @@ namespace LanteNor.Tower.ConceptualModel
                             {
                                 continue;
                             }
-                            // A NaN bound ends the whole dry pass, not just this level, so later
-                            // equipment gets no load either.
+                            // A NaN bound skips only this level; later levels and equipment are
+                            // still loaded.
                             if (double.IsNaN(low) || double.IsNaN(up))
                             {
-                                return;
+                                continue;
                             }
 
                             double Weight = eq.GetWeight(low, up);
@@ -343,7 +343,7 @@ namespace LanteNor.Tower.ConceptualModel
                 // The ratios add up to 1 across the nodes. For example, distances 1, 2, 3, 4 give
                 // sum 10 and ratios 9/30, 8/30, 7/30, 6/30. The nearest node gets the largest
                 // share.
-                double ratio = (sum - distance) / ((lvl.Nodes.Count - 1) * sum);
+                double ratio = lvl.Nodes.Count == 1 ? 1.0 : (sum - distance) / ((lvl.Nodes.Count - 1) * sum);
                 ApplyLoadToNodes(node, ratio * weight, scenario);
             }
         }
