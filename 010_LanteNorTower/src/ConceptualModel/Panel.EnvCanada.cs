@@ -145,10 +145,9 @@ namespace LanteNor.Tower.ConceptualModel
                     double arm = ArEquipment + ArEchelon;
                     double aim = AiEquipment + AiEchelon;
 
-                    // Equipment and ladder areas use fixed coefficients, 1.5 for flat and 1.0 for
-                    // round and iced. The Cdfa and Cdra values computed for the panel are not used
-                    // here.
-                    double membrures = WindPressure * (1.5 * afm + 1.0 * (arm + aim));
+                    // Equipment and ladder areas use the ancillary coefficients, Cdfa for flat and
+                    // Cdra for round and iced, as computed for the panel.
+                    double membrures = WindPressure * (Cdfa * afm + Cdra * (arm + aim));
                     double faceVent = WindPressure * (Cdf * AfFace + Cdr * (ArFace + AiFace));
 
                     // A NaN face term is skipped instead of spoiling the sum, so one part can be
