@@ -287,7 +287,7 @@ namespace LanteNor.Tower
             var p2 = new Point2D(1.0, 0);
             p2.Rotate(angle);
             var p3 = GravityVector;
-            return new Ucs(p1, new Point3D(p2), Point3D.Zero, p3);
+            return new Ucs(p1, GetPoint3D(p2, 0), Point3D.Zero, p3);
         }
     }
 }
