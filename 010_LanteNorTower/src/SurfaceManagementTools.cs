@@ -140,8 +140,8 @@ namespace LanteNor.Tower
                 Stack<ICPolygone2D> newTargets = new Stack<ICPolygone2D>();
                 Stack<ICPolygone2D> targets = new Stack<ICPolygone2D>();
                 newTargets.Push(polygone);
-                // Each pass tries one existing polygon against every pending piece; leftover
-                // pieces are then swapped in as the new pending set.
+                // Each pass tries one existing polygon against the pending pieces until one merges;
+                // leftover pieces are then swapped in as the new pending set.
                 while ((--count >= 0) && (newTargets.Count > 0))
                 {
                     while (newTargets.Count > 0)
@@ -170,6 +170,10 @@ namespace LanteNor.Tower
                                 {
                                     targets.Push(rLowerPolygones.i_GetPolygone2D(i));
                                 }
+                            }
+                            while (newTargets.Count > 0)
+                            {
+                                targets.Push(newTargets.Pop());
                             }
 
                         }
