@@ -113,7 +113,7 @@ namespace LanteNor.Tower
             List<SortingData> prevLvlPts = null;
             foreach (List<SortingData> levelPoints in levels)
             {
-                if (first)
+                if (first || prevLvlPts == null)
                     first = false;
                 else
                 {
