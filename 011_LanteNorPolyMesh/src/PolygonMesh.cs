@@ -124,8 +124,9 @@ namespace LanteNor.PolyMesh
             // créer la nouvelle collection
             _meshing = new PolygonCollection();
 
-            // When this fails, _meshedPoints and _triangleList keep whatever an earlier successful
-            // call stored.
+            // When this fails, _meshedPoints and _triangleList are left null.
+            _meshedPoints = null;
+            _triangleList = null;
             if (triangulator.Triangulate())
             {
                 _meshedPoints = new List<Point2D>(triangulator.MeshedPoints.Count);
