@@ -1,3 +1,4 @@
+using System;
 using LanteNor.BaseClasses.Collections;
 using LanteNor.Maths.Points;
 
@@ -29,9 +30,8 @@ namespace LanteNor.EngineeringObjects.Nodes
                 }
             }
 
-            // A plain Node is created, so the cast below throws InvalidCastException when T is a
-            // subclass of Node.
-            Node newNode = new Node(point);
+            // A node of the collection's element type is created from the point.
+            Node newNode = (Node)Activator.CreateInstance(typeof(T), new object[] { point });
 
             Add((T)(object)newNode);
 
