@@ -136,7 +136,7 @@ namespace LanteNor.EngineeringObjects.Sections.Concrete
         {
             double topFlangeArea = base.CalculateArea();
             double aWeb = _h2 * ((TopFlangeWidth - WebThickness) / 2d);
-            double aBottomFlange = (BottomFlangeWidth - WebThickness) / 2d + _h2;
+            double aBottomFlange = _h1 * ((BottomFlangeWidth - WebThickness) / 2d);
             return topFlangeArea + aBottomFlange + aWeb;
         }
 
