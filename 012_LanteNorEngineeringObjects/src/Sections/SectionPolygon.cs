@@ -39,7 +39,7 @@ namespace LanteNor.EngineeringObjects.Sections
         {
             get
             {
-                return (float)((Shape.LowerBound.Y + Shape.UpperBound.Y) / 2);
+                return (float)(Shape.UpperBound.Y - Shape.LowerBound.Y);
             }
             set
             {
@@ -53,7 +53,7 @@ namespace LanteNor.EngineeringObjects.Sections
             {
                 Point2D bounds = Shape.LowerBound;
 
-                return (float)((bounds.X + Shape.UpperBound.X) / 2);
+                return (float)(Shape.UpperBound.X - bounds.X);
             }
             set
             {
