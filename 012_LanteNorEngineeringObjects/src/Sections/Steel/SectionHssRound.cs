@@ -93,7 +93,7 @@ namespace LanteNor.EngineeringObjects.Sections.Steel
         /// </summary>
         public override double CalculateShearAreaX()
         {
-            double mG2 = 128*Math.Pow((_d-_t)/2,2);
+            double mG2 = 48*Math.Pow((_d-_t)/2,3);
             double G2Iz = 3*Math.PI*_t*Math.Pow(4*Math.Pow((_d-_t)/2,2)+_t*_t,2);
             return G2Iz/mG2;
         }
