@@ -36,8 +36,8 @@ namespace LanteNor.EngineeringObjects.Sections.Steel {
             // valid.
             newRegion[0].Chamfer(9, fiapp, hfapp);
             newRegion[0].Chamfer(8, hfapp, fiapp);
-            newRegion[0].Chamfer(3, hfapp, fiapp);
-            newRegion[0].Chamfer(2, fiapp, hfapp);
+            newRegion[0].Chamfer(3, fiapp, hfapp);
+            newRegion[0].Chamfer(2, hfapp, fiapp);
             return newRegion;
         }
     }
