@@ -73,8 +73,8 @@ namespace LanteNor.EngineeringObjects.Sections.Steel
             // so earlier cuts do not shift later indices.
             region[0].Chamfer(9, r3, r1);
             region[0].Chamfer(8, r1, r2);
-            region[0].Chamfer(3, r1, r2);
-            region[0].Chamfer(2, r3, r1);
+            region[0].Chamfer(3, r2, r1);
+            region[0].Chamfer(2, r1, r3);
             return region;
         }
         #endregion
