@@ -128,6 +128,7 @@ internal partial class Module1 {
     /// a page-up gives -5, which is clamped to 1. The thumb codes take nPos without clamping.
     /// </summary>
     internal static unsafe void PageSpecification_Defilement(CPageSpecification* a, uint nSBCode, uint nPos, CScrollBar* pScrollBar) {
+        sxj((CWnd*)a, 1);
         // The value 2 is SB_CTL, so the position is read from the scroll-bar control itself, not
         // from the window's built-in bars.
         int scrollPos = GetScrollPos(*(int*)((nint)pScrollBar + 32), 2);
@@ -427,6 +428,7 @@ internal partial class Module1 {
         tmt((CUniteEdit*)((nint)a + 808), pDX, 4955, (float*)((nint)a + 1288), unite62);
         tmt((CUniteEdit*)((nint)a + 920), pDX, 4956, (float*)((nint)a + 1292), unite62);
         tmt((CUniteEdit*)((nint)a + 1032), pDX, 4593, (float*)((nint)a + 1296), unite11);
+        tmt((CUniteEdit*)((nint)a + 1144), pDX, 4594, (float*)((nint)a + 1300), unite0);
         xdr((CUniteEdit*)((nint)a + 1144), pDX, 4594, (float*)((nint)a + 1300), unite0, 51f, 10000f);
         // These byte fields use CDDX_CBIndex so that only one byte is written.
         CDDX_CBIndex(pDX, 4577, (byte*)((nint)a + 1281));
