@@ -118,8 +118,8 @@ internal unsafe partial class Module1 {
 		tmt(((CUniteEdit*)(&(*self).m_cX4)), pDX, ((int)(((uint)1027))), ((float*)(&(*self).m_xPointCour4)), lpUnite3);
 		tmt(((CUniteEdit*)(&(*self).m_cY4)), pDX, ((int)(((uint)1029))), ((float*)(&(*self).m_yPointCour4)), lpUnite3);
 		tmt(((CUniteEdit*)(&(*self).m_cServltX1)), pDX, ((int)(((uint)2843))), ((float*)(&(*self).m_xServitudePoint1)), lpUnite20);
-		tmt(((CUniteEdit*)(&(*self).m_cSerytY1)), pDX, ((int)(((uint)2845))), ((float*)(&(*self).m_yServitudePoint4)), lpUnite20);
-		tmt(((CUniteEdit*)(&(*self).m_cSerytX4)), pDX, ((int)(((uint)2847))), ((float*)(&(*self).m_yServitudePoint1)), lpUnite20);
+		tmt(((CUniteEdit*)(&(*self).m_cSerytY1)), pDX, ((int)(((uint)2845))), ((float*)(&(*self).m_yServitudePoint1)), lpUnite20);
+		tmt(((CUniteEdit*)(&(*self).m_cSerytX4)), pDX, ((int)(((uint)2847))), ((float*)(&(*self).m_xServitudePoint4)), lpUnite20);
 		tmt(((CUniteEdit*)(&(*self).m_cSerytY4)), pDX, ((int)(((uint)2848))), ((float*)(&(*self).m_right)), lpUnite22);
 	}
 	internal static AFX_MSGMAP* rtv(CPageAffCote* self) {

@@ -515,6 +515,7 @@ public unsafe partial struct CPageAffCote
     public int m_xPointCour4;
     public int m_yPointCour4;
     public int m_xServitudePoint1;
+    public int m_xServitudePoint4;
     public int m_yServitudePoint4;
     public int m_yServitudePoint1;
     public int m_right;
