@@ -60,11 +60,13 @@ namespace LanteNor.ADA.ChargesNoeudsImport
         }
 
         /// <summary>
-        /// Reads the name through the native pointer each time, so this requires a live pointer; on
-        /// a deserialized wrapper the pointer is null.
+        /// Reads the name through the native pointer each time when one is set; on a deserialized
+        /// wrapper the pointer is null, so the cached name is returned.
         /// </summary>
         public override unsafe string ToString()
         {
+            if (_chargement == null)
+                return _nomChargement;
             return new string(NativeMethods.CBase_TchrToCS(&_chargement->Nom));
         }
 
