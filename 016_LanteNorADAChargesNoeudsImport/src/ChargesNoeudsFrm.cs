@@ -146,7 +146,7 @@ namespace LanteNor.ADA.ChargesNoeudsImport
             {
                 // The user may add a new row only while the grid holds fewer rows than there are
                 // load cases, so each case can be matched at most once.
-                _dataGridView.AllowUserToAddRows = (_dataGridView.RowCount >= _nbChargements) ? false : true;
+                _dataGridView.AllowUserToAddRows = ((_dataGridView.RowCount - (_dataGridView.AllowUserToAddRows ? 1 : 0)) >= _nbChargements) ? false : true;
             }
             else
                 _dataGridView.AllowUserToAddRows = true;
