@@ -273,6 +273,10 @@ namespace LanteNor.Units
                     try
                     {
                         result = ConvertToMeter(int.Parse(m.Result("${feet}")), int.Parse(m.Result("${inches}")), int.Parse(m.Result("${num}")), int.Parse(m.Result("${denum}")));
+                        if (m.Result("${feet}").StartsWith("-", StringComparison.Ordinal) && result > 0)
+                        {
+                            result = -result;
+                        }
                         return true;
                     }
                     catch (Exception)
@@ -336,6 +340,10 @@ namespace LanteNor.Units
                     try
                     {
                         result = ConvertToMeter(int.Parse(m.Result("${feet}")), int.Parse(m.Result("${inches}")), 0, 1);
+                        if (m.Result("${feet}").StartsWith("-", StringComparison.Ordinal) && result > 0)
+                        {
+                            result = -result;
+                        }
                         return true;
                     }
                     catch (Exception)
