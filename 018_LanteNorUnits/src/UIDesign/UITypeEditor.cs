@@ -53,11 +53,12 @@ namespace LanteNor.Units.UIDesign
 
                     // create a new instance of the dialog box,
                     // show it and retrieve the value from it if the user clicks on OK
-                    svc.ShowDialog(f);
+                    bool ok = svc.ShowDialog(f) == DialogResult.OK;
 
                     // Read before Dispose. The selection becomes the new property value, and it is
                     // null when nothing is selected.
-                    value = f.SelectedItem;
+                    if (ok)
+                        value = f.SelectedItem;
                     f.Dispose();
                 }
 
@@ -112,9 +113,9 @@ namespace LanteNor.Units.UIDesign
                     CollectionItemSelectionDialog f =
                         new CollectionItemSelectionDialog(UnitFactory.Instance.GetAllUnits().GetEnumerator(), ((object)UnitFactory.None), true);
                     // work at show it and retrieve the value from it if the user clicks on OK
-                    svc.ShowDialog(f);
+                    bool ok = svc.ShowDialog(f) == DialogResult.OK;
 
-                    // A fresh collection replaces the edited value on every edit. Every selected
+                    // A fresh collection replaces the edited value on every confirmed edit. Every selected
                     // item must be a DefaultUnitOfMeasurement, or the foreach cast throws.
                     // Precision starts at the default.
                     UnitCollection ucr = new UnitCollection("new");
@@ -131,7 +132,8 @@ namespace LanteNor.Units.UIDesign
                     // list box.
                     f.Dispose();
 
-                    value = ucr;
+                    if (ok)
+                        value = ucr;
                 }
 
             }
