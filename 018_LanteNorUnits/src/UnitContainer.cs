@@ -319,12 +319,15 @@ namespace LanteNor.Units
         /// <returns>An instance of the UnitGroupe with the Description specified.</returns>
         public UnitCollection GetUnitGroup(string groupName)
         {
-            // Sets the criterion that the Find predicate reads, so the field must be assigned
-            // before Find runs.
-            _stringCriteria = groupName;
+            lock (_unitGroups)
+            {
+                // Sets the criterion that the Find predicate reads, so the field must be assigned
+                // before Find runs.
+                _stringCriteria = groupName;
 
-            // Returns null when no group has this description.
-            return _unitGroups.Find(FindWithDescription);
+                // Returns null when no group has this description.
+                return _unitGroups.Find(FindWithDescription);
+            }
         }
 
         bool FindWithDescription(UnitCollection groupeunite)
