@@ -111,12 +111,19 @@ namespace LanteNor.Units
             // The property's own type decides whether the result is float, double or one of their
             // nullable forms.
             object obj = ConvertFrom(attrib.UnitName, value, context.PropertyDescriptor.PropertyType);
-            if (obj == null)
+            if (obj == null && !IsNullText(value, context.PropertyDescriptor.PropertyType))
             {
                 return base.ConvertFrom(context, culture, value);
             }
 
             return obj;
+        }
+
+        private bool IsNullText(object value, Type destType)
+        {
+            string s = value as string;
+            return s != null && (destType == typeof(Nullable<float>) || destType == typeof(Nullable<double>)) &&
+                (string.IsNullOrEmpty(s.Trim()) || s.CompareTo(DefaultNullRepresentation) == 0);
         }
 
         /// <summary>
