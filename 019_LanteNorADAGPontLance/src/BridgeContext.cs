@@ -202,9 +202,9 @@ namespace LanteNor.ADAGPontLance
         public ICollection<IEnveloppe> EnveloppesDisponibles
         {
             get { return _enveloppesDisponibles; }
-            // Raises the notification name of the sections property, so bindings on
-            // EnveloppesDisponibles are not told of the change.
-            set { _enveloppesDisponibles = value; RaisePropertyChanged("SectionDisponibles"); }
+            // Raises the notification for EnveloppesDisponibles, so its bindings are told of
+            // the change.
+            set { _enveloppesDisponibles = value; RaisePropertyChanged("EnveloppesDisponibles"); }
         }
         #endregion Properties
     }
