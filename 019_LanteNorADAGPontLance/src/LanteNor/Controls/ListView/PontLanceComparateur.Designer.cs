@@ -814,7 +814,8 @@ namespace LanteNor.Controls.ListView
             if (reaction == 0.0)
             {
                 foundRows = tableResSupport.Select("ID_NO = " + nj, "ID_NO");
-                reaction = Convert.ToDouble(foundRows[0]["Ry"]);
+                if (foundRows.Length > 0)
+                    reaction = Convert.ToDouble(foundRows[0]["Ry"]);
             }
             if (bNez)
                 reaction /= ((double)this.numRNez.Value);
@@ -1012,8 +1013,8 @@ namespace LanteNor.Controls.ListView
                             int nNoeudj = Convert.ToInt32(rowMemVd1[0]["nIDNj"]);
                             DataRow[] pt1 = dsNoeudVd1.Tables[tbCnt].Select("nID = " + nNoeudi);
                             DataRow[] pt2 = dsNoeudVd1.Tables[tbCnt].Select("nID = " + nNoeudj);
-                            Point3D firstPt = new Point3D(Convert.ToInt32(pt1[0]["fX"]), Convert.ToInt32(pt1[0]["fY"]), 0);
-                            Point3D secondPt = new Point3D(Convert.ToInt32(pt2[0]["fX"]), Convert.ToInt32(pt2[0]["fY"]), 0);
+                            Point3D firstPt = new Point3D(Convert.ToDouble(pt1[0]["fX"]), Convert.ToDouble(pt1[0]["fY"]), 0);
+                            Point3D secondPt = new Point3D(Convert.ToDouble(pt2[0]["fX"]), Convert.ToDouble(pt2[0]["fY"]), 0);
                     
                             lstPoints3DNoeuds.Add(firstPt);
                             lstPoints3DNoeuds.Add(secondPt);
@@ -1216,6 +1217,12 @@ namespace LanteNor.Controls.ListView
             { }
             catch (ThreadInterruptedException)
             { }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+                analyseFalse = false;
+                return;
+            }
             finally
             {
                 if (callback != null)
