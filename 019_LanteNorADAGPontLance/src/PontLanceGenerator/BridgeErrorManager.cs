@@ -105,7 +105,6 @@ private static ImageSource _image;
                 var row = table.Chiffrier.Rows.Cast<System.Windows.Forms.DataGridViewRow>().FirstOrDefault(x => x.DataBoundItem == objectToLink);
                 if (row == null) return;
                 var column = table.Chiffrier.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().FirstOrDefault(x => x.DataPropertyName.Equals(property));
-                if (column == null) return;
                 table.Chiffrier.ClearSelection();
                 row.Selected = true;
                 table.Chiffrier.CurrentCell = row.Cells.Cast<System.Windows.Forms.DataGridViewCell>().FirstOrDefault();
