@@ -108,12 +108,12 @@ namespace LanteNor.ADAGPontLance
 		}
 
 		/// <summary>
-		/// Once Saved, the state stays Saved; the field is written directly, so StateChanged is not
+		/// Marks the state Dirty; the field is written directly, so StateChanged is not
 		/// raised here.
 		/// </summary>
 		public void SetDirty()
 		{
-			if (_state == SerializableObjectState.Saved)
+			if (_state == SerializableObjectState.Dirty)
 				return;
 			_state = SerializableObjectState.Dirty;
 		}
