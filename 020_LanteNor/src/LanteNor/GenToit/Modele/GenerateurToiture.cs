@@ -81,6 +81,7 @@ namespace LanteNor.GenToit.Modele
         internal void AddSurface(params Point3D[] points)
         {
             _versants.Clear();
+            _etatSupport = ERR_VAL_SUPPORT.NA;
             for (int i = 0; i < points.Length; i++)
             {
                 int nextIndex = (i == points.Length -1) ? 0 : i + 1;
