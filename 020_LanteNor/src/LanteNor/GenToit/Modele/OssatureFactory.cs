@@ -204,6 +204,7 @@ namespace LanteNor.GenToit.Modele
 					// so the last full spacing lands on point 1. Example: length 10, spacing 3
 					// gives 10 - 3*3 = 1, so trusses go at 1, 4 and 7.
 					max = longueurArretePrincipale - (int)(longueurArretePrincipale / arreteSecondaireEspacement) * arreteSecondaireEspacement;
+					if (MathFunctions.ApproxEquals(max, 0)) max = arreteSecondaireEspacement;
 				}
 				// The tenth-of-a-spacing margin keeps a middle truss from being placed almost on
 				// top of the end truss at point 1, which is added after the loop.
