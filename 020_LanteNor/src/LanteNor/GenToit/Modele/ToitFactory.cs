@@ -453,7 +453,7 @@ namespace LanteNor.GenToit.Modele
 
 			if( !decalCote1.ApproxEquals( 0 ) )
 			{
-				Point3D ptDecalCote1 = cote.PointI;
+				Point3D ptDecalCote1 = ptDep;
 				ptDecalCote1.Z += decalCote1;
 				points.Add( ptDecalCote1 );
 			}
