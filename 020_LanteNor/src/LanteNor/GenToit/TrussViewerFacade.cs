@@ -28,6 +28,7 @@ namespace LanteNor.GenToit
             buttonStructVisibility.Image = LanteNor.GenToit.Properties.Resources.BTN_MASQUER;
             buttonStructVisibility.ImageTransparentColor = Color.White;
             buttonStructVisibility.CheckOnClick = true;
+            buttonStructVisibility.Checked = layerStructure != null && layerStructure.IsVisible;
             buttonStructVisibility.CheckedChanged += (s, e) =>
             {
                 layerStructure.IsVisible = buttonStructVisibility.Checked;
