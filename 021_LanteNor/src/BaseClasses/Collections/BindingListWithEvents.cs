@@ -34,7 +34,7 @@ namespace LanteNor.BaseClasses.Collections
 		public BindingListWithEvents(IList<T> collection)
 			: base()
 		{
-			this._list = new MyBindingList<T>(collection);
+			this._list = new MyBindingList<T>(new List<T>(collection));
 		}
 
 		/// <summary>
@@ -60,6 +60,11 @@ namespace LanteNor.BaseClasses.Collections
 			protected override void RemoveSortCore()
 			{
 				this.m_bIsSorted = false;
+			}
+
+			protected override bool SupportsSortingCore
+			{
+				get { return true; }
 			}
 
 			public MyBindingList()
