@@ -69,8 +69,11 @@ namespace LanteNor.BaseClasses.Collections
         public bool Remove(T item)
         {
             bool isRemoved = this.List.Remove(item);
-            // The event is raised whatever Remove returned.
-            this.OnItemRemoved(new ListEventArgs<T>(item, default(T)));
+            // The event is raised only when an item was actually removed.
+            if (isRemoved)
+            {
+                this.OnItemRemoved(new ListEventArgs<T>(item, default(T)));
+            }
             return isRemoved;
         }
         #endregion
