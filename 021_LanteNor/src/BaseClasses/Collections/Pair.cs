@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Collections.Generic;
 
 namespace LanteNor.BaseClasses.Collections
 {
@@ -78,11 +79,11 @@ namespace LanteNor.BaseClasses.Collections
             if( obj is Pair<T, U> )
             {
                 Pair<T, U> pairObj = (Pair<T, U>) obj;
-                // Equals is called on this pair's own elements, so a null First or Second throws
-                // NullReferenceException. The same applies in GetHashCode.
-                if(First.Equals(pairObj.First) == true)
+                // Elements are compared through the default equality comparers, so a null First
+                // or Second is handled. The same applies in GetHashCode.
+                if(EqualityComparer<T>.Default.Equals(First, pairObj.First) == true)
                 {
-                    return Second.Equals(pairObj.Second);
+                    return EqualityComparer<U>.Default.Equals(Second, pairObj.Second);
                 }
 
                 return false;
@@ -100,7 +101,7 @@ namespace LanteNor.BaseClasses.Collections
         {
             // XOR makes swapped pairs collide: with Int32 elements, Pair(1,2) and Pair(2,1) both
             // hash to 3, and Pair(5,5) hashes to 0.
-            return First.GetHashCode() ^ Second.GetHashCode();
+            return EqualityComparer<T>.Default.GetHashCode(First) ^ EqualityComparer<U>.Default.GetHashCode(Second);
         }
         #endregion
 
