@@ -190,7 +190,21 @@ public sealed class DatabaseManager
 
     cmd.Connection = connection;
     cmd.CommandText = "ALTER TABLE [" + tableName + "] ADD [" + columnName + "] " + sqlType;
-    cmd.ExecuteNonQuery();
+    bool bNowOpen = false;
+    if (connection.State != ConnectionState.Open)
+    {
+      bNowOpen = true;
+      connection.Open();
+    }
+    try
+    {
+      cmd.ExecuteNonQuery();
+    }
+    finally
+    {
+      if (bNowOpen)
+        connection.Close();
+    }
 
     return true;
   }
