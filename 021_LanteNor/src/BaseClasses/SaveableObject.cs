@@ -130,7 +130,14 @@ namespace LanteNor.BaseClasses
         public bool EraseFromFile(string filename)
         {
             SaveManager.OpenConnection(filename);
-            return EraseFromFile();
+            try
+            {
+                return EraseFromFile();
+            }
+            finally
+            {
+                SaveManager.EndConnection();
+            }
         }
         /// <summary>
         /// Efface l'élément de la table de la base de donnée
