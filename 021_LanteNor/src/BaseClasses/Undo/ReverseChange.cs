@@ -45,9 +45,9 @@ namespace LanteNor.BaseClasses.Undo
         {
             // Matches a change to the same object and property with old and new values swapped,
             // such as 1→2 against 2→1.
-            if ((_object == obj._object && _propertyName.CompareTo(obj._propertyName) == 0
-                && object.Equals(_oldValue, obj._newValue) && object.Equals(_newValue, obj._oldValue))
-               || (object.Equals(_oldValue, obj._oldValue) && object.Equals(_newValue, obj._newValue)))
+            if (_object == obj._object && _propertyName.CompareTo(obj._propertyName) == 0
+                && ((object.Equals(_oldValue, obj._newValue) && object.Equals(_newValue, obj._oldValue))
+               || (object.Equals(_oldValue, obj._oldValue) && object.Equals(_newValue, obj._newValue))))
                 return true;
             else
                 return false;
