@@ -114,7 +114,7 @@ namespace LanteNor.Maths
             // For each segment, the end farther from the intersection is kept (u below 0.5 means
             // the intersection lies nearer Start). This keeps the bisector inside the angle
             // between the two segments.
-            pt1 = u1 < 0.5 ? line1.Start : line1.End;
+            pt1 = u1 < 0.5 ? line1.End : line1.Start;
             pt3 = u2 < 0.5 ? line2.End : line2.Start;
             // If the lines are parallel, intPt is NaN and the result is NaN as well.
             return Bisection(pt1, intPt, pt3, 1);
@@ -596,9 +596,9 @@ namespace LanteNor.Maths
 
         public static double GetRayonCercleCirconscrit(double LargeurCote, int NombreDeCotes)
         {
-            // Circumradius of a regular polygon uses the side over sin(2π/n) / 2. A count of zero
+            // Circumradius of a regular polygon uses the side over sin(π/n) / 2. A count of zero
             // gives an infinite quotient.
-            return Math.Abs(LargeurCote/Math.Sin((2*Math.PI)/NombreDeCotes))/2;
+            return Math.Abs(LargeurCote/Math.Sin(Math.PI/NombreDeCotes))/2;
         }
     }
 }
