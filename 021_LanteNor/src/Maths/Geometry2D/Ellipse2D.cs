@@ -170,9 +170,9 @@ namespace LanteNor.Maths.Geometry2D
 				double angle;
 				double cosAngle1, cosAngle2;
 				double sinAngle1, sinAngle2;
-				// With angle1 at zero, x reduces to center.X minus RadiusY times sin and y to
-				// center.Y plus RadiusX times cos, so the first point is at (center.X, center.Y +
-				// RadiusX).
+				// With angle1 at zero, x reduces to center.X plus RadiusX times cos and y to
+				// center.Y plus RadiusY times sin, so the first point is at (center.X + RadiusX,
+				// center.Y).
 				angle = 0;
 				cosAngle1 = Math.Cos(angle);
 				sinAngle1 = Math.Sin(angle);
@@ -180,8 +180,8 @@ namespace LanteNor.Maths.Geometry2D
 				for (int i = 0; i < nbOfSegment; i++) {
 					cosAngle2 = Math.Cos(angle);
 					sinAngle2 = Math.Sin(angle);
-					double x = _center.X + _radiusX * cosAngle2 * sinAngle1 - _radiusY * sinAngle2 * cosAngle1;
-					double y = _center.Y + _radiusX * cosAngle2 * cosAngle1 + _radiusY * sinAngle2 * sinAngle1;
+					double x = _center.X + _radiusX * cosAngle2 * cosAngle1 - _radiusY * sinAngle2 * sinAngle1;
+					double y = _center.Y + _radiusX * cosAngle2 * sinAngle1 + _radiusY * sinAngle2 * cosAngle1;
 					Point2D pt = new Point2D(x, y);
 					obj.AddPoint(pt);
 					angle += step;
