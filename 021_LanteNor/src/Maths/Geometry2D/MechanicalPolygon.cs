@@ -73,8 +73,12 @@ namespace LanteNor.Maths.Geometry2D
                 {
                     _inertiaXY = CalculateInertiaXY() - CalculateArea() * Centroid.X * Centroid.Y;
                 }
-                // Not negated for holes, unlike Area, InertiaX, InertiaY and PolarInertia.
-                return _inertiaXY;
+                // Negated for holes, like Area, InertiaX, InertiaY and PolarInertia.
+                if (!this.IsHole)
+                {
+                    return _inertiaXY;
+                }
+                return -_inertiaXY;
             }
         }
 
