@@ -33,7 +33,7 @@ public class PolygonCollection<T> : System.Collections.Generic.List<T>
     System.Collections.Generic.List<Segment2D> retVal = new System.Collections.Generic.List<Segment2D>();
 
     // Takes consecutive pairs of sorted crossings, so the idx wraparound is never used. Pairs
-    // between polygons also produce segments. Example: crossings 0, 2, 5, 7 give 0–2, 2–5 and 5–7.
+    // whose midpoint lies outside every polygon are skipped. Example: crossings 0, 2, 5, 7 give 0–2 and 5–7.
     for (int i = 0; i < coords.Count - 1; ++i)
     {
       int idx = (i + 1) % (coords.Count);
@@ -43,6 +43,9 @@ public class PolygonCollection<T> : System.Collections.Generic.List<T>
       // Coincident crossings, such as a line passing through a vertex, would give zero-length
       // segments, so they are skipped.
       if (MathFunctions.ApproxEquals( x1, x2, 1e-6 ))
+        continue;
+
+      if (!this.IsPointInside( line.Start + directionVect * ((x1 + x2) * 0.5), true ))
         continue;
 
       Point2D pt1 = line.Start + directionVect * x1;
