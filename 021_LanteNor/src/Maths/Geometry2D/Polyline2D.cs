@@ -30,9 +30,11 @@ namespace LanteNor.Maths.Geometry2D
         {
             for (int i = 0; i < lines.Length; i++)
             {
-                // Both ends of every segment are stored. Two joined segments A→B and B→C therefore
-                // give the four points A, B, B, C.
-                this._points.Add(lines[i].Start);
+                // The start of a segment is skipped when it lies within the tolerance of the end of
+                // the previous segment. Two joined segments A→B and B→C therefore give the three
+                // points A, B, C.
+                if (i == 0 || (lines[i].Start - lines[i - 1].End).GetLength() > tolerance)
+                    this._points.Add(lines[i].Start);
                 this._points.Add(lines[i].End);
             }
         }
@@ -95,7 +97,7 @@ namespace LanteNor.Maths.Geometry2D
         /// Offsets this polyline by a specific distance.
         /// </summary>
         /// <param name="distance">The offset distance.</param>
-        /// <returns>Offset polyline (it is on the right of this polyline if the distance is positive, else on the left).</returns>
+        /// <returns>Offset polyline (it is on the left of this polyline if the distance is positive, else on the right).</returns>
         public Polyline2D GetOffset(double distance)
         {
             // At least two points are required, otherwise _points[1] throws. The result always has
@@ -174,8 +176,8 @@ namespace LanteNor.Maths.Geometry2D
                 closestSegment.End,
                 offsetSide);
 
-            // Only a result of 1 counts as left. A positive distance offsets to the right, so a
-            // test point on the left turns a distance of 2 into −2.
+            // Only a result of 1 counts as left. A positive distance offsets to the left, so a
+            // test point that is not on the left turns a distance of 2 into −2.
             if (isLeft != 1)
                 distance = -distance;
 
