@@ -345,7 +345,7 @@ namespace LanteNor.Maths.Geometry2D
             double lC = this.GetLengthC();
             double lCSquare = lC * lC;
 
-            double cosA = (lBSquare - lCSquare - lASquare) / (2 * lA * lC);
+            double cosA = (lASquare + lCSquare - lBSquare) / (2 * lA * lC);
             double alpha = Math.Acos(cosA);
 
             if (alpha > Math.PI / 2)
@@ -353,7 +353,7 @@ namespace LanteNor.Maths.Geometry2D
                 return true;
             }
 
-            double cosB = (lASquare - lBSquare - lCSquare) / (2 * lB * lC);
+            double cosB = (lBSquare + lCSquare - lASquare) / (2 * lB * lC);
             double beta = Math.Acos(cosB);
 
             if (beta > Math.PI / 2)
@@ -406,7 +406,7 @@ namespace LanteNor.Maths.Geometry2D
                 double lA = GetLengthA();
                 double lB = GetLengthB();
                 double lC = GetLengthC();
-                double cos = (lA * lA - lB * lB - lC * lC) / (2 * lB * lC);
+                double cos = (lB * lB + lC * lC - lA * lA) / (2 * lB * lC);
                 return Math.Acos(cos);
             }
         }
@@ -420,7 +420,7 @@ namespace LanteNor.Maths.Geometry2D
                 double lA = GetLengthA();
                 double lB = GetLengthB();
                 double lC = GetLengthC();
-                double cos = (lB * lB - lC * lC - lA * lA) / (2 * lA * lC);
+                double cos = (lA * lA + lC * lC - lB * lB) / (2 * lA * lC);
                 return Math.Acos(cos);
             }
         }
@@ -434,7 +434,7 @@ namespace LanteNor.Maths.Geometry2D
                 double lA = GetLengthA();
                 double lB = GetLengthB();
                 double lC = GetLengthC();
-                double cos = (lC * lC - lB * lB - lA * lA) / (2 * lA * lB);
+                double cos = (lA * lA + lB * lB - lC * lC) / (2 * lA * lB);
                 return Math.Acos(cos);
             }
         }
