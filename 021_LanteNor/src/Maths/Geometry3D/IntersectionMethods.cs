@@ -126,7 +126,18 @@ namespace LanteNor.Maths.Geometry3D
 
 			//We must test if a segment is intersecting the planes of both polygons
 			//That's: If we find the intersection, the intersection must be inside
-			//both polygons
+			//both polygons. The edges of both polygons are tested.
+			AddEdgeHits(polygon1, polygon2, intersectionPoints);
+			AddEdgeHits(polygon2, polygon1, intersectionPoints);
+
+			if (intersectionPoints.Count == 0)
+				return new IntersectionPair(false);
+			else
+				return new IntersectionPair(true, intersectionPoints.ToArray());
+		}
+
+		private static void AddEdgeHits(IPolygon3D polygon1, IPolygon3D polygon2, List<Point3D> intersectionPoints)
+		{
 			for (int i = 0; i < polygon1.Points.Count; i++) {
 				// The last index wraps to zero so the closing edge from the last point back to the
 				// first is tested.
@@ -135,16 +146,29 @@ namespace LanteNor.Maths.Geometry3D
 				Line3D l = new Line3D(polygon1.Points[i], polygon1.Points[j]);
 
 				IntersectionPair pair = Intersects(polygon2, l);
-				if (pair.IntersectionOccured) {
-					// Only the first point of each edge hit is kept; an edge yields at most one.
+				// Only the first point of each edge hit is kept; an edge yields at most one. A point
+				// already found through the other polygon's edges is not added again.
+				if (pair.IntersectionOccured && IsInside(polygon2, pair.Intersections[0])
+					&& !intersectionPoints.Exists(p => Point3D.ApproxEqual(p, pair.Intersections[0], GeoFunctions.Tolerance))) {
 					intersectionPoints.Add(pair.Intersections[0]);
 				}
 			}
+		}
 
-			if (intersectionPoints.Count == 0)
-				return new IntersectionPair(false);
-			else
-				return new IntersectionPair(true, intersectionPoints.ToArray());
+		private static bool IsInside(IPolygon3D polygon, Point3D point)
+		{
+			Point3D n = polygon.Normal * (1.0 / polygon.Normal.Length);
+			Double angle = 0;
+			for (int i = 0; i < polygon.Points.Count; i++) {
+				int j = (i == polygon.Points.Count - 1 ? 0 : i + 1);
+				Point3D a = polygon.Points[i] - point;
+				Point3D b = polygon.Points[j] - point;
+				// A point on an edge counts as inside.
+				if (Point3D.DotProduct(a, b) <= 0 && Point3D.CrossProduct(a, b).Length <= GeoFunctions.Tolerance * (b - a).Length)
+					return true;
+				angle += Math.Atan2(Point3D.DotProduct(Point3D.CrossProduct(a, b), n), Point3D.DotProduct(a, b));
+			}
+			return Math.Abs(angle) > Math.PI;
 		}
 
 		public static IntersectionPair Intersects(IPolygon3D polygon, ILine3D line)
@@ -183,7 +207,7 @@ namespace LanteNor.Maths.Geometry3D
 			// Partial.
 			if (b2min._x > b1min._x && b2max._x < b1max._x && b2min._y > b1min._y && b2max._y < b1max._y && b2min._z > b1min._z && b2max._z < b1max._z)
 				return IntersectionType.Contained;
-			if (b2min._x > b2max._x || b2min._y > b2max._y || b2min._z > b2max._z || b2max._x < b1min._x || b2max._y < b1min._y || b2max._z < b1min._z)
+			if (b2min._x > b1max._x || b2min._y > b1max._y || b2min._z > b1max._z || b2max._x < b1min._x || b2max._y < b1min._y || b2max._z < b1min._z)
 				return IntersectionType.None;
 			return IntersectionType.Partial;
 		}

@@ -258,7 +258,7 @@ namespace LanteNor.Maths.Geometry3D
         }
 
         /// <summary>
-        /// Intersection points of this polygon's edges with the other polygon
+        /// Intersection points of either polygon's edges with the other polygon
         /// (see <see cref="IntersectionMethods.Intersects(IPolygon3D, IPolygon3D)"/>).
         /// </summary>
         public IntersectionPair Intersects(IPolygon3D polygon)
