@@ -139,9 +139,10 @@ namespace LanteNor.Maths.Geometry3D
 			// a negative one shortens it.
 			Point3D newStart = Start - Dir * dLen;
 
-			// Only X and Y of Start take the new values; Z keeps its previous value.
+			// X, Y and Z of Start take the new values.
 			Start._x = newStart._x;
 			Start._y = newStart._y;
+			Start._z = newStart._z;
 		}
 		
 		/// <summary>
@@ -153,9 +154,10 @@ namespace LanteNor.Maths.Geometry3D
 			Point3D Dir = GetDirection();
 			Point3D newEnd = End + Dir * dLen;
 			
-			// Only X and Y of End take the new values; Z keeps its previous value.
+			// X, Y and Z of End take the new values.
 			End._x = newEnd._x;
 			End._y = newEnd._y;
+			End._z = newEnd._z;
 		}
 
 		/// <summary>
