@@ -15,9 +15,9 @@ public sealed class ValidationsMethods
   /// <returns>Retourne une valeur booléenne représentant la qualité d'être valide ou non.</returns>
   public static bool IsValid( IPolygon3D poly )
   {
-    // Fewer than three points are reported as valid without any check.
+    // Fewer than three points cannot form a polygon and are reported as invalid.
     if (poly.Points.Count < 3)
-      return true;
+      return false;
 
     // Points that lie on one line within a tolerance of 0.001 make the polygon invalid.
     return !ColinearMethods.IsColineaire( 0.001, poly.Points.ToArray() );
