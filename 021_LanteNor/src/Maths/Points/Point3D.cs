@@ -772,10 +772,10 @@ namespace LanteNor.Maths.Points
         /// <returns>HashCode</returns>
         public override int GetHashCode()
         {
-            // Points equal under Equals have identical components, so they get identical spherical
-            // values and hashes. Each call computes a square root and two inverse trigonometric
-            // functions.
-            Point3D sc = SphericalCoordinates;
+            // Negative zeros are turned into positive zeros first, so points equal under Equals get
+            // identical spherical values and hashes. Each call computes a square root and two
+            // inverse trigonometric functions.
+            Point3D sc = new Point3D(_x + 0.0, _y + 0.0, _z + 0.0).SphericalCoordinates;
 
             return sc._x.GetHashCode()
                 ^ sc._y.GetHashCode()
