@@ -38,8 +38,8 @@ namespace LanteNor.Controls
             ea.DrawFocusRectangle();
 
             ComboBoxExItem itemToDraw;
-            // Drawing needs ImageList to be set, because this line reads it outside the try block.
-            Size sizeOfImage = _imageList.ImageSize;
+            // Without an ImageList the image size is empty and items are drawn as text.
+            Size sizeOfImage = _imageList != null ? _imageList.ImageSize : Size.Empty;
             Rectangle bounds = ea.Bounds;
 
             try
@@ -48,7 +48,7 @@ namespace LanteNor.Controls
                 // as plain text by the catch block.
                 itemToDraw = (ComboBoxExItem) this.Items[ea.Index];
 
-                if (itemToDraw.ImageIndex != -1)
+                if (itemToDraw.ImageIndex != -1 && _imageList != null)
                 {
                     _imageList.Draw(ea.Graphics, bounds.Left, bounds.Top, itemToDraw.ImageIndex);
                     // The text is moved right by the width of one image so it starts after the
