@@ -28,7 +28,7 @@ namespace LanteNor.Controls
         }
 
         /// <summary>
-        /// Override the cell template to raise an exception if is not an CDEditBoxUniteCell
+        /// Override the cell template to raise an exception if is not an CDEditBoxNumberCell
         /// </summary>
         public override DataGridViewCell CellTemplate
         {
@@ -38,12 +38,12 @@ namespace LanteNor.Controls
             }
             set
             {
-                // The setter accepts null or a CDEditBoxUniteCell. Anything else throws
+                // The setter accepts null or a CDEditBoxNumberCell. Anything else throws
                 // InvalidCastException.
                 bool rslt = value == null;
                 if (!rslt)
                 {
-                    rslt = value is CDEditBoxUniteCell;
+                    rslt = value is CDEditBoxNumberCell;
                 }
                 if (!rslt)
                 {
