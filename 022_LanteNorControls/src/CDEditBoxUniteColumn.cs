@@ -186,7 +186,8 @@ public class CDEditBoxUniteColumn : DataGridViewColumn, IDefaultValue
         // is redrawn in the new unit.
         UpdateHeaderWithUnitText(e.OldUnit, e.NewUnit);
         //  Updates the displayed column of the DataGridView
-        this.DataGridView.InvalidateColumn(this.Index);
+        if (this.DataGridView != null)
+            this.DataGridView.InvalidateColumn(this.Index);
     }
 
     /// <summary>
@@ -197,7 +198,8 @@ public class CDEditBoxUniteColumn : DataGridViewColumn, IDefaultValue
     private void OnPrecisionChanged(object sender, EventArgs e)
     {
         // Updates the displayed column of the DataGridView
-        this.DataGridView.InvalidateColumn(this.Index);
+        if (this.DataGridView != null)
+            this.DataGridView.InvalidateColumn(this.Index);
     }
 
 	/// <summary>
