@@ -542,9 +542,9 @@ namespace LanteNor.Controls.Chiffrier {
 
             if (e.Button == MouseButtons.Right)
             {
-                // A right-click on a column header switches the grid to column selection, so
-                // SelectedColumns reflects the clicked column.
-                if (SelectionMode != DataGridViewSelectionMode.ColumnHeaderSelect)
+                // A right-click on a column header switches the grid to column selection when no
+                // column sorts automatically, so SelectedColumns reflects the clicked column.
+                if (SelectionMode != DataGridViewSelectionMode.ColumnHeaderSelect && CanSelectFromColumnHeader())
                 {
                     SelectionMode = DataGridViewSelectionMode.ColumnHeaderSelect;
                 }
@@ -682,6 +682,7 @@ namespace LanteNor.Controls.Chiffrier {
         protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
         {
             base.OnRowsRemoved(e);
+            ClearDuplicationErrors();
             foreach (DuplicationRule rule in NonDuplicatableColumn)
             {
                 ValidateDuplicationRule(rule);
@@ -690,10 +691,19 @@ namespace LanteNor.Controls.Chiffrier {
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
         {
             base.OnRowsAdded(e);
+            ClearDuplicationErrors();
             foreach (DuplicationRule rule in NonDuplicatableColumn)
             {
                 ValidateDuplicationRule(rule);
             }
+        }
+
+        private void ClearDuplicationErrors()
+        {
+            if (_duplicatedColumn == null || _duplicatedColumn.Count < 1)
+                return;
+            for (int i = 0; i < this.RowCount; i++)
+                this.Rows[i].ErrorText = "";
         }
 
 
@@ -922,8 +932,8 @@ namespace LanteNor.Controls.Chiffrier {
                             // "P-2" and "P-3".
                             if (jj == this.CloneColonneAvecSuffixe)
                             {
-                                // A null value in the suffix column throws here. The empty catch
-                                // around the method swallows the error, and finally still resets
+                                // A null value in the suffix column throws here. The catch around
+                                // the method logs the error, and finally still resets
                                 // Processing.
                                 string val = rowClone.Cells[this.CloneColonneAvecSuffixe].Value.ToString() + "-" + (k + 2).ToString();
                                 rowClone.Cells[this.CloneColonneAvecSuffixe].Value = val;
@@ -949,9 +959,13 @@ namespace LanteNor.Controls.Chiffrier {
 
                 ClearSelection();
             }
-            catch
+            catch (Exception ex)
             {
-
+                WriteExceptionInfo(ex);
+                BindingSource bs = DataSource as BindingSource;
+                if (bs != null)
+                    bs.ResumeBinding();
+                ResumeLayout(false);
             }
             finally { Processing = false; }
         }
@@ -1161,13 +1175,9 @@ namespace LanteNor.Controls.Chiffrier {
         {
             try
             {
-                // With no rows there are no error texts to clear and nothing to check.
+                // With no rows there is nothing to check.
                 if (this.RowCount <= 0)
                     return;
-
-                // Clearing Errors
-                for (int i = 0; i < this.RowCount; i++)
-                    this.Rows[i].ErrorText = "";
 
 
                 // verifie que la runtime property existe
@@ -1200,11 +1210,15 @@ namespace LanteNor.Controls.Chiffrier {
         {
             DataGridViewColumn column = Columns[e.ColumnIndex];
 
-            // Only the rules that concern the edited column are checked again after an edit.
-            // Adding or removing rows checks every rule.
-            foreach (DuplicationRule rule in NonDuplicatableColumn.Where(x => x.Concerns(column)))
+            // When a rule concerns the edited column, every rule is checked again after the
+            // edit. Adding or removing rows checks every rule.
+            if (NonDuplicatableColumn.Any(x => x.Concerns(column)))
             {
-                ValidateDuplicationRule(rule);
+                ClearDuplicationErrors();
+                foreach (DuplicationRule rule in NonDuplicatableColumn)
+                {
+                    ValidateDuplicationRule(rule);
+                }
             }
             base.OnCellEndEdit(e);            
         }
@@ -1246,7 +1260,7 @@ namespace LanteNor.Controls.Chiffrier {
                 {
                     cell.Value = newValue;
                 }
-                else if (cell.Value != null && oldValue != null)
+                else if (oldValue.Equals(Replace.eReplaceAll) || cell.Value != null)
                 {
                     // The eReplaceAll enum value acts as a marker. Otherwise cells match by their
                     // ToString text, so a cell holding 1.0 matches an old value of 1.0 but not of
@@ -1993,7 +2007,7 @@ namespace LanteNor.Controls.Chiffrier {
             bool atLeastOneCellNotReadOnly = false;
             bool hasNoSummarizedColumn = false;
             bool hasSummarizedColumn = false;
-            bool sameUnit = true;
+            bool sameUnit = SelectedColumns.Count > 0;
             UnitCollection unitGroup1 = null;
 
 
@@ -2069,6 +2083,8 @@ namespace LanteNor.Controls.Chiffrier {
         protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
         {
             base.OnUserDeletingRow(e);
+            if (e.Cancel)
+                return;
 
             // delete the rows in datasource
             e.Row.DataGridView.Rows.Remove(e.Row);
@@ -2272,6 +2288,7 @@ namespace LanteNor.Controls.Chiffrier {
             }
 
             // apply the sort
+            Array.Resize(ref sorts, i + 1);
             ListSortDescriptionCollection sms = new ListSortDescriptionCollection(sorts);
             Sort(sms);
 
