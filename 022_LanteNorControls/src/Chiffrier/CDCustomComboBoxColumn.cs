@@ -55,9 +55,9 @@ namespace LanteNor.Controls.Chiffrier
                 // This restriction is for all list controls that are bound through their DataSource property.
                 // Note that null is OK when using lists in code or when the control is set through data binding.
                 System.Collections.ICollection list = value as System.Collections.ICollection;
-                // A value that is not an ICollection is also replaced by the placeholder, not only
-                // null or empty lists.
-                if (list == null || list.Count == 0)
+                // Null and empty lists are replaced by the placeholder; other list sources and
+                // bindable lists that may be filled later are kept.
+                if (value == null || (list != null && list.Count == 0 && !(value is System.ComponentModel.IBindingList)))
                 {
                     // In design mode, the designer serializes the DataSource,
                     // even if it is null. So we have to set a value that cannot be null.
