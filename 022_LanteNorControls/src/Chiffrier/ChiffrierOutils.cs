@@ -125,9 +125,11 @@ namespace LanteNor.Controls.Chiffrier
             {
                 ComboBox cb = (ComboBox)ctrl;
 
-                // Matching uses reference equality, so a boxed number or an equal but distinct
-                // string never matches. With no match the selection is cleared.
-                cb.SelectedItem = cb.Items.Cast<object>().FirstOrDefault(x => x == value);
+                // An item matches by reference, or when its ValueMember property equals the
+                // value. With no match the selection is cleared.
+                cb.SelectedItem = cb.Items.Cast<object>().FirstOrDefault(x => x == value
+                    || (x != null && x.GetType().GetProperty(cb.ValueMember) != null
+                        && Equals(x.GetType().GetProperty(cb.ValueMember).GetValue(x, null), value)));
             }
         }
     }
