@@ -43,10 +43,10 @@ class CDComboImageCell : DataGridViewTextBoxCell
 	/// <summary>Parses the input with the value parser of the owning column.</summary>
 	protected override bool SetValue(int rowIndex, object value)
 	{
-		if (this.OwningColumn != null)
+		if (this.OwningColumn != null && (this.OwningColumn as CDComboImageColumn).ValueParser != null)
         {
 			// Every value goes through the column's parser before it is stored; with no owning
-			// column it is stored as given.
+			// column or no parser it is stored as given.
 			value = (this.OwningColumn as CDComboImageColumn).ValueParser(value);
         }
 
