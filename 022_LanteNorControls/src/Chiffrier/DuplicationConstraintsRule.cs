@@ -56,13 +56,13 @@ namespace LanteNor.Controls.Chiffrier {
         /// case-insensitive and uses the edited text, so uncommitted input counts.
         /// </summary>
         public override IEnumerable<DuplicationError> GetDuplicatedRow() {
-            int rowLimit = this._column.DataGridView.RowCount;
+            int rowLimit = this._column.DataGridView.NewRowIndex >= 0 ? this._column.DataGridView.NewRowIndex : this._column.DataGridView.RowCount;
             int startingRow = 0;
             for (int i = startingRow; i < rowLimit; i++) {
                 int startingRowComparaison = 0;
                 // The inner bound is RowCount - 1, which leaves out the last row as a comparison
                 // target; with AllowUserToAddRows that is the new-row placeholder. With rows A, B
-                // and a placeholder, i runs 0..2 and j runs 0..1.
+                // and a placeholder, i runs 0..1 and j runs 0..1.
                 for (int j = startingRowComparaison; j < this._column.DataGridView.RowCount - 1; j++) {
                     // ToString on EditedFormattedValue throws if a cell reports null, so every row
                     // scanned must have a formatted value.
@@ -108,7 +108,7 @@ namespace LanteNor.Controls.Chiffrier {
         /// the single-column rule, each pair is yielded in both orders.
         /// </summary>
         public override IEnumerable<DuplicationError> GetDuplicatedRow() {
-            int rowLimit = this._dataGridView.RowCount;
+            int rowLimit = this._dataGridView.NewRowIndex >= 0 ? this._dataGridView.NewRowIndex : this._dataGridView.RowCount;
             int startingRow = 0;
             for (int i = startingRow; i < rowLimit; i++) {
                 // Compares the first row with all the others.
