@@ -98,11 +98,17 @@ namespace LanteNor.Controls.Chiffrier
                         string propName = comboBox.ValueMember;
                         return comboBox.SelectedItem == null
                             ? null
-                            : comboBox.SelectedItem.GetType().GetProperty(propName).GetValue(comboBox.SelectedItem, null);
+                            : string.IsNullOrEmpty(propName)
+                                ? comboBox.SelectedItem
+                                : comboBox.SelectedItem.GetType().GetProperty(propName).GetValue(comboBox.SelectedItem, null);
                     };
-                    // Matches by reference against Items; a value with no matching item selects
-                    // null and clears the selection.
-                    Action<object> setter = value => comboBox.SelectedItem = comboBox.Items.Cast<Object>().FirstOrDefault(x => x == value);
+                    // Matches by value against Items or their ValueMember property; a value with no
+                    // matching item selects null and clears the selection.
+                    Action<object> setter = value => comboBox.SelectedItem = comboBox.Items.Cast<Object>().FirstOrDefault(x =>
+                        Equals(x, value)
+                        || (x != null && !string.IsNullOrEmpty(comboBox.ValueMember)
+                            && x.GetType().GetProperty(comboBox.ValueMember) != null
+                            && Equals(x.GetType().GetProperty(comboBox.ValueMember).GetValue(x, null), value)));
                     return new DelegateControlWrapper(comboBox, getter, setter);
                 });
 
@@ -177,8 +183,8 @@ namespace LanteNor.Controls.Chiffrier
 
         public static bool HasMatchingControl(DataGridViewColumn column)
         {
-            // Looks up the exact column type only, without the assignability test that Get uses.
-            return _wrapperFactories.ContainsKey(column.GetType());
+            // Uses the same assignability test that Get uses.
+            return _wrapperFactories.Keys.Any(t => t.IsAssignableFrom(column.GetType()));
         }
 
         public static IControlWrapper GetMatchingControlWrapper(this DataGridViewColumn column)
