@@ -151,10 +151,9 @@ namespace LanteNor.Controls.Chiffrier
             // The selection is rebuilt to show the cells that received values.
             dataGrid.ClearSelection();
             //Écrire dans chaque cellule à coller
-            for (int i = 0; i < linesToPaste.Count(); i++)
+            for (int i = 0; i < linesToPaste.Count() && selectedRow + i < dataGrid.RowCount; i++)
             {
-                // No bound check on rows: pasting more lines than remain below the selected cell
-                // makes the indexer throw.
+                // Lines beyond the last row of the grid are not pasted.
                 var cellule = dataGrid[x.ColumnIndex, selectedRow + i];
                 cellule.Selected = true;
                 if (!cellule.ReadOnly)
