@@ -61,6 +61,13 @@ namespace LanteNor.Controls
             InitializeComponent();
             // Owner drawing lets OnDrawItem paint the node's image and text in the edit area.
             DrawMode = DrawMode.OwnerDrawFixed;
+            _treeView.BeforeSelect += TreeView_BeforeSelect;
+            _treeView.AfterSelect += TreeView_AfterSelect;
+            _treeView.KeyPress += TreeView_KeyPress;
+            _treeView.Leave += TreeView_Leave;
+            _treeView.MouseLeave += TreeView_MouseLeave;
+            _treeView.VisibleChanged += TreeView_VisibleChanged;
+            _treeView.KeyDown += TreeView_KeyDown;
         }
 
         /// <summary>
@@ -347,6 +354,13 @@ namespace LanteNor.Controls
             // With HideSelection false, the selected node stays highlighted while focus is on the
             // combo.
             _treeView.HideSelection = false;
+            if (Parent != null)
+            {
+                _treeView.Location = new Point(Left, Bottom);
+                _treeView.Width = Width;
+                Parent.Controls.Add(_treeView);
+            }
+            base.OnCreateControl();
         }
 
         /// <summary>
@@ -364,6 +378,7 @@ namespace LanteNor.Controls
                     DroppedDown = true;
                 }
             }
+            base.OnKeyDown(e);
         }
 
         /// <summary>
@@ -381,6 +396,7 @@ namespace LanteNor.Controls
                 this.FindForm().Focus();
                 this.Focus();
             }
+            base.OnClick(e);
         }
 
         /// <summary>
@@ -395,6 +411,7 @@ namespace LanteNor.Controls
             {
                 BeforeSelectEvent(e.Node, ref Cancel);
             }
+            e.Cancel = Cancel;
         }
 
         /// <summary>
