@@ -34,11 +34,15 @@ public class TourSorter:IComparer
     }
     private int trierSecondNiveau(TreeNode treeNode1, TreeNode treeNode2)
     {
-        // Tag must be a non-empty List<int>; the result is 1 or 0, never -1, so equal and smaller
-        // first values both count as equal.
+        // Tag must be a non-empty List<int>; the result is 1, -1 or 0 for a larger, smaller or
+        // equal first value.
         if (((List < int >)treeNode1.Tag)[0] > ((List < int >)treeNode2.Tag)[0])
         {
             return 1;
+        }
+        if (((List < int >)treeNode1.Tag)[0] < ((List < int >)treeNode2.Tag)[0])
+        {
+            return -1;
         }
         return 0;
     }
@@ -72,10 +76,10 @@ public class TourSorter:IComparer
             {
                 num1[i] = Convert.ToInt32(mc1[i].Value);
                 num2[i] = Convert.ToInt32(mc2[i].Value);
-                // A larger number returns 0 and a smaller one returns 1, so the order is never -1.
+                // A larger number returns -1 and a smaller one returns 1, so numbers sort in reverse.
                 if (num1[i] > num2[i])
                 {
-                    return 0;
+                    return -1;
                 }
                 else if (num1[i] < num2[i])
                 {
