@@ -23,6 +23,7 @@ namespace LanteNor.Controls {
                 return value;
             }
             _control = new UnitTextbox();
+            _control.Text = value == null ? string.Empty : value.ToString();
             _control.Height = 325;
             _control.Width = 100;
             _control.Dock=DockStyle.Fill;
