@@ -535,7 +535,7 @@ namespace LanteNor.Controls
 				if (_unitGroup.ParseStringInBaseUnit(Text, out dbldRetour))
 				{
 					_currentValue = dbldRetour;
-					Text = _unitGroup.FormatInCurrentUnit(_currentValue, false);
+					Text = _isPersonalFormat ? ValueInCurrentUnit.ToString(_stringFormat) : _unitGroup.FormatInCurrentUnit(_currentValue, false);
 					this.SelectionStart  = Text.Length;
 				}
 				else
@@ -543,7 +543,7 @@ namespace LanteNor.Controls
 			}
 			else
 			{
-				Text = _unitGroup.FormatInCurrentUnit(_currentValue, false);
+				Text = _isPersonalFormat ? ValueInCurrentUnit.ToString(_stringFormat) : _unitGroup.FormatInCurrentUnit(_currentValue, false);
 				// Selecting all only while enabled avoids a highlighted selection on a disabled
 				// box.
 				if(this.Enabled)
