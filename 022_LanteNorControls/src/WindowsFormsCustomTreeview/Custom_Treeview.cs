@@ -16,7 +16,7 @@ namespace WindowsFormsCustomTreeview
         {
             InitializeComponent();
             // Places the popup directly under the control on screen and keeps the designed size.
-            Point point = cell.PointToScreen(cell.Bounds.Location);
+            Point point = cell.PointToScreen(Point.Empty);
             point.Y += cell.Bounds.Size.Height;
             System.Drawing.Rectangle r = new System.Drawing.Rectangle(point, Size);
             this.Bounds = r;
