@@ -192,11 +192,17 @@ namespace LanteNor.Cad.Display
                     // subscription and the shape loading are deferred to OnCreateControl.
                     if (this.Entities != null)
                     {
-                        // All old entities are cleared, but the new drawing's shapes are not added
-                        // here. They only appear through later ShapeAdded events or through
-                        // OnCreateControl.
+                        // All old entities are cleared, then the new drawing's layers and shapes
+                        // are added here.
                         this.Entities.Clear(); //On vire tous les shape
                         this.SubscribeToDrawing();
+                        if (_drawing != null)
+                        {
+                            foreach (var layer in _drawing.Layers)
+                                AddCADLayer(layer);
+                            foreach (var shape in _drawing)
+                                AddShape(shape, true);
+                        }
                     }
 
                 }
@@ -537,7 +543,7 @@ namespace LanteNor.Cad.Display
 
                 // shape_Modified re-adds a shape with false, so modifying a shape never stacks
                 // duplicate handlers.
-                if (registerEvents)
+                if (registerEvents && !(sh is ShapeList))
                 {
                     sh.Modifying += new EventHandler(sh_Modifying);
                     sh.Modified += new EventHandler(shape_Modified);
@@ -886,6 +892,8 @@ namespace LanteNor.Cad.Display
                             this.GetOrtho(ref transClick);
                     }
                 }
+                else
+                    this.GetOrtho(ref transClick);
             }
             else
             {
@@ -1086,13 +1094,13 @@ namespace LanteNor.Cad.Display
                         if (_selectedHandle == null)
                         {
                             // A click on empty space, with no handle, becomes a one-shot Select
-                            // command fed with what lies under the mouse. _currentSelectionMode
-                            // must not be null here.
+                            // command fed with what lies under the mouse, or with nothing when
+                            // there is no selection behaviour.
                             if (this._commandInterface != null)
                             {
                                 this._commandInterface.SendBatchCommand("Select; Once");
-                                LanteNor.Cad.Shapes.ShapeList shSelection =
-                                    _currentSelectionMode.GetSelectionUnderMouse(e.Location, false);
+                                LanteNor.Cad.Shapes.ShapeList shSelection = _currentSelectionMode != null ?
+                                    _currentSelectionMode.GetSelectionUnderMouse(e.Location, false) : null;
                                 _commandInterface.ProcessClick(new Point2D(e.X, e.Y), transClick, shSelection);
                             }
                         }
@@ -1127,10 +1135,9 @@ namespace LanteNor.Cad.Display
 
             if (e.Button == MouseButtons.Left && _selectedHandle != null) //si on drag un handle
             {
-                // The ortho-adjusted point is computed but the handle is moved to the raw world
-                // point.
+                // The handle is moved to the ortho-adjusted world point.
                 this.GetOrtho(ref realWorldPoint); //Ajout des fonctions ortho
-                _selectedHandle.Position = _worldPoint;
+                _selectedHandle.Position = realWorldPoint;
 
                 DrawConstructionShapes();
             }
@@ -1144,8 +1151,8 @@ namespace LanteNor.Cad.Display
                     _commandInterface.MouseButton = e.Button;
 
                     // Choose point
-                    _snapNode = _commandInterface.GetSnapNode(realWorldPoint,
-                        _currentSelectionMode.GetSelectionUnderMouse(e.Location, true));
+                    _snapNode = _currentSelectionMode != null ? _commandInterface.GetSnapNode(realWorldPoint,
+                        _currentSelectionMode.GetSelectionUnderMouse(e.Location, true)) : null;
                     if (_snapNode != null)
                         DrawVolatileShape(_snapNode);
                     _commandInterface.ProcessMouseMove(realWorldPoint);
