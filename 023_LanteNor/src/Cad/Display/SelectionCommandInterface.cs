@@ -102,8 +102,8 @@ namespace LanteNor.Cad.Display
             ptScndScreen = new Point(ptMouseScreen.X - _viewport.CommandInterface.AppertureSize, ptMouseScreen.Y - _viewport.CommandInterface.AppertureSize);
             Point3D ptFirstWorld = Tools.Transforme(_viewport.ScreenToWorld(ptScndScreen));
 
-            // The construction-shape flag is passed on but the window still scans construction
-            // shapes either way.
+            // The construction-shape flag is passed on to the window, which skips construction
+            // shapes when it is false.
             return GetSelectionWindow(ptScndWorld, ptFirstWorld, true, includeConstructionShapes);
             #endregion
         }
@@ -161,6 +161,7 @@ namespace LanteNor.Cad.Display
                     }
                 }
 
+                if (includeConstructionShapes)
                 foreach (Shape sh in drawing.ConstructionShapes.Shapes)
                 {
                     // première recherche de boundingBox
