@@ -166,6 +166,7 @@ namespace LanteNor.ViewportGL
 
             List<Entity> result = new List<Entity>();
             Point3D depl = new Point3D(0, 0, 0);
+            Point3D total = new Point3D(0, 0, 0);
 
             // Path points are taken in pairs: [i] to [i+1] is the run extruded for one step. For a
             // path of 4 points this gives two meshes, one per pair.
@@ -179,15 +180,19 @@ namespace LanteNor.ViewportGL
                 result.Add(ExtrudeEntite(ref step, entity as MeshEx));
 
                 // Before the next pair, the section is moved by the offset from this pair's start
-                // to the next pair's start. This changes sh.Points in place, so the shape keeps
-                // its shifted points once this returns.
+                // to the next pair's start. This changes sh.Points in place, and the total shift
+                // is taken back once all steps are built.
                 if (i + 2 < sh.EchelonPath.Count)
                 {
                     depl = sh.EchelonPath[i + 2] - sh.EchelonPath[i];
+                    total = Point3D.Add(total, depl);
                     for (int j = 0; j < sh.Points.Count; j++)
                         sh.Points[j] = Point3D.Add(sh.Points[j], depl);
                 }
             }
+
+            for (int j = 0; j < sh.Points.Count; j++)
+                sh.Points[j] = sh.Points[j] - total;
 
             return result;
         }
@@ -385,7 +390,19 @@ namespace LanteNor.ViewportGL
             // Child shapes are converted recursively, so nested lists become nested block
             // references.
             foreach (Shape shp in sh)
-                block.Entities.Add(GetEntity(shp));
+            {
+                if (shp is EchelonSh)
+                {
+                    List<Entity> steps = GetListEntity(shp);
+                    if (steps != null)
+                        foreach (Entity step in steps)
+                            block.Entities.Add(step);
+                    continue;
+                }
+                Entity child = GetEntity(shp);
+                if (child != null)
+                    block.Entities.Add(child);
+            }
 
             this._viewport.Blocks.Add(block);
             // The reference sits at the origin with unit scale and no rotation, because the child
@@ -485,6 +502,7 @@ namespace LanteNor.ViewportGL
             crossPoint.Entities.Add(lp);
             
             this._viewport.Blocks.Add(crossPoint);
+            _crossPointCreated = true;
         }
 
 
