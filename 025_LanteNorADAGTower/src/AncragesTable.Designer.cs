@@ -144,7 +144,7 @@ namespace LanteNor.ADAGTower
             {
                 int columnIndex = this._ancrageColumnCoordonnees.Index;
                 int cellColumnIndex = this._spreadSheet[columnIndex, i].ColumnIndex;
-                String value = this._spreadSheet[columnIndex, i].Value.ToString();
+                String value = Convert.ToString(this._spreadSheet[columnIndex, i].Value);
 
                 if (String.Compare(value, vCoord) == 0)
                 {                                       
