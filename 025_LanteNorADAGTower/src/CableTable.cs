@@ -77,7 +77,7 @@ namespace LanteNor.ADAGTower
                 this._spreadsheet.ClearSelection();
                 // The interface type has no == overload, so this compares references: only rows
                 // holding that exact definition instance get selected.
-                this._spreadsheet.Rows.Cast<DataGridViewRow>().Where(x => ((CableTypeBuilder)x.DataBoundItem).equipDef == this.IntialSelectedItem).ToList().ForEach(x => x.Selected = true);
+                this._spreadsheet.Rows.Cast<DataGridViewRow>().Where(x => x.DataBoundItem != null && ((CableTypeBuilder)x.DataBoundItem).equipDef == this.IntialSelectedItem).ToList().ForEach(x => x.Selected = true);
 
                 // No row may match, for example when the item is not in the bound collection.
                 // Scrolling is then skipped, because First() would throw on an empty selection.
