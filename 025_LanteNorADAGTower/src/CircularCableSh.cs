@@ -34,6 +34,7 @@ namespace LanteNor.ADAGTower
                 throw new ArgumentNullException("parent");
             }
             ParentObject = parent;
+            this.iceThickness = iceThickness;
             // This subscription keeps the shape alive as long as the parent lives, so Dispose must
             // be called to detach it.
             parent.PropertyChanged += new PropertyChangedEventHandler(OnParentPropertyChanged);
@@ -65,9 +66,8 @@ namespace LanteNor.ADAGTower
                 // Modifying and Modified bracket the radius change so that listeners see it as one
                 // edit.
                 OnModifying(EventArgs.Empty);
-                // The ice thickness given at construction is lost here, because the radius is
-                // reset to the bare half-diameter.
-                this.Radius = Parent.Diameter / 2.0;
+                // The ice thickness given at construction is kept on top of the new half-diameter.
+                this.Radius = Parent.Diameter / 2.0 + this.iceThickness;
                 OnModified(EventArgs.Empty);
             }
         }
@@ -75,6 +75,7 @@ namespace LanteNor.ADAGTower
 
         #region Properties
         private CircularCableDef Parent { get { return (ParentObject as CircularCableDef); } }
+        private readonly double iceThickness;
         #endregion Properties
 
         #region IDisposable
