@@ -42,7 +42,7 @@ namespace LanteNor.ADAGTower
                 throw new NullReferenceException("drawing");
             }
 
-            // The flags subscription is not removed in Dispose.
+            // The flags subscription is removed in Dispose.
             TowerGeneratorApplication.Current.Flags.PropertyChanged += new PropertyChangedEventHandler(Flags_PropertyChanged);
 
             _ui = drawing;
@@ -201,6 +201,8 @@ namespace LanteNor.ADAGTower
                 }
             }
 
+            bool wasProcessingSections = _processingSections;
+            _processingSections = true;
             foreach (TourSection ts in _geometrie.Sections)
             {
                 if(ts != null){
@@ -208,10 +210,11 @@ namespace LanteNor.ADAGTower
                 }
 
                 ModifyNumberOfPanelForSection(ts);  
-                // AdviseStabCheck runs once for each section. The warning can only appear if the
-                // project state differs from the file at this point.
+                // AdviseStabCheck is held back while the sections are loaded, because the panel
+                // updates mark the project as changed.
                 this.AdviseStabCheck();
             }
+            _processingSections = wasProcessingSections;
 
             foreach (TourMembrure tm in _geometrie.Membrures)
             {
@@ -1376,6 +1379,7 @@ namespace LanteNor.ADAGTower
             // manager, so no later tower change reaches this instance.
             this.OnGeometryChanging();
             TowerGeneratorApplication.Current.GeometryManager.PropertyChanged -= new PropertyChangedEventHandler(GeometryManager_PropertyChanged);
+            TowerGeneratorApplication.Current.Flags.PropertyChanged -= new PropertyChangedEventHandler(Flags_PropertyChanged);
         }
 
         #endregion
