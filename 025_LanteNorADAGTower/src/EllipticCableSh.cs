@@ -26,6 +26,7 @@ namespace LanteNor.ADAGTower
 				throw new ArgumentNullException("parent");
 			}
 			this.ParentObject = parent;
+			this.iceThickness = iceThickness;
 			// The parent keeps this handler, so Dispose must be called to detach the shape from
 			// it.
 			parent.PropertyChanged += this.OnParentPropertyChanged;
@@ -62,11 +63,13 @@ namespace LanteNor.ADAGTower
 			if ((args.PropertyName.CompareTo("WidthDiameter")) == 0 || (args.PropertyName.CompareTo("HeightDiameter")) == 0)
 			{
 				this.OnModifying(EventArgs.Empty);
-				this.radiusX = this.Parent.WidthDiameter / 2d;
-				this.radiusY = this.Parent.HeightDiameter / 2d;
+				this.radiusX = this.Parent.WidthDiameter / 2d + this.iceThickness;
+				this.radiusY = this.Parent.HeightDiameter / 2d + this.iceThickness;
 				this.OnModified(EventArgs.Empty);
 			}
 		}
+
+		private readonly double iceThickness;
 
 		private EllipticCableDef Parent
 		{
