@@ -25,8 +25,9 @@ namespace LanteNor.ADAGTower
         internal GeometryManager()
         {
 
-            // Assigned directly, so OnTowerChanged does not run for the initial tower.
+            // Assigned directly, so OnTowerChanged is called explicitly for the initial tower.
             _geometrieTour = CreateNewObject();
+            OnTowerChanged();
             // A freshly created empty tower does not count as unsaved.
             _state = SerializableObjectState.Clean;
         }
@@ -74,11 +75,11 @@ namespace LanteNor.ADAGTower
                 // Null is replaced by a new tower, so Object is never null after assignment.
                 _geometrieTour = value ?? CreateNewObject();
 
+                // Runs before the notifications, so "Tower" handlers see the static lists
+                // already pointing at the new tower.
+                OnTowerChanged();
                 RaisePropertyChanged("Tower");
                 RaisePropertyChanged("Object");
-                // Runs after the notifications, so "Tower" handlers run while the static lists
-                // still point at the previous tower.
-                OnTowerChanged();
             }
         }
 
