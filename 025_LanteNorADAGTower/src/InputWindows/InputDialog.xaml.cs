@@ -44,9 +44,10 @@ namespace LanteNor.ADAGTower.InputWindows
 			get { return _validationPredicate; }
 			set 
 			{ 
-				// Setting the predicate does not re-check text that is already in the box. OK only
-				// changes state on the next TextChanged.
+				// Setting the predicate re-checks text that is already in the box, and a null
+				// predicate enables OK again.
 				_validationPredicate = value; 
+				OKBtn.IsEnabled = value == null || value(this.Input);
 			}
 		}
 
