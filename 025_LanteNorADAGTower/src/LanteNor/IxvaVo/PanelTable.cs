@@ -293,17 +293,20 @@ namespace LanteNor.IxvaVo
             // invalidated.
             if (e.RowIndex >= 0)
             {
-                var typeCell = _spreadSheet.Rows[e.RowIndex].Cells[2];
-                string stype = typeCell.Value.ToString();
+                for (int rowIndex = e.RowIndex; rowIndex < e.RowIndex + e.RowCount; rowIndex++)
+                {
+                    var typeCell = _spreadSheet.Rows[rowIndex].Cells[2];
+                    string stype = typeCell.Value.ToString();
 
-                // Panel-only rows are types 9, 10 and 11. This test is repeated in
-                // _spreadSheet_CellValidated and must stay in step with it.
-                bool bPanel = stype.Equals(TourPanneau.TypePanneau.TYPE9.Description) || stype.Equals(TourPanneau.TypePanneau.TYPE10.Description) || stype.Equals(TourPanneau.TypePanneau.TYPE11.Description); //Panel Only 9,10,11
+                    // Panel-only rows are types 9, 10 and 11. This test is repeated in
+                    // _spreadSheet_CellValidated and must stay in step with it.
+                    bool bPanel = stype.Equals(TourPanneau.TypePanneau.TYPE9.Description) || stype.Equals(TourPanneau.TypePanneau.TYPE10.Description) || stype.Equals(TourPanneau.TypePanneau.TYPE11.Description); //Panel Only 9,10,11
 
-                // Elevation runs first so the top-member cell already holds its forced value when
-                // the bracing check reads it.
-                validateElevation(e.RowIndex, bPanel);
-                validatePanneaux(e.RowIndex, bPanel);
+                    // Elevation runs first so the top-member cell already holds its forced value when
+                    // the bracing check reads it.
+                    validateElevation(rowIndex, bPanel);
+                    validatePanneaux(rowIndex, bPanel);
+                }
 
             }
 
