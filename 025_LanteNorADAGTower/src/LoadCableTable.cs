@@ -40,7 +40,7 @@ namespace LanteNor.ADAGTower
 
         public LoadCableTable(NORME_enum sc_Norme)
         {
-            LoadCableTable.m_nNorme = sc_Norme;
+            SetNorme(sc_Norme);
 
             LanteNor.Tower.Properties.Settings.Default.NormeTour = sc_Norme.ToString();
             InitializeComponent();
