@@ -46,9 +46,9 @@ namespace LanteNor.ADAGTower.LoadGenerator
         /// </summary>
         public virtual bool IsResolved
         {
-            // Default for plain actions: nothing is left to settle, so the conflict does not count
+            // Default for plain actions: nothing is left to settle, so the conflict counts
             // as resolved.
-            get { return false; }
+            get { return true; }
         }
 
         /// <summary>
