@@ -408,13 +408,13 @@ namespace LanteNor.ADAGTower
             sortableColumns.Clear();
         }
         /// <summary>
-        /// Finds the model member by membrureNumber, not by row index, so it still works when the
-        /// grid is sorted. The first match wins if numbers repeat.
+        /// Finds the model member bound to the grid row, not by row index, so it still works when
+        /// the grid is sorted.
         /// </summary>
         private void SetDefaultEquations(int rowIndex)
         {
             var membrureNumber = _spreadSheet[membrureNumberDataGridViewTextBoxColumn.Index, rowIndex].Value.ToString();
-            var element = Membrure.FirstOrDefault(x => x.membrureNumber.Equals(membrureNumber));
+            var element = _spreadSheet.Rows[rowIndex].DataBoundItem as Modele.TourMembrure;
 
             if (element != null)
             {
@@ -729,11 +729,10 @@ namespace LanteNor.ADAGTower
         {
             var membrureNumber = _spreadSheet[membrureNumberDataGridViewTextBoxColumn.Index, rowIndex].Value.ToString();
             var present = _spreadSheet[usageDataGridViewTextBoxColumn.Index, rowIndex].Value.ToString();
-            // Looks the member up by membrureNumber. element is dereferenced right after without a
-            // check.
-            var element = Membrure.FirstOrDefault(x => x.membrureNumber.Equals(membrureNumber));
+            // Uses the member bound to the grid row. Without one, the bracing is not continuous.
+            var element = _spreadSheet.Rows[rowIndex].DataBoundItem as Modele.TourMembrure;
 
-            var isContinuous = element.Panel.typeSection.IsContinuousCrossBracing();
+            var isContinuous = element != null && element.Panel.typeSection.IsContinuousCrossBracing();
             
             if (present == TypeUsage.Diagonale.ToString())
             {
