@@ -423,8 +423,8 @@ namespace LanteNor.ADAGTower.Modele
               {
                 if (mem.Groupe == tourmem.membrureID.ToString())
                 {
-                  // The width is read at the member's local Y coordinate, before any transform.
-                  this.AddContreventementToFcd(mem, tourmem, tour.GetWidthAt(mem.PointI.Y));
+                  // The width is read at the member's local Z coordinate, before any transform.
+                  this.AddContreventementToFcd(mem, tourmem, tour.GetWidthAt(mem.PointI.Z));
                 }
               }
             }
@@ -572,7 +572,7 @@ namespace LanteNor.ADAGTower.Modele
         this.RotateSelonAxe(ucs, this.AxeGravitaire, i * this.AngleRadianEntreCoinsTour);
         // Top corner of the face, at half the top width and the height of the panel top.
         Point3D pAttacheHaubanTemp = new Point3D(panel.WidthTop / 2.0
-          , 0
+          , -inclinaison
           , panel.Height + panel.Elevation
           );
         ucs.TransformFromLocal(ref pAttacheHaubanTemp);
