@@ -113,14 +113,18 @@ namespace LanteNor.ADAGTower.Modele
 		#region Methodes surchargées
 
 		/// <summary>
-		/// Only the end points are copied. Numero, Groupe and Usage come back as "" and Materiau as
-		/// null in the copy.
+		/// The end points, Numero, Groupe, Usage and Materiau are copied; Materiau is the same
+		/// instance in the copy.
 		/// </summary>
 		public object Clone()
 		{
 			Membrure copie = new Membrure();
 			copie.PointI = this.PointI;
 			copie.PointJ = this.PointJ;
+			copie.Numero = this.Numero;
+			copie.Groupe = this.Groupe;
+			copie.Usage = this.Usage;
+			copie.Materiau = this.Materiau;
 			return copie;
 		}
 
