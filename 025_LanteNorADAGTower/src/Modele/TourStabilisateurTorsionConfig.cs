@@ -215,9 +215,9 @@ namespace LanteNor.ADAGTower.Modele
             // Call this before the panel list is rebuilt, so the heights survive when the getters
             // null out references that are now stale.
             if(_elevationBas!=null)
-                _elevationBasValue = ObjElevationBas.Height;
+                _elevationBasValue = _elevationBas.Height;
             if(_elevationHaut!=null)
-                _elevationHautValue = ObjElevationHaut.Height;
+                _elevationHautValue = _elevationHaut.Height;
         }
         /// <summary>
         /// comparer les elevations sur la liste d'hauteurs et lier la valeur de la tour sur la reference de la liste d'hauteurs
