@@ -72,8 +72,8 @@ namespace LanteNor.ADAGTower
         }
         private int NextDefaultRowID()
         {
-            // Max on an empty sequence throws, so this needs at least one section in the list.
-            return Section.Max(s => s.sectionNumber) + 1;
+            // An empty section list counts as a highest number of zero.
+            return Section.Select(s => s.sectionNumber).DefaultIfEmpty().Max() + 1;
         }
 
         private void _spreadSheet_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
