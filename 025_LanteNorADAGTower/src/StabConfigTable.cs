@@ -68,8 +68,11 @@ namespace LanteNor.ADAGTower
         private int NextDefaultRowID()
         {
             // The new number is one more than the highest existing number. For example, rows 1, 2
-            // and 5 give 6; gaps are not reused.
-            return StabilisateurConfig.Max(s => s.StabilisateurNumber) + 1;
+            // and 5 give 6; gaps are not reused. With no rows, the first number is 1.
+            BindingListWithEvents<TourStabilisateurTorsionConfig> list = StabilisateurConfig;
+            if (list == null || list.Count == 0)
+                return 1;
+            return list.Max(s => s.StabilisateurNumber) + 1;
         }
 
         /// <summary>
