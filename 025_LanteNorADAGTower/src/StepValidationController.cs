@@ -41,7 +41,7 @@ namespace LanteNor.ADAGTower
             TowerGeneratorApplication.Current.GeometryManager.PropertyChanged += GeometryManager_PropertyChanged;
             
             // If the tower is null, OnGeometryChanged returns before validating, so this call
-            // covers that case; it also dereferences the null geometry in the count checks.
+            // covers that case; with no tower loaded it disables both groups.
             PerformFirstValidation();
         }
 
@@ -68,8 +68,8 @@ namespace LanteNor.ADAGTower
         /// </summary>
         private void PerformFirstValidation()
         {
-            _tabRequestingThreePanels.ForEach(x => x.IsEnabled = HasEnougthPanelToCreateStabilizer());
-            _tabRequestingSections.ForEach(x => x.IsEnabled = HasEnoughtSection());
+            _tabRequestingThreePanels.ForEach(x => x.IsEnabled = _geometrie != null && HasEnougthPanelToCreateStabilizer());
+            _tabRequestingSections.ForEach(x => x.IsEnabled = _geometrie != null && HasEnoughtSection());
         }
 
         private void GeometryManager_PropertyChanged(object sender, PropertyChangedEventArgs e)
