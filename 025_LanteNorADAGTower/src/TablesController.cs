@@ -28,6 +28,7 @@ namespace LanteNor.ADAGTower
             // Lists of available sections, materials, spec codes and bolts are loaded before any
             // tower is bound, so the tables already have choices when rows appear.
             InitializeTableApplicationData();
+            _hasBeenSet = true;
 
             // Rebinds every table whenever the GeometryManager replaces its tower.
             TowerGeneratorApplication.Current.GeometryManager.PropertyChanged += GeometryManager_PropertyChanged;
@@ -171,8 +172,9 @@ namespace LanteNor.ADAGTower
 
         public void Dispose()
         {
-            // Only the Context subscription is removed here.
+            // The Context and GeometryManager subscriptions are removed here.
             TowerGeneratorApplication.Current.Context.PropertyChanged -= Context_PropertyChanged;
+            TowerGeneratorApplication.Current.GeometryManager.PropertyChanged -= GeometryManager_PropertyChanged;
         }
     }
 }
