@@ -161,9 +161,8 @@ namespace LanteNor.ADAGTower.TowerGenerator.Controllers
     private void InitConfigFile()
     {
       FileInfo configFile = GenerateFileUsingConfigDirectory(Properties.Settings.Default.Tower_Constraints_File);
-      // Unlike the other paths, the default file is resolved against the current directory here,
-      // not the config directory.
-      FileInfo defaultConfigFile = new FileInfo(Properties.Settings.Default.Tower_Constraints_Default_File);
+      // Like the other paths, the default file is resolved against the config directory.
+      FileInfo defaultConfigFile = GenerateFileUsingConfigDirectory(Properties.Settings.Default.Tower_Constraints_Default_File);
 
       if (!configFile.Exists && defaultConfigFile.Exists)
       {
