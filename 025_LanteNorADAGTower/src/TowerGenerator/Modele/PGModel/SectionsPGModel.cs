@@ -149,9 +149,9 @@ namespace LanteNor.ADAGTower.TowerGenerator.Modele.PGModel
 
             _sectionsQuinconce = other.SectionsQuinconce.Clone() as BoolConstraints ;
 
-            // This field is not cloned, so the copy and the source share the same
+            // This field is cloned as well, so the copy has its own
             // ComboBoxConstraints instance.
-            _sectionsQuinconceFirstPanelType = other.SectionsQuinconceFirstPanelType ;
+            _sectionsQuinconceFirstPanelType = other.SectionsQuinconceFirstPanelType.Clone() as ComboBoxConstraints ;
             #endregion
         }
 
@@ -313,8 +313,7 @@ namespace LanteNor.ADAGTower.TowerGenerator.Modele.PGModel
             _sectionsPanelCount.Replace(o.SectionsPanelCount);
 
             _sectionsQuinconce.Replace(o.SectionsQuinconce);
-            // The shared combo instance from a clone gets its values replaced here, which also
-            // changes the source it came from.
+            // The combo instance gets its values replaced here, like the other fields.
             _sectionsQuinconceFirstPanelType.Replace(o.SectionsQuinconceFirstPanelType);
         }
    #endregion Constructeur Public
