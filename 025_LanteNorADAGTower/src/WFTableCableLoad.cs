@@ -165,7 +165,7 @@ namespace LanteNor.ADAGTower
             {
                 // Refresh is the override below, which makes every builder refresh before the grid
                 // repaints, so cells that depend on the dead-load flag are redrawn.
-                this._spreadSheet.Refresh();
+                this.Refresh();
             }
 
 		}
