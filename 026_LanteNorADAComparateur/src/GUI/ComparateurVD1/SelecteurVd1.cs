@@ -253,17 +253,17 @@ namespace LanteNor.ADAComparateur.GUI.ComparateurVD1
 					processedFile = sItem;
 					sDocument = Path.GetFileNameWithoutExtension(sItem);
 
+					// Result and model files are always looked up in the working folder by
+					// document name, so an archive must unpack them there under that name.
+					vr1File = Path.Combine(this._filePath, string.Concat(sDocument, "_R.vr1"));
+					vdFile = Path.Combine(this._filePath, string.Concat(sDocument, ".vd1"));
+
 					// The test is a substring match, so any path containing "vdz" anywhere, not
 					// just as its extension, is treated as a packed archive.
 					if (sItem.Contains("vdz"))
 					{
 						this.ExtractVDZ(sItem, this._filePath);
 					}
-
-					// Result and model files are always looked up in the working folder by
-					// document name, so an archive must unpack them there under that name.
-					vr1File = Path.Combine(this._filePath, string.Concat(sDocument, "_R.vr1"));
-					vdFile = Path.Combine(this._filePath, string.Concat(sDocument, ".vd1"));
 
 					if (File.Exists(vdFile))
 					{
@@ -863,11 +863,15 @@ namespace LanteNor.ADAComparateur.GUI.ComparateurVD1
 						DataRow[] rows = resultatSet.Tables[i].Select(filterString, "z");
 
 						// Index intm + j assumes every file has the same number of checking points
-						// per member as the last file; a file with fewer rows throws here.
+						// per member as the last file; a file with fewer rows is skipped here.
 						for (int j = 0; j < 2; ++j)
 						{
 
 							int intPointDeControleMDResultat = intm + j;
+							if (intPointDeControleMDResultat >= rows.Length)
+							{
+								break;
+							}
 							int type = Convert.ToInt32(rows[intPointDeControleMDResultat]["Type"]);
 
 							if (type == 13)
