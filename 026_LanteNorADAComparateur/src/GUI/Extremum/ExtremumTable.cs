@@ -63,9 +63,9 @@ namespace LanteNor.ADAComparateur.GUI.Extremum
         public void ClearGrid()
         {
 
-            // Throws NullReferenceException when no list was ever assigned. Rows and columns are
+            // The list is skipped when none was ever assigned. Rows and columns are
             // both cleared so the next project can rebuild a different column layout.
-            this.ListeMembrures.Clear();
+            if (this.ListeMembrures != null) { this.ListeMembrures.Clear(); }
             this._spreadSheet.Rows.Clear();
             this._spreadSheet.Columns.Clear();
 
