@@ -317,7 +317,7 @@ namespace LanteNor.ADAComparateur.Tests
                 batch, new[] { new ListViewItem("pontA"), new ListViewItem("pontB") }, "C:\\ADA", "design" });
 
             Assert.Equal(new[] {
-                "cd \"C:\\ADA\"",
+                "cd /d \"C:\\ADA\"",
                 "call Visual.exe \"" + folder + "\\pontA\" /design",
                 "call Visual.exe \"" + folder + "\\pontB\" /design" }, File.ReadAllLines(batch + ".bat"));
         }

@@ -31,7 +31,7 @@ namespace LanteNor.ADAComparateur.Model
 
             StreamWriter sw = batchFile.CreateText();
             // Changes into the engine's folder first, so that "Visual.exe" is resolved there.
-            string commandChemin = "cd \"" + CheminADA + "\"";
+            string commandChemin = "cd /d \"" + CheminADA + "\"";
             sw.WriteLine(commandChemin);
 
             foreach (ListViewItem item in items)
