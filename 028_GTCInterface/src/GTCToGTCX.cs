@@ -166,9 +166,9 @@ namespace GTCInterface
 
             using (Package Gpackage = Package.Open(packagePath, FileMode.Open, FileAccess.Read))
             {
-                // Relies on the main file being the first part. A package with no parts makes this
+                // The main file is found through the package relationship. A package with no parts makes this
                 // null and the next line throws.
-                PackagePart GDocumentPart = Gpackage.GetParts().FirstOrDefault();
+                PackagePart GDocumentPart = GetMainPart(Gpackage);
 
                 strGTCFileName = Path.Combine(strTempPath, Path.GetFileName(GDocumentPart.Uri.ToString()));
                 // Part URIs are percent-escaped, so the name is unescaped back to the one on disk,
@@ -192,6 +192,17 @@ namespace GTCInterface
                 strExtension = strExtension.Substring(1);
             }
             return strExtension;
+        }
+
+        /// <summary>
+        /// Gets the main document part through the package-level relationship.
+        /// </summary>
+        /// <param name="package">Opened package.</param>
+        /// <returns>The main document part, or the first part if no such relationship exists.</returns>
+        private PackagePart GetMainPart(Package package)
+        {
+            PackageRelationship mainRelationship = package.GetRelationshipsByType(@"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument").FirstOrDefault();
+            return mainRelationship == null ? package.GetParts().FirstOrDefault() : package.GetPart(mainRelationship.TargetUri);
         }
 
         /// <summary>
@@ -380,7 +391,7 @@ namespace GTCInterface
             using (Package package = Package.Open(source, FileMode.Open))
             {
                 // Main document part..
-                PackagePart DocPart = package.GetParts().FirstOrDefault();
+                PackagePart DocPart = GetMainPart(package);
                 PackageRelationshipCollection prCollection = DocPart.GetRelationships();
                 foreach (PackageRelationship packageRelationship in prCollection)
                 {
