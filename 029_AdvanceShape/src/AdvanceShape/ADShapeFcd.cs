@@ -55,7 +55,7 @@ namespace AdvanceShape
                 _polyMesh = new PolygonMesh(mainPolygon);
 
             // Renvoi du calcul
-            canvas.sectionMeshCalculateProperties( stream, inputMesh, _polyMesh);
+            canvas.sectionMeshCalculateProperties( _stream, inputMesh, _polyMesh);
         }
 
 		/// <summary>
@@ -77,21 +77,28 @@ namespace AdvanceShape
 				
 	
 					// Application
-					using( ApplicationForm app = new ApplicationForm() ) {
+					ApplicationForm app = new ApplicationForm();
+					{
 						// Published before the form is shown so that Stream and App can be reached
 						// during the window's life.
 						_application = app;
 						_application.PathToCHM	= _pathToChm;
 						_application.HelpKeyword = _helpKeyWord;
 				
-						if( option == VIEW_OPTION.MODAL )
-							_application.ShowDialog(parent);
-						else
+						if( option == VIEW_OPTION.MODAL ) {
+							try {
+								_application.ShowDialog(parent);
+							} finally {
+							    // Reset after the show call returns, so the next Show builds a new form.
+							    _application = null;
+							    _stream = null;
+							    app.Dispose();
+							}
+						} else {
+							// Reset when the window closes, so the next Show builds a new form.
+							app.FormClosed += delegate { _application = null; _stream = null; };
 		                    _application.Show(parent);
-
-					    // Reset after the show call returns, so the next Show builds a new form.
-					    _application = null;
-					    _stream = null;
+						}
 				    }
 			} else {
 				_application.Focus();
