@@ -28,11 +28,12 @@ namespace LanteNor.ADA.VDStructWrappers {
 			}
 		}
 		/// <summary>
-		/// Dereferences m_pSpec with no check, so it fails for specs made with the parameterless
-		/// constructor.
+		/// Returns an empty string for specs made with the parameterless constructor.
 		/// </summary>
 		unsafe public virtual  string Numero {
 			get {
+				if (m_pSpec == null)
+					return "";
 				string xx =  new string(m_pSpec->m_CsNumero.m_szBuffer);
 				return xx;
 			}
