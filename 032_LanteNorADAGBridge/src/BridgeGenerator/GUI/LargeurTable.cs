@@ -59,7 +59,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
         {
             // Copies the width from the row above, so a new row starts with the previous width. It
             // needs at least two rows for a row above to exist.
-            if ((e.RowIndex >= 0))
+            if ((e.RowIndex >= 1))
             {
                 if ((Chiffrier.Rows.Count >= 2))
                 {
@@ -171,7 +171,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
 
         void ValidateAutomaticValue()
         {
-            for (int i = 0; i < _spreadSheet.RowCount; i++)
+            for (int i = 0; i < _spreadSheet.RowCount && i < LargeurBindingSource.Count; i++)
             {
                 ValidateUsage(i);
             }
