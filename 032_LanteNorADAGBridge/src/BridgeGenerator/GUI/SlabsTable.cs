@@ -324,7 +324,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
             hasWarnings = GUIString.WARNING_PROFILE_INEGALE;
             hasWarnings = GUIString.WARNING_TC;
 
-            for (int slabIndex = 0; slabIndex < _spreadSheet.RowCount; slabIndex++)
+            for (int slabIndex = 0; slabIndex < SlabBindingSource.Count; slabIndex++)
                 ValidateUsage(slabIndex);
         }
 
