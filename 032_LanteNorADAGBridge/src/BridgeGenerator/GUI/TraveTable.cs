@@ -61,6 +61,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
             this._spreadSheet.RowsAdded += new DataGridViewRowsAddedEventHandler(this._spreadSheet_RowAdded);
             this._spreadSheet.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this._spreadSheet_RowRemoved);
             this._spreadSheet.CellValueChanged += new DataGridViewCellEventHandler(this._spreadSheet_CellValueChanged);
+            this._spreadSheet.RowStateChanged += new DataGridViewRowStateChangedEventHandler(this._spreadSheet_RowStateChanged);
 
             SpreadsheetStyle.Apply(this._spreadSheet);
 
@@ -231,7 +232,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
 
         private void ValidateAutomaticValue()
         {
-            for (int i = 0; i < _spreadSheet.RowCount; i++)
+            for (int i = 0; i < TraveBindingSource.Count; i++)
             {
                 ValidateUsage(i);
             }
@@ -241,10 +242,10 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
         private void validateNeopreneDepart_AfterAdd()
         {
             // A new row takes its start pad from the end pad of the row above it. With fewer than
-            // two rows there is no neighbour, so nothing is copied.
-            if (Chiffrier.Rows.Count >= 2)
-                Chiffrier[neopreneDepart.Index, Chiffrier.Rows.Count - 1].Value =
-                Chiffrier[neopreneFin.Index, Chiffrier.Rows.Count - 2].Value;
+            // two rows above the empty new-row line there is no neighbour, so nothing is copied.
+            if (Chiffrier.Rows.Count >= 3)
+                Chiffrier[neopreneDepart.Index, Chiffrier.Rows.Count - 2].Value =
+                Chiffrier[neopreneFin.Index, Chiffrier.Rows.Count - 3].Value;
         }
 
         private void validateTypeJointDepart_AfterDelete()
@@ -263,7 +264,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
             Chiffrier[typeJoinFinCDCustomComboBoxColumn.Index, Chiffrier.Rows.Count - 1].Value =
                 PontTrave.EnumTypeDeJoint.CONTINU;
 
-            int size = Chiffrier.Rows.Count;
+            int size = TraveBindingSource.Count;
             if (size >= 2)
             {
                 for (int index = 0; index < size - 1; index++)
@@ -278,7 +279,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
 
         private void validateNeopreneFin_AfterDelete()
         {
-            int size = Chiffrier.Rows.Count;
+            int size = TraveBindingSource.Count;
             if (size >= 2)
             {
                 for (int index = 0; index < size - 1; index++)
