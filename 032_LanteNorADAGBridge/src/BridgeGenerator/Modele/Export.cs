@@ -273,7 +273,12 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
                             {
                                 setCNoeudX_Noeud(noeudI);
                             }
-                            appuiNeoprene(pontMembrure, noeudI, pontMembrure.membrure.PointI);
+                            if (premiereMembrureTrave
+                                || pont.Traves[nombreMembrure - 1].typeJoinFin != PontTrave.EnumTypeDeJoint.CONTINU
+                                || pont.Traves[nombreMembrure - 1].neopreneFin == PontTrave.EnumNeoprene.NORMAL)
+                            {
+                                appuiNeoprene(pontMembrure, noeudI, pontMembrure.membrure.PointI);
+                            }
                         }
                     }
                     if (pontTrave.typeJoinDepart == PontTrave.EnumTypeDeJoint.ESPACE)
