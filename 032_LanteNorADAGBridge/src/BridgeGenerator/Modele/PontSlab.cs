@@ -361,8 +361,8 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
 		{
 			get
 			{
-				// Re-resolves from the name on every read and clears _materiauCon when no match
-				// exists.
+				// Re-resolves from the name on every read; with no match it keeps a held material
+				// of that name and clears _materiauCon otherwise.
 				foreach (IMateriau mat in MateriauxCon)
 				{
 					if (mat.ToString() == this._materiauConName)
@@ -371,17 +371,21 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
 						return this._materiauCon;
 					}
 				}
-				this._materiauCon = null;
+				if (this._materiauCon != null && this._materiauCon.ToString() != this._materiauConName)
+					this._materiauCon = null;
 				return this._materiauCon;
 			}
 			set
 			{
 				this._materiauCon = value;
-				// Setting null clears the reference but keeps the old name, so the next read can
-				// bind it again.
+				// Setting null clears both the reference and the name.
 				if (value != null)
 				{
 					this._materiauConName = value.ToString();
+				}
+				else
+				{
+					this._materiauConName = "";
 				}
 			}
 		}
@@ -437,12 +441,16 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
 		#region ICloneable Members
 
 		/// <summary>
-		/// Shallow copy: clones share the direction object and event manager, so changing the
-		/// direction on one changes it on both.
+		/// Copy with its own direction object and event manager; material, deck and bar
+		/// references are shared.
 		/// </summary>
 		public object Clone()
 		{
-			return this.MemberwiseClone();
+			PontSlab clone = (PontSlab)this.MemberwiseClone();
+			clone.EventManager = new ObjectStateEventsManager();
+			clone._directionNervure = new StructDirectionNervures();
+			clone._directionNervure._dirNervure = this._directionNervure._dirNervure;
+			return clone;
 		}
 
 		#endregion
