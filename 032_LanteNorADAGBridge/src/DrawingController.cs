@@ -484,6 +484,7 @@ namespace LanteNor.ADAGBridge
                 }
                 retirerPontMembrurePourTrave(notifyingObj);
             }
+            miseAJourLongueurEtEcart(calculerLongueur());
         }
         void Largeurs_ItemAdded(object sender, BaseClasses.Collections.ListEventArgs<PontLargeur> e)
         {
@@ -506,6 +507,7 @@ namespace LanteNor.ADAGBridge
                 }
                 retirerPontMembrurePourLargeur(notifyingObj);
             }
+            miseAJourLargeur(calculerLargeur());
         }
         /***************  PontMembrure propriété item changed ************************/
         void Membrure_ItemAdded(object sender, BaseClasses.Collections.ListEventArgs<PontMembrure> e)
