@@ -68,9 +68,9 @@ namespace LanteNor.ADAGBridge
 
 		public void SetDirty()
 		{
-			// Writes the field directly, so no "State" change is raised and the title does not
-			// update. A Deleted object stays Deleted.
-			if (_state != SerializableObjectState.Deleted) _state = SerializableObjectState.Changed;
+			// Goes through State, so a "State" change is raised and the title updates.
+			// A Deleted object stays Deleted.
+			if (_state != SerializableObjectState.Deleted) State = SerializableObjectState.Changed;
 		}
 
 		public bool IsDirty { get { return _state == SerializableObjectState.Changed; } }
