@@ -28,6 +28,7 @@ namespace LanteNor.ADAGBridge
             // Subscribed before the lists are loaded, so a context change raised while loading is
             // not lost to the subscription.
             BridgeGeneratorApplication.Current.Context.PropertyChanged += new PropertyChangedEventHandler(Context_PropertyChanged);
+            _hasBeenSet = true;
             
             // Lists of available sections and materials are set before any model is bound, so
             // member and slab rows can resolve their choices.
@@ -134,12 +135,13 @@ namespace LanteNor.ADAGBridge
 
 
         /// <summary>
-        /// Detaches from the context so the shared application context no longer holds this
-        /// controller.
+        /// Detaches from the context and the model manager so the shared application objects no
+        /// longer hold this controller.
         /// </summary>
         public void Dispose()
         {
             BridgeGeneratorApplication.Current.Context.PropertyChanged -= Context_PropertyChanged;
+            BridgeGeneratorApplication.Current.ModelManager.PropertyChanged -= this.GeometryManager_PropertyChanged;
         }
     }
 }
