@@ -68,6 +68,25 @@ namespace LanteNor.ADAGTower.Tests
             Assert.NotEmpty(exporter.Contreventements);
         }
 
+        [Fact]
+        public void GuyAndInteriorBracingMeetTheTaperedTower()
+        {
+            Open(3, false);
+            AddSection();
+            GiveProfiles();
+            AddGuy();
+            Tour.Panneaux[1].bracingType = TourPanneau.BracingType.ATop;
+            foreach (TourMembrure m in Tour.Membrures.Where(m => m.IProfile == null)) m.Profile = "2L64x64x6.4";
+
+            HostExporter exporter = Transfere(3, false);
+
+            // The guy ends on the legs' top corner, 1 m wide at 20 m: 1/sqrt(3) from the axis.
+            var hauban = exporter.Haubans.Single().Key;
+            Assert.Equal(1 / System.Math.Sqrt(3), System.Math.Min(Distance(hauban.m_pNi), Distance(hauban.m_pNj)), 6);
+            // The interior bracing at 10 m (2 m wide) joins the middles of the faces: 1/sqrt(3) from the axis.
+            Assert.All(exporter.Contreventements, m => Assert.Equal(1 / System.Math.Sqrt(3), Distance(m.m_pNi), 6));
+        }
+
         private static double Distance(CNoeudX n)
         {
             Point3D p = (Point3D)n.m_pt;
