@@ -204,9 +204,9 @@ namespace LanteNor.Cad.Shapes
         /// <param name="h">A 'StretchHandleSh' object</param>
         protected internal override void StretchFromHandle(StretchHandleSh h)
             {
-            // A stretch handle adds its position to the point at its index, so index 0 moves the
+            // The handle position is assigned to the point at its index, so index 0 moves the
             // center and index 1 the start.
-            Points[h.Index] = Point3D.Add(Points[h.Index], h.Position);
+            Points[h.Index] = h.Position;
             }
 
         /// <summary>
