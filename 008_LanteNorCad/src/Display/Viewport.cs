@@ -399,10 +399,11 @@ namespace LanteNor.Cad.Display
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
             // On the first click the drawing is redrawn and the panel takes focus so that later
-            // keys reach OnKeyDown. Drawing must not be null here.
+            // keys reach OnKeyDown.
             if (!Focused)
             {
-                Drawing.Invalidate();
+                if (Drawing != null)
+                    Drawing.Invalidate();
                 Focus();
             }
 
