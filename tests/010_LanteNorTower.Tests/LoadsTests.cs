@@ -91,6 +91,18 @@ public class LoadsTests
     }
 
     [Fact]
+    public void CsaPanelsBelowTheReferenceLevelTakeTheLowestFactor()
+    {
+        HostProject project;
+        Tower tower = HostTower.Build(out project);
+        CSAWindLoadScenario s = Csa(0.5, 0);
+        s.ReferenceLevel = 10;
+        double oneBelow = Wind(tower, s);
+        s.ReferenceLevel = 20;
+        Assert.Equal(oneBelow, Wind(tower, s), 6);
+    }
+
+    [Fact]
     public void StandardsRunTogetherKeepTheirOwnLoads()
     {
         HostProject project;
