@@ -44,6 +44,17 @@ namespace LanteNor.Units.Tests
         }
 
         [Fact]
+        public void NegativeLengthUnderAFootReadsBackNegative()
+        {
+            foreach (double m in new[] { -0.1524, -0.1651 })
+            {
+                string text = UnitFactory.FeetAndInches.Format(m, 4, false);
+                Assert.True(UnitFactory.FeetAndInches.TryParseInBaseUnit(text, out double meters));
+                Assert.Equal(m, meters, 9);
+            }
+        }
+
+        [Fact]
         public void ChangingTheCurrentUnitOfAGroupRaisesTheEvent()
         {
             var group = new UnitCollection("Test");
