@@ -485,8 +485,10 @@ namespace LanteNor.Controls.Chiffrier {
                     {
                         // hack to prevent DataGridViewRowCollection.DataGridView_UserDeletingRow from throwing an ArgumentOutOfRange
                         // exception because row.Index == rows.Count
-                        base.OnUserDeletingRow(new DataGridViewRowCancelEventArgs(r));
-                        this.Rows.Remove(r);
+                        DataGridViewRowCancelEventArgs deleting = new DataGridViewRowCancelEventArgs(r);
+                        base.OnUserDeletingRow(deleting);
+                        if (!deleting.Cancel)
+                            this.Rows.Remove(r);
                     }
                 }
             }
