@@ -80,10 +80,10 @@ namespace LanteNor.Controls.Chiffrier
                 ComboBox cb = (ComboBox)ctrl;
                 string valueMember = cb.ValueMember;
 
-                // No selection reads as null.
-                if (cb.SelectedItem == null)
+                // No selection reads as null; with no ValueMember the item itself is read.
+                if (cb.SelectedItem == null || string.IsNullOrEmpty(valueMember))
                 {
-                    result = null;
+                    result = cb.SelectedItem;
                 }
                 else
                 {
