@@ -344,11 +344,11 @@ namespace LanteNor.Controls
 			}
 			set
 			{
-				// Setting this value bypasses parsing; without a unit group the text uses
-				// UserFormat instead of the group's format.
+				// Setting this value bypasses parsing; without a unit group, or with UseUserFormat,
+				// the text uses UserFormat instead of the group's format.
 				_currentValue = value;
 				if(_unitGroup!=null)
-					Text = _unitGroup.FormatInCurrentUnit(value, false);
+					Text = _isPersonalFormat ? ValueInCurrentUnit.ToString(_stringFormat) : _unitGroup.FormatInCurrentUnit(value, false);
 				else
 					Text = value.ToString(_stringFormat);
 				this.SelectionStart = Text.Length;
