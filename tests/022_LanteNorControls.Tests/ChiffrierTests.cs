@@ -209,6 +209,42 @@ namespace LanteNor.Controls.Tests
         }
 
         [Fact]
+        public void RightClickOnAHeaderOfASortableColumnOffersItsMenu()
+        {
+            // The grid's columns keep their default automatic sort, so none can be selected from its header.
+            ContextMenuStrip menu = _grid.RightClickCell(0, 0);
+
+            _grid.RightClickHeader(0);
+            menu.Items["tsmHide"].PerformClick();
+
+            Assert.False(_name.Visible);
+        }
+
+        [Fact]
+        public void ModifyWritesTheValueIntoEmptyCellsToo()
+        {
+            _grid[0, 2].Value = null;
+            ContextMenuStrip menu = _grid.RightClickCell(0, 2);
+            _grid[0, 1].Selected = _grid[0, 2].Selected = true;
+            Ui.WhenShown(f => f is ChiffrierSingleInputDlg, dlg =>
+            {
+                dlg.Controls.OfType<TextBox>().Single().Text = "P7";
+                dlg.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
+            });
+            menu.Items["tsmModify"].PerformClick();
+
+            Assert.Equal(new[] { "P2", "P7", "P7" }, _beams.Select(b => b.Name));
+        }
+
+        [Fact]
+        public void NumberColumnTakesACopyOfItsNumberCellAsTemplate()
+        {
+            var cell = (DataGridViewCell)_count.CellTemplate.Clone();
+            _count.CellTemplate = cell;
+            Assert.Same(cell, _count.CellTemplate);
+        }
+
+        [Fact]
         public void AddButtonAddsARowWithTheColumnDefaults()
         {
             _length.Constraints.Default = 3.0;
