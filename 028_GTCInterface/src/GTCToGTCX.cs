@@ -220,7 +220,7 @@ namespace GTCInterface
             // Open the source package.
             using (Package package = Package.Open(source, FileMode.Open))
             {
-                PackagePart GTCPart = package.GetParts().FirstOrDefault();
+                PackagePart GTCPart = GetMainPart(package);
                 // Only the last segment of the part URI is kept; the folder structure inside the
                 // package is dropped.
                 string[] parts = GTCPart.Uri.ToString().Split('/');
@@ -342,8 +342,8 @@ namespace GTCInterface
 
             using (Package package = Package.Open(packagePath, FileMode.Open, FileAccess.Read))
             {
-                PackagePart GTCPart = package.GetParts().FirstOrDefault();
-                // Only relationships of the first part are listed, which are the reference
+                PackagePart GTCPart = GetMainPart(package);
+                // Only relationships of the main part are listed, which are the reference
                 // relationships made by CreatePackage; the package-level relationship to the main
                 // part is not among them.
                 foreach (PackageRelationship packageRelationship in GTCPart.GetRelationships())
