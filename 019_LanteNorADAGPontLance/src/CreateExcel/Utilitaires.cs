@@ -37,7 +37,7 @@ namespace CreateExcel
      
 
             // Ecrire le changement de répertoire
-             string cheminCD = "cd \"" + CheminADA + "\"";
+             string cheminCD = "cd /d \"" + CheminADA + "\"";
              // Quotes let the paths contain spaces. "call" runs each line in turn within one
              // batch.
              sw.WriteLine(cheminCD);
