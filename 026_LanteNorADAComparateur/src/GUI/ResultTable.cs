@@ -47,11 +47,11 @@ namespace LanteNor.ADAComparateur.GUI
         }
 
         /// <summary>
-        /// As AxialTable: throws if no list has been assigned.
+        /// As AxialTable: the list is skipped when none has been assigned.
         /// </summary>
         public virtual void ClearGrid()
         {
-            ListeMembrures.Clear();
+            if (ListeMembrures != null) { ListeMembrures.Clear(); }
             _spreadSheet.Rows.Clear();
             _spreadSheet.Columns.Clear();
         }

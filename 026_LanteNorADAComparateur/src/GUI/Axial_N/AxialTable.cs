@@ -54,11 +54,11 @@ namespace LanteNor.ADAComparateur.GUI.Axial_N
         }
 
         /// <summary>
-        /// Throws if no BindingListWithEvents has been assigned, since ListeMembrures is then null.
+        /// The list is skipped when no BindingListWithEvents has been assigned yet.
         /// </summary>
         public void ClearGrid()
         {
-            ListeMembrures.Clear();
+            if (ListeMembrures != null) { ListeMembrures.Clear(); }
             // Rows and columns are cleared after the list so the grid is left empty even for
             // columns added by hand.
             _spreadSheet.Rows.Clear();

@@ -25,7 +25,7 @@ namespace LanteNor.ADAComparateur.GUI.Cisaillement_V
 
         public override void ClearGrid()
         {
-            ListeAppuis.Clear();
+            if (ListeAppuis != null) { ListeAppuis.Clear(); }
             base.ClearGrid();
         }
     }

@@ -64,9 +64,9 @@ namespace LanteNor.ADAComparateur.GUI.Theta
         public void ClearGrid()
         {
 
-            // Throws if no list was assigned. Columns are removed as well so that each load can
-            // define its own.
-            this.ListeMembrures.Clear();
+            // The list is skipped when none was assigned. Columns are removed as well so that
+            // each load can define its own.
+            if (this.ListeMembrures != null) { this.ListeMembrures.Clear(); }
             this._spreadSheet.Rows.Clear();
             this._spreadSheet.Columns.Clear();
 
