@@ -307,6 +307,42 @@ namespace LanteNor.ADAComparateur.Tests
         }
 
         [Fact]
+        public void AnArchiveThatCannotBeUnpackedLeavesTheProjectReadBeforeItOnDisk()
+        {
+            MakeProject(folder, "pontA", 1.0);
+            File.WriteAllText(Path.Combine(folder, "pontB.vdz"), "not an archive");
+
+            List<string> messages = Drive(form =>
+            {
+                form.m_vDocument = new List<string> { Path.Combine(folder, "pontA.vd1"), Path.Combine(folder, "pontB.vdz") };
+                Field<Button>(form, "btnCompare").PerformClick();
+            });
+
+            Assert.Single(messages);
+            Assert.True(File.Exists(Path.Combine(folder, "pontA.vd1")));
+            Assert.True(File.Exists(Path.Combine(folder, "pontA_R.vr1")));
+        }
+
+        [Fact]
+        public void AProjectWithFewerCheckingPointsIsComparedOnThePointsItHas()
+        {
+            List<string> projects = TwoProjects();
+            using (var vr1 = Open(Path.Combine(folder, "pontA_R.vr1"), "DELETE FROM ENV_RES_MEMB WHERE z = 5")) { }
+            List<ComparaisonMembrure> membres = null;
+
+            List<string> messages = Drive(form =>
+            {
+                form.m_vDocument = projects;
+                Field<Button>(form, "btnCompare").PerformClick();
+                membres = form.ListeMembrures.ToList();
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "M1 0", "M1 5", "M2 0", "M2 5" }, membres.Select(m => m.Numero + " " + m.Position));
+            Assert.Equal(-22.5, membres[1].MomentAxeFortMin, 6);
+        }
+
+        [Fact]
         public void CreateBatchWritesOneCallPerProject()
         {
             Type facade = typeof(ComparateurFcd).Assembly.GetType("LanteNor.ADAComparateur.Model.CommandLineFacade");
