@@ -139,6 +139,42 @@ namespace LanteNor.GenToit.Tests
         }
 
         [Fact]
+        public void ASupportGivenAfterAValidOneIsCheckedAgain()
+        {
+            var param = new Parametres { TypeToit = Parametres.TypeToiture.GABLE };
+            var gen = Generateur(param, 0f, 30f, null, 30f, null);
+            Assert.Equal(GenerateurToiture.ERR_VAL_SUPPORT.SUCCESS, gen.ValidationSupport());
+            gen.AddSurface(new Point3D(0, 0, 0), new Point3D(10, 0, 0), new Point3D(0, 6, 0));
+            Assert.Equal(GenerateurToiture.ERR_VAL_SUPPORT.ERR_NB_COTE, gen.ValidationSupport());
+        }
+
+        [Fact]
+        public void ARidgeThatIsAMultipleOfTheSpacingGetsNoDoubledTruss()
+        {
+            var param = new Parametres { TypeToit = Parametres.TypeToiture.GABLE, EspaceTrussArretePrinc = 2f };
+            var gen = Generateur(param, 0f, 30f, null, 30f, null);
+            GeometrieToit toit = gen.CreateVersant(param);
+            gen.CreateOssature(param, toit);
+
+            // 10 m in 2 m spacings: trusses at 0, 2, 4, 6, 8 and 10, once each.
+            Assert.Equal(new[] { 0.0, 2, 4, 6, 8, 10 }, toit.Truss.Select(t => Math.Round(t.Membrures[0].PointI.X, 6)).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void EndWallsOfARaisedGableAwayFromTheOriginStayInTheirPlane()
+        {
+            var param = new Parametres { TypeToit = Parametres.TypeToiture.GABLE };
+            var gen = new GenerateurToiture(param);
+            gen.AddSurface(new Point3D(100, 50, 0), new Point3D(110, 50, 0), new Point3D(110, 56, 0), new Point3D(100, 56, 0));
+            int i = 0;
+            foreach (Versant v in gen)
+                if (i++ % 2 == 0) { v.Proprietes.Pente = 30f; v.Proprietes.Decalage = 0.5f; }
+
+            GeometrieToit toit = gen.CreateVersant(param);
+            Assert.All(toit.Versants.Where(v => v.Proprietes.IsParoiVerticale), v => Assert.Single(v.Points.Select(p => Math.Round(p.X, 6)).Distinct()));
+        }
+
+        [Fact]
         public void CornerRoofGetsItsHipAndCornerTrusses()
         {
             // The hip side meets a wall: its floors have a right angle on the wall, and the corner
