@@ -114,6 +114,19 @@ namespace LanteNor.ViewportGL.Tests
             });
         }
         [Fact]
+        public void ADrawingAssignedToAShownViewportHasItsShapesShown()
+        {
+            Show(new Drawing(), vp =>
+            {
+                var drawing = new Drawing();
+                var line = new LineSh(new Point3D(1, 2, 3), new Point3D(4, 5, 6));
+                drawing.AddShape(line, false);
+                vp.Drawing = drawing;
+                Assert.Contains(Assert.IsType<LinearPath>(line.CustomData), vp.Entities);
+            });
+        }
+
+        [Fact]
         public void TypedLineCommandTakesItsPointsFromClicksOnTheViewport()
         {
             var drawing = new Drawing();
