@@ -54,6 +54,9 @@ namespace LanteNor.BaseClasses.Tests
             Near(ix, l.InertiaX);
             Near(ix, l.InertiaY);
             Assert.True(l.InertiaXY < 0);
+            l.IsHole = true;
+            Near(-1900, l.Area);
+            Assert.True(l.InertiaXY > 0);
 
             // 100 x 200 with a centred 50 x 100 hole.
             var hole = Poly<SurfacePolygon>(25, 50, 75, 50, 75, 150, 25, 150);
@@ -64,6 +67,20 @@ namespace LanteNor.BaseClasses.Tests
             Near((100 * Math.Pow(200, 3) - 50 * Math.Pow(100, 3)) / 12, region.InertiaX);
             Near((200 * Math.Pow(100, 3) - 100 * Math.Pow(50, 3)) / 12, region.InertiaY);
             Near(600, region.CalculatePerimeterWithoutHoles());
+        }
+
+        [Fact]
+        public void TriangleAnglesAndRegularPolygonRadius()
+        {
+            // Right angle at A: sides 5 (a), 3 (b), 4 (c).
+            var t = new Triangle2D(new Point2D(0, 0), new Point2D(4, 0), new Point2D(0, 3));
+            Near(Math.PI / 2, t.AngleAlpha);
+            Near(Math.Atan2(3, 4), t.AngleBeta);
+            Near(Math.Atan2(4, 3), t.AngleGamma);
+            Assert.False(new Triangle2D(new Point2D(0, 0), new Point2D(2, 0), new Point2D(1, Math.Sqrt(3))).IsObtuse());
+
+            // A hexagon's circumradius equals its side.
+            Near(1, LanteNor.Maths.GeoFunctions.GetRayonCercleCirconscrit(1, 6));
         }
 
         [Fact]

@@ -36,6 +36,13 @@ namespace LanteNor.BaseClasses.Tests
             Assert.Empty(pts);
             Assert.True(l1.Intersect(beyond, 1e-6, out pts, true));
             Assert.True(MathFunctions.ApproxEquals(new Point3D(20, 20, 0), pts[0], 1e-9));
+
+            // Stretching a sloped line keeps it on its axis.
+            var sloped = new Line3D(new Point3D(0, 0, 0), new Point3D(3, 0, 4));
+            sloped.Stretch2(5);
+            sloped.Stretch1(5);
+            Assert.True(MathFunctions.ApproxEquals(new Point3D(6, 0, 8), sloped.End, 1e-9));
+            Assert.True(MathFunctions.ApproxEquals(new Point3D(-3, 0, -4), sloped.Start, 1e-9));
         }
 
         [Fact]
@@ -51,6 +58,12 @@ namespace LanteNor.BaseClasses.Tests
             var wall = new Polygon3D(new Point3D(5, -5, -5), new Point3D(5, 15, -5), new Point3D(5, 15, 5), new Point3D(5, -5, 5));
             IntersectionPair cut = wall.Intersects(Square);
             Assert.Equal(2, cut.Intersections.Count);
+
+            // The same wall moved to y = 100..120 meets the square's plane, but not the square.
+            var farWall = new Polygon3D(new Point3D(5, 100, -5), new Point3D(5, 120, -5), new Point3D(5, 120, 5), new Point3D(5, 100, 5));
+            Assert.False(farWall.Intersects(Square).IntersectionOccured);
+            Assert.Equal(IntersectionType.None, IntersectionMethods.Intersects(
+                new AxisAlignedBox(Point3D.Zero, new Point3D(1, 1, 1)), new AxisAlignedBox(new Point3D(2, 0, 0), new Point3D(3, 1, 1))));
         }
 
         [Fact]
