@@ -242,6 +242,29 @@ namespace LanteNor.ADAGBridge.Tests
         }
 
         [Fact]
+        public void RemovingASpanOrAGirderLineLaysTheRestOutAgainCentredOnZero()
+        {
+            BridgeGeometry bridge = Bridge(new[] { 10.0, 20, 30 }, new[] { 2.0, 4, 2 });
+
+            bridge.Traves.RemoveAt(1);
+            bridge.Largeurs.RemoveAt(0);
+
+            Assert.Equal(new[] { "-20 -10 -1", "-10 20 -1" }, bridge.Largeurs[0].getPontMembrureList().Select(m => string.Format("{0:0.##} {1:0.##} {2:0.##}", m.membrure.PointI.X, m.membrure.PointJ.X, m.membrure.PointI.Z)));
+        }
+
+        [Fact]
+        public void AContinuousJointOnABearingGetsOneBearingPerGirderLine()
+        {
+            // The end bearing of span 1 is the start bearing of span 2 (the controller copies it).
+            BridgeGeometry bridge = Bridge(new[] { 20.0, 20 }, new[] { 2.0, 2 });
+            bridge.Traves[0].neopreneFin = PontTrave.EnumNeoprene.NEOPRENE;
+
+            application.Export.Transfere(bridge);
+
+            Assert.Equal(2, host.Membrures.Count(m => m.Section + "" == "RB12\""));
+        }
+
+        [Fact]
         public void SectionFilterOfEachBridgeTypeKeepsOnlyItsFamilies()
         {
             // The members table's filter: the current type's predicate, all_Section with none;
