@@ -71,7 +71,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
         {
             // The neighbour fixes index row 0 and the last row, so they run only while at least
             // one row remains.
-            if(Chiffrier.Rows.Count >= 1 && e.RowIndex >= 0)
+            if(TraveBindingSource.Count >= 1 && e.RowIndex >= 0)
             {
                 // Ends are reset first, then the chain from row 0 is rebuilt, then read-only flags
                 // are reapplied to every row so they match the new first and last rows.
@@ -260,8 +260,8 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
         {
             // The last row is the outer end of the bridge: its end gap is forced to 0 and its end
             // joint to CONTINU before the chain is rebuilt.
-            Chiffrier[ecartFinCDEditBoxUniteColumn.Index, Chiffrier.Rows.Count - 1].Value = 0;
-            Chiffrier[typeJoinFinCDCustomComboBoxColumn.Index, Chiffrier.Rows.Count - 1].Value =
+            Chiffrier[ecartFinCDEditBoxUniteColumn.Index, TraveBindingSource.Count - 1].Value = 0;
+            Chiffrier[typeJoinFinCDCustomComboBoxColumn.Index, TraveBindingSource.Count - 1].Value =
                 PontTrave.EnumTypeDeJoint.CONTINU;
 
             int size = TraveBindingSource.Count;
@@ -302,7 +302,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
         {
             // The last row's end joint and gap are locked because that end is the outer end of the
             // bridge.
-            if (rowIndex == Chiffrier.Rows.Count - 1)
+            if (rowIndex == TraveBindingSource.Count - 1)
             {
                 Chiffrier[typeJoinFinCDCustomComboBoxColumn.Index, rowIndex].ReadOnly = true;
                 Chiffrier[ecartFinCDEditBoxUniteColumn.Index, rowIndex].ReadOnly = true;
