@@ -41,6 +41,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
             _spreadSheet.CellValidating += new DataGridViewCellValidatingEventHandler(_spreadSheet_CellValidating);
             _spreadSheet.CellValueChanged += new DataGridViewCellEventHandler(_spreadSheet_CellValueChanged);
             _spreadSheet.RowsAdded += new DataGridViewRowsAddedEventHandler(_spreadSheet_RowAdded);
+            _spreadSheet.RowStateChanged += new DataGridViewRowStateChangedEventHandler(_spreadSheet_RowStateChanged);
 
             SpreadsheetStyle.Apply(_spreadSheet);
         }
