@@ -145,10 +145,6 @@ namespace LanteNor.ADAGTower.TowerGenerator
 
                 var column = table.Chiffrier.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.DataPropertyName.Equals(property));
 
-                if (column == null)
-                {
-                    return;
-                }
                 table.Chiffrier.ClearSelection();
                 row.Selected = true;
                 table.Chiffrier.CurrentCell = row.Cells.Cast<DataGridViewCell>().FirstOrDefault();

@@ -201,8 +201,6 @@ namespace LanteNor.ADAGBridge.BridgeGenerator
 
                         var col = table.Chiffrier.Columns.Cast<DataGridViewColumn>()
                             .FirstOrDefault(y => y.DataPropertyName.Equals(property));
-                        if (col == null)
-                            return;
 
                         table.Chiffrier.ClearSelection();
                         // The whole row is selected and the current cell is moved to its first
