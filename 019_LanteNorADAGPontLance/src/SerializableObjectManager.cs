@@ -108,14 +108,14 @@ namespace LanteNor.ADAGPontLance
 		}
 
 		/// <summary>
-		/// Marks the state Dirty; the field is written directly, so StateChanged is not
-		/// raised here.
+		/// Marks the state Dirty through State, so StateChanged and "State" are raised and the
+		/// title updates.
 		/// </summary>
 		public void SetDirty()
 		{
 			if (_state == SerializableObjectState.Dirty)
 				return;
-			_state = SerializableObjectState.Dirty;
+			State = SerializableObjectState.Dirty;
 		}
 
 		public bool IsDirty
