@@ -64,6 +64,16 @@ namespace AdvanceShape.Tests
         }
 
         [Fact]
+        public void TheModelessWindowStaysOpenUntilItIsClosed()
+        {
+            ADShapeFcd.Show(new Tool(), ADShapeFcd.VIEW_OPTION.MODELESS, null);
+            ApplicationForm app = ADShapeFcd.App;
+            Assert.True(app != null && app.Visible);
+            app.Close();
+            Assert.Null(ADShapeFcd.App);
+        }
+
+        [Fact]
         public void ARectangleTypedInTheConsoleIsMeshedAndCalculatedWithItsCentresAndAxesDrawn()
         {
             var tool = new Tool().Answer(Tool.Type("200"));
