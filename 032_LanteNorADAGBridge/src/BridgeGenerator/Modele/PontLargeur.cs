@@ -156,11 +156,14 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
         #region ICloneble Members
 
         /// <summary>
-        /// Shallow copy: the clone shares the member list and the event manager with the original.
+        /// Shallow copy: the clone shares the member list with the original but has its own event
+        /// manager.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            PontLargeur clone = (PontLargeur)this.MemberwiseClone();
+            clone.EventManager = new ObjectStateEventsManager();
+            return clone;
         }
 
         #endregion

@@ -5,11 +5,13 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
 		#region ICloneable Members
 
 		/// <summary>
-		/// Shallow copy, as PontSlab and PontLargeur make theirs.
+		/// Shallow copy with its own event manager, as PontLargeur makes its own.
 		/// </summary>
 		public object Clone()
 		{
-			return this.MemberwiseClone();
+			PontMembrure clone = (PontMembrure)this.MemberwiseClone();
+			clone.EventManager = new BaseClasses.ObjectStateEventsManager();
+			return clone;
 		}
 
 		#endregion
