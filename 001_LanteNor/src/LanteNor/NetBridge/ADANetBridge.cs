@@ -588,11 +588,21 @@ internal class GenerateurToursExportation : LanteNor.NetBridge.CGenerateurFacade
     }
 
     /// <summary>
-    /// Only the node list is emptied; members and selections keep what was collected.
+    /// Resets the collected nodes, members and selections so the object can be reused for another
+    /// export.
     /// </summary>
     public virtual void Clear()
     {
         this.m_PNoeudFcd.m_PV.Clear();
+        this.m_PVMembrure.Clear();
+        this.m_PVSelection.Clear();
+        foreach (LanteNor.ADA.VDStructWrappers.CSelectionX vSel in new[] { this.m_selectionMontants, this.m_selectionDiagonales, this.m_selectionDiagonalesEnX, this.m_selectionRedHor, this.m_selectionRedDiag, this.m_selectionContrevInt, this.m_selectionHaubans, this.m_selectionStabilisateur, this.m_selectionHorizontales })
+        {
+            vSel.m_PV.Clear();
+        }
+
+        this.m_selectionNoeudSection.Clear();
+        this.m_selectionNiveauHauban.Clear();
     }
 
     public virtual void Transfert()
