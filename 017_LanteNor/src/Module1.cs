@@ -1768,8 +1768,8 @@ internal unsafe partial class Module1
     internal static bool WithinToleranceByte(byte A, byte B, byte Tolerance)
     {
         int result;
-        byte b = (byte)((uint)A - (uint)B);
-        if ((int)b >= -(int)Tolerance && (uint)b <= (uint)Tolerance)
+        int b = (int)A - (int)B;
+        if (b >= -(int)Tolerance && b <= (int)Tolerance)
         {
             result = 1;
         }
@@ -1798,8 +1798,8 @@ internal unsafe partial class Module1
     internal static bool WithinToleranceUShort(ushort A, ushort B, ushort Tolerance)
     {
         int result;
-        ushort num = (ushort)((uint)A - (uint)B);
-        if ((int)num >= -(int)Tolerance && (uint)num <= (uint)Tolerance)
+        int num = (int)A - (int)B;
+        if (num >= -(int)Tolerance && num <= (int)Tolerance)
         {
             result = 1;
         }
