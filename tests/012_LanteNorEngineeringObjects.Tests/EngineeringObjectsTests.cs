@@ -5,6 +5,7 @@ using LanteNor.EngineeringObjects.Links;
 using LanteNor.EngineeringObjects.Materials;
 using LanteNor.EngineeringObjects.Nodes;
 using LanteNor.EngineeringObjects.Sections;
+using LanteNor.EngineeringObjects.Sections.Concrete;
 using LanteNor.EngineeringObjects.Sections.Steel;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Maths.Points;
@@ -49,6 +50,8 @@ namespace LanteNor.EngineeringObjects.Tests
             Near(i, section.InertiaX, 0.012);
             Near(i, section.InertiaY, 0.012);
             Near(2 * i, section.PolarInertia, 0.012);
+            // a thin ring carries shear on half its area
+            Near(Math.PI / 8 * (d * d - di * di), section.ShearAreaX, 0.01);
         }
 
         [Fact]
@@ -68,7 +71,19 @@ namespace LanteNor.EngineeringObjects.Tests
             Near(ix, section.InertiaX, 1e-9);
             Near(iy, section.InertiaY, 1e-9);
             Near(ix + iy, section.PolarInertia, 0.005);
+            Assert.Equal(90, section.Depth);
+            Assert.Equal(120, section.Width);
             Assert.Throws<InvalidOperationException>(() => section.Depth = 10);
+        }
+
+        [Fact]
+        public void NebtAreaAddsBothInclinedWebParts()
+        {
+            // I-section 600/100 over 400/150, web 100, 1000 deep; widening 200 high under the top
+            // flange and 150 high over the bottom one.
+            var section = new SectionNebt("NEBT", 1000, 100, 0, 600, 100, 200, 400, 150, 150, 0, 0, 0, 0);
+
+            Near(600 * 100 + 400 * 150 + 100 * 750 + 200 * 250 + 150 * 150, section.Area, 1e-9);
         }
 
         [Fact]
