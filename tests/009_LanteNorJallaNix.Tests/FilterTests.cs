@@ -55,6 +55,9 @@ namespace LanteNor.JallaNix.Tests
 
             view.RemoveFilter();
             Assert.Equal(source.OrderBy(x => x), view.OrderBy(x => x));
+            // the removed filter no longer holds items back
+            source.Add(-7);
+            Assert.Contains(-7, view);
         }
 
         [Fact]
