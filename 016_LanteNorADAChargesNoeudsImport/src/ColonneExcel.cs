@@ -22,10 +22,10 @@ namespace LanteNor.ADA.ChargesNoeudsImport
         {
             if (!ValideNom())
                 return -1;
-            string lastLetter = Nom.ToLower();
-            int val = lastLetter[lastLetter.Length - 1] - 97 + 1;
-            if (lastLetter.Length == 2)
-                val += (lastLetter[0] - 97 + 1) * 26;
+            string letters = Nom.ToLower();
+            int val = letters[letters.Length - 1] - 97 + 1;
+            if (letters.Length == 2)
+                val += (letters[0] - 97 + 1) * 26;
             return val;
         }
 
@@ -33,20 +33,20 @@ namespace LanteNor.ADA.ChargesNoeudsImport
         {
                 if ( Nom == null)
                 return false;
-            string lastLetter = Nom.ToLower();
-            if ((lastLetter.Length < 1) || lastLetter.Length > 2)
+            string letters = Nom.ToLower();
+            if ((letters.Length < 1) || letters.Length > 2)
                 return false;
-            foreach (char letter in lastLetter)
+            foreach (char letter in letters)
             {
                 if (!char.IsLetter((char)(sbyte)letter))
                     return false;
             }
-            if (lastLetter.Length == 2)
+            if (letters.Length == 2)
             {
                 // The upper limit is "IV" (9*26 + 22 = 256) for two-letter names.
-                if (lastLetter[0] > 'i')
+                if (letters[0] > 'i')
                     return false;
-                if ((lastLetter[0] == 'i') && (lastLetter[1] > 'v'))
+                if ((letters[0] == 'i') && (letters[1] > 'v'))
                     return false;
             }
             return true;
