@@ -181,7 +181,7 @@ namespace LanteNor.ADA.ChargesNoeudsImport
         private List<Donnees> ImporteDonnees(IChargesNoeudsView view)
         {
             List<Donnees> cDonnees = null;
-            string sTmp = null;
+            string numeroNoeud = null;
             uint i;
             int iNumCol;
 
@@ -211,15 +211,15 @@ namespace LanteNor.ADA.ChargesNoeudsImport
                 // Progress is the fraction i / end row, so it starts above zero when the start row
                 // is greater than 1.
                 view.UpdateProgressInfo(null, (Convert.ToSingle(i) / _config.NoLigneFin) * 1.0f);
-                sTmp = Convert.ToString((cWS.Cells[i, iNumCol] as Range).Value2);
+                numeroNoeud = Convert.ToString((cWS.Cells[i, iNumCol] as Range).Value2);
                 // Rows with an empty node cell are skipped.
-                if (String.IsNullOrEmpty(sTmp))
+                if (String.IsNullOrEmpty(numeroNoeud))
                     continue; //Rien a faire
 
                 Donnees cDonnee = null;
                 foreach (ChargementConfigItem cConfigItem in _config.Chargements)
                 {
-                    cDonnee = LectureChargement(cWS, sTmp, (int)i, cConfigItem);
+                    cDonnee = LectureChargement(cWS, numeroNoeud, (int)i, cConfigItem);
                     if (cDonnee != null)
                         cDonnees.Add(cDonnee);
                 }
@@ -232,8 +232,8 @@ namespace LanteNor.ADA.ChargesNoeudsImport
             _isInitialise = true;
             _chargements = GetChargements();
             // The arguments 16 and 24 select the force and moment unit families respectively.
-            _unitesForce = GetUnite(16);
-            _unitesMoment = GetUnite(24);
+            _unitesForce = GetUnite(NativeMethods.UNITE_FORCE);
+            _unitesMoment = GetUnite(NativeMethods.UNITE_MOMENT);
         }
 
         private void AjusteChargements()

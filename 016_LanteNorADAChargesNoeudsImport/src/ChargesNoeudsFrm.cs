@@ -745,8 +745,7 @@ namespace LanteNor.ADA.ChargesNoeudsImport
         {
             _helpProvider.SetHelpNavigator(this, HelpNavigator.TopicId);
             // The help keyword is the topic number in text form, for example 256 gives "256".
-            int indexBase = NO_AIDE_EN_LIGNE;
-            _helpProvider.SetHelpKeyword(this, indexBase.ToString());
+            _helpProvider.SetHelpKeyword(this, NO_AIDE_EN_LIGNE.ToString());
         }
 
         /// <summary>

@@ -108,8 +108,7 @@ namespace LanteNor.ADA.ChargesNoeudsImport
         /// </summary>
         public virtual object Clone()
         {
-            Config cNew = null;
-            cNew = new Config();
+            Config cNew = new Config();
             cNew.WorksheetName = this.WorksheetName;
             cNew.NoLigneDebut = this.NoLigneDebut;
             cNew.NoLigneFin = this.NoLigneFin;
