@@ -97,14 +97,12 @@ namespace LanteNor.EngineeringObjects.Sections.Steel
         {
             // Two walls of thickness t with the corner strips excluded, e.g. b=0.2, t=0.01 gives
             // 2*0.18*0.01=0.0036.
-            double sh = 2 * (_b - 2 * _t) * _t;
-            return sh;
+            return 2 * (_b - 2 * _t) * _t;
         }
 
         public override double CalculateShearAreaY()
         {
-            double sh = 2 * (_d - 2 * _t) * _t;
-            return sh;
+            return 2 * (_d - 2 * _t) * _t;
         }
 
 
