@@ -100,7 +100,7 @@ namespace LanteNor.ShapeConverter
 
             foreach (VDBaseDataSet.SECTION_PLRow row in dataSetProp.SECTION_PL.Rows)
             {
-                Section aSection = new SectionPL(row.csNumero, row.d, row.b) as Section;
+                Section aSection = new SectionPL(row.csNumero, row.d, row.b);
                 aSection.SetMechanicalProperties(row.AIRE, double.NaN, double.NaN, double.NaN, new Point2D(0, 0));
                 aSection.SetWarpingProperties(0, new Point2D(0, 0), 0, double.NaN, double.NaN);
 
@@ -124,18 +124,18 @@ namespace LanteNor.ShapeConverter
                 {
                     case TypeSection.HssRect:
                     case TypeSection.HssCarre:
-                        aSection = new SectionHssRectangle(row.csNumero, row.d, row.b, row.t, row.Rext, row.Rint) as Section;
+                        aSection = new SectionHssRectangle(row.csNumero, row.d, row.b, row.t, row.Rext, row.Rint);
                         break;
 
                     case TypeSection.HssRond:
                     case TypeSection.HssPipe:
-                        aSection = new SectionHssRound(row.csNumero, row.d, row.t) as Section;
+                        aSection = new SectionHssRound(row.csNumero, row.d, row.t);
                         break;
 
                     // Any other type code still yields a round section, but through the
                     // constructor that takes no csNumero.
                     default:
-                        aSection = new SectionHssRound(row.d, row.t) as Section;
+                        aSection = new SectionHssRound(row.d, row.t);
                         break;
                 }
 
@@ -155,7 +155,7 @@ namespace LanteNor.ShapeConverter
             foreach (VDBaseDataSet.SECTION_WRFRow row in dataSetProp.SECTION_WRF.Rows)
             {
                 // The same k value is passed for the last two arguments.
-                Section aSection = new SectionWwfCustom(row.csNumero, row.d, row.b1, row.b2, row.w, row.t1, row.t2, row.k1, row.k, row.k) as Section;
+                Section aSection = new SectionWwfCustom(row.csNumero, row.d, row.b1, row.b2, row.w, row.t1, row.t2, row.k1, row.k, row.k);
                 aSection.SetMechanicalProperties(row.AIRE, row.Ix, row.Iy, 0d, new Point2D(0, 0));
                 aSection.SetWarpingProperties(row.J, new Point2D(0, row.Yo), row.Cw, double.NaN, double.NaN);
 
@@ -171,7 +171,7 @@ namespace LanteNor.ShapeConverter
 
             foreach (VDBaseDataSet.SECTION_LRow row in dataSetProp.SECTION_L.Rows)
             {
-                Section aSection = new SectionLSteel(row.csNumero, row.d, row.b, row.t, row.k) as Section;
+                Section aSection = new SectionLSteel(row.csNumero, row.d, row.b, row.t, row.k);
                 // Only Iy and the shear centre come from the row; area, Ix and torsion stay NaN.
                 aSection.SetMechanicalProperties(double.NaN, double.NaN, row.Iy, double.NaN, new Point2D(0, 0));
                 aSection.SetWarpingProperties(double.NaN, new Point2D(row.Xop, row.Yop), double.NaN, double.NaN, double.NaN);
@@ -188,7 +188,7 @@ namespace LanteNor.ShapeConverter
 
             foreach (VDBaseDataSet.SECTION_TRow row in dataSetProp.SECTION_T.Rows)
             {
-                Section aSection = new SectionTSteel(row.csNumero, row.d, row.b, row.w, row.t, row.k1, row.k) as Section;
+                Section aSection = new SectionTSteel(row.csNumero, row.d, row.b, row.w, row.t, row.k1, row.k);
                 // The table measures y and yo from the opposite edge, so both are flipped against
                 // the depth. For d = 300 and y = 80 the centroid sits at 220.
                 aSection.SetMechanicalProperties(row.AIRE, row.Ix, row.Iy, double.NaN, new Point2D(0, row.d - row.y));
@@ -206,7 +206,7 @@ namespace LanteNor.ShapeConverter
 
             foreach (VDBaseDataSet.SECTION_SRow row in dataSetProp.SECTION_S.Rows)
             {
-                Section aSection = new SectionS(row.csNumero, row.d, row.b, row.w, row.t, row.T1, row.T2, row.k, row.k1) as Section;
+                Section aSection = new SectionS(row.csNumero, row.d, row.b, row.w, row.t, row.T1, row.T2, row.k, row.k1);
                 aSection.SetMechanicalProperties(row.AIRE, row.Ix, row.Iy, double.NaN, new Point2D(0, 0));
                 aSection.SetWarpingProperties(row.J, new Point2D(0, 0), row.Cw, double.NaN, double.NaN);
 
@@ -228,11 +228,11 @@ namespace LanteNor.ShapeConverter
                 Section aSection;
 
                 if (type == TypeSection.W)
-                    aSection = new SectionW(row.csNumero, row.d, row.b, row.w, row.t, row.k1, row.k) as Section;
+                    aSection = new SectionW(row.csNumero, row.d, row.b, row.w, row.t, row.k1, row.k);
                 else if (type == TypeSection.Wwf)
-                    aSection = new SectionWwf(row.csNumero, row.d, row.b, row.w, row.t, row.k1, row.k) as Section;
+                    aSection = new SectionWwf(row.csNumero, row.d, row.b, row.w, row.t, row.k1, row.k);
                 else
-                    aSection = new SectionW(row.csNumero, row.d, row.b, row.w, row.t, row.k1, row.k) as Section;
+                    aSection = new SectionW(row.csNumero, row.d, row.b, row.w, row.t, row.k1, row.k);
 
                 aSection.SetMechanicalProperties(row.AIRE, row.Ix, row.Iy, 0d, new Point2D(0, 0));
                 aSection.SetWarpingProperties(row.J, new Point2D(0, 0), row.Cw, double.NaN, double.NaN);
@@ -346,7 +346,7 @@ namespace LanteNor.ShapeConverter
             // set.
             foreach (VDBaseDataSet.SECTION_AASHTORow row in dataSetProp.SECTION_AASHTO.Rows)
             {
-                aSection = new SectionAashto(row.csNumero, row.fd, row.fw, row.fbt, row.ftt, row.fbb, row.ftb, row.fh1, row.fh2, row.fh3, row.fbf1) as Section;
+                aSection = new SectionAashto(row.csNumero, row.fd, row.fw, row.fbt, row.ftt, row.fbb, row.ftb, row.fh1, row.fh2, row.fh3, row.fbf1);
                 col.Add(aSection);
             }
 
@@ -362,7 +362,7 @@ namespace LanteNor.ShapeConverter
             foreach (VDBaseDataSet.SECTION_NEBTRow row in dataSetProp.SECTION_NEBT.Rows)
             {
                 aSection = new SectionNebt(row.csNumero, row.fd, row.fw, row.fbc, row.fbt, row.ftt, row.fh2, row.fbb, row.ftb, row.fh1,
-                                           row.fR1, row.fR2, row.fR3, row.fR4) as Section;
+                                           row.fR1, row.fR2, row.fR3, row.fR4);
                 col.Add(aSection);
             }
 
