@@ -309,7 +309,7 @@ namespace LanteNor.ShapeConverter
                 Z.Fillet(3, FilletValue, MaxFilletAngle);
                 Z.Fillet(1, rc, MaxFilletAngle);
 
-                SectionPolygon aSection = new SectionPolygon(row.csNumero, Z) as SectionPolygon;
+                SectionPolygon aSection = new SectionPolygon(row.csNumero, Z);
 
                 col.Add(aSection);
             }
@@ -326,7 +326,7 @@ namespace LanteNor.ShapeConverter
             foreach (VDBaseDataSet.SECTION_ZRow row in dataSetProp.SECTION_Z.Rows)
             {
                 // The same thickness is given for both plate arguments.
-                aSection = new SectionZ(row.csNumero, row.d, row.b, row.t, row.t) as SectionZ;
+                aSection = new SectionZ(row.csNumero, row.d, row.b, row.t, row.t);
                 aSection.SetMechanicalProperties(row.AIRE, row.Ix, row.Iy, double.NaN, new Point2D(0, 0));
                 aSection.SetWarpingProperties(row.J, new Point2D(0, 0), row.Cw, double.NaN, double.NaN);
 
