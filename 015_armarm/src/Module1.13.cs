@@ -15,11 +15,11 @@ internal unsafe partial class Module1 {
 		CUniteChoisie* lpUnite3 = tcn(((*self).m_unitesAffichage), 0);
 		if (xfn((((*CDGetApp())).fontePara), ((CFontePara*)(&(*self).m_fonte)), true, lpUnite3)) {
 			(*self).m_bModif = true;
-			pCc = ((CButton*)(sxw(((*self).pControles), ((int)((uint)2)))));
+			pCc = ((CButton*)(sxw(((*self).pControles), 2)));
 			if (pCc != null) {
-				sxx(((CWnd*)(pCc)), ((int)((uint)0)));
+				sxx(((CWnd*)(pCc)), 0);
 			}
-			xfm(((CPropertyPage*)(self)), ((int)((uint)1)));
+			xfm(((CPropertyPage*)(self)), 1);
 		}
 	}
 	/// <summary>
@@ -38,11 +38,11 @@ internal unsafe partial class Module1 {
 	}
 	internal static void rsg(CPageAttribut* self) {
 		(*self).m_bModif = true;
-		CButton* pCc = ((CButton*)(sxw(((*self).pControles), ((int)((uint)2)))));
+		CButton* pCc = ((CButton*)(sxw(((*self).pControles), 2)));
 		if (pCc != null) {
-		sxx(((CWnd*)(pCc)), ((int)((uint)1)));
+		sxx(((CWnd*)(pCc)), 1);
 		}
-		xfm(((CPropertyPage*)(self)), ((int)((uint)1)));
+		xfm(((CPropertyPage*)(self)), 1);
 	}
 	internal static CObject* rsj() {
 		CPageResultatEF* pThis;
@@ -56,13 +56,13 @@ internal unsafe partial class Module1 {
 	}
 	internal static void rst(CPageResultatEF* self) {
 		// Pulls the control values into the members before the page is marked modified.
-		sxj(((CWnd*)(self)), ((int)((uint)1)));
+		sxj(((CWnd*)(self)), 1);
 		(*self).m_bModif = true;
-		CButton* pCc = ((CButton*)(sxw(((*self).pControles), ((int)((uint)2)))));
+		CButton* pCc = ((CButton*)(sxw(((*self).pControles), 2)));
 		if (pCc != null) {
-		sxx(((CWnd*)(pCc)), ((int)((uint)1)));
+		sxx(((CWnd*)(pCc)), 1);
 		}
-		xfm(((CPropertyPage*)(self)), ((int)((uint)1)));
+		xfm(((CPropertyPage*)(self)), 1);
 	}
 	internal static CRuntimeClass* rsw() {
 		return xeb();
@@ -74,11 +74,11 @@ internal unsafe partial class Module1 {
 	}
 	internal static int rtm(CPageAffElements* self, uint wArbre, int lParam) {
 		(*self).m_bModif = true;
-		CButton* pCc = ((CButton*)(sxw(((*self).pControles), ((int)((uint)2)))));
+		CButton* pCc = ((CButton*)(sxw(((*self).pControles), 2)));
 		if (pCc != null) {
-		sxx(((CWnd*)(pCc)), ((int)((uint)0)));
+		sxx(((CWnd*)(pCc)), 0);
 		}
-		xfm(((CPropertyPage*)(self)), ((int)((uint)1)));
+		xfm(((CPropertyPage*)(self)), 1);
 		return 0;
 	}
 	internal static CObject* rto() {
@@ -91,53 +91,53 @@ internal unsafe partial class Module1 {
 	internal static void rtu(CPageAffCote* self, CDataExchange* pDX) {
 		// Unit 77 is used for the four point pairs, unit 2 for the servitude fields and unit 49
 		// for the last field.
-		CUniteChoisie* lpUnite3 = tcn(((*self).m_unitesAffichage), ((int)((uint)77)));
-		CUniteChoisie* lpUnite20 = tcn(((*self).m_unitesAffichage), ((int)((uint)2)));
-		CUniteChoisie* lpUnite22 = tcn(((*self).m_unitesAffichage), ((int)((uint)49)));
+		CUniteChoisie* lpUnite3 = tcn(((*self).m_unitesAffichage), 77);
+		CUniteChoisie* lpUnite20 = tcn(((*self).m_unitesAffichage), 2);
+		CUniteChoisie* lpUnite22 = tcn(((*self).m_unitesAffichage), 49);
 		// Controls are bound before the unit edits below convert through them.
-		DDX_Control(pDX, ((int)(((uint)1017))), ((CWnd*)(&(*self).m_cX1)));
-		DDX_Control(pDX, ((int)(((uint)4322))), ((CWnd*)(&(*self).m_cY1)));
-		DDX_Control(pDX, ((int)(((uint)1015))), ((CWnd*)(&(*self).m_cX2)));
-		DDX_Control(pDX, ((int)(((uint)1019))), ((CWnd*)(&(*self).m_cY2)));
-		DDX_Control(pDX, ((int)(((uint)1023))), ((CWnd*)(&(*self).m_cX3)));
-		DDX_Control(pDX, ((int)(((uint)1026))), ((CWnd*)(&(*self).m_cY3)));
-		DDX_Control(pDX, ((int)(((uint)1027))), ((CWnd*)(&(*self).m_cX4)));
-		DDX_Control(pDX, ((int)(((uint)1029))), ((CWnd*)(&(*self).m_cY4)));
-		DDX_Control(pDX, ((int)(((uint)2843))), ((CWnd*)(&(*self).m_cServltX1)));
-		DDX_Control(pDX, ((int)(((uint)2845))), ((CWnd*)(&(*self).m_cSerytY1)));
-		DDX_Control(pDX, ((int)(((uint)2847))), ((CWnd*)(&(*self).m_cSerytX4)));
-		DDX_Control(pDX, ((int)(((uint)2848))), ((CWnd*)(&(*self).m_cSerytY4)));
-		DDX_Text(pDX, ((int)(((uint)2841))), &(*self).m_ddlServirX);
-		DDX_Text(pDX, ((int)(((uint)1021))), &(*self).m_LgMotif_F);
-		tmt(((CUniteEdit*)(&(*self).m_cX1)), pDX, ((int)(((uint)1017))), ((float*)(&(*self).m_xPointCour1)), lpUnite3);
-		tmt(((CUniteEdit*)(&(*self).m_cY1)), pDX, ((int)(((uint)4322))), ((float*)(&(*self).m_yPointCour1)), lpUnite3);
-		tmt(((CUniteEdit*)(&(*self).m_cX2)), pDX, ((int)(((uint)1015))), ((float*)(&(*self).m_xPointCour2)), lpUnite3);
-		tmt(((CUniteEdit*)(&(*self).m_cY2)), pDX, ((int)(((uint)1019))), ((float*)(&(*self).m_yPointCour2)), lpUnite3);
-		tmt(((CUniteEdit*)(&(*self).m_cX3)), pDX, ((int)(((uint)1023))), ((float*)(&(*self).m_xPointCour3)), lpUnite3);
-		tmt(((CUniteEdit*)(&(*self).m_cY3)), pDX, ((int)(((uint)1026))), ((float*)(&(*self).m_yPointCour3)), lpUnite3);
-		tmt(((CUniteEdit*)(&(*self).m_cX4)), pDX, ((int)(((uint)1027))), ((float*)(&(*self).m_xPointCour4)), lpUnite3);
-		tmt(((CUniteEdit*)(&(*self).m_cY4)), pDX, ((int)(((uint)1029))), ((float*)(&(*self).m_yPointCour4)), lpUnite3);
-		tmt(((CUniteEdit*)(&(*self).m_cServltX1)), pDX, ((int)(((uint)2843))), ((float*)(&(*self).m_xServitudePoint1)), lpUnite20);
-		tmt(((CUniteEdit*)(&(*self).m_cSerytY1)), pDX, ((int)(((uint)2845))), ((float*)(&(*self).m_yServitudePoint1)), lpUnite20);
-		tmt(((CUniteEdit*)(&(*self).m_cSerytX4)), pDX, ((int)(((uint)2847))), ((float*)(&(*self).m_xServitudePoint4)), lpUnite20);
-		tmt(((CUniteEdit*)(&(*self).m_cSerytY4)), pDX, ((int)(((uint)2848))), ((float*)(&(*self).m_right)), lpUnite22);
+		DDX_Control(pDX, 1017, ((CWnd*)(&(*self).m_cX1)));
+		DDX_Control(pDX, 4322, ((CWnd*)(&(*self).m_cY1)));
+		DDX_Control(pDX, 1015, ((CWnd*)(&(*self).m_cX2)));
+		DDX_Control(pDX, 1019, ((CWnd*)(&(*self).m_cY2)));
+		DDX_Control(pDX, 1023, ((CWnd*)(&(*self).m_cX3)));
+		DDX_Control(pDX, 1026, ((CWnd*)(&(*self).m_cY3)));
+		DDX_Control(pDX, 1027, ((CWnd*)(&(*self).m_cX4)));
+		DDX_Control(pDX, 1029, ((CWnd*)(&(*self).m_cY4)));
+		DDX_Control(pDX, 2843, ((CWnd*)(&(*self).m_cServltX1)));
+		DDX_Control(pDX, 2845, ((CWnd*)(&(*self).m_cSerytY1)));
+		DDX_Control(pDX, 2847, ((CWnd*)(&(*self).m_cSerytX4)));
+		DDX_Control(pDX, 2848, ((CWnd*)(&(*self).m_cSerytY4)));
+		DDX_Text(pDX, 2841, &(*self).m_ddlServirX);
+		DDX_Text(pDX, 1021, &(*self).m_LgMotif_F);
+		tmt(((CUniteEdit*)(&(*self).m_cX1)), pDX, 1017, ((float*)(&(*self).m_xPointCour1)), lpUnite3);
+		tmt(((CUniteEdit*)(&(*self).m_cY1)), pDX, 4322, ((float*)(&(*self).m_yPointCour1)), lpUnite3);
+		tmt(((CUniteEdit*)(&(*self).m_cX2)), pDX, 1015, ((float*)(&(*self).m_xPointCour2)), lpUnite3);
+		tmt(((CUniteEdit*)(&(*self).m_cY2)), pDX, 1019, ((float*)(&(*self).m_yPointCour2)), lpUnite3);
+		tmt(((CUniteEdit*)(&(*self).m_cX3)), pDX, 1023, ((float*)(&(*self).m_xPointCour3)), lpUnite3);
+		tmt(((CUniteEdit*)(&(*self).m_cY3)), pDX, 1026, ((float*)(&(*self).m_yPointCour3)), lpUnite3);
+		tmt(((CUniteEdit*)(&(*self).m_cX4)), pDX, 1027, ((float*)(&(*self).m_xPointCour4)), lpUnite3);
+		tmt(((CUniteEdit*)(&(*self).m_cY4)), pDX, 1029, ((float*)(&(*self).m_yPointCour4)), lpUnite3);
+		tmt(((CUniteEdit*)(&(*self).m_cServltX1)), pDX, 2843, ((float*)(&(*self).m_xServitudePoint1)), lpUnite20);
+		tmt(((CUniteEdit*)(&(*self).m_cSerytY1)), pDX, 2845, ((float*)(&(*self).m_yServitudePoint1)), lpUnite20);
+		tmt(((CUniteEdit*)(&(*self).m_cSerytX4)), pDX, 2847, ((float*)(&(*self).m_xServitudePoint4)), lpUnite20);
+		tmt(((CUniteEdit*)(&(*self).m_cSerytY4)), pDX, 2848, ((float*)(&(*self).m_right)), lpUnite22);
 	}
 	internal static AFX_MSGMAP* rtv(CPageAffCote* self) {
 		return rtw();
 	}
 	internal static void rty(CPageAffCote* self) {
 		(*self).m_bModif = true;
-		CButton* pCc = ((CButton*)(sxw(((*self).pControles), ((int)((uint)2)))));
+		CButton* pCc = ((CButton*)(sxw(((*self).pControles), 2)));
 		if (pCc != null) {
-		sxx(((CWnd*)(pCc)), ((int)((uint)0)));
+		sxx(((CWnd*)(pCc)), 0);
 		}
-		xfm(((CPropertyPage*)(self)), ((int)((uint)1)));
+		xfm(((CPropertyPage*)(self)), 1);
 	}
 	internal static void rub(CPageAffCote* self) {
-		sxj(((CWnd*)(self)), ((int)((uint)1)));
+		sxj(((CWnd*)(self)), 1);
 		CFontePara* pFontePara = tuv(((*CDGetApp()).fontePara), 5);
 		CButton* pCc;
-		CUniteChoisie* lpUnite20 = tcn(((*self).m_unitesAffichage), ((int)((uint)2)));
+		CUniteChoisie* lpUnite20 = tcn(((*self).m_unitesAffichage), 2);
 		xfa(pFontePara, (*self).m_xPointCour3);
 		// The current value is loaded into font parameter 5 before the dialog. It is copied back
 		// into m_xPointCour3 only when xfn returns true, so a cancel leaves the page data
@@ -145,13 +145,13 @@ internal unsafe partial class Module1 {
 		if (xfn(((*CDGetApp()).fontePara), pFontePara, false, lpUnite20)) {
 			(*self).m_xPointCour3 = xfe(pFontePara);
 			// Pushes the updated member back to the controls after the value has changed.
-			sxj(((CWnd*)(self)), ((int)((uint)0)));
+			sxj(((CWnd*)(self)), 0);
 			(*self).m_bModif = true;
-			pCc = ((CButton*)(sxw(((*self).pControles), ((int)((uint)2)))));
+			pCc = ((CButton*)(sxw(((*self).pControles), 2)));
 			if (pCc != null) {
-				sxx(((CWnd*)(pCc)), ((int)((uint)0)));
+				sxx(((CWnd*)(pCc)), 0);
 			}
-			xfm(((CPropertyPage*)(self)), ((int)((uint)1)));
+			xfm(((CPropertyPage*)(self)), 1);
 		}
 	}
 	/// <summary>
@@ -170,11 +170,11 @@ internal unsafe partial class Module1 {
 	/// order. A grow-by of -1 keeps the current growth setting.
 	/// </summary>
 	internal static void ruk(CAffEleArray* self, CArchive* ar) {
-		if ((((*ar)).m_nMode & ((int)((uint)1))) == ((int)(((uint)0))))
+		if ((((*ar)).m_nMode & 1) == 0)
 		sxs(ar, (uint)((*self).m_nSize));
 		else {
 		uint nNewSize = sxt(ar);
-		rup(self, (int)(nNewSize), ((int)(-1)));
+		rup(self, (int)(nNewSize), -1);
 		}
 		ruq(ar, (*self).m_pData, (*self).m_nSize);
 	}
@@ -183,11 +183,11 @@ internal unsafe partial class Module1 {
 	/// nonzero count throws. A zero count does nothing, even when the array is null.
 	/// </summary>
 	internal static void ruq(CArchive* ar, CPageAffElements.CAffEle** pElements, int nCount) {
-		if ((nCount != ((int)(0))) && (pElements == null)) {
+		if ((nCount != 0) && (pElements == null)) {
 		AfxThrowInvalidArgException();
 		}
 		// Bit 1 of m_nMode is CArchive::load, so a clear bit means the archive is storing.
-		if ((((*ar)).m_nMode & ((int)((uint)1))) == ((int)(((uint)0)))) {
+		if ((((*ar)).m_nMode & 1) == 0) {
 			uint nLeft = (uint)(nCount);
 			CPageAffElements.CAffEle** pStop = pElements + nCount;
 			for (; nLeft > ((uint)(0)); ) {
@@ -207,7 +207,7 @@ internal unsafe partial class Module1 {
 				// so it throws archive exception 3 instead of leaving the rest of the array
 				// unfilled.
 				if (sxv(ar, ((void*)(pStart)), nThisTime * (uint)sizeof(CPageAffElements.CAffEle*)) != (nThisTime * (uint)sizeof(CPageAffElements.CAffEle*))) {
-				AfxThrowArchiveException(((int)(((uint)3))), null);
+				AfxThrowArchiveException(3, null);
 				}
 				nLeft -= nThisTime;
 				pStart += nThisTime;
@@ -226,13 +226,13 @@ internal unsafe partial class Module1 {
 	}
 	internal static void rvi(CPageLimite* self) {
 		CButton* pCc;
-		CUniteChoisie* lpUnite5 = tcn(((*self).m_unitesAffichage), ((int)((uint)0)));
+		CUniteChoisie* lpUnite5 = tcn(((*self).m_unitesAffichage), 0);
 		// The font is applied and rvc runs only when xfn reports a change.
 		if (xfn(((*GetCXApp()).fontePara), ((CFontePara*)(&(*self).m_police)), true, lpUnite5)) {
 			rvc(self);
-			pCc = ((CButton*)(sxw(((*self).pControles), ((int)((uint)2)))));
+			pCc = ((CButton*)(sxw(((*self).pControles), 2)));
 			if (pCc != null) {
-				sxx(((CWnd*)(pCc)), ((int)((uint)0)));
+				sxx(((CWnd*)(pCc)), 0);
 			}
 		}
 	}
@@ -258,7 +258,7 @@ internal unsafe partial class Module1 {
 	internal static void rwu(CStructureFacade* self, CObjetExterneCtn* pOEF, CXSection* pSection) {
 		if (pSection != null) {
 			vvk(pOEF, MAJObjetApp.Modification, (CObjetCommun*)(pSection));
-			if ((*pSection).m_iClasseTypeCalcul == ((int)(((uint)40)))) {
+			if ((*pSection).m_iClasseTypeCalcul == 40) {
 				vvk(pOEF, MAJObjetApp.Modification, (CObjetCommun*)(xgj((CSectionAjouree*)(pSection))));
 				vvk(pOEF, MAJObjetApp.Modification, (CObjetCommun*)(xgi((CSectionAjouree*)(pSection))));
 				vvk(pOEF, MAJObjetApp.Modification, (CObjetCommun*)(xgh((CSectionAjouree*)(pSection))));
@@ -291,7 +291,7 @@ internal unsafe partial class Module1 {
 		int nDepart;
 		// Direction 0 starts at m_nDebut and walks up. Any other direction starts at m_nFin and
 		// walks down.
-		if ((*self).m_nSensRefAvantetArriere == ((int)(0))) {
+		if ((*self).m_nSensRefAvantetArriere == 0) {
 			nDepart = (*self).m_nDebut;
 		} else {
 			nDepart = (*self).m_nFin;
@@ -313,12 +313,12 @@ internal unsafe partial class Module1 {
 	internal static int rxn(CGroupeSectionIterateur* self) {
 		// Number of stops between m_nDebut and m_nFin inclusive, rounded up. Debut 0, fin 9 and
 		// step 3 give ceil(10/3) = 4 stops (0, 3, 6, 9). m_nStep is expected to be positive.
-		return (int)(Math.Ceiling((double)((((*self).m_nFin - (*self).m_nDebut) + ((int)(1)))) / (double)((*self).m_nStep)));
+		return (int)(Math.Ceiling((double)((((*self).m_nFin - (*self).m_nDebut) + 1)) / (double)((*self).m_nStep)));
 	}
 	internal static int rxo(CGroupeSectionIterateur* self) {
 		// One-based ordinal of the current stop counted from m_nDebut. Debut 0, index 6 and step 3
 		// give ceil(7/3) = 3.
-		return (int)(Math.Ceiling((double)((((*self).m_nIndice - (*self).m_nDebut) + ((int)(1)))) / (double)((*self).m_nStep)));
+		return (int)(Math.Ceiling((double)((((*self).m_nIndice - (*self).m_nDebut) + 1)) / (double)((*self).m_nStep)));
 	}
 	internal static void rxp(CGroupeSectionIterateur* self, int nCount) {
 		// Removes nCount groups from the shared group array starting at the current index. The
@@ -330,18 +330,18 @@ internal unsafe partial class Module1 {
 		// Direction 0 moves up by m_nStep and any other value moves down. Only the candidate index
 		// is written. m_nIndice itself is left unchanged, so the caller decides whether to take
 		// the step.
-		int nTemp = ((*self).m_nSensRefAvantetArriere == ((int)(0))) ? (*self).m_nStep : (((int)(-1)) * (*self).m_nStep);
+		int nTemp = ((*self).m_nSensRefAvantetArriere == 0) ? (*self).m_nStep : (-1 * (*self).m_nStep);
 		*nIndice = (nTemp + (*self).m_nIndice);
-		bool bValide = ((*self).m_nSensRefAvantetArriere == ((int)(0))) ? (*nIndice <= (*self).m_nFin) : (*nIndice >= (*self).m_nDebut);
+		bool bValide = ((*self).m_nSensRefAvantetArriere == 0) ? (*nIndice <= (*self).m_nFin) : (*nIndice >= (*self).m_nDebut);
 		return bValide;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool rxt(CGroupeSectionIterateur* self, int* nIndice) {
 		// Mirror of the forward step, used to move one stop back. With direction 0, index 6 and
 		// step 3 this gives 3, which is valid while 3 >= m_nDebut.
-		int nTemp = ((*self).m_nSensRefAvantetArriere == ((int)(0))) ? (((int)(-1)) * (*self).m_nStep) : (*self).m_nStep;
+		int nTemp = ((*self).m_nSensRefAvantetArriere == 0) ? (-1 * (*self).m_nStep) : (*self).m_nStep;
 		*nIndice = (nTemp + (*self).m_nIndice);
-		bool bValide = ((*self).m_nSensRefAvantetArriere == ((int)(0))) ? (*nIndice >= (*self).m_nDebut) : (*nIndice <= (*self).m_nFin);
+		bool bValide = ((*self).m_nSensRefAvantetArriere == 0) ? (*nIndice >= (*self).m_nDebut) : (*nIndice <= (*self).m_nFin);
 		return bValide;
 	}
 	/// <summary>
@@ -356,7 +356,7 @@ internal unsafe partial class Module1 {
 			int nMoveCount = ((*self).m_nSize - nUpperBound);
 			// When the removed range reaches the end, there is nothing to move and only the size
 			// shrinks.
-			if (nMoveCount != ((int)(0))) {
+			if (nMoveCount != 0) {
 				uint nBytes = (uint)(nMoveCount * sizeof(CGroupeSection*));
 				ley(((*self).m_pData + nIndex), nBytes, ((*self).m_pData + nUpperBound), nBytes);
 			}
@@ -371,12 +371,12 @@ internal unsafe partial class Module1 {
 		return true;
 	}
 	internal static void ryk(CAnimationDlg* self, CDataExchange* pDX) {
-		DDX_Control(pDX, ((int)(((uint)3328))), ((CWnd*)(&(*self).m_CAnim)));
-		DDX_Text(pDX, ((int)(((uint)3009))), &(*self).m_vitesseAnim);
+		DDX_Control(pDX, 3328, ((CWnd*)(&(*self).m_CAnim)));
+		DDX_Text(pDX, 3009, &(*self).m_vitesseAnim);
 		// The speed is passed to SetTimer as the interval, in milliseconds, so it is kept within 1
 		// to 1000.
 		DDV_MinMaxUInt(pDX, (uint)((*self).m_vitesseAnim), ((uint)((uint)1)), ((uint)((uint)1000)));
-		DDX_Text(pDX, ((int)(((uint)3010))), &(*self).m_spinvitesse);
+		DDX_Text(pDX, 3010, &(*self).m_spinvitesse);
 		// Spin value range enforced on dialog data exchange.
 		DDV_MinMaxUInt(pDX, (uint)((*self).m_spinvitesse), ((uint)((uint)4)), ((uint)((uint)50)));
 	}
@@ -385,10 +385,10 @@ internal unsafe partial class Module1 {
 	}
 	internal static void ryr(CAnimationDlg* self) {
 		// Proceeds only when the dialog data exchange succeeds.
-		if (sxj(((CWnd*)(self)), ((int)((uint)1))) != 0) {
-			sxx(sxw(((CWnd*)(self)), ((int)(((uint)3014)))), ((int)((uint)1)));
-			sxx(sxw(((CWnd*)(self)), ((int)(((uint)3011)))), ((int)((uint)0)));
-			sxx(sxw(((CWnd*)(self)), ((int)(((uint)3328)))), ((int)((uint)1)));
+		if (sxj(((CWnd*)(self)), 1) != 0) {
+			sxx(sxw(((CWnd*)(self)), 3014), 1);
+			sxx(sxw(((CWnd*)(self)), 3011), 0);
+			sxx(sxw(((CWnd*)(self)), 3328), 1);
 			// m_bModeCine chooses between the two playback set-ups.
 			if ((*self).m_bModeCine != 0) {
 				ryp(self);
@@ -404,14 +404,14 @@ internal unsafe partial class Module1 {
 	internal static void rys(CAnimationDlg* self) {
 		ryr(self);
 		KillTimer(((*self).m_hWnd), ((uint)(1)));
-		if (sxj(((CWnd*)(self)), ((int)((uint)1))) != 0) {
+		if (sxj(((CWnd*)(self)), 1) != 0) {
 			(*self).m_etatAnimation = 1;
 			// Timer 1 is started only when the data exchange succeeds, so an out-of-range speed
 			// never reaches SetTimer.
 			SetTimer(((*self).m_hWnd), ((uint)(1)), ((uint)((*self).m_vitesseAnim)), ((IntPtr)(0)));
-			sxx(sxw(((CWnd*)(self)), ((int)(((uint)3010)))), ((int)((uint)0)));
-			sxx(sxw(((CWnd*)(self)), ((int)(((uint)3011)))), ((int)((uint)0)));
-			sxx(sxw(((CWnd*)(self)), ((int)(((uint)3014)))), ((int)((uint)1)));
+			sxx(sxw(((CWnd*)(self)), 3010), 0);
+			sxx(sxw(((CWnd*)(self)), 3011), 0);
+			sxx(sxw(((CWnd*)(self)), 3014), 1);
 		}
 	}
 	/// <summary>
@@ -419,9 +419,9 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	internal static void ryt(CAnimationDlg* self) {
 		KillTimer(((*self).m_hWnd), ((uint)(1)));
-		sxx(sxw(((CWnd*)(self)), ((int)(((uint)3010)))), ((int)((uint)1)));
-		sxx(sxw(((CWnd*)(self)), ((int)(((uint)3011)))), ((int)((uint)1)));
-		sxx(sxw(((CWnd*)(self)), ((int)(((uint)3014)))), ((int)((uint)0)));
+		sxx(sxw(((CWnd*)(self)), 3010), 1);
+		sxx(sxw(((CWnd*)(self)), 3011), 1);
+		sxx(sxw(((CWnd*)(self)), 3014), 0);
 	}
 	internal static int ryv(CAnimationDlg* self, tagMSG* pMsg) {
 		// The message is first sent to the parent window (message 1031 with the message pointer)
@@ -446,33 +446,33 @@ internal unsafe partial class Module1 {
 	/// the last saved frame.
 	/// </summary>
 	internal static void rzp(CAnimation* self, int bDynamique) {
-		if (bDynamique != ((int)(0))) {
-			if ((*self).m_dynamiqueSens != ((int)(0))) {
+		if (bDynamique != 0) {
+			if ((*self).m_dynamiqueSens != 0) {
 				++(*self).m_position;
-				if ((*self).m_position >= ((*self).m_nbSauv - ((int)(1)))) {
-					(*self).m_dynamiqueSens = ((int)(0));
+				if ((*self).m_position >= ((*self).m_nbSauv - 1)) {
+					(*self).m_dynamiqueSens = 0;
 				}
 			} else {
 				--(*self).m_position;
-				if ((*self).m_position <= ((int)(0))) {
-					(*self).m_dynamiqueSens = ((int)(1));
+				if ((*self).m_position <= 0) {
+					(*self).m_dynamiqueSens = 1;
 				}
 			}
 		} else {
 			++(*self).m_position;
-			if ((*self).m_position > ((*self).m_nbSauv - ((int)(1)))) {
-				(*self).m_position = ((int)(0));
+			if ((*self).m_position > ((*self).m_nbSauv - 1)) {
+				(*self).m_position = 0;
 			}
 		}
 		// Shows the new position after it has been updated.
 		rzo(self);
 	}
 	internal static void rzw(CBitmapArray* self, CArchive* ar) {
-		if ((((*ar)).m_nMode & ((int)((uint)1))) == ((int)(((uint)0))))
+		if ((((*ar)).m_nMode & 1) == 0)
 		sxs(ar, (uint)((*self).m_nSize));
 		else {
 		uint nNewSize = sxt(ar);
-		rzb(self, (int)(nNewSize), ((int)(-1)));
+		rzb(self, (int)(nNewSize), -1);
 		}
 		sab(ar, (*self).m_pData, (*self).m_nSize);
 	}
@@ -480,10 +480,10 @@ internal unsafe partial class Module1 {
 	/// Same chunked raw-pointer transfer as for the element array, here for bitmap pointers.
 	/// </summary>
 	internal static void sab(CArchive* ar, CBitmap** pElements, int nCount) {
-		if ((nCount != ((int)(0))) && (pElements == null)) {
+		if ((nCount != 0) && (pElements == null)) {
 		AfxThrowInvalidArgException();
 		}
-		if ((((*ar)).m_nMode & ((int)((uint)1))) == ((int)(((uint)0)))) {
+		if ((((*ar)).m_nMode & 1) == 0) {
 			uint nLeft = (uint)(nCount);
 			CBitmap** pStop = pElements + nCount;
 			for (; nLeft > ((uint)(0)); ) {
@@ -497,7 +497,7 @@ internal unsafe partial class Module1 {
 			for (; nLeft > ((uint)(0)); ) {
 				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
 				if (sxv(ar, ((void*)(pStart)), nThisTime * (uint)sizeof(CBitmap*)) != (nThisTime * (uint)sizeof(CBitmap*))) {
-				AfxThrowArchiveException(((int)(((uint)3))), null);
+				AfxThrowArchiveException(3, null);
 				}
 				nLeft -= nThisTime;
 				pStart += nThisTime;
@@ -521,24 +521,24 @@ internal unsafe partial class Module1 {
 			swh((uint)((*self).m_pData));
 			(*self).m_pData = null;
 		}
-		(*self).m_nMaxSize = ((int)(0));
-		(*self).m_nSize = ((int)(0));
+		(*self).m_nMaxSize = 0;
+		(*self).m_nSize = 0;
 	}
 	internal static void sbo(CSelectionArray* self, CArchive* ar) {
-		if ((((*ar)).m_nMode & ((int)((uint)1))) == ((int)(((uint)0))))
+		if ((((*ar)).m_nMode & 1) == 0)
 		sxs(ar, (uint)((*self).m_nSize));
 		else {
 		uint nNewSize = sxt(ar);
-		sck(self, (int)(nNewSize), ((int)(-1)));
+		sck(self, (int)(nNewSize), -1);
 		}
 		scl(ar, (*self).m_pData, (*self).m_nSize);
 	}
 	internal static void sbr(CRecupereDeuxObjetsArray* self, CArchive* ar) {
-		if ((((*ar)).m_nMode & ((int)((uint)1))) == ((int)(((uint)0))))
+		if ((((*ar)).m_nMode & 1) == 0)
 		sxs(ar, (uint)((*self).m_nSize));
 		else {
 		uint nNewSize = sxt(ar);
-		scm(self, (int)(nNewSize), ((int)(-1)));
+		scm(self, (int)(nNewSize), -1);
 		}
 		scn(ar, (*self).m_pData, (*self).m_nSize);
 	}
@@ -556,11 +556,11 @@ internal unsafe partial class Module1 {
 		return null;
 	}
 	internal static void sca(CBidonArray* self, CArchive* ar) {
-		if ((((*ar)).m_nMode & ((int)((uint)1))) == ((int)(((uint)0))))
+		if ((((*ar)).m_nMode & 1) == 0)
 		sxs(ar, (uint)((*self).m_nSize));
 		else {
 		uint nNewSize = sxt(ar);
-		sco(self, (int)(nNewSize), ((int)(-1)));
+		sco(self, (int)(nNewSize), -1);
 		}
 		scp(ar, (*self).m_pData, (*self).m_nSize);
 	}
@@ -568,10 +568,10 @@ internal unsafe partial class Module1 {
 	/// Same chunked raw-pointer transfer, for selection pointers.
 	/// </summary>
 	internal static void scl(CArchive* ar, CSelection** pElements, int nCount) {
-		if ((nCount != ((int)(0))) && (pElements == null)) {
+		if ((nCount != 0) && (pElements == null)) {
 		AfxThrowInvalidArgException();
 		}
-		if ((((*ar)).m_nMode & ((int)((uint)1))) == ((int)(((uint)0)))) {
+		if ((((*ar)).m_nMode & 1) == 0) {
 			uint nLeft = (uint)(nCount);
 			CSelection** pStop = pElements + nCount;
 			for (; nLeft > ((uint)(0)); ) {
@@ -585,7 +585,7 @@ internal unsafe partial class Module1 {
 			for (; nLeft > ((uint)(0)); ) {
 				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
 				if (sxv(ar, ((void*)(pStart)), nThisTime * (uint)sizeof(CSelection*)) != (nThisTime * (uint)sizeof(CSelection*))) {
-				AfxThrowArchiveException(((int)(((uint)3))), null);
+				AfxThrowArchiveException(3, null);
 				}
 				nLeft -= nThisTime;
 				pStart += nThisTime;
@@ -596,10 +596,10 @@ internal unsafe partial class Module1 {
 	/// Same chunked raw-pointer transfer, for pointer pairs.
 	/// </summary>
 	internal static void scn(CArchive* ar, CRecupereDeuxObjets** pElements, int nCount) {
-		if ((nCount != ((int)(0))) && (pElements == null)) {
+		if ((nCount != 0) && (pElements == null)) {
 		AfxThrowInvalidArgException();
 		}
-		if ((((*ar)).m_nMode & ((int)((uint)1))) == ((int)(((uint)0)))) {
+		if ((((*ar)).m_nMode & 1) == 0) {
 			uint nLeft = (uint)(nCount);
 			CRecupereDeuxObjets** pStop = pElements + nCount;
 			for (; nLeft > ((uint)(0)); ) {
@@ -613,7 +613,7 @@ internal unsafe partial class Module1 {
 			for (; nLeft > ((uint)(0)); ) {
 				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
 				if (sxv(ar, ((void*)(pStart)), nThisTime * (uint)sizeof(CRecupereDeuxObjets*)) != (nThisTime * (uint)sizeof(CRecupereDeuxObjets*))) {
-				AfxThrowArchiveException(((int)(((uint)3))), null);
+				AfxThrowArchiveException(3, null);
 				}
 				nLeft -= nThisTime;
 				pStart += nThisTime;
@@ -624,10 +624,10 @@ internal unsafe partial class Module1 {
 	/// Same chunked raw-pointer transfer, for CBidon pointers.
 	/// </summary>
 	internal static void scp(CArchive* ar, CDNoeud.__l52.CBidon** pElements, int nCount) {
-		if ((nCount != ((int)(0))) && (pElements == null)) {
+		if ((nCount != 0) && (pElements == null)) {
 		AfxThrowInvalidArgException();
 		}
-		if ((((*ar)).m_nMode & ((int)((uint)1))) == ((int)(((uint)0)))) {
+		if ((((*ar)).m_nMode & 1) == 0) {
 			uint nLeft = (uint)(nCount);
 			CDNoeud.__l52.CBidon** pStop = pElements + nCount;
 			for (; nLeft > ((uint)(0)); ) {
@@ -641,7 +641,7 @@ internal unsafe partial class Module1 {
 			for (; nLeft > ((uint)(0)); ) {
 				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
 				if (sxv(ar, ((void*)(pStart)), nThisTime * (uint)sizeof(CDNoeud.__l52.CBidon*)) != (nThisTime * (uint)sizeof(CDNoeud.__l52.CBidon*))) {
-				AfxThrowArchiveException(((int)(((uint)3))), null);
+				AfxThrowArchiveException(3, null);
 				}
 				nLeft -= nThisTime;
 				pStart += nThisTime;
@@ -649,14 +649,14 @@ internal unsafe partial class Module1 {
 		}
 	}
 	internal static void scs(CDestructionResDlg* self, CDataExchange* pDX) {
-		DDX_Check(pDX, ((int)(((uint)4312))), &(*self).m_bRupTrav);
-		DDX_Check(pDX, ((int)(((uint)4308))), &(*self).m_bRupComp);
-		DDX_Check(pDX, ((int)(((uint)3932))), &(*self).m_bGrilFer);
-		DDX_Check(pDX, ((int)(((uint)3929))), &(*self).m_bGlisCis);
-		DDX_Check(pDX, ((int)(((uint)4325))), &(*self).m_bTassMur);
-		DDX_Check(pDX, ((int)(((uint)3931))), &(*self).m_bGonFler);
-		DDX_Check(pDX, ((int)(((uint)4309))), &(*self).m_bRuptAx);
-		DDX_Check(pDX, ((int)(((uint)4314))), &(*self).m_bRuptExc);
+		DDX_Check(pDX, 4312, &(*self).m_bRupTrav);
+		DDX_Check(pDX, 4308, &(*self).m_bRupComp);
+		DDX_Check(pDX, 3932, &(*self).m_bGrilFer);
+		DDX_Check(pDX, 3929, &(*self).m_bGlisCis);
+		DDX_Check(pDX, 4325, &(*self).m_bTassMur);
+		DDX_Check(pDX, 3931, &(*self).m_bGonFler);
+		DDX_Check(pDX, 4309, &(*self).m_bRuptAx);
+		DDX_Check(pDX, 4314, &(*self).m_bRuptExc);
 	}
 	internal static CRuntimeClass* sdb() {
 		return ubg();
@@ -691,7 +691,7 @@ internal unsafe partial class Module1 {
 		tai(((CDialog*)(self)));
 	}
 	internal static void sel(CDxfOptionDlg* self, CDataExchange* pDX) {
-		DDX_CBIndex(pDX, ((int)(((uint)2837))), &(*self).m_modeReperage);
+		DDX_CBIndex(pDX, 2837, &(*self).m_modeReperage);
 	}
 	/// <summary>
 	/// Out-of-range indices throw instead of returning a pointer past the array.
@@ -704,11 +704,11 @@ internal unsafe partial class Module1 {
 		return null;
 	}
 	internal static void sfg(CCadNoArray* self, CArchive* ar) {
-		if ((((*ar)).m_nMode & ((int)((uint)1))) == ((int)(((uint)0))))
+		if ((((*ar)).m_nMode & 1) == 0)
 		sxs(ar, (uint)((*self).m_nSize));
 		else {
 		uint nNewSize = sxt(ar);
-		shr(self, (int)(nNewSize), ((int)(-1)));
+		shr(self, (int)(nNewSize), -1);
 		}
 		shv(ar, (*self).m_pData, (*self).m_nSize);
 	}
@@ -735,7 +735,7 @@ internal unsafe partial class Module1 {
 			swh((uint)((*self).m_pData));
 			(*self).m_pData = null;
 		}
-		(*self).m_nMaxSize = ((int)(0));
-		(*self).m_nSize = ((int)(0));
+		(*self).m_nMaxSize = 0;
+		(*self).m_nSize = 0;
 	}
 }
