@@ -28,7 +28,7 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	internal static CObject* rrv() {
 		CPageAttribut* pThis;
-		return (CObject*)(((pThis = ((CPageAttribut*)(@new(((uint)304))))) != null) ? rry(pThis, 0, 0) : ((CPageAttribut*)(null)));
+		return (CObject*)(((pThis = ((CPageAttribut*)(@new(304u)))) != null) ? rry(pThis, 0, 0) : ((CPageAttribut*)(null)));
 	}
 	internal static CRuntimeClass* rrw() {
 		return xeb();
@@ -46,7 +46,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static CObject* rsj() {
 		CPageResultatEF* pThis;
-		return (CObject*)(((pThis = ((CPageResultatEF*)(@new(((uint)168))))) != null) ? rsm(pThis, 0, 0) : ((CPageResultatEF*)(null)));
+		return (CObject*)(((pThis = ((CPageResultatEF*)(@new(168u)))) != null) ? rsm(pThis, 0, 0) : ((CPageResultatEF*)(null)));
 	}
 	internal static CRuntimeClass* rsk() {
 		return xeb();
@@ -83,7 +83,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static CObject* rto() {
 		CPageAffCote* pThis;
-		return (CObject*)(((pThis = ((CPageAffCote*)(@new(((uint)1552))))) != null) ? rtr(pThis, 0, 0) : ((CPageAffCote*)(null)));
+		return (CObject*)(((pThis = ((CPageAffCote*)(@new(1552u)))) != null) ? rtr(pThis, 0, 0) : ((CPageAffCote*)(null)));
 	}
 	internal static CRuntimeClass* rtp() {
 		return xeb();
@@ -190,8 +190,8 @@ internal unsafe partial class Module1 {
 		if ((((*ar)).m_nMode & 1) == 0) {
 			uint nLeft = (uint)(nCount);
 			CPageAffElements.CAffEle** pStop = pElements + nCount;
-			for (; nLeft > ((uint)(0)); ) {
-				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
+			for (; nLeft > 0u; ) {
+				uint nThisTime = (nLeft < 536870911u) ? nLeft : 536870911u;
 				// Writing stores the raw pointer values in chunks of at most 536870911 elements,
 				// so the byte count (elements times pointer size, up to 8 bytes) always fits in a
 				// uint. pStop - nLeft points at the first element not yet written.
@@ -201,8 +201,8 @@ internal unsafe partial class Module1 {
 		} else {
 			uint nLeft = (uint)(nCount);
 			var pStart = pElements;
-			for (; nLeft > ((uint)(0)); ) {
-				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
+			for (; nLeft > 0u; ) {
+				uint nThisTime = (nLeft < 536870911u) ? nLeft : 536870911u;
 				// A short read means the archive ran out of data before nCount pointers were read,
 				// so it throws archive exception 3 instead of leaving the rest of the array
 				// unfilled.
@@ -216,7 +216,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static CObject* rus() {
 		CPageLimite* pThis;
-		return (CObject*)(((pThis = ((CPageLimite*)(@new(((uint)1312))))) != null) ? ruv(pThis, 0, 0, 0d) : ((CPageLimite*)(null)));
+		return (CObject*)(((pThis = ((CPageLimite*)(@new(1312u)))) != null) ? ruv(pThis, 0, 0, 0d) : ((CPageLimite*)(null)));
 	}
 	internal static CRuntimeClass* rut() {
 		return xeb();
@@ -375,10 +375,10 @@ internal unsafe partial class Module1 {
 		DDX_Text(pDX, 3009, &(*self).m_vitesseAnim);
 		// The speed is passed to SetTimer as the interval, in milliseconds, so it is kept within 1
 		// to 1000.
-		DDV_MinMaxUInt(pDX, (uint)((*self).m_vitesseAnim), ((uint)((uint)1)), ((uint)((uint)1000)));
+		DDV_MinMaxUInt(pDX, (uint)((*self).m_vitesseAnim), 1u, 1000u);
 		DDX_Text(pDX, 3010, &(*self).m_spinvitesse);
 		// Spin value range enforced on dialog data exchange.
-		DDV_MinMaxUInt(pDX, (uint)((*self).m_spinvitesse), ((uint)((uint)4)), ((uint)((uint)50)));
+		DDV_MinMaxUInt(pDX, (uint)((*self).m_spinvitesse), 4u, 50u);
 	}
 	internal static AFX_MSGMAP* ryl(CAnimationDlg* self) {
 		return rym();
@@ -403,12 +403,12 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	internal static void rys(CAnimationDlg* self) {
 		ryr(self);
-		KillTimer(((*self).m_hWnd), ((uint)(1)));
+		KillTimer(((*self).m_hWnd), 1u);
 		if (sxj(((CWnd*)(self)), 1) != 0) {
 			(*self).m_etatAnimation = 1;
 			// Timer 1 is started only when the data exchange succeeds, so an out-of-range speed
 			// never reaches SetTimer.
-			SetTimer(((*self).m_hWnd), ((uint)(1)), ((uint)((*self).m_vitesseAnim)), ((IntPtr)(0)));
+			SetTimer(((*self).m_hWnd), 1u, ((uint)((*self).m_vitesseAnim)), ((IntPtr)(0)));
 			sxx(sxw(((CWnd*)(self)), 3010), 0);
 			sxx(sxw(((CWnd*)(self)), 3011), 0);
 			sxx(sxw(((CWnd*)(self)), 3014), 1);
@@ -418,7 +418,7 @@ internal unsafe partial class Module1 {
 	/// Stopping kills the same timer id 1 and restores the controls that playback had switched off.
 	/// </summary>
 	internal static void ryt(CAnimationDlg* self) {
-		KillTimer(((*self).m_hWnd), ((uint)(1)));
+		KillTimer(((*self).m_hWnd), 1u);
 		sxx(sxw(((CWnd*)(self)), 3010), 1);
 		sxx(sxw(((CWnd*)(self)), 3011), 1);
 		sxx(sxw(((CWnd*)(self)), 3014), 0);
@@ -426,7 +426,7 @@ internal unsafe partial class Module1 {
 	internal static int ryv(CAnimationDlg* self, tagMSG* pMsg) {
 		// The message is first sent to the parent window (message 1031 with the message pointer)
 		// and then handed to the dialog's own pre-translation. Its return value is the result.
-		SendMessageW(((*self).m_hWndParent), ((uint)(1031)), ((uint)(0)), ((IntPtr)(pMsg)));
+		SendMessageW(((*self).m_hWndParent), 1031u, 0u, ((IntPtr)(pMsg)));
 		return vff(((CDialog*)(self)), pMsg);
 	}
 	internal static void ryy(CAnimationDlg* self) {
@@ -486,16 +486,16 @@ internal unsafe partial class Module1 {
 		if ((((*ar)).m_nMode & 1) == 0) {
 			uint nLeft = (uint)(nCount);
 			CBitmap** pStop = pElements + nCount;
-			for (; nLeft > ((uint)(0)); ) {
-				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
+			for (; nLeft > 0u; ) {
+				uint nThisTime = (nLeft < 536870911u) ? nLeft : 536870911u;
 				sxu(ar, ((void*)(pStop - nLeft)), nThisTime * (uint)sizeof(CBitmap*));
 				nLeft -= nThisTime;
 			}
 		} else {
 			uint nLeft = (uint)(nCount);
 			var pStart = pElements;
-			for (; nLeft > ((uint)(0)); ) {
-				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
+			for (; nLeft > 0u; ) {
+				uint nThisTime = (nLeft < 536870911u) ? nLeft : 536870911u;
 				if (sxv(ar, ((void*)(pStart)), nThisTime * (uint)sizeof(CBitmap*)) != (nThisTime * (uint)sizeof(CBitmap*))) {
 				AfxThrowArchiveException(3, null);
 				}
@@ -574,16 +574,16 @@ internal unsafe partial class Module1 {
 		if ((((*ar)).m_nMode & 1) == 0) {
 			uint nLeft = (uint)(nCount);
 			CSelection** pStop = pElements + nCount;
-			for (; nLeft > ((uint)(0)); ) {
-				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
+			for (; nLeft > 0u; ) {
+				uint nThisTime = (nLeft < 536870911u) ? nLeft : 536870911u;
 				sxu(ar, ((void*)(pStop - nLeft)), nThisTime * (uint)sizeof(CSelection*));
 				nLeft -= nThisTime;
 			}
 		} else {
 			uint nLeft = (uint)(nCount);
 			var pStart = pElements;
-			for (; nLeft > ((uint)(0)); ) {
-				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
+			for (; nLeft > 0u; ) {
+				uint nThisTime = (nLeft < 536870911u) ? nLeft : 536870911u;
 				if (sxv(ar, ((void*)(pStart)), nThisTime * (uint)sizeof(CSelection*)) != (nThisTime * (uint)sizeof(CSelection*))) {
 				AfxThrowArchiveException(3, null);
 				}
@@ -602,16 +602,16 @@ internal unsafe partial class Module1 {
 		if ((((*ar)).m_nMode & 1) == 0) {
 			uint nLeft = (uint)(nCount);
 			CRecupereDeuxObjets** pStop = pElements + nCount;
-			for (; nLeft > ((uint)(0)); ) {
-				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
+			for (; nLeft > 0u; ) {
+				uint nThisTime = (nLeft < 536870911u) ? nLeft : 536870911u;
 				sxu(ar, ((void*)(pStop - nLeft)), nThisTime * (uint)sizeof(CRecupereDeuxObjets*));
 				nLeft -= nThisTime;
 			}
 		} else {
 			uint nLeft = (uint)(nCount);
 			var pStart = pElements;
-			for (; nLeft > ((uint)(0)); ) {
-				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
+			for (; nLeft > 0u; ) {
+				uint nThisTime = (nLeft < 536870911u) ? nLeft : 536870911u;
 				if (sxv(ar, ((void*)(pStart)), nThisTime * (uint)sizeof(CRecupereDeuxObjets*)) != (nThisTime * (uint)sizeof(CRecupereDeuxObjets*))) {
 				AfxThrowArchiveException(3, null);
 				}
@@ -630,16 +630,16 @@ internal unsafe partial class Module1 {
 		if ((((*ar)).m_nMode & 1) == 0) {
 			uint nLeft = (uint)(nCount);
 			CDNoeud.__l52.CBidon** pStop = pElements + nCount;
-			for (; nLeft > ((uint)(0)); ) {
-				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
+			for (; nLeft > 0u; ) {
+				uint nThisTime = (nLeft < 536870911u) ? nLeft : 536870911u;
 				sxu(ar, ((void*)(pStop - nLeft)), nThisTime * (uint)sizeof(CDNoeud.__l52.CBidon*));
 				nLeft -= nThisTime;
 			}
 		} else {
 			uint nLeft = (uint)(nCount);
 			var pStart = pElements;
-			for (; nLeft > ((uint)(0)); ) {
-				uint nThisTime = (nLeft < ((uint)(536870911))) ? nLeft : ((uint)(536870911));
+			for (; nLeft > 0u; ) {
+				uint nThisTime = (nLeft < 536870911u) ? nLeft : 536870911u;
 				if (sxv(ar, ((void*)(pStart)), nThisTime * (uint)sizeof(CDNoeud.__l52.CBidon*)) != (nThisTime * (uint)sizeof(CDNoeud.__l52.CBidon*))) {
 				AfxThrowArchiveException(3, null);
 				}
