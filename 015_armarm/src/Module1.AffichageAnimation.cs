@@ -302,8 +302,7 @@ internal unsafe partial class Module1 {
 	internal static bool rxe(CGroupeSectionIterateur* self) {
 		// Iteration ends only once the index has gone past the far bound. The bound itself is
 		// still visited.
-		bool bFini = ((*self).m_nSensRefAvantetArriere == 0) ? (*self).m_nIndice > (*self).m_nFin : (*self).m_nIndice < (*self).m_nDebut;
-		return bFini;
+		return ((*self).m_nSensRefAvantetArriere == 0) ? (*self).m_nIndice > (*self).m_nFin : (*self).m_nIndice < (*self).m_nDebut;
 	}
 	internal static void rxf(CGroupeSectionIterateur* self) {
 		// Advances m_nIndice in place. The result may lie outside the range, and the finished test
@@ -332,8 +331,7 @@ internal unsafe partial class Module1 {
 		// the step.
 		int nTemp = ((*self).m_nSensRefAvantetArriere == 0) ? (*self).m_nStep : (-1 * (*self).m_nStep);
 		*nIndice = (nTemp + (*self).m_nIndice);
-		bool bValide = ((*self).m_nSensRefAvantetArriere == 0) ? (*nIndice <= (*self).m_nFin) : (*nIndice >= (*self).m_nDebut);
-		return bValide;
+		return ((*self).m_nSensRefAvantetArriere == 0) ? (*nIndice <= (*self).m_nFin) : (*nIndice >= (*self).m_nDebut);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool rxt(CGroupeSectionIterateur* self, int* nIndice) {
@@ -341,8 +339,7 @@ internal unsafe partial class Module1 {
 		// step 3 this gives 3, which is valid while 3 >= m_nDebut.
 		int nTemp = ((*self).m_nSensRefAvantetArriere == 0) ? (-1 * (*self).m_nStep) : (*self).m_nStep;
 		*nIndice = (nTemp + (*self).m_nIndice);
-		bool bValide = ((*self).m_nSensRefAvantetArriere == 0) ? (*nIndice >= (*self).m_nDebut) : (*nIndice <= (*self).m_nFin);
-		return bValide;
+		return ((*self).m_nSensRefAvantetArriere == 0) ? (*nIndice >= (*self).m_nDebut) : (*nIndice <= (*self).m_nFin);
 	}
 	/// <summary>
 	/// Removes nCount pointers starting at nIndex by moving the tail down over them. The removed
