@@ -281,14 +281,14 @@ partial class CBPR : CEtagere {
 		if (pN == pM.m_pNi)
 		{
 			pM.m_nAligneLonI = 0;
-			pM.m_nCondiMx = (LanteNor.ADA.VDStructWrappers.CLM_FLEX)1;
-			pM.m_nCondiMy = (LanteNor.ADA.VDStructWrappers.CLM_FLEX)1;
+			pM.m_nCondiMx = LanteNor.ADA.VDStructWrappers.CLM_FLEX.FIX_ROT;
+			pM.m_nCondiMy = LanteNor.ADA.VDStructWrappers.CLM_FLEX.FIX_ROT;
 		}
 		else
 		{
 			pM.m_nAligneLonJ = 0;
-			pM.m_nCondiMx = (LanteNor.ADA.VDStructWrappers.CLM_FLEX)2;
-			pM.m_nCondiMy = (LanteNor.ADA.VDStructWrappers.CLM_FLEX)2;
+			pM.m_nCondiMx = LanteNor.ADA.VDStructWrappers.CLM_FLEX.ROT_FIX;
+			pM.m_nCondiMy = LanteNor.ADA.VDStructWrappers.CLM_FLEX.ROT_FIX;
 		}
 	}
 	
@@ -563,7 +563,7 @@ partial class CDriveIn : CEtagere {
 		}
 		while (nSpec <= 9);
 		// The list is passed on only after all ten specs are built.
-		m_pFcd.Transfere(m_pFcd.m_PVSpec, (LanteNor.ADA.VDStructWrappers.OBJETX)11);
+		m_pFcd.Transfere(m_pFcd.m_PVSpec, LanteNor.ADA.VDStructWrappers.OBJETX.OBJETX_SPEC_ACIER);
 	}
 	
 	/// <summary>
@@ -583,7 +583,7 @@ partial class CDriveIn : CEtagere {
 		csax2.Text = "Stud arm";
 		csax2.m_pSpec = (LanteNor.ADA.VDStructWrappers.CSpecAcierX)(base.GetSpecAcier((DI_TYPE)8));
 		m_pFcd.m_PVGroupe.Add(csax2);
-		m_pFcd.Transfere(m_pFcd.m_PVGroupe, (LanteNor.ADA.VDStructWrappers.OBJETX)12);
+		m_pFcd.Transfere(m_pFcd.m_PVGroupe, LanteNor.ADA.VDStructWrappers.OBJETX.OBJETX_GROUPE_ACIER);
 	}
 	
 	/// <summary>
