@@ -244,10 +244,10 @@ namespace LanteNor.Units
                 denum = 1;
             }
 
-            double fraction = (double)num / (double)denum;
+            double fraction = (double)num / denum;
 
             // For example, 5'-6 1/2" gives 5*0.3048 + 6.5*0.0254 = 1.6891 m.
-            return (double)((double)feet * _footFactor + ((double)(inches + fraction) * _inchFactor));
+            return feet * _footFactor + (inches + fraction) * _inchFactor;
         }
 
         private bool TryParseFeetInchesFraction(string str, out double result)

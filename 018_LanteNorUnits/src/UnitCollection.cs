@@ -298,26 +298,26 @@ namespace LanteNor.Units
 			// the sign of the value.
 			int feet =(int) ( valueInBaseUnit > 0 ? Math.Floor(valueInBaseUnit): Math.Ceiling(valueInBaseUnit));
 
-			double ft = (valueInBaseUnit - feet) * 12;
+			double inches = (valueInBaseUnit - feet) * 12;
 
             if (Precision > 0)
             {
-                int inch = (int)(ft > 0 ? Math.Floor(ft) : Math.Ceiling(ft));
+                int inch = (int)(inches > 0 ? Math.Floor(inches) : Math.Ceiling(inches));
 
-                double ddd = ft - inch;
+                double inchFraction = inches - inch;
 
                 // Fractions of an inch use a power-of-two denominator. 5.7 ft gives 8.4 in, so 8
                 // in with 0.4 × 8 = 3.2, rounded to "3/8" at precision 3.
-                int v2 = (int)Math.Pow(2, Precision);
+                int denominator = (int)Math.Pow(2, Precision);
 
-                int vvv = (int)Math.Round(ddd * v2);
+                int numerator = (int)Math.Round(inchFraction * denominator);
 
-                return feet.ToString() + "'-" + inch.ToString() + @""" " + vvv.ToString() + "/" + v2.ToString();
+                return feet.ToString() + "'-" + inch.ToString() + @""" " + numerator.ToString() + "/" + denominator.ToString();
             }
             else
             {
                 // At precision 0 the inches are rounded whole. 5.7 ft gives 8.4, shown as 8".
-                int inch = (int)Math.Round(ft);
+                int inch = (int)Math.Round(inches);
 
                 return feet.ToString() + "'-" + inch.ToString() + @"""";
             }
@@ -423,8 +423,7 @@ namespace LanteNor.Units
 				// Each unit is cloned. A clone that is not an IUnitOfMeasurement is dropped. The
 				// copy's current unit becomes its first added unit, and its precision starts at
 				// the default.
-				object ou = u.Clone();
-				IUnitOfMeasurement nu = ou as IUnitOfMeasurement;
+				IUnitOfMeasurement nu = u.Clone() as IUnitOfMeasurement;
 				if(nu != null)
 					result.Add(nu);
 			}

@@ -111,7 +111,7 @@ namespace LanteNor.Units.UIDesign
                     // create a new instance of the dialog box 
 
                     CollectionItemSelectionDialog f =
-                        new CollectionItemSelectionDialog(UnitFactory.Instance.GetAllUnits().GetEnumerator(), ((object)UnitFactory.None), true);
+                        new CollectionItemSelectionDialog(UnitFactory.Instance.GetAllUnits().GetEnumerator(), UnitFactory.None, true);
                     // work at show it and retrieve the value from it if the user clicks on OK
                     bool ok = svc.ShowDialog(f) == DialogResult.OK;
 
