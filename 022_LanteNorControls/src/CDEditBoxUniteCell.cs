@@ -86,7 +86,7 @@ namespace LanteNor.Controls
 
                 // When out of range, the last accepted value is kept. The column's valid value is
                 // used instead when there is none or it no longer fits the bounds.
-                if (!OldValue.HasValue || !col.CheckMinMax((double)OldValue.Value))
+                if (!OldValue.HasValue || !col.CheckMinMax(OldValue.Value))
                     OldValue = col.GetValidValue();
             }
             catch (Exception)

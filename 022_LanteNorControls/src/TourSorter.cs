@@ -15,16 +15,16 @@ public class TourSorter:IComparer
     /// </summary>
     public int Compare(  object x,  object y )  
     {
-        var treeView = (TreeNode)x;
-        var treeView1 = (TreeNode)y;
-        switch (treeView.Level)
+        var treeNode1 = (TreeNode)x;
+        var treeNode2 = (TreeNode)y;
+        switch (treeNode1.Level)
         {
             case 0:
-                return trierPremierNiveau(treeView, treeView1);
+                return trierPremierNiveau(treeNode1, treeNode2);
             case 1:
-                return trierSecondNiveau(treeView, treeView1);
+                return trierSecondNiveau(treeNode1, treeNode2);
             default:
-                return trierDefaut(treeView, treeView1);
+                return trierDefaut(treeNode1, treeNode2);
         }
     }
 

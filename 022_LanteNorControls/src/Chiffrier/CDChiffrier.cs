@@ -477,9 +477,8 @@ namespace LanteNor.Controls.Chiffrier {
             // cells.
             if (this.SelectedRows.Count > 0)
             {
-                foreach (DataGridViewRow currentRow in this.SelectedRows)
+                foreach (DataGridViewRow r in this.SelectedRows)
                 {
-                    DataGridViewRow r = (DataGridViewRow)currentRow;
                     // The new-row placeholder has no bound item and is never removed.
                     if (!r.IsNewRow)
                     {
@@ -1641,7 +1640,7 @@ namespace LanteNor.Controls.Chiffrier {
                 object newValue = null;
                 if (!String.IsNullOrEmpty(comboBoxColumn.DisplayMember))
                 {
-                    string displayMember = ((DataGridViewComboBoxColumn)cell.OwningColumn).DisplayMember;
+                    string displayMember = comboBoxColumn.DisplayMember;
                     PropertyInfo pi = comboBoxColumn.Items[0].GetType().GetProperty(displayMember);
                     // The item is matched on its DisplayMember property, read by reflection from
                     // the type of the first item. First throws when no item matches, and the
@@ -1660,7 +1659,7 @@ namespace LanteNor.Controls.Chiffrier {
                     cell.Value = newValue;
                     return;
                 }
-                string valueMemberName = ((DataGridViewComboBoxColumn)cell.OwningColumn).ValueMember;
+                string valueMemberName = comboBoxColumn.ValueMember;
                 PropertyInfo pivalue = newValue.GetType().GetProperty(valueMemberName);
                 cell.Value = pivalue.GetValue(newValue, null);
 
@@ -1718,10 +1717,8 @@ namespace LanteNor.Controls.Chiffrier {
             foreach (string sLigne in sLignes)
             {
                 string[] sCellules = sLigne.Split('\t');
-                string[] sTable = sCellules;
-                sTable = sCellules;
-                if (NbColonne < sTable.Length)
-                    NbColonne = sTable.Length;
+                if (NbColonne < sCellules.Length)
+                    NbColonne = sCellules.Length;
             }
             NbLine = sLignes.Length;
             if (sLignes[sLignes.Length - 1].Length <= 0)

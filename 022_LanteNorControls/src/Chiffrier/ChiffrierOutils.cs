@@ -65,15 +65,15 @@ namespace LanteNor.Controls.Chiffrier
             // and not its text.
             if (ctrl is UnitTextbox)
             {
-                result = (double)((UnitTextbox)ctrl).ValueInBaseUnit;
+                result = ((UnitTextbox)ctrl).ValueInBaseUnit;
             }
             else if (ctrl is TextBox)
             {
-                result = (string)((TextBox)ctrl).Text;
+                result = ((TextBox)ctrl).Text;
             }
             else if (ctrl is CheckBox)
             {
-                result = (bool)((CheckBox)ctrl).Checked;
+                result = ((CheckBox)ctrl).Checked;
             }
             else if (ctrl is ComboBox)
             {

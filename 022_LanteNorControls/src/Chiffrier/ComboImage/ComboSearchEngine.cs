@@ -65,10 +65,10 @@ namespace LanteNor.Controls.Chiffrier.ComboImage
             {
                 // Only the first digit run of each item counts. A run too large for an int makes
                 // int.Parse throw OverflowException.
-                var ree = Regex.Match(item.ToString(), @"\d+");
-                if (ree.Success)
+                var numberMatch = Regex.Match(item.ToString(), @"\d+");
+                if (numberMatch.Success)
                 {
-                    var itVal = int.Parse(ree.Value);
+                    var itVal = int.Parse(numberMatch.Value);
                     if (itVal == pattern)
                         return item;
                 }

@@ -39,7 +39,7 @@ namespace LanteNor.Controls.Chiffrier.ComboTreeView
                 CustomTreeViewItemFactory.generate_Tree_ComboTreeViewItem(_items), root, imageRegistry);
 
             _treeView = new TreeView();
-            _treeView.ImageList = imageRegistry.getIamgeList();
+            _treeView.ImageList = imageRegistry.getImageList();
             foreach (TreeNode node in root.Nodes.Cast<TreeNode>().ToList())
             {
                 root.Nodes.Remove(node);

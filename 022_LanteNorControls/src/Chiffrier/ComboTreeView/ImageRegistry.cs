@@ -37,7 +37,7 @@ namespace LanteNor.Controls.Chiffrier.ComboTreeView
         /// <summary>
         /// Obtient la liste des images enregistrées.
         /// </summary>
-        public ImageList getIamgeList()
+        public ImageList getImageList()
         {
             return imageList;
         }
