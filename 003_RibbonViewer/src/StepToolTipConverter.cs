@@ -13,18 +13,18 @@ namespace RibbonViewer
         /// </summary>
         public object Convert(object[] value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            var check1 = value[0] as string;
-            var check2 = value[1] as string;
-            var check3 = value[2] as bool?;
+            var title = value[0] as string;
+            var disablingInformation = value[1] as string;
+            var isEnabled = value[2] as bool?;
 
             // A null or non-bool flag falls through to the second text.
-            if (check3 != null && (bool)check3)
+            if (isEnabled != null && (bool)isEnabled)
             {
-                return (check1 == null) ? string.Empty : check1;
+                return (title == null) ? string.Empty : title;
             }
             else
             {
-                return (check2 == null) ? string.Empty : check2;
+                return (disablingInformation == null) ? string.Empty : disablingInformation;
             }
         }
 

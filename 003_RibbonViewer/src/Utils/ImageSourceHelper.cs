@@ -27,7 +27,7 @@ namespace RibbonViewer.Utils
         /// </summary>
         public static ImageSource CreateImageSourceFromUri(Uri uri)
         {
-            return (ImageSource)BitmapFrame.Create(uri);
+            return BitmapFrame.Create(uri);
         }
 
         public static ImageSource ExtractImage(this Uri uri)

@@ -15,10 +15,10 @@ namespace RibbonViewer.View
         /// </summary>
         public static void AddDocumentWindow(this DockSite docksite, DocumentWindow firstWindow, params DocumentWindow[] window)
         {
-            var windws = new List<DocumentWindow>(window);
-            windws.Reverse();
+            var windows = new List<DocumentWindow>(window);
+            windows.Reverse();
 
-            foreach (var item in windws)
+            foreach (var item in windows)
             {
                 item.DockSite = docksite;
                 item.Document(WindowOpenMethod.OnScreen);
@@ -31,7 +31,7 @@ namespace RibbonViewer.View
         /// <summary>
         /// Only a null check; an empty Guid still passes.
         /// </summary>
-        static Predicate<Guid?> IsNotNullOrEmpty
+        static Predicate<Guid?> IsNotNull
         {
             get
             {
@@ -57,7 +57,7 @@ namespace RibbonViewer.View
         {
             e.Handled = true;
 
-            e.CanExecute = (e.Parameter as Guid?).IsNotNullAnd(IsNotNullOrEmpty);
+            e.CanExecute = (e.Parameter as Guid?).IsNotNullAnd(IsNotNull);
         }
     }
 }
