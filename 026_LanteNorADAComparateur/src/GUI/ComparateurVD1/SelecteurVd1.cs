@@ -120,60 +120,60 @@ namespace LanteNor.ADAComparateur.GUI.ComparateurVD1
 
 		private void InitColumns()
 		{
-			foreach (DataGridViewColumn column2 in this._spreadSheetSupports.Columns)
+			foreach (DataGridViewColumn column in this._spreadSheetSupports.Columns)
 			{
-				column2.SortMode = DataGridViewColumnSortMode.Programmatic;
+				column.SortMode = DataGridViewColumnSortMode.Programmatic;
 			}
 			foreach (DataGridViewColumn column in this._spreadSheetDesignAcier.Columns)
 			{
 				column.SortMode = DataGridViewColumnSortMode.Programmatic;
 			}
 			UnitCollection groupUnite = UnitContainer.Instance.GetUnitGroup("Force");
-			UnitCollection units2 = UnitContainer.Instance.GetUnitGroup("LinearWeight");
-			UnitCollection units3 = UnitContainer.Instance.GetUnitGroup("Percentage");
-			UnitCollection units4 = UnitContainer.Instance.GetUnitGroup("Length");
+			UnitCollection linearWeightUnits = UnitContainer.Instance.GetUnitGroup("LinearWeight");
+			UnitCollection percentageUnits = UnitContainer.Instance.GetUnitGroup("Percentage");
+			UnitCollection lengthUnits = UnitContainer.Instance.GetUnitGroup("Length");
 			this.Mem_numero.SortMode = DataGridViewColumnSortMode.Automatic;
 			this.Mem_numero.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
 			this.Mem_numero.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
 			// The units chosen here fix what every grid column shows; moment columns reuse the
 			// force-per-length group.
 			groupUnite.SetCurrentUnit("KiloNewton");
-			units2.SetCurrentUnit("KiloNewtonByMeter");
-			units3.SetCurrentUnit("Percentage");
-			units4.SetCurrentUnit("Meter");
-			this.Mem_momentAxeFortMax.GroupeUnites = units2;
-			this.Mem_momentAxeFortMin.GroupeUnites = units2;
-			this.Mem_momentAxeFaibleMax.GroupeUnites = units2;
-			this.Mem_momentAxeFaibleMin.GroupeUnites = units2;
+			linearWeightUnits.SetCurrentUnit("KiloNewtonByMeter");
+			percentageUnits.SetCurrentUnit("Percentage");
+			lengthUnits.SetCurrentUnit("Meter");
+			this.Mem_momentAxeFortMax.GroupeUnites = linearWeightUnits;
+			this.Mem_momentAxeFortMin.GroupeUnites = linearWeightUnits;
+			this.Mem_momentAxeFaibleMax.GroupeUnites = linearWeightUnits;
+			this.Mem_momentAxeFaibleMin.GroupeUnites = linearWeightUnits;
 			this.Mem_cisaillementAxeFortMax.GroupeUnites = groupUnite;
 			this.Mem_cisaillementAxeFortMin.GroupeUnites = groupUnite;
 			this.Mem_cisaillementAxeFaibleMax.GroupeUnites = groupUnite;
 			this.Mem_cisaillementAxeFaibleMin.GroupeUnites = groupUnite;
 			this.Mem_axialMax.GroupeUnites = groupUnite;
 			this.Mem_axialMin.GroupeUnites = groupUnite;
-			this.Mem_torsionMax.GroupeUnites = units2;
-			this.Mem_torsionMin.GroupeUnites = units2;
-			this.MEM_Position.GroupeUnites = units4;
+			this.Mem_torsionMax.GroupeUnites = linearWeightUnits;
+			this.Mem_torsionMin.GroupeUnites = linearWeightUnits;
+			this.MEM_Position.GroupeUnites = lengthUnits;
 			this.SUP_reactionXMax.GroupeUnites = groupUnite;
 			this.SUP_reactionXMin.GroupeUnites = groupUnite;
 			this.SUP_reactionYMax.GroupeUnites = groupUnite;
 			this.SUP_reactionYMin.GroupeUnites = groupUnite;
 			this.SUP_reactionZMax.GroupeUnites = groupUnite;
 			this.SUP_reactionZMin.GroupeUnites = groupUnite;
-			this.SUP_momentXMax.GroupeUnites = units2;
-			this.SUP_momentXMin.GroupeUnites = units2;
-			this.SUP_momentYMax.GroupeUnites = units2;
-			this.SUP_momentYMin.GroupeUnites = units2;
-			this.SUP_momentZMax.GroupeUnites = units2;
-			this.SUP_momentZMin.GroupeUnites = units2;
-			this.DESA_capDesignMax.GroupeUnites = units3;
-			this.DESA_capDesignMin.GroupeUnites = units3;
-			this.DESA_capDesignShearMax.GroupeUnites = units3;
-			this.DESA_capDesignShearMin.GroupeUnites = units3;
-			this.DESA_fSCMax.GroupeUnites = units3;
-			this.DESA_fSCMin.GroupeUnites = units3;
-			this.DESA_fSCShearMax.GroupeUnites = units3;
-			DESA_fSCShearMin.GroupeUnites = units3;
+			this.SUP_momentXMax.GroupeUnites = linearWeightUnits;
+			this.SUP_momentXMin.GroupeUnites = linearWeightUnits;
+			this.SUP_momentYMax.GroupeUnites = linearWeightUnits;
+			this.SUP_momentYMin.GroupeUnites = linearWeightUnits;
+			this.SUP_momentZMax.GroupeUnites = linearWeightUnits;
+			this.SUP_momentZMin.GroupeUnites = linearWeightUnits;
+			this.DESA_capDesignMax.GroupeUnites = percentageUnits;
+			this.DESA_capDesignMin.GroupeUnites = percentageUnits;
+			this.DESA_capDesignShearMax.GroupeUnites = percentageUnits;
+			this.DESA_capDesignShearMin.GroupeUnites = percentageUnits;
+			this.DESA_fSCMax.GroupeUnites = percentageUnits;
+			this.DESA_fSCMin.GroupeUnites = percentageUnits;
+			this.DESA_fSCShearMax.GroupeUnites = percentageUnits;
+			DESA_fSCShearMin.GroupeUnites = percentageUnits;
 		}
 		#endregion
 
@@ -247,7 +247,6 @@ namespace LanteNor.ADAComparateur.GUI.ComparateurVD1
 			string processedFile = "";
 			try
 			{
-				bool bReturn = false;
 				foreach (string sItem in items)
 				{
 					processedFile = sItem;
@@ -285,21 +284,20 @@ namespace LanteNor.ADAComparateur.GUI.ComparateurVD1
 					}
 					if (File.Exists(vr1File))
 					{
-						OdbcConnection con3 = ComparateurApplication.Current.DatabaseFacade.OpenConnection(vr1File);
+						OdbcConnection vr1Connection = ComparateurApplication.Current.DatabaseFacade.OpenConnection(vr1File);
 						// The envelope ID is concatenated into the query text; it comes from the
 						// envelope combo box and is always an integer.
-						ComparateurApplication.Current.DatabaseFacade.FillDataset("SELECT ID_MEM, Type, z, Mx, My, Vy, Vx, Nz, Tz FROM ENV_RES_MEMB", " WHERE ID_COMENV = " + this._enveloppecourante + " ORDER BY ID_MEM, Z ", con3, sDocument, 0, false);
-						ComparateurApplication.Current.DatabaseFacade.FillDataset("SELECT nID, fCapDesign, fCapDesignShear, fFSC, fFCSShear FROM RES_DESIGN_ACIER", " ORDER BY nID ", con3, sDocument, 5, false);
-						ComparateurApplication.Current.DatabaseFacade.FillDataset("SELECT nID, fu, fv FROM ENV_RES_NO", " WHERE nIDCombin = " + this._enveloppecourante + " ORDER BY nID", con3, sDocument, 1, false);
-						ComparateurApplication.Current.DatabaseFacade.FillDataset("SELECT ID_NO, ID_COMENV, Type, Rx, Ry, Rz, Mx, My, Mz FROM ENV_RES_SUPPORT", " WHERE ID_COMENV = " + this._enveloppecourante + " ORDER BY ID_NO", con3, sDocument, 4, false);
-						con3.Close();
+						ComparateurApplication.Current.DatabaseFacade.FillDataset("SELECT ID_MEM, Type, z, Mx, My, Vy, Vx, Nz, Tz FROM ENV_RES_MEMB", " WHERE ID_COMENV = " + this._enveloppecourante + " ORDER BY ID_MEM, Z ", vr1Connection, sDocument, 0, false);
+						ComparateurApplication.Current.DatabaseFacade.FillDataset("SELECT nID, fCapDesign, fCapDesignShear, fFSC, fFCSShear FROM RES_DESIGN_ACIER", " ORDER BY nID ", vr1Connection, sDocument, 5, false);
+						ComparateurApplication.Current.DatabaseFacade.FillDataset("SELECT nID, fu, fv FROM ENV_RES_NO", " WHERE nIDCombin = " + this._enveloppecourante + " ORDER BY nID", vr1Connection, sDocument, 1, false);
+						ComparateurApplication.Current.DatabaseFacade.FillDataset("SELECT ID_NO, ID_COMENV, Type, Rx, Ry, Rz, Mx, My, Mz FROM ENV_RES_SUPPORT", " WHERE ID_COMENV = " + this._enveloppecourante + " ORDER BY ID_NO", vr1Connection, sDocument, 4, false);
+						vr1Connection.Close();
 					}
 					else
 					{
 						string message = string.Format(Resources.ERROR_MESSAGE_ANALYSE, sItem);
 						MessageBox.Show( message, "Advance Design America", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-						bReturn = false;
-						return bReturn;
+						return false;
 
 					}
 
@@ -307,11 +305,10 @@ namespace LanteNor.ADAComparateur.GUI.ComparateurVD1
 					{
 						// Extracted files are removed only after both queries have run, since the
 						// connections read them directly from disk.
-						this.Createvdz(vdFile, vr1File, Path.Combine(this._filePath, sDocument), this._filePath);
+						this.DeleteExtractedFiles(vdFile, vr1File, Path.Combine(this._filePath, sDocument), this._filePath);
 					}
 				}
-				bReturn = true;
-				return bReturn;
+				return true;
 			}
 			catch (Exception exception1)
 			{
@@ -319,12 +316,11 @@ namespace LanteNor.ADAComparateur.GUI.ComparateurVD1
 				{
 					// On failure the extracted files of the archive being processed are still
 					// deleted, so a bad read leaves no unpacked copies behind.
-					this.Createvdz(vdFile, vr1File, Path.Combine(this._filePath, sDocument), this._filePath);
+					this.DeleteExtractedFiles(vdFile, vr1File, Path.Combine(this._filePath, sDocument), this._filePath);
 				}
 				string message = string.Format(Resources.ERROR_FILE, exception1.Message);
 				MessageBox.Show( message, "Advance Design America", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				bool bReturn2 = false;
-				return bReturn2;
+				return false;
 			}
 		}
 
@@ -1057,9 +1053,9 @@ namespace LanteNor.ADAComparateur.GUI.ComparateurVD1
 			// "2".
 			var orderedItems = items.OrderBy(col => col.Numero).ThenBy(col => col.Position);
 			ListeMembrures.Clear();
-			foreach (var maGrid in orderedItems)
+			foreach (var membrure in orderedItems)
 			{
-				ListeMembrures.Add((ComparaisonMembrure)maGrid);
+				ListeMembrures.Add(membrure);
 			}
 
 		}
@@ -1186,12 +1182,12 @@ namespace LanteNor.ADAComparateur.GUI.ComparateurVD1
 				|| target.StartsWith(basePath + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase);
 		}
 
-		private void Createvdz(string vd1Topack, string vr1Topack, string fileName, string unpackDirectory)
+		private void DeleteExtractedFiles(string vd1File, string vr1File, string fileName, string unpackDirectory)
 		{
 			// Deletes the files extracted from a packed archive once they have been read; the
 			// archive itself is left untouched.
-			File.Delete(vd1Topack);
-			File.Delete(vr1Topack);
+			File.Delete(vd1File);
+			File.Delete(vr1File);
 
 
 		}
