@@ -208,7 +208,7 @@ namespace LanteNor.ADABatchAnalyse
                 return;
             }
             // Replaces any accumulated folder list with exactly the checked paths.
-            m_vDocument = SelectedFiles.Cast<ListViewItem>().Select(item => item.Text).ToList();
+            m_vDocument = SelectedFiles.Select(item => item.Text).ToList();
             // Uses the position, not _id; these agree only because items are added in id order 0,
             // 1, 2.
             this.Argument = cboArgument.SelectedIndex;

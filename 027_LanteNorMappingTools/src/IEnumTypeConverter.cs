@@ -12,8 +12,7 @@ namespace LanteNor.MappingTools
             // type.
             if (source == null) return default(T);
 
-            var result = (T)(object)Enum.Parse(source, typeof(T));
-            return result;
+            return (T)(object)Enum.Parse(source, typeof(T));
         }
     }
 }

@@ -578,7 +578,7 @@ namespace AdvanceShape
 			double Jt = _inertiaUOM.ConvertToBaseUnit(calculator.Jt);
 			
 			double area = _areaUOM.ConvertToBaseUnit(calculator.Area);
-			double Professionalperimeter = _linearUOM.ConvertToBaseUnit(polyMesh.CalculatePerimeter());
+			double perimeter = _linearUOM.ConvertToBaseUnit(polyMesh.CalculatePerimeter());
 			SectionCustomADA section = new SectionCustomADA("");
 			section.B1 = (float)leftfiber;
 			section.B2 = (float)rightfiber;
@@ -586,7 +586,7 @@ namespace AdvanceShape
 			section.Dinf = (float)botfiber;
 			// The reference point passed here is the pair of left and bottom fibre distances,
 			// which places it at the centroid measured from the lower left bound of the section.
-			section.SetMechanicalProperties(area, Ixc, Iyc, Professionalperimeter, new Point2D(leftfiber,botfiber));
+			section.SetMechanicalProperties(area, Ixc, Iyc, perimeter, new Point2D(leftfiber,botfiber));
 			// Shear ratios are area over shear area; a shear area of zero gives infinity rather
 			// than an exception, since these are doubles.
 			section.SetWarpingProperties(Jt, new Point2D(xo, yo), Cw, area/ShearAreaX, area/ShearAreaY);
