@@ -27,7 +27,7 @@ namespace LanteNor.Controls.Chiffrier.ComboTreeView {
             WindowsFormsCustomTreeview.Custom_Treeview customTreeView = null;
             // A new window is built on every open, using the tree set through setTreeView; if that
             // was never called it gets null.
-            customTreeView = new WindowsFormsCustomTreeview.Custom_Treeview((Control)this, this.treeView);
+            customTreeView = new WindowsFormsCustomTreeview.Custom_Treeview(this, this.treeView);
 
             if (this.SelectedText != null && !this.SelectedText.Equals(String.Empty)) {
                 // When the current text no longer exists in the tree, the text is cleared and the
