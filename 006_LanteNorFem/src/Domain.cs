@@ -145,7 +145,7 @@ namespace LanteNor.Fem
 			{
 				// Steps are numbered from 1, so index Number is the next step. Its RequiresNewLhs
 				// decides whether the matrix is rebuilt.
-				TimeStep nplus1 = (TimeStep)_timeIntegrationScheme.TimeSteps[stepN.Number];
+				TimeStep nplus1 = _timeIntegrationScheme.TimeSteps[stepN.Number];
 				if (nplus1.RequiresNewLhs()) { _linearSystem.UpdateYourself(); }
 				else { _linearSystem.UpdateYourselfExceptLhs(); }
 			}

@@ -17,7 +17,7 @@ namespace LanteNor.Fem.Elements
 			DoubleArray coords = new DoubleArray(_nodeList.Count * 2);
 			for (int j = 0; j < _nodeList.Count; j++)
 			{
-				Node nodeJ = (Node)_nodeList[j];
+				Node nodeJ = _nodeList[j];
 				coords[2 * j] = nodeJ.Coordinates[0]; coords[2 * j + 1] = nodeJ.Coordinates[1];
 			}
 

@@ -130,7 +130,7 @@ namespace LanteNor.Fem.Interpolation
                 {
                     if (elem.IsNodeAvailable(i))
                     {
-                        _interpolFunctions[nelem++] = (Polynomial)interpolationPolynomial[i - 1];
+                        _interpolFunctions[nelem++] = interpolationPolynomial[i - 1];
                     }
                 }
                 return _interpolFunctions;
