@@ -645,7 +645,7 @@ namespace LanteNor.Cad.Display
 
             //drawing handle points
             foreach (HandleSh handle in Drawing.Selection.Handles)
-                Draw((NodeSh)handle);
+                Draw(handle);
 
             // A new screen Graphics is made on every call and released after drawing.
             using (Graphics screen = this.CreateGraphics())
@@ -666,7 +666,7 @@ namespace LanteNor.Cad.Display
                 Draw(shape);
             }
             foreach (HandleSh handle in Drawing.Selection.Handles)
-                Draw((NodeSh)handle);
+                Draw(handle);
 
             foreach (Shape shape in Drawing.ConstructionShapes.Shapes)
             {
@@ -720,7 +720,7 @@ namespace LanteNor.Cad.Display
 
         protected override void OnDrawingChanged(DrawingEventArgs e)
         {
-            if(e.OldDrawing as Drawing !=null)
+            if(e.OldDrawing !=null)
             {
                 // Handlers are unhooked from the old drawing, so a replaced drawing no longer
                 // triggers renders here.
@@ -731,7 +731,7 @@ namespace LanteNor.Cad.Display
                 e.OldDrawing.ConstructionShapeModified -= Drawing_ConstructionShapeModified;
             }
 
-            if (e.NewDrawing as Drawing != null)
+            if (e.NewDrawing != null)
             {
                 e.NewDrawing.ShapeAdded += Drawing_ShapeAdded;
                 e.NewDrawing.ShapeRemoved += Drawing_ShapeRemoved;

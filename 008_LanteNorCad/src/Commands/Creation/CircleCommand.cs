@@ -40,7 +40,7 @@ namespace LanteNor.Cad.Commands.Creation
         {
             // Points are read past the typed keywords (Radius, Diameter) that the history also holds.
             Point3D ptFirst = GetQueuedPoint(0);
-            Point3D ptSecond = (Point3D)ptMousePos;
+            Point3D ptSecond = ptMousePos;
             double fRadius = (ptSecond - ptFirst).Length;
             cmdI.Drawing.ConstructionShapes.Set(new EllipseSh(ptFirst, fRadius));
         }
@@ -48,7 +48,7 @@ namespace LanteNor.Cad.Commands.Creation
         public void MouseMoveCenDia(CommandInterface cmdI, Point3D ptMousePos)
         {
             Point3D ptFirst = GetQueuedPoint(0);
-            Point3D ptSecond = (Point3D)ptMousePos;
+            Point3D ptSecond = ptMousePos;
             // In diameter mode the distance to the cursor is the full diameter, so it is halved; a
             // centre at (0,0) with the cursor at (10,0) gives radius 5.
             double fRadius = (ptSecond - ptFirst).Length / 2;
@@ -58,7 +58,7 @@ namespace LanteNor.Cad.Commands.Creation
         protected override void MouseMoveLine(CommandInterface cmdI, Point3D ptMousePos)
         {
             Point3D ptFirst = (Point3D)_historyInput[_historyInput.Count - 1];
-            Point3D ptSecond = (Point3D)ptMousePos;
+            Point3D ptSecond = ptMousePos;
             LineSh line = new LineSh(ptFirst, ptSecond);
             cmdI.Drawing.ConstructionShapes.Set(line);
         }
@@ -69,14 +69,14 @@ namespace LanteNor.Cad.Commands.Creation
             // The earlier point comes from two entries back and is passed first, keeping the same
             // point order as Add3P.
             Point3D ptSecond = (Point3D)_historyInput[_historyInput.Count - 2];
-            Point3D ptThird = (Point3D)ptMousePos;
+            Point3D ptThird = ptMousePos;
             cmdI.Drawing.ConstructionShapes.Set(ComputeCircle3P(ptSecond, ptFirst, ptThird));
         }
 
         public void MouseMove2P(CommandInterface cmdI, Point3D ptMousePos)
         {
             Point3D ptFirst = (Point3D)_historyInput[_historyInput.Count - 1];
-            Point3D ptSecond = (Point3D)ptMousePos;
+            Point3D ptSecond = ptMousePos;
             // The two points are ends of a diameter; (0,0) and (6,8) give centre (3,4) and radius
             // 5.
             double fRadius = (ptSecond - ptFirst).Length / 2;
