@@ -177,7 +177,7 @@ namespace LanteNor.ViewportGL
                 // is given and returns that same mesh.
                 MeshEx entity = this.GetEntity(sh as PolygonListSh);
 
-                result.Add(ExtrudeEntite(ref step, entity as MeshEx));
+                result.Add(ExtrudeEntite(ref step, entity));
 
                 // Before the next pair, the section is moved by the offset from this pair's start
                 // to the next pair's start. This changes sh.Points in place, and the total shift
@@ -282,7 +282,7 @@ namespace LanteNor.ViewportGL
             if (text == null)
                 return null;
 
-            AlignedDim ret = new AlignedDim(_viewport.Plane, Tools.Transforme(dim.Points[0]), Tools.Transforme(dim.Points[1]), Tools.Transforme(text.Position), (double)text.Police.Height);
+            AlignedDim ret = new AlignedDim(_viewport.Plane, Tools.Transforme(dim.Points[0]), Tools.Transforme(dim.Points[1]), Tools.Transforme(text.Position), text.Police.Height);
             ret.Color = dim.Attribs.ColorBorder;
             ret.FormatString = dim.Label;
             return ret;

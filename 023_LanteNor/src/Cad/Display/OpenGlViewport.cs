@@ -1064,9 +1064,8 @@ namespace LanteNor.Cad.Display
                     if (!_draggingHandle)
                     {
                         //Détection si on clique sur un handle séléctionné (recherche dans tous les handles du drawing)
-                        foreach (var it in _drawing.Selection.Handles)
+                        foreach (var handle in _drawing.Selection.Handles)
                         {
-                            var handle = it as HandleSh;
                             if (IsClicked(handle, e.Location))
                             {
                                 _selectedHandle = handle;
