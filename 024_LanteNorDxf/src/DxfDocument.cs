@@ -334,11 +334,11 @@ namespace LanteNor.Dxf
                         // Every code of one entity lands in one slot. A code repeated within an
                         // entity keeps only its last value, except for the LWPOLYLINE vertices
                         // picked up below.
-                        _groupIntTable[_groupCode] = (short)_groupInt;
+                        _groupIntTable[_groupCode] = _groupInt;
                         break;
                     case GroupCodeValueType.Double: 
                     case GroupCodeValueType.DoublePoint: 
-                        _groupDblTable[_groupCode] = (double)_groupDbl;
+                        _groupDblTable[_groupCode] = _groupDbl;
                         break;
                     case GroupCodeValueType.String256:
                     case GroupCodeValueType.String2049:

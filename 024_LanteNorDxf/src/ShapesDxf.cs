@@ -332,10 +332,10 @@ namespace LanteNor.Dxf
 			_relXScaleFactor = 1.0;
 			_obliqueAngle = 0.0;
 			_textStyleName = "Standard";
-			_textGenerationFlags = (short)0;
-			_horizTextJustification = (short)0;
+			_textGenerationFlags = 0;
+			_horizTextJustification = 0;
 			_extrusionDir = new Point3D(0.0, 0.0, 1.0);
-			_vertTextJustification = (short)0;
+			_vertTextJustification = 0;
 		}
 
 		/// <summary>
