@@ -53,8 +53,7 @@ namespace LanteNor.TriangleNet
             }
 
             Point2D p = poly2.GetPointInside();
-            PointTN ptReturn = new PointTN(p.X, p.Y);
-            return ptReturn;
+            return new PointTN(p.X, p.Y);
         }
     }
 }

@@ -391,8 +391,7 @@ abstract public class Element : FemComponent {
     
     public DoubleArray ComputeStaticRhsAt(TimeStep stepN)
     {
-        DoubleArray f = ComputeLoadVectorAt(stepN);
-        return f;
+        return ComputeLoadVectorAt(stepN);
     }
     
     virtual protected DoubleMatrix ComputeStiffnessMatrix() {

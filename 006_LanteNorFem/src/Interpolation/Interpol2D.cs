@@ -120,8 +120,7 @@ using LanteNor.Fem.Polynomials;
             double gaussThickness = _element.Material.Give('t');
 
             // Compute the volume around the point
-            double dV  = detJ * gaussWeight  * gaussThickness;
-            return dV;
+            return detJ * gaussWeight  * gaussThickness;
         }
 
         /// <summary>

@@ -73,8 +73,7 @@ internal abstract class Interpol3D : Interpol
         // The absolute value keeps the volume positive even when the node numbering makes the
         // Jacobian negative.
         double determ       = Math.Abs ( aJac.GiveDeterminant() );  
-        double voLume       = determ * aGaussPoint.Weight;
-        return voLume;
+        return determ * aGaussPoint.Weight;
     }
     
     public override PolynomialMatrix JacobianMatrix

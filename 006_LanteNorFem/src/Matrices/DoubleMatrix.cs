@@ -126,8 +126,7 @@ namespace LanteNor.Fem.Matrices
                 double det    = GiveDeterminant();
                 DoubleMatrix comat = GiveComatrix();
                 DoubleMatrix adj = comat.GiveTransposition();
-                DoubleMatrix t = adj.Over(det);
-                return t;
+                return adj.Over(det);
             }
             return invMtrx;
         }
