@@ -133,8 +133,7 @@ namespace LanteNor.Cad.Commands
                 s = s.Remove(s.Length - 7);
                 s = s + "Help";
                 // ResourceManager returns null when the key is missing, so Help can be null.
-                s = CommandHelpText.ResourceManager.GetString(s);
-                return s;
+                return CommandHelpText.ResourceManager.GetString(s);
             }
         }
         /// <summary>

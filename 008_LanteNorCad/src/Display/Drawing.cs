@@ -190,8 +190,7 @@ namespace LanteNor.Cad.Display
         {
             get
             {
-                bool aResult = _undoContainer.ChangeCount == 0;
-                return aResult;
+                return _undoContainer.ChangeCount == 0;
             }
         }
 

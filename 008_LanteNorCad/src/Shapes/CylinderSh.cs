@@ -56,8 +56,7 @@ namespace LanteNor.Cad.Shapes
         /// </summary>
         public override Shape Clone()
         {
-            var edt = new CylinderSh(_radius, _center1, _center2) { Attribs = Attribs };
-            return edt;
+            return new CylinderSh(_radius, _center1, _center2) { Attribs = Attribs };
         }
 
         #endregion

@@ -109,8 +109,7 @@ namespace LanteNor.Cad.Shapes
         /// </summary>
         public override System.Collections.Generic.List<HandleSh> CreateHandles()
         {
-            List<HandleSh> handles = new List<HandleSh>();
-            return handles;
+            return new List<HandleSh>();
         }
 
         public override List<Shape> Explode()
