@@ -160,7 +160,7 @@ namespace LanteNor.Cad.Shapes
         public override Shape Clone()
             {
             // Only center, start and sweep go into the clone; the start angle follows from them.
-            ArcSh cloned = new ArcSh(Points[0], Points[1], _sweepAngle);
+            ArcSh cloned = new ArcSh(Points[CenterIndex], Points[StartIndex], _sweepAngle);
             cloned.Attribs=new ShapeAttributes (Attribs);
             return cloned;
             }
@@ -286,8 +286,8 @@ namespace LanteNor.Cad.Shapes
             _handleList = new ShapeList();
             List<HandleSh> handles;
             handles = new List<HandleSh> ();
-            handles.Add (new MoveHandleSh ( this, Points [0]));
-            handles.Add (new StretchHandleSh (this, 1));
+            handles.Add (new MoveHandleSh ( this, Points [CenterIndex]));
+            handles.Add (new StretchHandleSh (this, StartIndex));
             foreach (HandleSh handle in handles)
                 {
                 _handleList.Add (handle);
