@@ -1,211 +1,249 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Linq;
-using System.Windows.Forms;
-
-using LanteNor.BaseClasses;
-using LanteNor.BaseClasses.Collections;
-using LanteNor.BaseClasses.EnumType;
-using LanteNor.Units;
-using LanteNor.Controls.Chiffrier;
-using LanteNor.ADAGTower.Modele;
-
 namespace LanteNor.ADAGTower
 {
-    /// <summary>
-    /// UserControl affichant le contenu de la collection des ancrages de la tour.
-    /// </summary>
-    internal partial class AncragesTable : UserControl, TowerGenerator.GUI.ITableComponent
+    partial class AncragesTable
     {
-        #region Événements
-
-        /// <summary>Événement levé lors du changement de sélection d'une rangée.</summary>
-        internal event EventHandler<ObjectSelectionArgs> AncrageSelectionChanged;
-
-        #endregion
-
-        #region Constructeur
-
-        /// <summary>
-        /// Constructeur par défaut.
+        #region WindowsDesigner generated code
+        /// <summary> 
+        /// Required designer variable.
         /// </summary>
-        internal AncragesTable()
-        {
-            this.InitializeComponent();
-            this.InitColumns();
-           
-            this._spreadSheet.NonDuplicatableColumn.Add(new DefaultDuplicationRule(this._ancrageColumnName));
-            this._spreadSheet.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(_spreadSheet_EditingControlShowing);
+        private System.ComponentModel.IContainer components = null;
 
-
-            this._spreadSheet.Dock = DockStyle.Fill;
-
-            PropertyDescriptor descriptor = this.ancrageBindingSource.GetItemProperties(null)[this._ancrageColumnName.DataPropertyName];
-            this._spreadSheet.AddComparer(new AlphaNumComparer<TourAncrage>(descriptor, ListSortDirection.Ascending));
-            SpreadsheetStyle.Apply(this._spreadSheet);
-
-            this._spreadSheet.DefaultValuesNeeded += new DataGridViewRowEventHandler(_spreadSheet_DefaultValuesNeeded);
-        }
-
-        private void _spreadSheet_DefaultValuesNeeded(Object sender, DataGridViewRowEventArgs e)
-        {
-            DataGridViewCell _nameCell = e.Row.Cells[this._ancrageColumnName.Index];            
-            _nameCell.Value = this.NextDefaultRowID();
-        }
-
-        private String NextDefaultRowID()
-        {
-            int buffer;
-            
-            IEnumerable<string> ids = from x in this.Ancrage.Select(x => x.Name)
-                        where x != null && Int32.TryParse(x, out buffer)
-                        select x;
-
-            int maxId = 0;
-            if (ids.Count() != 0)
-            {
-                maxId = ids.Max(x => Int32.Parse(x));
-            }
-            return (maxId + 1).ToString();
-        }
-
-        private void _spreadSheet_EditingControlShowing(Object sender, DataGridViewEditingControlShowingEventArgs e)
-        {
-            if (e.Control is TextBox && this._spreadSheet.Columns[0].Index == 0)
-                (e.Control as TextBox).MaxLength = 12;
-        }
-        #endregion
-
-        #region Methods
-
-        /// <summary>
-        /// Libère les ressources utilisées
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
         /// </summary>
-        protected override void Dispose(bool disposing)
+        private void InitializeComponent()
         {
-            if (disposing && (this.components != null))
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AncragesTable));
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            this._spreadSheet = new LanteNor.Controls.Chiffrier.CDChiffrier();
+            this._ancrageColumnName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this._ancrageColumnCoordonnees = new LanteNor.Controls.Chiffrier.CDComboBoxColumn();
+            this._ancrageColumnRayon = new LanteNor.Controls.CDEditBoxUniteColumn();
+            this._ancrageColumnAzimut = new LanteNor.Controls.CDEditBoxUniteColumn();
+            this._ancrageColumnCoordonneX = new LanteNor.Controls.CDEditBoxUniteColumn();
+            this._ancrageColumnCoordonneY = new LanteNor.Controls.CDEditBoxUniteColumn();
+            this._ancrageColumnElevationZ = new LanteNor.Controls.CDEditBoxUniteColumn();
+            this._ancrageColumnDeplacementRx = new LanteNor.Controls.Chiffrier.CDCheckBoxColumn();
+            this._ancrageColumnDeplacementRy = new LanteNor.Controls.Chiffrier.CDCheckBoxColumn();
+            this._ancrageColumnDeplacementRz = new LanteNor.Controls.Chiffrier.CDCheckBoxColumn();
+            this._ancrageColumnRotationMx = new LanteNor.Controls.Chiffrier.CDCheckBoxColumn();
+            this._ancrageColumnRotationMy = new LanteNor.Controls.Chiffrier.CDCheckBoxColumn();
+            this._ancrageColumnRotationMz = new LanteNor.Controls.Chiffrier.CDCheckBoxColumn();
+            this.ancrageBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this._spreadSheet)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ancrageBindingSource)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // _spreadSheet
+            // 
+            this._spreadSheet.AccessibleDescription = null;
+            this._spreadSheet.AccessibleName = null;
+            this._spreadSheet.ActionOnColumnLeftClick = LanteNor.Controls.Chiffrier.CDChiffrier.ActionOnColumnHeaderLeftClick.NoAction;
+            this._spreadSheet.ActionOnRowLeftClick = LanteNor.Controls.Chiffrier.CDChiffrier.ActionOnRowHeaderLeftClick.NoAction;
+            resources.ApplyResources(this._spreadSheet, "_spreadSheet");
+            this._spreadSheet.AutoGenerateColumns = false;
+            this._spreadSheet.BackgroundImage = null;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this._spreadSheet.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this._spreadSheet.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this._spreadSheet.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this._ancrageColumnName,
+            this._ancrageColumnCoordonnees,
+            this._ancrageColumnRayon,
+            this._ancrageColumnAzimut,
+            this._ancrageColumnCoordonneX,
+            this._ancrageColumnCoordonneY,
+            this._ancrageColumnElevationZ,
+            this._ancrageColumnDeplacementRx,
+            this._ancrageColumnDeplacementRy,
+            this._ancrageColumnDeplacementRz,
+            this._ancrageColumnRotationMx,
+            this._ancrageColumnRotationMy,
+            this._ancrageColumnRotationMz});
+            this._spreadSheet.DataSource = this.ancrageBindingSource;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this._spreadSheet.DefaultCellStyle = dataGridViewCellStyle2;
+            this._spreadSheet.DisplayLineNumber = true;
+            this._spreadSheet.DisplayNbOfLines = true;
+            this._spreadSheet.Font = null;
+            this._spreadSheet.Name = "_spreadSheet";
+            this._spreadSheet.Processing = false;
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this._spreadSheet.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
+            this._spreadSheet.RowTemplate.Height = 24;
+            this._spreadSheet.UseDoubleBuffering = false;
+            this._spreadSheet.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this._spreadSheet_CellValidated);
+            this._spreadSheet.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this._spreadSheet_RowsAdded);
+            this._spreadSheet.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this._spreadSheet_RowStateChanged);
+            // 
+            // _ancrageColumnName
+            // 
+            this._ancrageColumnName.DataPropertyName = "Name";
+            resources.ApplyResources(this._ancrageColumnName, "_ancrageColumnName");
+            this._ancrageColumnName.Name = "_ancrageColumnName";
+            // 
+            // _ancrageColumnCoordonnees
+            // 
+            this._ancrageColumnCoordonnees.DataPropertyName = "enumCoordonnees";
+            this._ancrageColumnCoordonnees.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            resources.ApplyResources(this._ancrageColumnCoordonnees, "_ancrageColumnCoordonnees");
+            this._ancrageColumnCoordonnees.Name = "_ancrageColumnCoordonnees";
+            this._ancrageColumnCoordonnees.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this._ancrageColumnCoordonnees.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            // 
+            // _ancrageColumnRayon
+            // 
+            this._ancrageColumnRayon.DataPropertyName = "Rayon";
+            this._ancrageColumnRayon.DefaultNullRepresentation = null;
+            this._ancrageColumnRayon.GroupeUnites = null;
+            resources.ApplyResources(this._ancrageColumnRayon, "_ancrageColumnRayon");
+            this._ancrageColumnRayon.Name = "_ancrageColumnRayon";
+            this._ancrageColumnRayon.NullValue = null;
+            this._ancrageColumnRayon.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this._ancrageColumnRayon.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            // 
+            // _ancrageColumnAzimut
+            // 
+            this._ancrageColumnAzimut.DataPropertyName = "Azimut";
+            this._ancrageColumnAzimut.DefaultNullRepresentation = null;
+            this._ancrageColumnAzimut.GroupeUnites = null;
+            resources.ApplyResources(this._ancrageColumnAzimut, "_ancrageColumnAzimut");
+            this._ancrageColumnAzimut.Name = "_ancrageColumnAzimut";
+            this._ancrageColumnAzimut.NullValue = null;
+            this._ancrageColumnAzimut.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            // 
+            // _ancrageColumnCoordonneX
+            // 
+            this._ancrageColumnCoordonneX.DataPropertyName = "CoordonneeX";
+            this._ancrageColumnCoordonneX.DefaultNullRepresentation = null;
+            this._ancrageColumnCoordonneX.GroupeUnites = null;
+            resources.ApplyResources(this._ancrageColumnCoordonneX, "_ancrageColumnCoordonneX");
+            this._ancrageColumnCoordonneX.Name = "_ancrageColumnCoordonneX";
+            this._ancrageColumnCoordonneX.NullValue = null;
+            this._ancrageColumnCoordonneX.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            // 
+            // _ancrageColumnCoordonneY
+            // 
+            this._ancrageColumnCoordonneY.DataPropertyName = "CoordonneeY";
+            this._ancrageColumnCoordonneY.DefaultNullRepresentation = null;
+            this._ancrageColumnCoordonneY.GroupeUnites = null;
+            resources.ApplyResources(this._ancrageColumnCoordonneY, "_ancrageColumnCoordonneY");
+            this._ancrageColumnCoordonneY.Name = "_ancrageColumnCoordonneY";
+            this._ancrageColumnCoordonneY.NullValue = null;
+            this._ancrageColumnCoordonneY.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            // 
+            // _ancrageColumnElevationZ
+            // 
+            this._ancrageColumnElevationZ.DataPropertyName = "Elevation";
+            this._ancrageColumnElevationZ.DefaultNullRepresentation = null;
+            this._ancrageColumnElevationZ.GroupeUnites = null;
+            resources.ApplyResources(this._ancrageColumnElevationZ, "_ancrageColumnElevationZ");
+            this._ancrageColumnElevationZ.Name = "_ancrageColumnElevationZ";
+            this._ancrageColumnElevationZ.NullValue = null;
+            this._ancrageColumnElevationZ.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this._ancrageColumnElevationZ.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            // 
+            // _ancrageColumnDeplacementRx
+            // 
+            this._ancrageColumnDeplacementRx.DataPropertyName = "Rx";
+            resources.ApplyResources(this._ancrageColumnDeplacementRx, "_ancrageColumnDeplacementRx");
+            this._ancrageColumnDeplacementRx.Name = "_ancrageColumnDeplacementRx";
+            this._ancrageColumnDeplacementRx.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            // 
+            // _ancrageColumnDeplacementRy
+            // 
+            this._ancrageColumnDeplacementRy.DataPropertyName = "Ry";
+            resources.ApplyResources(this._ancrageColumnDeplacementRy, "_ancrageColumnDeplacementRy");
+            this._ancrageColumnDeplacementRy.Name = "_ancrageColumnDeplacementRy";
+            this._ancrageColumnDeplacementRy.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            // 
+            // _ancrageColumnDeplacementRz
+            // 
+            this._ancrageColumnDeplacementRz.DataPropertyName = "Rz";
+            resources.ApplyResources(this._ancrageColumnDeplacementRz, "_ancrageColumnDeplacementRz");
+            this._ancrageColumnDeplacementRz.Name = "_ancrageColumnDeplacementRz";
+            this._ancrageColumnDeplacementRz.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            // 
+            // _ancrageColumnRotationMx
+            // 
+            this._ancrageColumnRotationMx.DataPropertyName = "Mx";
+            resources.ApplyResources(this._ancrageColumnRotationMx, "_ancrageColumnRotationMx");
+            this._ancrageColumnRotationMx.Name = "_ancrageColumnRotationMx";
+            this._ancrageColumnRotationMx.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            // 
+            // _ancrageColumnRotationMy
+            // 
+            this._ancrageColumnRotationMy.DataPropertyName = "My";
+            resources.ApplyResources(this._ancrageColumnRotationMy, "_ancrageColumnRotationMy");
+            this._ancrageColumnRotationMy.Name = "_ancrageColumnRotationMy";
+            this._ancrageColumnRotationMy.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            // 
+            // _ancrageColumnRotationMz
+            // 
+            this._ancrageColumnRotationMz.DataPropertyName = "Mz";
+            resources.ApplyResources(this._ancrageColumnRotationMz, "_ancrageColumnRotationMz");
+            this._ancrageColumnRotationMz.Name = "_ancrageColumnRotationMz";
+            this._ancrageColumnRotationMz.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            // 
+            // ancrageBindingSource
+            // 
+            this.ancrageBindingSource.AllowNew = true;
+            this.ancrageBindingSource.DataSource = typeof(LanteNor.ADAGTower.Modele.TourAncrage);
+            // 
+            // AncragesTable
+            // 
+            this.AccessibleDescription = null;
+            this.AccessibleName = null;
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackgroundImage = null;
+            this.Controls.Add(this._spreadSheet);
+            this.Font = null;
+            this.Name = "AncragesTable";
+            ((System.ComponentModel.ISupportInitialize)(this._spreadSheet)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ancrageBindingSource)).EndInit();
+            this.ResumeLayout(false);
         }
 
-        /// <summary> termine l'édition d'une cellule. </summary>
-        internal void EndEdit()
-        {
-            this._spreadSheet.EndEdit();
-        }
+
         #endregion
 
-        #region Properties
-
-        /// <summary> Collection d'<see cref="TourAncrage">ancrages</see>.
-        /// <remarks>Permet d'obtenir ou de modifier la collection d'<see cref="TourAncrage">ancrages</see> à afficher.</remarks>
-        /// </summary>
-        public BindingListWithEvents<TourAncrage> Ancrage
-        {
-            get { return this.ancrageBindingSource.DataSource as BindingListWithEvents<TourAncrage>; }
-            set
-            {
-                if (this.ancrageBindingSource != null)
-                    this.ancrageBindingSource.DataSource = value;
-            }
-        }
-        #endregion
-
-        #region Private methods
-
-        private void InitColumns()
-        {
-            UnitCollection group = UnitContainer.Instance.GetUnitGroup("Length");
-            this._ancrageColumnCoordonneX.GroupeUnites = group;
-            this._ancrageColumnCoordonneY.GroupeUnites = group;
-            this._ancrageColumnElevationZ.GroupeUnites = group;
-            this._ancrageColumnRayon.GroupeUnites = group;
-
-            UnitCollection groupAngle = UnitContainer.Instance.GetUnitGroup("Angle");
-            this._ancrageColumnAzimut.GroupeUnites = groupAngle;
-
-            this._ancrageColumnCoordonnees.DisplayMember = "Description";
-            this._ancrageColumnCoordonnees.ValueMember = "Instance";
-            foreach (IEnum value in TourAncrage.EnumCoordonnees.GetEnumValues())
-            {
-                this._ancrageColumnCoordonnees.Items.Add(value);
-            }
-        }
-
-        private void ValidateCoordonnee()
-        {
-            int rowCount = this._spreadSheet.RowCount;
-
-            String vCoord = TourAncrage.EnumCoordonnees.COORD_POLAIRE.ToString();
-            for (Int32 i = 0; i < rowCount; ++i)
-            {
-                int columnIndex = this._ancrageColumnCoordonnees.Index;
-                int cellColumnIndex = this._spreadSheet[columnIndex, i].ColumnIndex;
-                String value = Convert.ToString(this._spreadSheet[columnIndex, i].Value);
-
-                if (String.Compare(value, vCoord) == 0)
-                {                                       
-                    this._spreadSheet.enableCell(cellColumnIndex + 1, i, false, "0.0");
-                    this._spreadSheet.enableCell(cellColumnIndex + 2, i, false, "0.0");
-                    this._spreadSheet.enableCell(cellColumnIndex + 3, i, true, "0.0");
-                    this._spreadSheet.enableCell(cellColumnIndex + 4, i, true, "0.0");
-                }
-                else
-                {
-                    this._spreadSheet.enableCell(cellColumnIndex + 1, i, true, "0.0");
-                    this._spreadSheet.enableCell(cellColumnIndex + 2, i, true, "0.0");
-                    this._spreadSheet.enableCell(cellColumnIndex + 3, i, false, "0.0");
-                    this._spreadSheet.enableCell(cellColumnIndex + 4, i, false, "0.0");
-                }
-            }
-        }
-
-        private void _spreadSheet_CellValidated(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.ColumnIndex == 1)
-            {
-                ValidateCoordonnee();
-            }
-        }
-
-        private void _spreadSheet_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
-        {
-            ValidateCoordonnee();
-        }
-
-        private void _spreadSheet_RowStateChanged(Object sender, DataGridViewRowStateChangedEventArgs e)
-        {
-            int index = e.Row.Index;
-            if ((index < 0) || (index >= this.ancrageBindingSource.Count)) return;
-
-            TourAncrage ancrage = this.ancrageBindingSource[index] as TourAncrage;
-            if (ancrage == null) return;
-
-            DataGridViewElementStates state = e.StateChanged;
-            if (state != DataGridViewElementStates.Selected)
-                return;
-
-            this.OnSelectionChanged(ancrage, e.Row.Selected);
-        }
-
-        private void OnSelectionChanged(TourAncrage ancrage, Boolean selected)
-        {
-            if (this.AncrageSelectionChanged != null)
-            {
-                this.AncrageSelectionChanged(this, new ObjectSelectionArgs(ancrage, selected));
-            }
-        }
-        #endregion
-
-        /// <summary>
-        /// Chiffrier présent dans le panel.
-        /// </summary>
-        public CDChiffrier Chiffrier
-        {
-            get { return this._spreadSheet; }
-        }
+        private LanteNor.Controls.Chiffrier.CDChiffrier _spreadSheet;
+        private System.Windows.Forms.BindingSource ancrageBindingSource;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _ancrageColumnName;
+        private LanteNor.Controls.Chiffrier.CDComboBoxColumn _ancrageColumnCoordonnees;
+        private LanteNor.Controls.CDEditBoxUniteColumn _ancrageColumnRayon;
+        private LanteNor.Controls.CDEditBoxUniteColumn _ancrageColumnAzimut;
+        private LanteNor.Controls.CDEditBoxUniteColumn _ancrageColumnCoordonneX;
+        private LanteNor.Controls.CDEditBoxUniteColumn _ancrageColumnCoordonneY;
+        private LanteNor.Controls.CDEditBoxUniteColumn _ancrageColumnElevationZ;
+        private LanteNor.Controls.Chiffrier.CDCheckBoxColumn _ancrageColumnDeplacementRx;
+        private LanteNor.Controls.Chiffrier.CDCheckBoxColumn _ancrageColumnDeplacementRy;
+        private LanteNor.Controls.Chiffrier.CDCheckBoxColumn _ancrageColumnDeplacementRz;
+        private LanteNor.Controls.Chiffrier.CDCheckBoxColumn _ancrageColumnRotationMx;
+        private LanteNor.Controls.Chiffrier.CDCheckBoxColumn _ancrageColumnRotationMy;
+        private LanteNor.Controls.Chiffrier.CDCheckBoxColumn _ancrageColumnRotationMz;       
     }
 }
