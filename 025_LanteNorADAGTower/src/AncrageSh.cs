@@ -106,8 +106,7 @@ namespace LanteNor.ADAGTower
         public override List<HandleSh> CreateHandles()
         {
             // An empty list means the anchor has no editing handles.
-            List<HandleSh> largeurHandles = new List<HandleSh>();
-            return largeurHandles;
+            return new List<HandleSh>();
         }
     }
 }

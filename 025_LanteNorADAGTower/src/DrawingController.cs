@@ -790,8 +790,7 @@ namespace LanteNor.ADAGTower
                 X = ancrage.CoordonneeX;
                 Y = ancrage.CoordonneeY;
             }
-            Point3D point = new Point3D(X, Y, 0);
-            return point;
+            return new Point3D(X, Y, 0);
         }
 
         private void UpdateAncrages()

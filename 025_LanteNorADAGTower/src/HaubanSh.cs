@@ -114,8 +114,7 @@ namespace LanteNor.ADAGTower
         /// <returns>Liste des poignées</returns>
         public override List<HandleSh> CreateHandles()
         {
-            var listOfHandles = new List<HandleSh>();
-            return listOfHandles;
+            return new List<HandleSh>();
         }
 
         #endregion Methodes

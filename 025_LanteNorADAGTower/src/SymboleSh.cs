@@ -95,8 +95,7 @@ namespace LanteNor.ADAGTower
 				y = ancrage.CoordonneeY;
 			}
 
-			var result = new Point3D(x, 0, y);
-			return result;
+			return new Point3D(x, 0, y);
 		}
 
 		private void CreerText(string strText,Point3D point, string fontType, float size, Color color)

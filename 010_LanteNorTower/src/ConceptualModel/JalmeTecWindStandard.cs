@@ -41,9 +41,7 @@ namespace LanteNor.Tower.ConceptualModel
         /// </summary>
         internal static JalmeTecWindResults GetWindLoadOnEquipment(Panel panel, ICDObjets.ICWindLoadArea WLA_result)
         {
-            JalmeTecWindResults res = new JalmeTecWindResults(WLA_result);
-
-            return res;
+            return new JalmeTecWindResults(WLA_result);
         }
 
         #region Méthodes Statiques

@@ -140,8 +140,7 @@ namespace LanteNor.Tower.ConceptualModel
             multiple = Math.Max(multiple, 0.9);
             multiple = Math.Min(multiple, 1.25);
             // Rounded to three decimals.
-            double res = Math.Round(iceThickness * multiple, 3);
-            return res;
+            return Math.Round(iceThickness * multiple, 3);
         }
     }
 }

@@ -915,8 +915,7 @@ public sealed class SaveManager
     System.Data.Common.DbCommand cmd = Connection.CreateCommand();
     cmd.CommandText = sqlCommand;
     // The caller owns the returned reader and must close it.
-    DBData reader = cmd.ExecuteReader();
-    return reader;
+    return cmd.ExecuteReader();
   }
   #endregion
 

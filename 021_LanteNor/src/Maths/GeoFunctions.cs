@@ -31,8 +31,7 @@ namespace LanteNor.Maths
         /// </summary>
         public static Geometry2D.Segment2D Bisection(Point2D pt1, Point2D pt2, Point2D pt3, double length)
         {
-            Geometry2D.Segment2D seg = new Geometry2D.Segment2D(pt2, PointOnBisection(pt1, pt2, pt3, length));
-            return seg;
+            return new Geometry2D.Segment2D(pt2, PointOnBisection(pt1, pt2, pt3, length));
         }
 
         /// <summary>
@@ -58,8 +57,7 @@ namespace LanteNor.Maths
             vOut.Normalize();
             vOut = vOut * length;
 
-            Point2D newPt = pt2 + vOut;
-            return newPt;
+            return pt2 + vOut;
         }
 
         /// <summary>
@@ -85,8 +83,7 @@ namespace LanteNor.Maths
             vOut.Normalize();
             vOut = vOut * length;
 
-            Point2D newPt = pt2 + vOut;
-            return newPt;
+            return pt2 + vOut;
         }
 
         /// <summary>
@@ -230,7 +227,7 @@ namespace LanteNor.Maths
         {
             // The distance returned is signed; its sign tells which side of the line p lies on. A
             // degenerate line, where a and b are both zero, returns 0.
-            double length = (double)MathFunctions.Sqrt(a * a + b * b);
+            double length = MathFunctions.Sqrt(a * a + b * b);
             if (MathFunctions.ApproxEquals(length, 0.0, Tolerance))
                 return 0.0;
 

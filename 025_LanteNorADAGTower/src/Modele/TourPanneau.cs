@@ -617,9 +617,7 @@ namespace LanteNor.ADAGTower.Modele
 
             public static ICollection<IEnum> GetEnumValues()
             {
-                ICollection<IEnum> _coll = Enum.GetEnumValues(typeof(TypePanneau));
-
-                return _coll;
+                return Enum.GetEnumValues(typeof(TypePanneau));
             }
 
             /// <summary>

@@ -532,8 +532,7 @@ namespace LanteNor.Maths.Geometry2D
 			int j = ((i + 1) % this.SegmentCount);
 			Point2D pt1 = this._points[i];
 			Point2D pt2 = this._points[j];
-			Segment2D segment = new Segment2D(pt1, pt2);
-			return segment;
+			return new Segment2D(pt1, pt2);
 		}
 
 		#endregion // Segment Manipulation
@@ -1671,8 +1670,7 @@ namespace LanteNor.Maths.Geometry2D
 			double distance = Math.Abs(yNPA - ytop);
 
 			// Calculate the statical moment of area
-			double ret = Qx * distance;
-			return ret;
+			return Qx * distance;
 		}
 
 		/// <summary>

@@ -695,9 +695,9 @@ namespace LanteNor.Maths.Points
             if (length == 0)
                 return;
 
-            _x = (double)((double)X / length);
-            _y = (double)((double)Y / length);
-            _z = (double)((double)Z / length);
+            _x = X / length;
+            _y = Y / length;
+            _z = Z / length;
         }
         /// <summary>
         /// Length of the vector.

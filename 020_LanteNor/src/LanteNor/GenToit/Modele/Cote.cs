@@ -90,8 +90,7 @@ namespace LanteNor.GenToit.Modele
 
         internal Line3D GetLine()
         {
-            Line3D l = new Line3D(this.PointI, this.PointJ);
-            return l;
+            return new Line3D(this.PointI, this.PointJ);
         }
         #endregion
 

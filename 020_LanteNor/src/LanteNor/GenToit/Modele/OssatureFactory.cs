@@ -316,9 +316,7 @@ namespace LanteNor.GenToit.Modele
             Point3D ptDroite = new Point3D(ptSommet.X, coteOppose.Start.Y, 0);
 
             // Création du Truss triangulaire
-            Truss trussTri = CreeTrussTriangulaire(ptSommet, ptGauche, ptDroite, (double) versant.Proprietes.Overhang, (double) versantOppose.Proprietes.Overhang);
-
-            return trussTri;
+            return CreeTrussTriangulaire(ptSommet, ptGauche, ptDroite, (double) versant.Proprietes.Overhang, (double) versantOppose.Proprietes.Overhang);
         }
 
         /// <summary>
