@@ -115,11 +115,11 @@ namespace LanteNor.ADAGTower.Modele
         (tourmem.Usage == TourMembrure.TypeUsage.HorizontaleRedondante) ||
         (tourmem.Usage == TourMembrure.TypeUsage.DiagonaleRedondante))
       {
-        if ((tourmem.IProfile.GetFamille() == 7) ||
-            (tourmem.IProfile.GetFamille() == 8))
+        if ((tourmem.IProfile.GetFamille() == Constants.ProfileFamily.TF_SECTION_L) ||
+            (tourmem.IProfile.GetFamille() == Constants.ProfileFamily.TF_SECTION_2L))
         {
           //doublecornier
-          if (tourmem.IProfile.GetFamille() == 8)
+          if (tourmem.IProfile.GetFamille() == Constants.ProfileFamily.TF_SECTION_2L)
           { //Retournement de l'article pour qu'il soit longue jambe sur le haut.
             // Adding pi turns the section half a turn about its axis.
             memX.m_fAngle += (float)(Math.PI);
@@ -600,15 +600,15 @@ namespace LanteNor.ADAGTower.Modele
         memX.PointJ = pj;
         if (memX.Section != null)
         {
-          if (memX.Section.GetFamille() == 9)
+          if (memX.Section.GetFamille() == Constants.ProfileFamily.TF_SECTION_V)
           {
             CMembrureX m = memX;
             m.m_bAligner = true;
             m.m_ptAlignement = new Point3D(0, 0, 0);
             m.m_fAngle = (float)Math.PI / 2f;
           }
-          else if ((memX.Section.GetFamille() == 8) ||
-              (memX.Section.GetFamille() == 7))
+          else if ((memX.Section.GetFamille() == Constants.ProfileFamily.TF_SECTION_2L) ||
+              (memX.Section.GetFamille() == Constants.ProfileFamily.TF_SECTION_L))
           {
             memX.m_bAligner = true;
             memX.m_ptAlignement = pAlignement;
@@ -889,7 +889,7 @@ namespace LanteNor.ADAGTower.Modele
       //Assemblages modèle
       assemblageICv.AssemblageModele = GetAssemblageModele(nAssemblageModele);
       // Family 8 sections use two planes for bolts, member and plate; all other families use one.
-      if (tourmem.IProfile.GetFamille() == 8)
+      if (tourmem.IProfile.GetFamille() == Constants.ProfileFamily.TF_SECTION_2L)
       {
         assemblageICv.m_nNbrPlanBou = 2;
         assemblageICv.m_nNbrPlanMem = 2;
@@ -913,17 +913,17 @@ namespace LanteNor.ADAGTower.Modele
     private static byte DefinirModeleAssemblage(TourMembrure tourmem)
     {
       ADACAD.ISection section = tourmem.IProfile;
-      bool bBillonCarre = (section.GetSectionType() == 8)
-          || (section.GetSectionType() == 11)
-          || (section.GetSectionType() == 10);
+      bool bBillonCarre = (section.GetSectionType() == Constants.ProfileType.TS_SECTION_L_INEGAL)
+          || (section.GetSectionType() == Constants.ProfileType.TS_SECTION_2L_COURT)
+          || (section.GetSectionType() == Constants.ProfileType.TS_SECTION_2L_LONG);
       byte nAssemblageModele = 1;
-      if (tourmem.IProfile.GetFamille() == 8)
+      if (tourmem.IProfile.GetFamille() == Constants.ProfileFamily.TF_SECTION_2L)
       {
         nAssemblageModele = 2;
         if (bBillonCarre && (tourmem.m_nOrientationProfile == TourMembrure.EnumOrientationProfile.LLH))
           nAssemblageModele = 7;
       }
-      else if (tourmem.IProfile.GetFamille() == 7)
+      else if (tourmem.IProfile.GetFamille() == Constants.ProfileFamily.TF_SECTION_L)
       {
         if (bBillonCarre)
         {

@@ -174,46 +174,46 @@ namespace LanteNor.ADAGTower.TowerGenerator.CustomTreeViewImageRegistry
         /// <param name="famille"></param>
         private string lierImage_Niv1(int famille)
         {
-            if (famille == 1 || famille == 2 || famille == 18 || famille == 19)
+            if (famille == Constants.ProfileFamily.TF_SECTION_I || famille == Constants.ProfileFamily.TF_SECTION_S || famille == Constants.ProfileFamily.TF_SECTION_POUTRELLE || famille == Constants.ProfileFamily.TF_SECTION_AJOUREE)
                 return imageIndex_SectionI;
             else
-            if (famille == 3)
+            if (famille == Constants.ProfileFamily.TF_SECTION_WRF)
                 return imageIndex_SectionWRF;
             else
-            if (famille == 4)
+            if (famille == Constants.ProfileFamily.TF_SECTION_T)
                 return imageIndex_SectionT;
             else
-            if (famille == 5)
+            if (famille == Constants.ProfileFamily.TF_SECTION_C)
                 return imageIndex_SectionC;
             else
-            if (famille == 6)
+            if (famille == Constants.ProfileFamily.TF_SECTION_HSS)
                 return imageIndex_SectionHSS;
             else
-            if (famille == 7)
+            if (famille == Constants.ProfileFamily.TF_SECTION_L)
                 return imageIndex_SectionL;
             else
-            if (famille == 8)
+            if (famille == Constants.ProfileFamily.TF_SECTION_2L)
                 return imageIndex_Section2L;
             else
-            if (famille == 9)
+            if (famille == Constants.ProfileFamily.TF_SECTION_V)
                 return imageIndex_SectionV;
             else
-            if (famille == 10)
+            if (famille == Constants.ProfileFamily.TF_SECTION_PLEIN)
                 return imageIndex_SectionPLEIN;
             else
-            if (famille == 11)
+            if (famille == Constants.ProfileFamily.TF_SECTION_PERSON)
                 return imageIndex_SectionPERSON;
             else
-            if (famille == 12)
+            if (famille == Constants.ProfileFamily.TF_SECTION_Z)
                 return imageIndex_SectionZ;
             else
-            if (famille == 13)
+            if (famille == Constants.ProfileFamily.TF_SECTION_FF)
                 return imageIndex_SectionFF;
             else
-            if (famille == 15)
+            if (famille == Constants.ProfileFamily.TF_SECTION_AASHTO)
                 return imageIndex_SectionAASHTO;
             else
-            if (famille == 16)
+            if (famille == Constants.ProfileFamily.TF_SECTION_NEBT)
                 return imageIndex_SectionNEBT;
 
             // A family number not listed here gets no picture.
@@ -226,58 +226,58 @@ namespace LanteNor.ADAGTower.TowerGenerator.CustomTreeViewImageRegistry
         /// <param name="typeSection"></param>
         private string lierImage_NivDefault(int typeSection)
         {
-            if (typeSection == 39 || typeSection == 40 || typeSection == 0 || typeSection == 1 || typeSection == 2 || typeSection == 19 || typeSection == 3 || typeSection == 4)
+            if (typeSection == Constants.ProfileType.TS_SECTION_POUTRELLE || typeSection == Constants.ProfileType.TS_SECTION_AJOUREE || typeSection == Constants.ProfileType.TS_SECTION_WWF || typeSection == Constants.ProfileType.TS_SECTION_W || typeSection == Constants.ProfileType.TS_SECTION_HP || typeSection == Constants.ProfileType.TS_SECTION_SLB || typeSection == Constants.ProfileType.TS_SECTION_M || typeSection == Constants.ProfileType.TS_SECTION_S)
                 return imageIndex_SectionI;
             else
-            if (typeSection == 5 || typeSection == 6)
+            if (typeSection == Constants.ProfileType.TS_SECTION_C || typeSection == Constants.ProfileType.TS_SECTION_MC)
                 return imageIndex_SectionC;
             else
-            if (typeSection == 12 || typeSection == 13)
+            if (typeSection == Constants.ProfileType.TS_SECTION_WWFT || typeSection == Constants.ProfileType.TS_SECTION_WT)
                 return imageIndex_SectionT;
             else
-            if (typeSection == 21)
+            if (typeSection == Constants.ProfileType.TS_SECTION_Z)
                 return imageIndex_SectionZ;
             else
-            if (typeSection == 22)
+            if (typeSection == Constants.ProfileType.TS_SECTION_WRF)
                 return imageIndex_SectionWRF;
             else
-            if (typeSection == 23)
+            if (typeSection == Constants.ProfileType.TS_SECTION_V)
                 return imageIndex_SectionV;
             else
-            if (typeSection == 7 || typeSection == 8)
+            if (typeSection == Constants.ProfileType.TS_SECTION_L_EGAL || typeSection == Constants.ProfileType.TS_SECTION_L_INEGAL)
                 return imageIndex_SectionL;
             else
-            if (typeSection == 9 || typeSection == 10 || typeSection == 11 || typeSection == 34)
+            if (typeSection == Constants.ProfileType.TS_SECTION_2L_EGAL || typeSection == Constants.ProfileType.TS_SECTION_2L_LONG || typeSection == Constants.ProfileType.TS_SECTION_2L_COURT || typeSection == Constants.ProfileType.TS_SECTION_2L_STARRED)
                 return imageIndex_Section2L;
             else
-            if (typeSection == 14)
+            if (typeSection == Constants.ProfileType.TS_SECTION_HSS_RECT)
                 return imageIndex_SectionHSS_RE_Type;
             else
-            if (typeSection == 15)
+            if (typeSection == Constants.ProfileType.TS_SECTION_HSS_CARRE)
                 return imageIndex_SectionHSS_CA_Type;
             else
-            if (typeSection == 33 || typeSection == 35 || typeSection == 36 || typeSection == 37 || typeSection == 38 || typeSection == 16)
+            if (typeSection == Constants.ProfileType.TS_SECTION_HSS_PIPE || typeSection == Constants.ProfileType.TS_SECTION_HSS_8 || typeSection == Constants.ProfileType.TS_SECTION_HSS_12 || typeSection == Constants.ProfileType.TS_SECTION_HSS_16 || typeSection == Constants.ProfileType.TS_SECTION_HSS_18 || typeSection == Constants.ProfileType.TS_SECTION_HSS_ROND)
                 return imageIndex_SectionHSS_RO_Type;
             else
-            if (typeSection == 17)
+            if (typeSection == Constants.ProfileType.TS_SECTION_PLEIN_RECT)
                 return imageIndex_SectionPLEIN_RE_Type;
             else
-            if (typeSection == 18)
+            if (typeSection == Constants.ProfileType.TS_SECTION_PLEIN_ROND)
                 return imageIndex_SectionPLEIN_RO_Type;
             else
-            if (typeSection == 20)
+            if (typeSection == Constants.ProfileType.TS_SECTION_PERSON)
                 return imageIndex_SectionPERSON;
             else
-            if (typeSection == 30 || typeSection == 29 || typeSection == 28 || typeSection == 27 || typeSection == 26 || typeSection == 25)
+            if (typeSection == Constants.ProfileType.TS_SECTION_FF_I || typeSection == Constants.ProfileType.TS_SECTION_FF_COM || typeSection == Constants.ProfileType.TS_SECTION_FF_CYL || typeSection == Constants.ProfileType.TS_SECTION_FF_CAI || typeSection == Constants.ProfileType.TS_SECTION_FF_Z || typeSection == Constants.ProfileType.TS_SECTION_FF_C)
                 return imageIndex_SectionFF;
             else
-            if (typeSection == 24)
+            if (typeSection == Constants.ProfileType.TS_SECTION_L_BETON)
                 return imageIndex_SectionL_BETON_Type;
             else
-            if (typeSection == 31)
+            if (typeSection == Constants.ProfileType.TS_SECTION_AASHTO)
                 return imageIndex_SectionAASHTO;
             else
-            if (typeSection == 32)
+            if (typeSection == Constants.ProfileType.TS_SECTION_NEBT)
                 return imageIndex_SectionNEBT;
 
             // A section type number not listed here gets no picture.

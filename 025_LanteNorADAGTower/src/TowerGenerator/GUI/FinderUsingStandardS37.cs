@@ -63,10 +63,10 @@ namespace LanteNor.ADAGTower.TowerGenerator.GUI
                 {
                     switch (family)
                     {
-                        case 7:
+                        case Constants.ProfileFamily.TF_SECTION_L:
                             eq = ADAGTower.Modele.TourMembrure.EnumEquationsCourbe.FORMULE_CNR_ENR;
                             break;
-                        case 8:
+                        case Constants.ProfileFamily.TF_SECTION_2L:
                             eq = ADAGTower.Modele.TourMembrure.EnumEquationsCourbe.FORMULE_CNR_CNR;
                             break;
                         default:
@@ -78,10 +78,10 @@ namespace LanteNor.ADAGTower.TowerGenerator.GUI
                 { //membre dans le sens -X ou Y
                     switch (family)
                     {
-                        case 7:
+                        case Constants.ProfileFamily.TF_SECTION_L:
                             eq = ADAGTower.Modele.TourMembrure.EnumEquationsCourbe.FORMULE_ENR_ENR;
                             break;
-                        case 8:
+                        case Constants.ProfileFamily.TF_SECTION_2L:
                             eq = ADAGTower.Modele.TourMembrure.EnumEquationsCourbe.FORMULE_CNR_CNR;
                             break;
                         default:
@@ -96,10 +96,10 @@ namespace LanteNor.ADAGTower.TowerGenerator.GUI
                 {
                     switch (family)
                     {
-                        case 7:
+                        case Constants.ProfileFamily.TF_SECTION_L:
                             eq = ADAGTower.Modele.TourMembrure.EnumEquationsCourbe.FORMULE_CNR_EPR;
                             break;
-                        case 8:
+                        case Constants.ProfileFamily.TF_SECTION_2L:
                             eq = ADAGTower.Modele.TourMembrure.EnumEquationsCourbe.FORMULE_CPR_CNR;
                             break;
                         default:
@@ -111,10 +111,10 @@ namespace LanteNor.ADAGTower.TowerGenerator.GUI
                 { //membre dans le sens -X ou Y
                     switch (family)
                     {
-                        case 7:
+                        case Constants.ProfileFamily.TF_SECTION_L:
                             eq = ADAGTower.Modele.TourMembrure.EnumEquationsCourbe.FORMULE_EPR_EPR;
                             break;
-                        case 8:
+                        case Constants.ProfileFamily.TF_SECTION_2L:
                             eq = ADAGTower.Modele.TourMembrure.EnumEquationsCourbe.FORMULE_CPR_CPR;
                             break;
                         default:
