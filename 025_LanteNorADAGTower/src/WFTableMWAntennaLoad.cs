@@ -7,7 +7,7 @@ using System.Drawing;
 using CdChiffrier = LanteNor.Controls.Chiffrier.CDChiffrier;
 using CvdChiffrierCmboClmn = LanteNor.Controls.Chiffrier.CDComboBoxColumn;
 using CvdTour = LanteNor.Tower.ConceptualModel;
-using Sum = LanteNor.Units.UnitContainer;
+using UnitContainer = LanteNor.Units.UnitContainer;
 using TourEquipment = LanteNor.Tower.ConceptualModel.Config.MicrowaveEquipment;
 using AntennaType = LanteNor.Tower.ConceptualModel.MicrowaveEquipmentDef;
 
@@ -66,9 +66,9 @@ namespace LanteNor.ADAGTower
         {
             // Length, force and angle groups let each column show its value in the chosen unit;
             // the ice weights share the force group.
-            LanteNor.Units.UnitCollection gd1 = Sum.Instance.GetUnitGroup("Length");
-            LanteNor.Units.UnitCollection gd2 = Sum.Instance.GetUnitGroup("Force");
-            LanteNor.Units.UnitCollection gd3 = Sum.Instance.GetUnitGroup("Angle");
+            LanteNor.Units.UnitCollection gd1 = UnitContainer.Instance.GetUnitGroup("Length");
+            LanteNor.Units.UnitCollection gd2 = UnitContainer.Instance.GetUnitGroup("Force");
+            LanteNor.Units.UnitCollection gd3 = UnitContainer.Instance.GetUnitGroup("Angle");
 
             this._dgvUnitCol_elevation.GroupeUnites = gd1;
             this._dgvUnitCol_diameterAntenne.GroupeUnites = gd1;
