@@ -46,8 +46,7 @@ internal class NoteDeCalcul : NoteCalServices
     { 
         get 
         { 
-            string str = "";
-            return str;
+            return "";
         } 
         set 
         {
@@ -98,7 +97,6 @@ internal class NoteDeCalcul : NoteCalServices
     /// </summary>
     public override bool Print(IntPtr hDc)
     {
-        bool bPrint = false;
-        return bPrint;
+        return false;
     }
 }

@@ -34,8 +34,7 @@ namespace LanteNor.ADAGPontLance
 		/// </summary>
 		public IDuplicated Clone()
 		{
-			PGModel pln = new PGModel();
-			return pln;
+			return new PGModel();
 		}
 
 		/// <summary>

@@ -26,20 +26,17 @@ namespace LanteNor.ADA.VDStructWrappers {
 		}
 		unsafe public  virtual  int ID {
 			get {
-				int xx =  _assemblageModele->m_ID;
-				return xx;
+				return _assemblageModele->m_ID;
 			}
 		}
 		unsafe public  virtual  string Numero {
 			get {
-				string xx =  new string( _assemblageModele->m_CsNumero.m_szBuffer);
-				return xx;
+				return new string( _assemblageModele->m_CsNumero.m_szBuffer);
 			}
 		}
 		public  virtual  IAssemblageModele Self {
 			get {
-				IAssemblageModele xx =  this;
-				return xx;
+				return this;
 			}
 		}
 		/// <summary>
@@ -47,13 +44,11 @@ namespace LanteNor.ADA.VDStructWrappers {
 		/// </summary>
 		unsafe public  virtual   byte NbrQuantBou {
 			get {
-				byte xx =  _assemblageModele->m_nNbrQuantBou;
-				return xx;
+				return _assemblageModele->m_nNbrQuantBou;
 			}
 		}
 		override public  string ToString() {
-			string xx =  Numero;
-			return xx;
+			return Numero;
 		}
 		/// <summary>
 		/// Clears the pointer only; the native model stays owned by the native side.

@@ -26,27 +26,23 @@ namespace LanteNor.ADA.VDStructWrappers {
 		}
 		unsafe public  virtual  int ID {
 			get {
-				int xx =  _assemblage->m_ID;
-				return xx;
+				return _assemblage->m_ID;
 			}
 		}
 		unsafe public  virtual  string Numero {
 			get {
 				// Copies the native buffer into a new managed string on every read, so later
 				// native edits are not reflected in earlier results.
-				string xx =  new string( _assemblage->m_CsNumero.m_szBuffer);
-				return xx;
+				return new string( _assemblage->m_CsNumero.m_szBuffer);
 			}
 		}
 		public  virtual  IAssemblage Self {
 			get {
-				IAssemblage xx =  this;
-				return xx;
+				return this;
 			}
 		}
 		override public  string ToString() {
-			string xx =  Numero;
-			return xx;
+			return Numero;
 		}
 		unsafe public  virtual  IMateriau Materiau {
 			get {
@@ -92,8 +88,7 @@ namespace LanteNor.ADA.VDStructWrappers {
 		unsafe public  virtual   bool bThread {
 			// Marshals the result as a one-byte boolean to match the native bool.
 			[return : MarshalAs(UnmanagedType.U1)] get {
-				bool xx =  _assemblage->bAllThread();
-				return xx;
+				return _assemblage->bAllThread();
 			}
 		}
 		/// <summary>
@@ -101,80 +96,67 @@ namespace LanteNor.ADA.VDStructWrappers {
 		/// </summary>
 		unsafe public  virtual   byte nNbrBoulons {
 			get {
-				byte xx =  _assemblage->m_nNombreBoulon;
-				return xx;
+				return _assemblage->m_nNombreBoulon;
 			}
 		}
 		unsafe public  virtual   byte nNbrPlanBou {
 			get {
-				byte xx =  _assemblage->m_nNombrePlaBous;
-				return xx;
+				return _assemblage->m_nNombrePlaBous;
 			}
 		}
 		unsafe public  virtual   byte nNbrPlanMem {
 			get {
-				byte xx =  _assemblage->m_nNombrePlaMems;
-				return xx;
+				return _assemblage->m_nNombrePlaMems;
 			}
 		}
 		unsafe public  virtual   byte nNbrPlanPla {
 			get {
-				byte xx =  _assemblage->m_nNombrePlaPlas;
-				return xx;
+				return _assemblage->m_nNombrePlaPlas;
 			}
 		}
 		unsafe public  virtual   byte nNbrHoriz {
 			get {
-				byte xx =  _assemblage->m_nNombreHorizontalParBoulons;
-				return xx;
+				return _assemblage->m_nNombreHorizontalParBoulons;
 			}
 		}
 		unsafe public  virtual   byte nNbrVerti {
 			get {
-				byte xx =  _assemblage->m_nNombreVerticalParBoulons;
-				return xx;
+				return _assemblage->m_nNombreVerticalParBoulons;
 			}
 		}
 		unsafe public  virtual   byte nPosition {
 			get {
-				byte xx =  _assemblage->m_nPosition;
-				return xx;
+				return _assemblage->m_nPosition;
 			}
 		}
 		unsafe public  virtual   float fp {
 			get {
-				float xx =  _assemblage->m_fp;
-				return xx;
+				return _assemblage->m_fp;
 			}
 		}
 		unsafe public  virtual   float fep {
 			get {
-				float xx =  _assemblage->m_fep;
-				return xx;
+				return _assemblage->m_fep;
 			}
 		}
 		unsafe public  virtual   float fem {
 			get {
-				float xx =  _assemblage->m_fem;
-				return xx;
+				return _assemblage->m_fem;
 			}
 		}
 		unsafe public  virtual   float fg1 {
 			get {
-				float xx =  _assemblage->m_fg1;
-				return xx;
+				return _assemblage->m_fg1;
 			}
 		}
 		unsafe public  virtual   float fg2 {
 			get {
-				float xx =  _assemblage->m_fg2;
-				return xx;
+				return _assemblage->m_fg2;
 			}
 		}
 		unsafe public  virtual   float ft {
 			get {
-				float xx =  _assemblage->m_ft;
-				return xx;
+				return _assemblage->m_ft;
 			}
 		}
 		/// <summary>

@@ -26,20 +26,17 @@ namespace LanteNor.ADA.VDStructWrappers {
 		}
 		unsafe public  virtual  int ID {
 			get {
-				int xx =  _boulon->m_ID;
-				return xx;
+				return _boulon->m_ID;
 			}
 		}
 		unsafe public  virtual  string Numero {
 			get {
-				string xx =  new string( _boulon->m_CsNumero.m_szBuffer);
-				return xx;
+				return new string( _boulon->m_CsNumero.m_szBuffer);
 			}
 		}
 		public  virtual  IBoulon Self {
 			get {
-				IBoulon xx =  this;
-				return xx;
+				return this;
 			}
 		}
 		/// <summary>
@@ -47,12 +44,10 @@ namespace LanteNor.ADA.VDStructWrappers {
 		/// it applies.
 		/// </summary>
 		unsafe public virtual  float GetBoulonDiametre() {
-			float xx =  _boulon->GetDiametre();
-			return xx;
+			return _boulon->GetDiametre();
 		}
 		override public  string ToString() {
-			string xx =  Numero;
-			return xx;
+			return Numero;
 		}
 		protected  virtual  void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
 			if (disposing) {

@@ -33,8 +33,7 @@ namespace LanteNor.ADA.VDStructWrappers
     /// </summary>
     public virtual object Clone()
     {
-      object clone = base.MemberwiseClone();
-      return clone;
+      return base.MemberwiseClone();
     }
 
     /// <summary>
@@ -44,8 +43,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        int nID = 1;
-        return nID;
+        return 1;
       }
     }
 
@@ -53,8 +51,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        string sMat = base.Text;
-        return sMat;
+        return base.Text;
       }
       set
       {
@@ -66,8 +63,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        IAssemblage self = (IAssemblage)this;
-        return self;
+        return this;
       }
     }
 
@@ -75,8 +71,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        IMateriau mat = m_pMateriau;
-        return mat;
+        return m_pMateriau;
       }
       // A value of another IMateriau type is silently dropped. Null clears the field.
       set
@@ -96,8 +91,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        IBoulon bou = m_pBoulon;
-        return bou;
+        return m_pBoulon;
       }
       // Only a BoulonWrapper or null is stored; other IBoulon values leave the field unchanged.
       set
@@ -117,8 +111,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        IAssemblageModele amod = m_pModele;
-        return amod;
+        return m_pModele;
       }
       // Only an AssemblageModeleWrapper or null is stored.
       set
@@ -138,8 +131,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        bool bth = m_bThread;
-        return bth;
+        return m_bThread;
       }
       set
       {
@@ -154,8 +146,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        byte nb = m_nNbrBoulons;
-        return nb;
+        return m_nNbrBoulons;
       }
       set
       {
@@ -167,8 +158,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        byte np = m_nNbrPlanBou;
-        return np;
+        return m_nNbrPlanBou;
       }
       set
       {
@@ -180,8 +170,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        byte npa = m_nNbrPlanMem;
-        return npa;
+        return m_nNbrPlanMem;
       }
       set
       {
@@ -193,8 +182,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        byte npk = m_nNbrPlanPla;
-        return npk;
+        return m_nNbrPlanPla;
       }
       set
       {
@@ -206,8 +194,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        byte nhz = m_nNbrHoriz;
-        return nhz;
+        return m_nNbrHoriz;
       }
       set
       {
@@ -219,8 +206,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        byte nve = m_nNbrVerti;
-        return nve;
+        return m_nNbrVerti;
       }
       set
       {
@@ -232,8 +218,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        byte pos = m_nPosition;
-        return pos;
+        return m_nPosition;
       }
       set
       {
@@ -245,8 +230,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        float pi = m_fp;
-        return pi;
+        return m_fp;
       }
       set
       {
@@ -258,8 +242,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        float evp = m_fep;
-        return evp;
+        return m_fep;
       }
       set
       {
@@ -271,8 +254,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        float evm = m_fem;
-        return evm;
+        return m_fem;
       }
       set
       {
@@ -284,8 +266,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        float g1 = m_fg1;
-        return g1;
+        return m_fg1;
       }
       set
       {
@@ -297,8 +278,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        float g2 = m_fg2;
-        return g2;
+        return m_fg2;
       }
       set
       {
@@ -310,8 +290,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        float tai = m_ft;
-        return tai;
+        return m_ft;
       }
       set
       {

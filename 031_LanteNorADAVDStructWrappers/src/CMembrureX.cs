@@ -85,8 +85,7 @@ namespace LanteNor.ADA.VDStructWrappers
     /// </summary>
     public virtual object Clone()
     {
-      object clone = base.MemberwiseClone();
-      return clone;
+      return base.MemberwiseClone();
     }
 
     #region IMembrure Members
@@ -95,8 +94,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        string sMat = base.Text;
-        return sMat;
+        return base.Text;
       }
       set
       {
@@ -112,8 +110,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        Point3D pNi = new Point3D((IPoint3D)m_pNi.m_pt);
-        return pNi;
+        return new Point3D((IPoint3D)m_pNi.m_pt);
       }
       // Writes straight into the shared node, so every member that uses this node sees the change.
       set
@@ -126,8 +123,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        Point3D pNj = new Point3D((IPoint3D)m_pNj.m_pt);
-        return pNj;
+        return new Point3D((IPoint3D)m_pNj.m_pt);
       }
       set
       {
@@ -139,8 +135,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        IMateriau mat = m_pMateriau;
-        return mat;
+        return m_pMateriau;
       }
       set
       {
@@ -159,8 +154,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        ISlab sl = m_pSlab;
-        return sl;
+        return m_pSlab;
       }
       // Only a SlabWrapper or null is stored. A CSlabX is ignored here; DalleComposite is the
       // property that takes it.
@@ -181,8 +175,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        ISlab dc = m_pDalleComposite;
-        return dc;
+        return m_pDalleComposite;
       }
       // Only a CSlabX or null is stored; other ISlab values are ignored.
       set
@@ -202,8 +195,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        IAssemblage cp = m_pAssemblageI;
-        return cp;
+        return m_pAssemblageI;
       }
       // Only a CAssemblageX or null is stored; other IAssemblage values leave the end unchanged.
       set
@@ -223,8 +215,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        IAssemblage cp = m_pAssemblageJ;
-        return cp;
+        return m_pAssemblageJ;
       }
       set
       {
@@ -243,8 +234,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        ISection sct = m_pSection;
-        return sct;
+        return m_pSection;
       }
       set
       {
@@ -263,8 +253,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        IStud cp = m_pStud;
-        return cp;
+        return m_pStud;
       }
       set
       {
@@ -283,8 +272,7 @@ namespace LanteNor.ADA.VDStructWrappers
     {
       get
       {
-        ISpecCode cp = m_pSpec;
-        return cp;
+        return m_pSpec;
       }
       set
       {

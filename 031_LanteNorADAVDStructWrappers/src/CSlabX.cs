@@ -21,8 +21,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		/// </summary>
 		public virtual object Clone()
 		{
-          object clone = base.MemberwiseClone();
-          return clone;
+          return base.MemberwiseClone();
 		}
 
 		/// <summary>
@@ -32,8 +31,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            int nID = 1;
-            return nID;
+            return 1;
           }
 		}
 
@@ -45,8 +43,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            string sMat = base.Text;
-            return sMat;
+            return base.Text;
           }
           set
           {
@@ -58,8 +55,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            ISlab self = ((ISlab)(this));
-            return self;
+            return this;
           }
 		}
 
@@ -67,8 +63,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            IMateriau mat = m_pMateriauCon;
-            return mat;
+            return m_pMateriauCon;
           }
           // Any IMateriau that is not a MateriauWrapper is ignored and the old value stays. Null
           // clears the field.
@@ -89,8 +84,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            IMateriau mat = m_pMateriauBar;
-            return mat;
+            return m_pMateriauBar;
           }
           set
           {
@@ -109,8 +103,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            I_ImportedObject objop = m_pDeck;
-            return objop;
+            return m_pDeck;
           }
           // Same rule as the materials: only an ImportedObjectWrapper or null is stored; other
           // implementations leave the field unchanged.
@@ -131,8 +124,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            I_ImportedObject objop = m_pRnBarTop;
-            return objop;
+            return m_pRnBarTop;
           }
           set
           {
@@ -151,8 +143,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            I_ImportedObject objop = m_pRnBarBot;
-            return objop;
+            return m_pRnBarBot;
           }
           set
           {
@@ -174,8 +165,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            float fclj = m_ftc;
-            return fclj;
+            return m_ftc;
           }
           set
           {
@@ -187,8 +177,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            float sTop = m_fSBarPTop;
-            return sTop;
+            return m_fSBarPTop;
           }
           set
           {
@@ -200,8 +189,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            float sBot = m_fSBarPBot;
-            return sBot;
+            return m_fSBarPBot;
           }
           set
           {
@@ -213,8 +201,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            float hd = m_fd;
-            return hd;
+            return m_fd;
           }
           set
           {
@@ -226,8 +213,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            float hcomp = m_fdp;
-            return hcomp;
+            return m_fdp;
           }
           set
           {
@@ -239,8 +225,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
           get
           {
-            byte direction = m_nDirection;
-            return direction;
+            return m_nDirection;
           }
           set
           {

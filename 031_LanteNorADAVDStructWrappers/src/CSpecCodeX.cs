@@ -23,8 +23,7 @@ namespace LanteNor.ADA.VDStructWrappers {
 		/// </summary>
 		public virtual  int ID {
 			get {
-				int xx =  1;
-				return xx;
+				return 1;
 			}
 		}
 		/// <summary>
@@ -34,19 +33,16 @@ namespace LanteNor.ADA.VDStructWrappers {
 			get {
 				if (m_pSpec == null)
 					return "";
-				string xx =  new string(m_pSpec->m_CsNumero.m_szBuffer);
-				return xx;
+				return new string(m_pSpec->m_CsNumero.m_szBuffer);
 			}
 		}
 		public virtual  ISpecCode Self {
 			get {
-				ISpecCode xx =  this;
-				return xx;
+				return this;
 			}
 		}
 		public override  string ToString() {
-			string xx =  Numero;
-			return xx;
+			return Numero;
 		}
 	}
 

@@ -71,8 +71,7 @@ namespace LanteNor.ADA.VDStructWrappers
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual bool Transfere(List<Message> v, OBJETX nType)
     {
-      bool bRet = false;
-      return bRet;
+      return false;
     }
 
     /// <summary>

@@ -25,8 +25,7 @@ namespace LanteNor.ADA.VDStructWrappers {
 		}
 		unsafe public  virtual  string Nom {
 			get {
-				string xx = new string(_enveloppe->m_CsNom.m_szBuffer);
-				return xx;
+				return new string(_enveloppe->m_CsNom.m_szBuffer);
 			}
 			set {
 				fixed (char* p = value) {
@@ -36,8 +35,7 @@ namespace LanteNor.ADA.VDStructWrappers {
 		}
 		unsafe public  virtual  int ID {
 			get {
-				int xx =  _enveloppe->m_ID;
-				return xx;
+				return _enveloppe->m_ID;
 			}
 			// Writes straight into the native object, so every wrapper of the same envelope sees
 			// the new ID.
@@ -47,8 +45,7 @@ namespace LanteNor.ADA.VDStructWrappers {
 		}
 		public  virtual  IEnveloppe Self {
 			get {
-				IEnveloppe xx =  this;
-				return xx;
+				return this;
 			}
 		}
 		protected  virtual  void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {

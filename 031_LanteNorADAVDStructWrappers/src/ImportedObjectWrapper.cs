@@ -26,25 +26,21 @@ namespace LanteNor.ADA.VDStructWrappers {
 		}
 		unsafe public  virtual  int ID {
 			get {
-				int xx =  _Message->m_ID;
-				return xx;
+				return _Message->m_ID;
 			}
 		}
 		unsafe public  virtual  string Numero {
 			get {
-				string xx =  new string( _Message->m_CsNumero.m_szBuffer);
-				return xx;
+				return new string( _Message->m_CsNumero.m_szBuffer);
 			}
 		}
 		public  virtual  I_ImportedObject Self {
 			get {
-				I_ImportedObject xx =  this;
-				return xx;
+				return this;
 			}
 		}
 		override public  string ToString() {
-			string xx =  Numero;
-			return xx;
+			return Numero;
 		}
 		protected  virtual  void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
 			if (disposing) {

@@ -25,37 +25,31 @@ namespace LanteNor.ADA.VDStructWrappers {
 		}
 		unsafe public  virtual  int ID {
 			get {
-				int xx =  _materiau->m_ID;
-				return xx;
+				return _materiau->m_ID;
 			}
 		}
 		unsafe public  virtual  string Numero {
 			get {
-				string xx =  new string( _materiau->m_CsNumero.m_szBuffer);
-				return xx;
+				return new string( _materiau->m_CsNumero.m_szBuffer);
 			}
 		}
 		unsafe public  virtual  TypeMateriau Type {
 			get {
-				TypeMateriau xx =  (TypeMateriau)_materiau->m_nType;
-				return xx;
+				return (TypeMateriau)_materiau->m_nType;
 			}
 		}
 		unsafe public  virtual  double GetFu {
 			get {
-				double xx =  _materiau->m_fFu;
-				return xx;
+				return _materiau->m_fFu;
 			}
 		}
 		public  virtual  IMateriau Self {
 			get {
-				IMateriau xx =   this;
-				return xx;
+				return this;
 			}
 		}
 		override public  string ToString() {
-			string xx =  Numero;
-			return xx;
+			return Numero;
 		}
 		/// <summary>
 		/// Clears the pointer only, so a wrapper still assigned to a member leaves that member's

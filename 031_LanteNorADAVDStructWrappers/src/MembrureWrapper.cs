@@ -32,8 +32,7 @@ namespace LanteNor.ADA.VDStructWrappers {
 		}
 		unsafe public virtual  string Numero {
 			get {
-				string xx =  new string( _membrure->m_CsNumero.m_szBuffer);
-				return xx;
+				return new string( _membrure->m_CsNumero.m_szBuffer);
 			}
 			set {
 				fixed (char* p = value) {

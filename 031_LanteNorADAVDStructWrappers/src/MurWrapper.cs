@@ -20,8 +20,7 @@ namespace LanteNor.ADA.VDStructWrappers {
 		} 
 		unsafe public virtual  string Numero { 
 			get { 
-				string xx =  new string( _mur->m_CsNumero.m_szBuffer);
-				return xx;
+				return new string( _mur->m_CsNumero.m_szBuffer);
 			} 
 		}
 		unsafe public virtual  Point3D PointI { 

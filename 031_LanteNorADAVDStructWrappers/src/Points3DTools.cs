@@ -9,8 +9,7 @@ namespace LanteNor.ADA.VDStructWrappers {
 		/// Expects at least three consecutive doubles ordered x, y, z.
 		/// </summary>
 		unsafe static public Point3D PointNativeToPoint3D(double* pt) {
-			Point3D point3D = new Point3D(pt[0], pt[1], pt[2]);
-			return point3D;
+			return new Point3D(pt[0], pt[1], pt[2]);
 		}
 		unsafe static public Point3D PointNativeToPoint3D(CPoint3D *pt) {
 		  return new Point3D(pt->m_x,pt->m_y,pt->m_z);

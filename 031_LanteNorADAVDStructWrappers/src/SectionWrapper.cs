@@ -31,68 +31,55 @@ namespace LanteNor.ADA.VDStructWrappers {
 		}		
 		unsafe public  virtual  int ID {
 			get {
-				int xx =  m_pXSection->m_ID;
-				return xx;
+				return m_pXSection->m_ID;
 			}
 		}
 		unsafe public  virtual  string Numero {
 			get {
-				string xx =  new string(m_pXSection->m_CsNumero.m_szBuffer);
-				return xx;
+				return new string(m_pXSection->m_CsNumero.m_szBuffer);
 			}
 		}
 		public  virtual  ISection Self {
 			get {
-				ISection xx =  this;
-				return xx;
+				return this;
 			}
 		}
 		override public  string ToString() {
-			string xx =  Numero;
-			return xx;
+			return Numero;
 		}		
 		/// <summary>
 		/// Returns the raw native type code as a byte, with no mapping to named values.
 		/// </summary>
 		unsafe public  virtual  byte GetSectionType() {
-			byte xx =  m_pXSection->m_nType;
-			return xx;
+			return m_pXSection->m_nType;
 		}
 		unsafe public  virtual  string ArbreNom {
 			get {
-				string xx =  new string(m_pXSection->m_CsArbreNom.m_szBuffer);
-				return xx;
+				return new string(m_pXSection->m_CsArbreNom.m_szBuffer);
 			}
 		}
 		unsafe public  virtual  double PoidsLineaire {
 			get {
-				double xx =  m_pXSection->m_fPoidsLineaire;
-				return xx;
+				return m_pXSection->m_fPoidsLineaire;
 			}
 		}
 		unsafe public  virtual  byte GetFamille() {
-			byte xx =  m_pXSection->m_nFamille;
-			return xx;
+			return m_pXSection->m_nFamille;
 		}
 		unsafe public  virtual  float GetSectionAire() {
-			float xx =  m_pXSection->m_fAire;
-			return xx;
+			return m_pXSection->m_fAire;
 		}
 		unsafe public  virtual  float GetSectionHauteur() {
-			float xx =  m_pXSection->m_fHauteur;
-			return xx;
+			return m_pXSection->m_fHauteur;
 		}
 		unsafe public  virtual  float GetSectionIx() {
-			float xx =  m_pXSection->m_fIx;
-			return xx;
+			return m_pXSection->m_fIx;
 		}
 		unsafe public  virtual  float GetSectionIy() {
-			float xx =  m_pXSection->m_fIy;
-			return xx;
+			return m_pXSection->m_fIy;
 		}
 		unsafe public  virtual  float GetSectionAlpha() {
-			float xx =  m_pXSection->m_fAlpha;
-			return xx;
+			return m_pXSection->m_fAlpha;
 		}
 		/// <summary>
 		/// The native outline of the section, in its own plane; the path does not change it.

@@ -26,25 +26,21 @@ namespace LanteNor.ADA.VDStructWrappers {
 		}
 		unsafe public  virtual  int ID {
 			get {
-				int xx =  _slab->m_ID;
-				return xx;
+				return _slab->m_ID;
 			}
 		}
 		unsafe public  virtual  string Numero {
 			get {
-				string xx =  new string( _slab->m_CsNumero.m_szBuffer);
-				return xx;
+				return new string( _slab->m_CsNumero.m_szBuffer);
 			}
 		}
 		public  virtual  ISlab Self {
 			get {
-				ISlab xx =  this;
-				return xx;
+				return this;
 			}
 		}
 		override public  string ToString() {
-			string xx =  Numero;
-			return xx;
+			return Numero;
 		}
 		unsafe public  virtual  I_ImportedObject Deck {
 			get {
@@ -66,8 +62,7 @@ namespace LanteNor.ADA.VDStructWrappers {
 		/// </summary>
 		unsafe public  virtual   float Ftc {
 			get {
-				float xx =  _slab->m_fftc90;
-				return xx;
+				return _slab->m_fftc90;
 			}
 		}
 		protected  virtual  void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {

@@ -391,8 +391,7 @@ namespace LanteNor.ADAGBridge
 
         private Membrure creerNoeudMembrure(Point3D nI, Point3D nJ)
         {
-            Membrure mem = new Membrure(nI, nJ);
-            return mem;
+            return new Membrure(nI, nJ);
         }
 
         //ajouter une pontMembrure avec en meme temps ajouter un objet Membrure associé
