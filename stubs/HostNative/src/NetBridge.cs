@@ -2,7 +2,7 @@
 // - The About box's data and the licence choice the host hands its dialogs (the licences come from the licence
 //   server; whoever fills them decides what is available: the host stand-in fills them refused).
 // - The host's language, and the calculation note the print preview asks for pages (it draws nothing here).
-// - The document the exporters transfer into: besides its nodes and load cases (ChargesNoeuds016.cs), its members
+// - The document the exporters transfer into: besides its nodes and load cases (ChargesNoeuds.cs), its members
 //   (with their connection data), supports, floors, selections and configurations, in the order they come; and the
 //   host's memory of sections sent by the section tool.
 #pragma warning disable CS0282
