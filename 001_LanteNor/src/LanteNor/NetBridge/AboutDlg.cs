@@ -101,10 +101,9 @@ namespace LanteNor.NetBridge
 		    else
                 lblVersion.Location = new Point(6, 420);
 			
-			Color clr = Color.FromArgb(255, 200, 11);
 			// colorActif is shared with SetTypePackages, which overwrites it right after, so it
 			// holds the last colour set.
-			colorActif = clr;
+			colorActif = Color.FromArgb(255, 200, 11);
 			
 			lblVersion.Text = _data->sVersion.ToString();
 			lblVersion.ForeColor = colorActif;
@@ -116,8 +115,7 @@ namespace LanteNor.NetBridge
             if (_data->nOEM == 2)
                 lblPackages.Location = new Point(6, 140);
 
-            Color clr = Color.FromArgb(128, 130, 133);
-            colorActif = clr;
+            colorActif = Color.FromArgb(128, 130, 133);
             
             lblPackages.Text = _data->sTypeADA.ToString();
             lblPackages.ForeColor = colorActif;
@@ -212,15 +210,11 @@ namespace LanteNor.NetBridge
         /// Releases the background bitmap, the help provider and the designer container; Dispose
         /// calls it only when disposing is true.
         /// </summary>
-        private void iln() // dispose all resources
+        private void DisposeResources()
         {
             if (BackgroundImage != null)
             {
-                // Get the back ground value
-                System.Object va = this.BackgroundImage;
-                
-                if (va != null)
-                    ((IDisposable)va).Dispose();
+                this.BackgroundImage.Dispose();
 
                 // Cleared after disposal so the base form does not paint or reuse a released
                 // image.
@@ -247,10 +241,8 @@ namespace LanteNor.NetBridge
             // first so it is not leaked. An nOEM that matches no plan keeps the designer image.
             if (_data->nOEM == (int)PLAN_TYPE.PLAN_BATIMENT)
             {
-                System.Object va = this.BackgroundImage;
-
-                if (va != null)
-                    ((IDisposable)va).Dispose();
+                if (this.BackgroundImage != null)
+                    this.BackgroundImage.Dispose();
 
                 this.BackgroundImage = null;
 
@@ -269,10 +261,8 @@ namespace LanteNor.NetBridge
             }
             if (_data->nOEM == (int)PLAN_TYPE.PLAN_PONT)
             {
-                System.Object va = this.BackgroundImage;
-
-                if (va != null)
-                    ((IDisposable)va).Dispose();
+                if (this.BackgroundImage != null)
+                    this.BackgroundImage.Dispose();
 
                 this.BackgroundImage = null;
                 
@@ -288,10 +278,8 @@ namespace LanteNor.NetBridge
             }
             if (_data->nOEM == (int)PLAN_TYPE.PLAN_TOUR)
             {
-                System.Object va = this.BackgroundImage;
-
-                if (va != null)
-                    ((IDisposable)va).Dispose();
+                if (this.BackgroundImage != null)
+                    this.BackgroundImage.Dispose();
 
                 this.BackgroundImage = null;
 
@@ -309,10 +297,8 @@ namespace LanteNor.NetBridge
 
             if (_data->nOEM == (int)PLAN_TYPE.PLAN_PREMIUM)
             {
-                System.Object va = this.BackgroundImage;
-
-                if (va != null)
-                    ((IDisposable)va).Dispose();
+                if (this.BackgroundImage != null)
+                    this.BackgroundImage.Dispose();
 
                 this.BackgroundImage = null;
 
@@ -371,12 +357,8 @@ namespace LanteNor.NetBridge
             // designer's empty keyword.
             this._helpProvider.SetHelpNavigator(this, System.Windows.Forms.HelpNavigator.TopicId);
 
-            int ulNoAide = 0;
-
-            ulNoAide = NO_AIDE_EN_LIGNE; 
-
             // The help topic number is passed as its decimal text, giving "123200".
-            this._helpProvider.SetHelpKeyword(this, ulNoAide.ToString());
+            this._helpProvider.SetHelpKeyword(this, NO_AIDE_EN_LIGNE.ToString());
         }
 
 
@@ -392,7 +374,7 @@ namespace LanteNor.NetBridge
                 // resource throws.
                 try
                 {
-                    iln();
+                    DisposeResources();
                 }
                 finally
                 {
@@ -406,7 +388,7 @@ namespace LanteNor.NetBridge
         }
 
 
-        #region MyRegion
+        #region Fields
         private System.Drawing.Color colorInactif;
         private System.Drawing.Color colorActif;
         unsafe private HWND__* handleParent;
