@@ -352,9 +352,7 @@ internal partial class GenToitExportation : LanteNor.NetBridge.CGenerateurFacade
 
         public void Trier()
         {
-            NoeudScinderDataComparer comparer = null;
-            comparer = new NoeudScinderDataComparer();
-            this.Noeuds.Sort(comparer);
+            this.Noeuds.Sort(new NoeudScinderDataComparer());
         }
 
         /// <summary>

@@ -34,52 +34,50 @@ namespace LanteNor.NetBridge
         /// </summary>
         private unsafe CMembrureConnection* CreeMembrureConnection(LanteNor.ADA.VDStructWrappers.CMembrureX x)
         {
-            CMembrureConnection* unamembure = AddcreeMembrureConnection();
+            CMembrureConnection* connection = AddcreeMembrureConnection();
             // Only a strictly positive m_fFr sets up the member connection; zero or negative
             // leaves those fields at whatever AddcreeMembrureConnection gave.
             if (x.m_fFr > 0)
             {
-                GetpcreeMembrureConnection(unamembure, x.m_fFr);
-                SetnmembreConnection(unamembure, 0);
-                SetfRmembreConnectionEnY_X(unamembure, x.m_fFr);
-                SetmembreConnection(unamembure, 0);
+                GetpcreeMembrureConnection(connection, x.m_fFr);
+                SetnmembreConnection(connection, 0);
+                SetfRmembreConnectionEnY_X(connection, x.m_fFr);
+                SetmembreConnection(connection, 0);
             }
             // Horizontal and vertical alignments are each written to two fields with the same
             // value from x.
-            SethAlignement(unamembure, x.m_nAligneHor);
-            SetmhAlignement(unamembure, x.m_nAligneHor);
-            SetvAlignement(unamembure, x.m_nAligneVer);
-            SetmvAlignement(unamembure, x.m_nAligneVer);
-            SetnAlignementLonI(unamembure, x.m_nAligneLonI);
-            SetnAlignementLonJ(unamembure, x.m_nAligneLonJ);
-            SetfExcen(unamembure, x.m_fEzi);
-            SetfExcen3(unamembure, x.m_fEzj);
+            SethAlignement(connection, x.m_nAligneHor);
+            SetmhAlignement(connection, x.m_nAligneHor);
+            SetvAlignement(connection, x.m_nAligneVer);
+            SetmvAlignement(connection, x.m_nAligneVer);
+            SetnAlignementLonI(connection, x.m_nAligneLonI);
+            SetnAlignementLonJ(connection, x.m_nAligneLonJ);
+            SetfExcen(connection, x.m_fEzi);
+            SetfExcen3(connection, x.m_fEzj);
             // The I-end mass flag is copied only when the I-end eccentricity read back is
             // non-zero.
-            if (GetmExcenI(unamembure) != 0.0)
+            if (GetmExcenI(connection) != 0.0)
             {
-                SetnExcenI(unamembure, x.m_bMasseNoi);
+                SetnExcenI(connection, x.m_bMasseNoi);
             }
             // Same rule for the J end, using the J-end eccentricity read back after SetfExcen3.
-            if (Getmecentexc3(unamembure) != 0.0)
+            if (Getmecentexc3(connection) != 0.0)
             {
-                Setmexcen0(unamembure, x.m_bMasseNoj);
+                Setmexcen0(connection, x.m_bMasseNoj);
             }
-            CMembrureConnection* pMembrure = null;
             // An empty connection is deleted here, so the caller never receives an allocated
             // object with nothing in it.
-            if (GetpEstMembNulle(unamembure))
+            if (GetpEstMembNulle(connection))
             {
-                pMembrure = unamembure;
-                if (pMembrure != null)
+                if (connection != null)
                 {
-                    DeleteMembreureConnection(pMembrure);
+                    DeleteMembreureConnection(connection);
                 }
                 // Clearing the local makes the method return null instead of a pointer to the
                 // deleted connection.
-                unamembure = null;
+                connection = null;
             }
-            return unamembure;
+            return connection;
         }
 
         /// <summary>
@@ -87,9 +85,7 @@ namespace LanteNor.NetBridge
         /// </summary>
         private void TriCharge(List<Message> v)
         {
-            ChargeComparer cmpTriCharge = null;
-            cmpTriCharge = new ChargeComparer();
-            v.Sort((IComparer<Message>)cmpTriCharge);
+            v.Sort(new ChargeComparer());
         }
     }
 }
