@@ -89,7 +89,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
             columnHeadersStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             columnHeadersStyle.BackColor = System.Drawing.SystemColors.Control;
             columnHeadersStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F,
-                System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             columnHeadersStyle.ForeColor = System.Drawing.SystemColors.WindowText;
             columnHeadersStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             columnHeadersStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -124,7 +124,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
             defaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             defaultCellStyle.BackColor = System.Drawing.SystemColors.Window;
             defaultCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F,
-                System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             defaultCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
             defaultCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             defaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -138,7 +138,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.GUI
             rowHeadersStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             rowHeadersStyle.BackColor = System.Drawing.SystemColors.Control;
             rowHeadersStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F,
-                System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             rowHeadersStyle.ForeColor = System.Drawing.SystemColors.WindowText;
             rowHeadersStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             rowHeadersStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
