@@ -11,7 +11,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		public unsafe PlaqueWrapper(CPlaque* plaque)
 		{
 			// The pointer is kept without any check that the native plate outlives this wrapper.
-			if ((IntPtr)plaque == IntPtr.Zero)
+			if (plaque == null)
 			{
 				throw new ArgumentException("Cannot be null", "plaque");
 			}
@@ -31,7 +31,7 @@ namespace LanteNor.ADA.VDStructWrappers
 					CPlaque3N* plaque3N = GetPlaque3N();
 					// If the typed cast yields null, the getter returns an empty collection rather
 					// than throwing.
-					if ((IntPtr)plaque3N != (IntPtr)0)
+					if (plaque3N != null)
 					{
 						// Points are added in node order 0, 1, 2 (and 3), so callers can rely on
 						// index matching the node number.
@@ -43,7 +43,7 @@ namespace LanteNor.ADA.VDStructWrappers
 				else
 				{
 					CPlaque4N* plaque4N = GetPlaque4N();
-					if ((IntPtr)plaque4N != (IntPtr)0)
+					if (plaque4N != null)
 					{
 						pointCollection.Add(Points3DTools.PointNativeToPoint3D(&plaque4N->noeud0->position));
 						pointCollection.Add(Points3DTools.PointNativeToPoint3D(&plaque4N->noeud1->position));
