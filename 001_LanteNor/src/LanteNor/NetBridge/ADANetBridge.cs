@@ -271,7 +271,7 @@ internal partial class GenToitExportation : LanteNor.NetBridge.CGenerateurFacade
                     continue;
                 }
 
-                if (LanteNor.Maths.Geometry3D.SuperimposedMethods.IsSuperimposed(vLine3D, (LanteNor.Maths.Points.Point3D)vNoeud.m_pt, 0.0001))
+                if (LanteNor.Maths.Geometry3D.SuperimposedMethods.IsSuperimposed(vLine3D, (LanteNor.Maths.Points.Point3D)vNoeud.m_pt, CNoeudXFacade.Tolerance))
                 {
                     vPnoeud.Add(vNoeud);
                 }
