@@ -22,8 +22,7 @@ namespace LanteNor.ADA.VDStructWrappers
     /// </summary>
     public CNoeudX GetNoeud(int nInd)
     {
-      Message m=m_PV[nInd];
-      return (CNoeudX)m;
+      return (CNoeudX)m_PV[nInd];
     }
 
     /// <summary>
