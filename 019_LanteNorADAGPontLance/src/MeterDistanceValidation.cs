@@ -24,7 +24,7 @@ namespace LanteNor.ADAGPontLance
         public override ValidationResult Validate(object value, System.Globalization.CultureInfo culture)
         {
             // Only the textual form is checked; zero is accepted and no numeric parse is done.
-            if ((value == null) || (!_regexMeter.Match((string)value.ToString()).Success))
+            if ((value == null) || (!_regexMeter.Match(value.ToString()).Success))
             {
                 return new ValidationResult(false, "Value must be in meters");
             }

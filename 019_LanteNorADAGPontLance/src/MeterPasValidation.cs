@@ -27,7 +27,7 @@ namespace LanteNor.ADAGPontLance
         /// <returns></returns>
         public override ValidationResult Validate(object value, System.Globalization.CultureInfo culture)
         {
-            if ((value == null) || (!_regexMeter.Match((string)value.ToString()).Success))
+            if ((value == null) || (!_regexMeter.Match(value.ToString()).Success))
             {
                 return new ValidationResult(false, "Value must be in meters");
             }

@@ -24,7 +24,7 @@ namespace LanteNor.ADAGPontLance
         {
             // Only plain digits pass, so signs, decimals and separators are rejected before
             // parsing.
-            if ((value == null) || (!_regexSteps.Match((string)value.ToString()).Success))
+            if ((value == null) || (!_regexSteps.Match(value.ToString()).Success))
             {
                 return new ValidationResult(false, "Must be a number");
             }
