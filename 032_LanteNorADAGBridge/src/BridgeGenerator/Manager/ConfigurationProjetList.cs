@@ -16,8 +16,8 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Manager
         /// <summary>
         /// The last argument has no accent, while the first argument does.
         /// </summary>
-        private readonly ConfigurationProjet c1 = new ConfigurationProjet("Acier_Béton", 0.300, "Con050(24)", "350G/W/WT/AT", "WRF1000x210", "Neilson 22mm", 2, "Acier_Beton");
-        private readonly ConfigurationProjet c2 = new ConfigurationProjet("Béton_Béton", 0.250, "Con050(24)", "Con050(24)", "NEBT 1000", "", 0, "Beton_Beton");
+        private readonly ConfigurationProjet configAcier = new ConfigurationProjet("Acier_Béton", 0.300, "Con050(24)", "350G/W/WT/AT", "WRF1000x210", "Neilson 22mm", 2, "Acier_Beton");
+        private readonly ConfigurationProjet configBeton = new ConfigurationProjet("Béton_Béton", 0.250, "Con050(24)", "Con050(24)", "NEBT 1000", "", 0, "Beton_Beton");
 
         CConfigurationX projetPoutreMixte_acier = new CConfigurationX();
         CConfigurationX ny_acier = new CConfigurationX();
@@ -44,7 +44,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Manager
         CConfigurationX fModuleLiquide_beton = new CConfigurationX();
 
         /// <summary>
-        /// The eight mix-stage flags are single objects added to both c1 and c2, so a change made
+        /// The eight mix-stage flags are single objects added to both configAcier and configBeton, so a change made
         /// through one setup shows in the other.
         /// </summary>
         CConfigurationX m_bEtapeMix1 = new CConfigurationX();
@@ -135,59 +135,59 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Manager
 
 
 
-            c1.ajouterCConfigurationX(projetPoutreMixte_acier);
-            c1.ajouterCConfigurationX(ny_acier);
-            c1.ajouterCConfigurationX(fNd1_acier);
-            c1.ajouterCConfigurationX(fNd2_acier);
-            c1.ajouterCConfigurationX(fp_acier);
-            c1.ajouterCConfigurationX(nDJMC_acier);
-            c1.ajouterCConfigurationX(fCl_acier);
-            c1.ajouterCConfigurationX(bAddGoujonMn_acier);
-            c1.ajouterCConfigurationX(fModule3N_acier);
-            c1.ajouterCConfigurationX(fModule1N_acier);
-            c1.ajouterCConfigurationX(fModuleLiquide_acier);
+            configAcier.ajouterCConfigurationX(projetPoutreMixte_acier);
+            configAcier.ajouterCConfigurationX(ny_acier);
+            configAcier.ajouterCConfigurationX(fNd1_acier);
+            configAcier.ajouterCConfigurationX(fNd2_acier);
+            configAcier.ajouterCConfigurationX(fp_acier);
+            configAcier.ajouterCConfigurationX(nDJMC_acier);
+            configAcier.ajouterCConfigurationX(fCl_acier);
+            configAcier.ajouterCConfigurationX(bAddGoujonMn_acier);
+            configAcier.ajouterCConfigurationX(fModule3N_acier);
+            configAcier.ajouterCConfigurationX(fModule1N_acier);
+            configAcier.ajouterCConfigurationX(fModuleLiquide_acier);
 
-            c1.ajouterCConfigurationX(m_bEtapeMix1);
-            c1.ajouterCConfigurationX(m_bEtapeMix2);
-            c1.ajouterCConfigurationX(m_bEtapeMix3);
-            c1.ajouterCConfigurationX(m_bEtapeMix4);
-            c1.ajouterCConfigurationX(m_bEtapeMix5);
-            c1.ajouterCConfigurationX(m_bEtapeMix6);
-            c1.ajouterCConfigurationX(m_bEtapeMix7);
-            c1.ajouterCConfigurationX(m_bEtapeMix8);
+            configAcier.ajouterCConfigurationX(m_bEtapeMix1);
+            configAcier.ajouterCConfigurationX(m_bEtapeMix2);
+            configAcier.ajouterCConfigurationX(m_bEtapeMix3);
+            configAcier.ajouterCConfigurationX(m_bEtapeMix4);
+            configAcier.ajouterCConfigurationX(m_bEtapeMix5);
+            configAcier.ajouterCConfigurationX(m_bEtapeMix6);
+            configAcier.ajouterCConfigurationX(m_bEtapeMix7);
+            configAcier.ajouterCConfigurationX(m_bEtapeMix8);
 
-            c2.ajouterCConfigurationX(projetPoutreMixte_beton);
-            c2.ajouterCConfigurationX(ny_beton);
-            c2.ajouterCConfigurationX(fNd1_beton);
-            c2.ajouterCConfigurationX(fNd2_beton);
-            c2.ajouterCConfigurationX(fp_beton);
-            c2.ajouterCConfigurationX(nDJMC_beton);
-            c2.ajouterCConfigurationX(fCl_beton);
-            c2.ajouterCConfigurationX(bAddGoujonMn_beton);
-            c2.ajouterCConfigurationX(fModule3N_beton);
-            c2.ajouterCConfigurationX(fModule1N_beton);
-            c2.ajouterCConfigurationX(fModuleLiquide_beton);
-            c2.ajouterCConfigurationX(m_bEtapeMix1);
-            c2.ajouterCConfigurationX(m_bEtapeMix2);
-            c2.ajouterCConfigurationX(m_bEtapeMix3);
-            c2.ajouterCConfigurationX(m_bEtapeMix4);
-            c2.ajouterCConfigurationX(m_bEtapeMix5);
-            c2.ajouterCConfigurationX(m_bEtapeMix6);
-            c2.ajouterCConfigurationX(m_bEtapeMix7);
-            c2.ajouterCConfigurationX(m_bEtapeMix8);
+            configBeton.ajouterCConfigurationX(projetPoutreMixte_beton);
+            configBeton.ajouterCConfigurationX(ny_beton);
+            configBeton.ajouterCConfigurationX(fNd1_beton);
+            configBeton.ajouterCConfigurationX(fNd2_beton);
+            configBeton.ajouterCConfigurationX(fp_beton);
+            configBeton.ajouterCConfigurationX(nDJMC_beton);
+            configBeton.ajouterCConfigurationX(fCl_beton);
+            configBeton.ajouterCConfigurationX(bAddGoujonMn_beton);
+            configBeton.ajouterCConfigurationX(fModule3N_beton);
+            configBeton.ajouterCConfigurationX(fModule1N_beton);
+            configBeton.ajouterCConfigurationX(fModuleLiquide_beton);
+            configBeton.ajouterCConfigurationX(m_bEtapeMix1);
+            configBeton.ajouterCConfigurationX(m_bEtapeMix2);
+            configBeton.ajouterCConfigurationX(m_bEtapeMix3);
+            configBeton.ajouterCConfigurationX(m_bEtapeMix4);
+            configBeton.ajouterCConfigurationX(m_bEtapeMix5);
+            configBeton.ajouterCConfigurationX(m_bEtapeMix6);
+            configBeton.ajouterCConfigurationX(m_bEtapeMix7);
+            configBeton.ajouterCConfigurationX(m_bEtapeMix8);
 
             // Both setups show the same four tabs in this order.
-            c1.ajouterOnglets(TabsGuid.TraveTabGuid);
-            c1.ajouterOnglets(TabsGuid.LargeurTabGuid);
-            c1.ajouterOnglets(TabsGuid.MemberTabGuid);
-            c1.ajouterOnglets(TabsGuid.SlabTabGuid);
-            c2.ajouterOnglets(TabsGuid.TraveTabGuid);
-            c2.ajouterOnglets(TabsGuid.LargeurTabGuid);
-            c2.ajouterOnglets(TabsGuid.MemberTabGuid);
-            c2.ajouterOnglets(TabsGuid.SlabTabGuid);
+            configAcier.ajouterOnglets(TabsGuid.TraveTabGuid);
+            configAcier.ajouterOnglets(TabsGuid.LargeurTabGuid);
+            configAcier.ajouterOnglets(TabsGuid.MemberTabGuid);
+            configAcier.ajouterOnglets(TabsGuid.SlabTabGuid);
+            configBeton.ajouterOnglets(TabsGuid.TraveTabGuid);
+            configBeton.ajouterOnglets(TabsGuid.LargeurTabGuid);
+            configBeton.ajouterOnglets(TabsGuid.MemberTabGuid);
+            configBeton.ajouterOnglets(TabsGuid.SlabTabGuid);
 
-            listeConfigProjet.Add(c1);
-            listeConfigProjet.Add(c2);
+            listeConfigProjet.Add(configAcier);
+            listeConfigProjet.Add(configBeton);
 
 
         }
@@ -224,9 +224,7 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Manager
         {
             // The setup is matched by its ToString text. When no name matches, the current setup
             // stays as it was and it may still be null.
-            List<LanteNor.ADAGBridge.BridgeGenerator.Modele.Element.ConfigurationProjet> listeProjet = listeConfigProjet;
-
-            foreach (ConfigurationProjet i in listeProjet)
+            foreach (ConfigurationProjet i in listeConfigProjet)
             {
                 if (i.ToString().Equals(configNom))
                 {
