@@ -17,8 +17,7 @@ internal class NoteDeCalcul : NoteCalServices
     {
         get
         {
-            string str = null;
-            str = "en-US";
+            string str = "en-US";
             // The compiled language number is one-based while Culture is zero-based, so 1 is
             // subtracted; for example, 1 maps to Culture value 0.
             switch ((Culture)(LanguageNet.CVersLngCompilNs(Strings.GetLngApp()) - 1))

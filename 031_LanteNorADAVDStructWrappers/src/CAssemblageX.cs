@@ -76,8 +76,7 @@ namespace LanteNor.ADA.VDStructWrappers
       // A value of another IMateriau type is silently dropped. Null clears the field.
       set
       {
-        MateriauWrapper? mt = null;
-        mt = value as MateriauWrapper;
+        MateriauWrapper? mt = value as MateriauWrapper;
         if (mt == null && value != null)
         {
           // Cannot set
@@ -96,8 +95,7 @@ namespace LanteNor.ADA.VDStructWrappers
       // Only a BoulonWrapper or null is stored; other IBoulon values leave the field unchanged.
       set
       {
-        BoulonWrapper? mt = null;
-        mt = value as BoulonWrapper;
+        BoulonWrapper? mt = value as BoulonWrapper;
         if (mt == null && value != null)
         {
           // Cannot set
@@ -116,8 +114,7 @@ namespace LanteNor.ADA.VDStructWrappers
       // Only an AssemblageModeleWrapper or null is stored.
       set
       {
-        AssemblageModeleWrapper? amod = null;
-        amod = value as AssemblageModeleWrapper;
+        AssemblageModeleWrapper? amod = value as AssemblageModeleWrapper;
         if (amod == null && value != null)
         {
           // Cannot set

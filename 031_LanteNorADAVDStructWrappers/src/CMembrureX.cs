@@ -139,8 +139,7 @@ namespace LanteNor.ADA.VDStructWrappers
       }
       set
       {
-        MateriauWrapper? mt = null;
-        mt = value as MateriauWrapper;
+        MateriauWrapper? mt = value as MateriauWrapper;
         if (mt == null && value != null)
         {
           // Cannot set
@@ -160,8 +159,7 @@ namespace LanteNor.ADA.VDStructWrappers
       // property that takes it.
       set
       {
-        SlabWrapper? sl = null;
-        sl = value as SlabWrapper;
+        SlabWrapper? sl = value as SlabWrapper;
         if (sl == null && value != null)
         {
           // Cannot set
@@ -180,8 +178,7 @@ namespace LanteNor.ADA.VDStructWrappers
       // Only a CSlabX or null is stored; other ISlab values are ignored.
       set
       {
-        CSlabX? dc = null;
-        dc = value as CSlabX;
+        CSlabX? dc = value as CSlabX;
         if (dc == null && value != null)
         {
           // Cannot set
@@ -200,8 +197,7 @@ namespace LanteNor.ADA.VDStructWrappers
       // Only a CAssemblageX or null is stored; other IAssemblage values leave the end unchanged.
       set
       {
-        CAssemblageX? cp = null;
-        cp = value as CAssemblageX;
+        CAssemblageX? cp = value as CAssemblageX;
         if (cp == null && value != null)
         {
           // Cannot set
@@ -219,8 +215,7 @@ namespace LanteNor.ADA.VDStructWrappers
       }
       set
       {
-        CAssemblageX? cp = null;
-        cp = value as CAssemblageX;
+        CAssemblageX? cp = value as CAssemblageX;
         if (cp == null && value != null)
         {
           // Cannot set
@@ -238,8 +233,7 @@ namespace LanteNor.ADA.VDStructWrappers
       }
       set
       {
-        SectionWrapper? sct = null;
-        sct = value as SectionWrapper;
+        SectionWrapper? sct = value as SectionWrapper;
         if (sct == null && value != null)
         {
           // Cannot set
@@ -257,8 +251,7 @@ namespace LanteNor.ADA.VDStructWrappers
       }
       set
       {
-        StudWrapper? cp = null;
-        cp = value as StudWrapper;
+        StudWrapper? cp = value as StudWrapper;
         if (cp == null && value != null)
         {
           // Cannot set
@@ -276,8 +269,7 @@ namespace LanteNor.ADA.VDStructWrappers
       }
       set
       {
-        CSpecCodeX? cp = null;
-        cp = value as CSpecCodeX;
+        CSpecCodeX? cp = value as CSpecCodeX;
         if (cp == null && value != null)
         {
           // Cannot set

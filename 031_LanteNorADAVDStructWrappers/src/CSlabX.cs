@@ -69,8 +69,7 @@ namespace LanteNor.ADA.VDStructWrappers
           // clears the field.
           set
           {
-            MateriauWrapper? mt = null;
-            mt = value as MateriauWrapper;
+            MateriauWrapper? mt = value as MateriauWrapper;
             if (mt == null && value != null) 
             {
               // Cannot set
@@ -88,8 +87,7 @@ namespace LanteNor.ADA.VDStructWrappers
           }
           set
           {
-            MateriauWrapper? mt = null;
-            mt = value as MateriauWrapper;
+            MateriauWrapper? mt = value as MateriauWrapper;
             if (mt == null && value != null) 
             {
               // Cannot set
@@ -109,8 +107,7 @@ namespace LanteNor.ADA.VDStructWrappers
           // implementations leave the field unchanged.
           set
           {
-            ImportedObjectWrapper? op = null;
-            op = value as ImportedObjectWrapper;
+            ImportedObjectWrapper? op = value as ImportedObjectWrapper;
             if (op == null && value != null) 
             {
               // Cannot set
@@ -128,8 +125,7 @@ namespace LanteNor.ADA.VDStructWrappers
           }
           set
           {
-            ImportedObjectWrapper? op = null;
-            op = value as ImportedObjectWrapper;
+            ImportedObjectWrapper? op = value as ImportedObjectWrapper;
             if (op == null && value != null) 
             {
               // Cannot set
@@ -147,8 +143,7 @@ namespace LanteNor.ADA.VDStructWrappers
           }
           set
           {
-            ImportedObjectWrapper? op = null;
-            op = value as ImportedObjectWrapper;
+            ImportedObjectWrapper? op = value as ImportedObjectWrapper;
             if (op == null && value != null) 
             {
               // Cannot set

@@ -22,8 +22,7 @@ namespace LanteNor.ADA.VDStructWrappers
 		{
 			get
 			{
-				PointCollection<LanteNor.Maths.Points.Point3D> pointCollection = null;
-				pointCollection = new PointCollection<LanteNor.Maths.Points.Point3D>();
+				PointCollection<LanteNor.Maths.Points.Point3D> pointCollection = new PointCollection<LanteNor.Maths.Points.Point3D>();
 				// Plates that are not three-node are read as four-node; the wrapped plate is
 				// assumed to be one kind or the other.
 				if (IsPlaque3N())

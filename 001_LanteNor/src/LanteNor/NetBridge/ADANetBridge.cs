@@ -553,8 +553,7 @@ internal class GenerateurToursExportation : LanteNor.NetBridge.CGenerateurFacade
 
     public virtual void AddSelectionNoeudSection(LanteNor.Maths.Points.Point3D pt, string sectionName)
     {
-        CNoeudX vNoeud = null;
-        vNoeud = this.GetNoeud(pt.X, pt.Y, pt.Z);
+        CNoeudX vNoeud = this.GetNoeud(pt.X, pt.Y, pt.Z);
         this.AddObjListSelection(this.m_selectionNoeudSection, sectionName, vNoeud);
     }
 
@@ -663,8 +662,7 @@ internal class GenerateurToursExportation : LanteNor.NetBridge.CGenerateurFacade
     /// </summary>
     public virtual CNoeudX GetSupport(double x, double y, double z)
     {
-        CNoeudX vNd = null;
-        vNd = this.GetNoeud(x, y, z);
+        CNoeudX vNd = this.GetNoeud(x, y, z);
         vNd.m_nType = LanteNor.ADA.VDStructWrappers.OBJETX.OBJETX_SUPPORT;
         return vNd;
     }

@@ -700,9 +700,8 @@ namespace LanteNor.ADAGPontLance.PontLanceGenerator.Modele
             /// </summary>
             public static string GenerateMemberName(PontMembrure member)
             {
-                string name = "";
 
-                name = member.membrureID.ToString();
+                string name = member.membrureID.ToString();
                 return name;
             }
             #endregion

@@ -511,9 +511,8 @@ namespace LanteNor.ADAGBridge.BridgeGenerator.Modele
 
 			public static string GenerateMemberName(PontMembrure member)
 			{
-				string nom = "";
 
-				nom = member.membrureID.ToString();
+				string nom = member.membrureID.ToString();
 
 				return nom;
 			}
