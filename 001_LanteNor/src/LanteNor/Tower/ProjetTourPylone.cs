@@ -15,10 +15,7 @@ namespace LanteNor.Tower
         /// Raw pointer to the native document, so any access needs an unsafe context.
         /// </summary>
         unsafe CDDocument* m_pDoc;
-        /// <summary>
-        /// Stored as System.ValueType, so any struct placed here is boxed.
-        /// </summary>
-        System.ValueType m_paxeGravitaire;
+        LanteNor.Maths.Constant.GravityAxis m_paxeGravitaire;
         System.Collections.Generic.List<ConceptualModel.ITowerMember> _membres;
 
         /// <summary>
@@ -73,7 +70,7 @@ namespace LanteNor.Tower
 
         private double Elevation(LanteNor.Maths.Points.Point3D pt)
         {
-            switch ((LanteNor.Maths.Constant.GravityAxis)m_paxeGravitaire)
+            switch (m_paxeGravitaire)
             {
                 case LanteNor.Maths.Constant.GravityAxis.X:
                     return pt.X;
