@@ -301,24 +301,11 @@ namespace LanteNor.Cad.Display
 				_activeViewport.GotFocus -= viewport_GotFocus;
 				_activeViewport.LostFocus -= viewport_LostFocus;
 				_listViewports.Remove(_activeViewport);
-				_activeViewport = FindViewport(otherVp);
+				_activeViewport = _listViewports.Find(vp => vp == otherVp || otherVp.Contains(vp));
 				_activeViewport.Focus();
 			}
 		}
 
-		private static BaseViewport FindViewport(Control control)
-		{
-			BaseViewport vp = control as BaseViewport;
-			if (vp != null)
-				return vp;
-			foreach (Control child in control.Controls)
-			{
-				vp = FindViewport(child);
-				if (vp != null)
-					return vp;
-			}
-			return null;
-		}
 		#endregion
 
         private System.Windows.Forms.Panel panel1;
