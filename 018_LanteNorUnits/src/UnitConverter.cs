@@ -207,8 +207,7 @@ namespace LanteNor.Units
 
                 // Only nullable targets accept blank text or the null representation as null. For
                 // float and double, blank text goes to the parser instead.
-                if ((destType == typeof(Nullable<float>) || destType == typeof(Nullable<double>)) && //if null special rules
-                    (string.IsNullOrEmpty(s.Trim()) || s.CompareTo(DefaultNullRepresentation) == 0))
+                if (IsNullText(s, destType))
                 {
                     return null;
                 }
