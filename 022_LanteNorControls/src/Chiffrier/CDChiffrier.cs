@@ -683,28 +683,28 @@ namespace LanteNor.Controls.Chiffrier {
         protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
         {
             base.OnRowsRemoved(e);
-            ClearDuplicationErrors();
-            foreach (DuplicationRule rule in NonDuplicatableColumn)
-            {
-                ValidateDuplicationRule(rule);
-            }
+            ValidateDuplicationRules();
         }
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
         {
             base.OnRowsAdded(e);
-            ClearDuplicationErrors();
+            ValidateDuplicationRules();
+        }
+
+        /// <summary>
+        /// Clears the rows' error texts when duplication rules are set, then checks every rule again.
+        /// </summary>
+        private void ValidateDuplicationRules()
+        {
+            if (_duplicatedColumn != null && _duplicatedColumn.Count > 0)
+            {
+                for (int i = 0; i < this.RowCount; i++)
+                    this.Rows[i].ErrorText = "";
+            }
             foreach (DuplicationRule rule in NonDuplicatableColumn)
             {
                 ValidateDuplicationRule(rule);
             }
-        }
-
-        private void ClearDuplicationErrors()
-        {
-            if (_duplicatedColumn == null || _duplicatedColumn.Count < 1)
-                return;
-            for (int i = 0; i < this.RowCount; i++)
-                this.Rows[i].ErrorText = "";
         }
 
 
@@ -1215,11 +1215,7 @@ namespace LanteNor.Controls.Chiffrier {
             // edit. Adding or removing rows checks every rule.
             if (NonDuplicatableColumn.Any(x => x.Concerns(column)))
             {
-                ClearDuplicationErrors();
-                foreach (DuplicationRule rule in NonDuplicatableColumn)
-                {
-                    ValidateDuplicationRule(rule);
-                }
+                ValidateDuplicationRules();
             }
             base.OnCellEndEdit(e);            
         }
