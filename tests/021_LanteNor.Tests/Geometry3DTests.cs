@@ -89,6 +89,16 @@ namespace LanteNor.BaseClasses.Tests
         }
 
         [Fact]
+        public void APointInsideASlopedSegmentIsSuperimposedButItsEndsAreNot()
+        {
+            var line = new Line3D(Point3D.Zero, new Point3D(1, 3, 0));
+            Assert.True(SuperimposedMethods.IsSuperimposed(line, new Point3D(0.1, 0.3, 0)));
+            var diagonal = new Line3D(Point3D.Zero, new Point3D(4, 4, 0));
+            Assert.False(SuperimposedMethods.IsSuperimposed(diagonal, diagonal.End));
+            Assert.False(SuperimposedMethods.IsSuperimposed(diagonal, diagonal.End, 1e-4));
+        }
+
+        [Fact]
         public void UcsTransformsRoundTripAndCopiesKeepTheirOrigin()
         {
             // Local X along world Y, origin (10, 20, 0).

@@ -10,9 +10,8 @@ namespace LanteNor.Maths.Geometry3D
     {
         public static bool IsSuperimposed(Line3D line, Point3D point)
         {
-            // double.Epsilon is the smallest positive double, so the point must sit essentially on
-            // the projection.
-            return IsSuperimposed(line, point, double.Epsilon);
+            // The library's standard tolerance absorbs the rounding of the projection.
+            return IsSuperimposed(line, point, GeoFunctions.Tolerance);
         }
 
         public static bool IsSuperimposed(Line3D line, Point3D point, double tol)
@@ -24,12 +23,12 @@ namespace LanteNor.Maths.Geometry3D
                 return false;
             }
 
-            // Both end distances must be strictly below the length. This means the endpoints
-            // themselves, and every point on a zero-length segment, give false.
+            // Both end distances must be below the length less tol. This means the endpoints
+            // themselves (within tol), and every point on a zero-length segment, give false.
             double length = line.GetLength();
             bool result = (pt.GetDistanceWith(point) <= tol);
-            result &= line.Start.GetDistanceWith(pt) < length;
-            result &= line.End.GetDistanceWith(pt) < length;
+            result &= line.Start.GetDistanceWith(pt) < length - tol;
+            result &= line.End.GetDistanceWith(pt) < length - tol;
 
             return result;
         }
