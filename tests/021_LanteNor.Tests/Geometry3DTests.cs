@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using LanteNor.Maths;
 using LanteNor.Maths.Geometry3D;
 using LanteNor.Maths.Matrices;
@@ -130,6 +131,17 @@ namespace LanteNor.BaseClasses.Tests
             MatrixF t = a.GetTranspose();
             Assert.Equal(3f, t[0, 1]);
             Assert.False(a.IsDiagonal);
+        }
+
+        [Fact]
+        public void AThreeByThreeMatrixInverts()
+        {
+            var m = new MatrixF(3, 3);
+            float[] values = { 1, 2, 3, 0, 1, 4, 5, 6, 0 };
+            for (int i = 0; i < 9; i++)
+                m[i / 3, i % 3] = values[i];
+            m.Inverse();
+            Assert.Equal(new[] { -24f, 18f, 5f, 20f, -15f, -4f, -5f, 4f, 1f }, new[] { 0, 1, 2, 3, 4, 5, 6, 7, 8 }.Select(i => (float)Math.Round(m[i / 3, i % 3], 4)));
         }
 
         [Fact]

@@ -40,8 +40,11 @@ namespace LanteNor.Maths.Matrices
         /// <returns>Une nouvelle matrice identique à celle-ci</returns>
         public BaseMatrixF Clone()
         {
-            // The value list is copied, so later edits to the clone never show in this matrix.
-            return new BaseMatrixF() { _values = new List<float>(_values), _cols = _cols, _rows = _rows };
+            // The clone keeps this matrix's type. The value list is copied, so later edits to the
+            // clone never show in this matrix.
+            BaseMatrixF clone = (BaseMatrixF)this.MemberwiseClone();
+            clone._values = new List<float>(_values);
+            return clone;
         }
         #endregion
 

@@ -275,23 +275,23 @@ namespace LanteNor.Maths.Matrices
             MatrixF sub = new MatrixF(this.Rows - 1, this.Cols - 1);
 
             // Up-left
-            for (int i = 0; i < row - 1; i++)
-                for (int j = 0; j < col - 1; j++)
+            for (int i = 0; i < row; i++)
+                for (int j = 0; j < col; j++)
                     sub[i, j] = this[i, j];
 
             // Down-left
-            for (int i = row; i < this.Rows; i++)
-                for (int j = 0; j < col - 1; j++)
+            for (int i = row + 1; i < this.Rows; i++)
+                for (int j = 0; j < col; j++)
                     sub[i - 1, j] = this[i, j];
 
             // Up-Right
-            for (int i = 0; i < row - 1; i++)
-                for (int j = col; j < this.Cols; j++)
+            for (int i = 0; i < row; i++)
+                for (int j = col + 1; j < this.Cols; j++)
                     sub[i, j - 1] = this[i, j];
 
             // Down-Right
-            for (int i = row; i < this.Rows; i++)
-                for (int j = col; j < this.Cols; j++)
+            for (int i = row + 1; i < this.Rows; i++)
+                for (int j = col + 1; j < this.Cols; j++)
                     sub[i - 1, j - 1] = this[i, j];
 
             return sub;
