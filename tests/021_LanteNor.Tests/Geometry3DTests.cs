@@ -154,5 +154,16 @@ namespace LanteNor.BaseClasses.Tests
             Assert.True(MathFunctions.Larger(1.1, 1, 0.01) && !MathFunctions.Larger(1.001, 1, 0.01));
             Assert.True(MathFunctions.SmallerOrEqual(1.001, 1, 0.01) && !MathFunctions.Smaller(0.999, 1, 0.01));
         }
+
+        [Fact]
+        public void PointArithmeticWritesIntoTheResultPoint()
+        {
+            Point3D sum = Point3D.Zero;
+            Point3D.Add(new Point3D(1, 2, 3), new Point3D(4, 5, 6), ref sum);
+            Assert.Equal(new Point3D(5, 7, 9), sum);
+            Point2D half = Point2D.Zero;
+            Point2D.Divide(new Point2D(4, 6), 2, ref half);
+            Assert.Equal(new Point2D(2, 3), half);
+        }
     }
 }

@@ -319,10 +319,8 @@ namespace LanteNor.Maths.Points
 		/// <param name="u">First vector (lvalue).</param>
 		/// <param name="v">Second vector (rvalue).</param>
 		/// <param name="w">The added vector.</param>
-		public static void Add(Point2D u, Point2D v, Point2D w)
+		public static void Add(Point2D u, Point2D v, ref Point2D w)
 		{
-			// w is passed by value, so these writes change only the local copy and the caller's w
-			// keeps its old value.
 			w._x = u._x + v._x;
 			w._y = u._y + v._y;
 		}
@@ -333,9 +331,8 @@ namespace LanteNor.Maths.Points
 		/// <param name="u">vecteur</param>
 		/// <param name="s">Nombre reel</param>
 		/// <param name="v">vecteur resultat</param>
-		public static void Add(Point2D u, double s, Point2D v)
+		public static void Add(Point2D u, double s, ref Point2D v)
 		{
-			// v is passed by value, so the caller never sees this result.
 			v._x = u._x + s;
 			v._y = u._y + s;
 		}
@@ -383,9 +380,8 @@ namespace LanteNor.Maths.Points
 		/// <param name="u">First vector (lvalue).</param>
 		/// <param name="v">Second vector (rvalue).</param>
 		/// <param name="w">The vector, between u and v, result.</param>
-		public static void Subtract(Point2D u, Point2D v, Point2D w)
+		public static void Subtract(Point2D u, Point2D v, ref Point2D w)
 		{
-			// w is a value copy, so the caller's w is left unchanged.
 			w._x = u._x - v._x;
 			w._y = u._y - v._y;
 		}
@@ -396,9 +392,8 @@ namespace LanteNor.Maths.Points
 		/// <param name="u">vecteur</param>
 		/// <param name="s">Nombre reel</param>
 		/// <param name="v">vecteur resultat</param>
-		public static void Subtract(Point2D u, double s, Point2D v)
+		public static void Subtract(Point2D u, double s, ref Point2D v)
 		{
-			// v is a value copy, so the caller's v is left unchanged.
 			v._x = u._x - s;
 			v._y = u._y - s;
 		}
@@ -409,9 +404,8 @@ namespace LanteNor.Maths.Points
 		/// <param name="s">Nombre reel</param>
 		/// <param name="u">vecteur</param>
 		/// <param name="v">vecteur resultat</param>
-		public static void Subtract(double s, Point2D u, Point2D v)
+		public static void Subtract(double s, Point2D u, ref Point2D v)
 		{
-			// v is a value copy, so the caller's v is left unchanged.
 			v._x = s - u._x;
 			v._y = s - u._y;
 		}
@@ -461,9 +455,8 @@ namespace LanteNor.Maths.Points
 		/// <param name="u">First vector (lvalue).</param>
 		/// <param name="v">Second vector (rvalue).</param>
 		/// <param name="w">The divided vector.</param>
-		public static void Divide(Point2D u, Point2D v, Point2D w)
+		public static void Divide(Point2D u, Point2D v, ref Point2D w)
 		{
-			// w is a value copy, so the caller's w is left unchanged.
 			w._x = u._x / v._x;
 			w._y = u._y / v._y;
 		}
@@ -474,9 +467,8 @@ namespace LanteNor.Maths.Points
 		/// <param name="u">vecteur</param>
 		/// <param name="s">Nombre reel</param>
 		/// <param name="v">vecteur resultat</param>
-		public static void Divide(Point2D u, double s, Point2D v)
+		public static void Divide(Point2D u, double s, ref Point2D v)
 		{
-			// v is a value copy, so the caller's v is left unchanged.
 			v._x = u._x / s;
 			v._y = u._y / s;
 		}
@@ -487,9 +479,8 @@ namespace LanteNor.Maths.Points
 		/// <param name="s">Nombre reel</param>
 		/// <param name="u">vecteur</param>
 		/// <param name="v">vecteur resultat</param>
-		public static void Divide(double s, Point2D u, Point2D v)
+		public static void Divide(double s, Point2D u, ref Point2D v)
 		{
-			// v is a value copy, so the caller's v is left unchanged.
 			v._x = s / u._x;
 			v._y = s / u._y;
 		}
@@ -514,9 +505,8 @@ namespace LanteNor.Maths.Points
 		/// <param name="u">vecteur</param>
 		/// <param name="s">Nombre reel</param>
 		/// <param name="v">vecteur resultat</param>
-		public static void Multiply(Point2D u, double s, Point2D v)
+		public static void Multiply(Point2D u, double s, ref Point2D v)
 		{
-			// v is a value copy, so the caller's v is left unchanged.
 			v._x = u._x * s;
 			v._y = u._y * s;
 		}

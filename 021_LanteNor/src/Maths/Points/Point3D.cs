@@ -349,7 +349,7 @@ namespace LanteNor.Maths.Points
         /// <param name="u">First point to Add</param>
         /// <param name="v">Second point to Add</param>
         /// <param name="w">result point</param>
-        public static void Add(Point3D u, Point3D v, Point3D w)
+        public static void Add(Point3D u, Point3D v, ref Point3D w)
         {
             w._x = u._x + v._x;
             w._y = u._y + v._y;
@@ -361,7 +361,7 @@ namespace LanteNor.Maths.Points
         /// <param name="u">First point to Add</param>
         /// <param name="s">scalar to Add</param>
         /// <param name="v">result point</param>
-        public static void Add(Point3D u, double s, Point3D v)
+        public static void Add(Point3D u, double s, ref Point3D v)
         {
             v._x = u._x + s;
             v._y = u._y + s;
@@ -406,7 +406,7 @@ namespace LanteNor.Maths.Points
         /// <param name="u">Point to subtract from</param>
         /// <param name="v">Point to subtract</param>
         /// <param name="w">result point</param>
-        public static void Substract(Point3D u, Point3D v, Point3D w)
+        public static void Substract(Point3D u, Point3D v, ref Point3D w)
         {
             w._x = u._x - v._x;
             w._y = u._y - v._y;
@@ -418,7 +418,7 @@ namespace LanteNor.Maths.Points
         /// <param name="u">Point to subtract</param>
         /// <param name="s">scalar to subtract from</param>
         /// <param name="v">result</param>
-        public static void Substract(Point3D u, double s, Point3D v)
+        public static void Substract(Point3D u, double s, ref Point3D v)
         {
             v._x = u._x - s;
             v._y = u._y - s;
@@ -430,7 +430,7 @@ namespace LanteNor.Maths.Points
         /// <param name="s">scalar to subtract from</param>
         /// <param name="u">Point to subtract</param>
         /// <param name="v">result</param>
-        public static void Substract(double s, Point3D u, Point3D v)
+        public static void Substract(double s, Point3D u, ref Point3D v)
         {
             v._x = s - u._x;
             v._y = s - u._y;
@@ -477,7 +477,7 @@ namespace LanteNor.Maths.Points
         /// <param name="u">Point on left side of .</param>
         /// <param name="v">Point on right side of .</param>
         /// <param name="w">result point</param>
-        public static void Divide(Point3D u, Point3D v, Point3D w)
+        public static void Divide(Point3D u, Point3D v, ref Point3D w)
         {
             w._x = u._x / v._x;
             w._y = u._y / v._y;
@@ -489,7 +489,7 @@ namespace LanteNor.Maths.Points
         /// <param name="u">Point on left side of </param>
         /// <param name="s">scalar on right side of .</param>
         /// <param name="v">result</param>
-        public static void Divide(Point3D u, double s, Point3D v)
+        public static void Divide(Point3D u, double s, ref Point3D v)
         {
             v._x = u._x / s;
             v._y = u._y / s;
@@ -501,7 +501,7 @@ namespace LanteNor.Maths.Points
         /// <param name="s">scalar on left side .</param>
         /// <param name="u">Point on right side of .</param>
         /// <param name="v">result</param>
-        public static void Divide(double s, Point3D u, Point3D v)
+        public static void Divide(double s, Point3D u, ref Point3D v)
         {
             v._x = s / u._x;
             v._y = s / u._y;
@@ -524,7 +524,7 @@ namespace LanteNor.Maths.Points
         /// <param name="u">Point to scale</param>
         /// <param name="s">Scalar to use</param>
         /// <param name="v">result</param>
-        public static void Multiply(Point3D u, double s, Point3D v)
+        public static void Multiply(Point3D u, double s, ref Point3D v)
         {
             v._x = u._x * s;
             v._y = u._y * s;
@@ -564,7 +564,7 @@ namespace LanteNor.Maths.Points
         /// <param name="u">first vector</param>
         /// <param name="v">second vector</param>
         /// <param name="w">resulting cross product</param>
-        public static void CrossProduct(Point3D u, Point3D v, Point3D w)
+        public static void CrossProduct(Point3D u, Point3D v, ref Point3D w)
         {
             w._x = (u._y * v._z) - (u._z * v._y);
             w._y = (u._z * v._x) - (u._x * v._z);
