@@ -256,6 +256,21 @@ namespace LanteNor.GenToit.Tests
         }
 
         [Fact]
+        public void SavedParametersComeBackWithTheirRoofTrussPanelAndGravitySettings()
+        {
+            var param = new Parametres { TypeToit = Parametres.TypeToiture.GABLE, TypeOfTruss = Parametres.TypeTruss.PRATT, LongueurMaxPanneau = 2.5, AxeGravite = LanteNor.Maths.Constant.GravityAxis.Axe_Y };
+            var stream = new System.IO.MemoryStream();
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            formatter.Serialize(stream, param);
+            stream.Position = 0;
+            var lu = (Parametres)formatter.Deserialize(stream);
+            Assert.Same(Parametres.TypeToiture.GABLE, lu.TypeToit);
+            Assert.Same(Parametres.TypeTruss.PRATT, lu.TypeOfTruss);
+            Assert.Equal(2.5, lu.LongueurMaxPanneau);
+            Assert.Equal(LanteNor.Maths.Constant.GravityAxis.Axe_Y, lu.AxeGravite);
+        }
+
+        [Fact]
         public void ExportHandsTheChordsWebsAndFloorsToTheHost()
         {
             var param = new Parametres { TypeToit = Parametres.TypeToiture.HIP, LongueurMaxPanneau = 1.5, NoMaitresseCote1 = 1, NoMaitresseCote3 = 1,

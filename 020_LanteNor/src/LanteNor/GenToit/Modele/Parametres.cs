@@ -233,9 +233,9 @@ namespace LanteNor.GenToit.Modele
 		
         #region Serialization
         /// <summary>
-        /// Only spacing, girder numbers, ply count and the three slope parameter sets are restored;
-        /// sections, materials, panel length, roof type, truss type and gravity axis keep their
-        /// field initializers or null.
+        /// Spacing, girder numbers, ply count and the three slope parameter sets are restored, and
+        /// from version 2 on also panel length, roof type, truss type and gravity axis; sections and
+        /// materials stay null.
         /// </summary>
         private Parametres(SerializationInfo info, StreamingContext context)
         {
@@ -248,6 +248,13 @@ namespace LanteNor.GenToit.Modele
             _paramPrincipal = info.GetValue("ParamPrincipaux", typeof(ParamGeoTruss)) as ParamGeoTruss;
             _paramVersantSec1 = info.GetValue("ParamVersantSec1", typeof(ParamGeoTruss)) as ParamGeoTruss;
             _paramVersantSec3 = info.GetValue("ParamVersantSec3", typeof(ParamGeoTruss)) as ParamGeoTruss;
+            if (info.GetInt32("Version") >= 2)
+            {
+                _longueurMaxPanneau = info.GetDouble("LongueurMaxPanneau");
+                _typeToiture = Enum.Parse(info.GetString("TypeToit"), typeof(TypeToiture)) as TypeToiture;
+                _typeTruss = Enum.Parse(info.GetString("TypeOfTruss"), typeof(TypeTruss)) as TypeTruss;
+                _axeGravitaire = (GravityAxis)info.GetValue("AxeGravite", typeof(GravityAxis));
+            }
         }
 		#endregion
         #region Public Properties
@@ -433,7 +440,7 @@ namespace LanteNor.GenToit.Modele
         {
             // Keys written here must match the names read in the serialization constructor
             // exactly, or loading throws.
-            info.AddValue("Version", 1);
+            info.AddValue("Version", 2);
             info.AddValue("EspaceTrussArretePrinc", _espacementArretePrincipale);
             info.AddValue("NoMaitresseCote1", _noMaitresseCote1);
             info.AddValue("NoMaitresseCote3", _noMaitresseCote3);
@@ -441,6 +448,10 @@ namespace LanteNor.GenToit.Modele
             info.AddValue("ParamPrincipaux", _paramPrincipal);
             info.AddValue("ParamVersantSec1", _paramVersantSec1);
             info.AddValue("ParamVersantSec3", _paramVersantSec3);
+            info.AddValue("LongueurMaxPanneau", _longueurMaxPanneau);
+            info.AddValue("TypeToit", _typeToiture.Name);
+            info.AddValue("TypeOfTruss", _typeTruss.Name);
+            info.AddValue("AxeGravite", _axeGravitaire);
         }
 
         #endregion
