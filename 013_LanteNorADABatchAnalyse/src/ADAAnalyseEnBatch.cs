@@ -196,9 +196,6 @@ namespace LanteNor.ADABatchAnalyse
         }
         private void btnExecute_Click(object sender, EventArgs e)
         {
-            // Set before the empty check, so a warning return still leaves bExit true if the form
-            // is later closed another way.
-            bExit = true;
             ListViewItem[] SelectedFiles = new ListViewItem[lstFiles.CheckedItems.Count];
             lstFiles.CheckedItems.CopyTo(SelectedFiles, 0);
             int count = SelectedFiles.Count();
@@ -207,6 +204,9 @@ namespace LanteNor.ADABatchAnalyse
                 MessageBox.Show("Aucun fichier selectionné", "Advance Design America", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            // Set after the empty check, so a warning return leaves bExit false if the form is
+            // later closed another way.
+            bExit = true;
             // Replaces any accumulated folder list with exactly the checked paths.
             m_vDocument = SelectedFiles.Select(item => item.Text).ToList();
             // Uses the position, not _id; these agree only because items are added in id order 0,

@@ -58,6 +58,32 @@ namespace LanteNor.ADABatchAnalyse.Tests
         }
 
         [Fact]
+        public void ExecuteWithNothingTickedThenTheCloseBoxTellsTheHostNotToRun()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "batch-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "pont1.vd1"), "");
+
+            BatchFcd fcd = ShowAndDrive(form =>
+            {
+                form.GetType().GetMethod("listerFichiers", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { folder });
+                // the warning is dismissed as soon as it shows
+                var dismiss = new Timer { Interval = 50 };
+                dismiss.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                        if (open != form) { dismiss.Stop(); open.Close(); return; }
+                };
+                dismiss.Start();
+                Field<Button>(form, "btnExecute").PerformClick();
+                form.Close();
+            });
+
+            Directory.Delete(folder, true);
+            Assert.False(fcd.bExit);
+        }
+
+        [Fact]
         public void CloseTellsTheHostNotToRun()
         {
             BatchFcd fcd = ShowAndDrive(form => Field<Button>(form, "btnClose").PerformClick());
