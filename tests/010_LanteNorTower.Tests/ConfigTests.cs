@@ -85,6 +85,17 @@ public class ConfigTests
     }
 
     [Fact]
+    public void ClearedSizeOrWeightLeavesTheCableUnchanged()
+    {
+        SquareCableDef guide = new SquareCableDef { Type = "Guide", Height = 0.06, Width = 0.03, LinearWeight = 1.2 };
+        CableTypeBuilder builder = new CableTypeBuilder(guide);
+        builder.aSquare = null;
+        builder.LinearWeight = null;
+        Assert.Equal(0.06, guide.Height, 6);
+        Assert.Equal(1.2, guide.LinearWeight, 6);
+    }
+
+    [Fact]
     public void OutOfRangeDimensionIsRefused()
     {
         SquareCableDef guide = new SquareCableDef { Type = "Guide", Height = -0.06, Width = 0.03 };

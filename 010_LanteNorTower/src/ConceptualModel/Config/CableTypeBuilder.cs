@@ -115,9 +115,8 @@ namespace LanteNor.Tower.ConceptualModel.Config
             {
                 if (cableType == CableType.SQUARE)
                 {
-                    // A null value passes this test and then fails on value.Value, so clearing the
-                    // field throws instead of leaving it unchanged.
-                    if (!value.HasValue || !MathFunctions.ApproxEquals(((SquareCableDef)_equipementDef).Height, value))
+                    // A null value (a cleared field) leaves the size unchanged.
+                    if (value.HasValue && !MathFunctions.ApproxEquals(((SquareCableDef)_equipementDef).Height, value))
                     {
                         ((SquareCableDef)_equipementDef).Height = value.Value;
                     }
@@ -138,7 +137,7 @@ namespace LanteNor.Tower.ConceptualModel.Config
             {
                 if (cableType == CableType.SQUARE)
                 {
-                    if (!value.HasValue || !MathFunctions.ApproxEquals(((SquareCableDef)_equipementDef).Width, value))
+                    if (value.HasValue && !MathFunctions.ApproxEquals(((SquareCableDef)_equipementDef).Width, value))
                     {
                         ((SquareCableDef)_equipementDef).Width = value.Value;
                     }
@@ -159,7 +158,7 @@ namespace LanteNor.Tower.ConceptualModel.Config
             {
                 if (cableType == CableType.ROUND)
                 {
-                    if (!value.HasValue || !MathFunctions.ApproxEquals(((CircularCableDef)_equipementDef).Diameter, value))
+                    if (value.HasValue && !MathFunctions.ApproxEquals(((CircularCableDef)_equipementDef).Diameter, value))
                     {
                         ((CircularCableDef)_equipementDef).Diameter = value.Value;
                     }
@@ -180,7 +179,7 @@ namespace LanteNor.Tower.ConceptualModel.Config
             {
                 if (cableType == CableType.ELLIPTIC)
                 {
-                    if (!value.HasValue || !MathFunctions.ApproxEquals(((EllipticCableDef)_equipementDef).HeightDiameter, value))
+                    if (value.HasValue && !MathFunctions.ApproxEquals(((EllipticCableDef)_equipementDef).HeightDiameter, value))
                     {
                         ((EllipticCableDef)_equipementDef).HeightDiameter = value.Value;
                     }
@@ -201,7 +200,7 @@ namespace LanteNor.Tower.ConceptualModel.Config
             {
                 if (cableType == CableType.ELLIPTIC)
                 {
-                    if (!value.HasValue || !MathFunctions.ApproxEquals(((EllipticCableDef)_equipementDef).WidthDiameter, value))
+                    if (value.HasValue && !MathFunctions.ApproxEquals(((EllipticCableDef)_equipementDef).WidthDiameter, value))
                     {
                         ((EllipticCableDef)_equipementDef).WidthDiameter = value.Value;
                     }
@@ -224,7 +223,7 @@ namespace LanteNor.Tower.ConceptualModel.Config
                 {
                     // A changed spacing changes the weight per unit length, so the linear weight
                     // is recomputed.
-                    if (!value.HasValue || !MathFunctions.ApproxEquals(((EchelonCableDef)_equipementDef).Spacing, value))
+                    if (value.HasValue && !MathFunctions.ApproxEquals(((EchelonCableDef)_equipementDef).Spacing, value))
                     {
                         ((EchelonCableDef)_equipementDef).Spacing = value.Value;
                         CalculePoidsLineaireEchelons();
@@ -246,7 +245,7 @@ namespace LanteNor.Tower.ConceptualModel.Config
             {
                 if (cableType == CableType.ECHELON)
                 {
-                    if (!value.HasValue || !MathFunctions.ApproxEquals(((EchelonCableDef)_equipementDef).EchelonWidth, value))
+                    if (value.HasValue && !MathFunctions.ApproxEquals(((EchelonCableDef)_equipementDef).EchelonWidth, value))
                     {
                         ((EchelonCableDef)_equipementDef).EchelonWidth = value.Value;
                         CalculePoidsLineaireEchelons();
@@ -350,8 +349,8 @@ namespace LanteNor.Tower.ConceptualModel.Config
             }
             set
             {
-                // Setting null throws on value.Value rather than clearing the weight.
-                if (_equipementDef != null)
+                // Setting null (a cleared field) leaves the weight unchanged.
+                if (_equipementDef != null && value.HasValue)
                     _equipementDef.LinearWeight = value.Value;
             }
         }
