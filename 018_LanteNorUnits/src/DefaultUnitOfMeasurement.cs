@@ -183,8 +183,9 @@ namespace LanteNor.Units
             double valueInActiveUnit = this.GetInterface().ConvertToUnit(valueInBaseUnit);
 
             // GetStringPrecision starts with a literal 1, which the next line turns into a 0
-            // placeholder. Precision 2 gives "1.00", then "0.00", so 3.14159 prints as "3.14". The
-            // "." in the pattern prints the current culture's separator.
+            // placeholder. Precision 2 gives "1.00", then "0.00", so 3.14159 prints as "3.14";
+            // precision -2 gives ".00", so 0.55 prints as ".55". The "." in the pattern prints the
+            // current culture's separator.
             string style = GetStringPrecision(precision, CultureInfo.InvariantCulture);
             style = style.Replace("1", "0"); // чтобы всегда отображалось число справа и слева в ед. измерения
 
@@ -260,16 +261,16 @@ namespace LanteNor.Units
         public string GetStringPrecision(int precision, CultureInfo culture)
         {
             // Starts with a literal 1. Precision 0 gives "1" with no separator. Precision 3 gives
-            // "1.000" in the invariant culture.
-            string numformat = "1";
+            // "1.000" in the invariant culture, and precision -2 gives ".00" (no leading digit).
+            string numformat = precision < 0 ? "" : "1";
 
-            if (precision > 0)
+            if (precision != 0)
             {
                 numformat += culture.NumberFormat.NumberDecimalSeparator;
             }
 
-            // A negative precision adds no zeros.
-            for (byte i = 0; i < precision; i++)
+            // A negative precision adds as many zeros as its absolute value.
+            for (byte i = 0; i < Math.Abs(precision); i++)
             {
                 numformat += "0";
             }

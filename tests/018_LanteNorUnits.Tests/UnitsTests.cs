@@ -30,6 +30,13 @@ namespace LanteNor.Units.Tests
         }
 
         [Fact]
+        public void NegativePrecisionPrintsTheFractionWithALeadingDot()
+        {
+            Assert.Equal(".55", UnitFactory.Meter.Format(0.55, -2, false));
+            Assert.Equal("12.35 m", UnitFactory.Meter.Format(12.3456, -2, true));
+        }
+
+        [Fact]
         public void FeetAndInchesAreFormattedAndParsed()
         {
             Assert.Equal("5'-6\"", UnitFactory.FeetAndInches.Format(1.6764, 4, false));
