@@ -77,6 +77,12 @@ namespace LanteNor.EngineeringObjects.Tests
         }
 
         [Fact]
+        public void PerimeterIsComputedOnFirstRead()
+        {
+            Assert.Equal(1800, new SectionRectangle("R600x300", 600, 300).Perimeter);
+        }
+
+        [Fact]
         public void NebtAreaAddsBothInclinedWebParts()
         {
             // I-section 600/100 over 400/150, web 100, 1000 deep; widening 200 high under the top

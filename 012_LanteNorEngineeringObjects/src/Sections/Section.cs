@@ -172,13 +172,9 @@ namespace LanteNor.EngineeringObjects.Sections {
             }
         }
 
-        /// <summary>
-        /// Unlike the other getters, this computes only once the shape has already been built, and
-        /// otherwise returns NaN.
-        /// </summary>
         public double Perimeter {
             get {
-                if ((double.IsNaN(_perimeter)) && (_shape != null))
+                if (double.IsNaN(_perimeter))
                 {
                     _perimeter = CalculatePerimeter();
                 }
