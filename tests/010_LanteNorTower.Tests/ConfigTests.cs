@@ -85,6 +85,23 @@ public class ConfigTests
     }
 
     [Fact]
+    public void AntennasOfOneTypeAllGetItsDefinitionOnRead()
+    {
+        Catalogue();
+        MicrowaveEquipmentDef hp = new MicrowaveEquipmentDef(0.6, "HP 0.6", 20, 30, 0, 0.3, 0.3, 0.025);
+        MicrowaveEquipment.MWEquipementDefinitons.Add(hp);
+        Configuration config = OneCableOneAntenna(new CircularCableDef { Type = "Coax 60", Diameter = 0.06, LinearWeight = 2 });
+        config.MicrowaveEquipments.Add(new MicrowaveEquipment { Name = "MW2", AntennaType = "HP 0.6" });
+        FileInfo file = new FileInfo(Path.GetTempFileName());
+        new XmlManager().Save(file, config);
+        ImportReport report;
+        bool showCables;
+        Configuration read = new XmlManager().Read(file, out report, out showCables);
+        MicrowaveEquipment.MWEquipementDefinitons.Remove(hp);
+        Assert.All(read.MicrowaveEquipments, mw => Assert.Same(hp, mw.objAntennaType));
+    }
+
+    [Fact]
     public void ClearedSizeOrWeightLeavesTheCableUnchanged()
     {
         SquareCableDef guide = new SquareCableDef { Type = "Guide", Height = 0.06, Width = 0.03, LinearWeight = 1.2 };

@@ -364,7 +364,6 @@ namespace LanteNor.Tower.ConceptualModel.ConfigXml_001
                     if (mw.AntennaType == antenneType.Nom)
                     {
                         mw.objAntennaType = antenneType;
-                        break;
                     }
                 }
             }
