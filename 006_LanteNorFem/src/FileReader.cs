@@ -63,7 +63,7 @@ namespace LanteNor.Fem
                 tokens = SplitLine(_streamReader.ReadLine());
 
                 // Read properties for the current material
-                for(int j = 1; j< tokens.Length-2; j+=2)
+                for(int j = 1; j< tokens.Length-1; j+=2)
                 {
                     if(tokens[j].Length == 1)
                     {

@@ -219,5 +219,16 @@ namespace LanteNor.Fem.Tests
                 File.Delete(Path.ChangeExtension(file, "out"));
             }
         }
+
+        [Fact]
+        public void MaterialLineWithoutEndMarkReadsItsLastProperty()
+        {
+            string file = TempModel(RectangleModel(2, 4, false).Replace("t 1 *", "t 1"));
+            var sc = new SectionCalculator();
+            sc.TestFile(file);
+            Assert.Equal(0.5, sc.Area, 12);
+            File.Delete(file);
+            File.Delete(Path.ChangeExtension(file, "out"));
+        }
     }
 }
