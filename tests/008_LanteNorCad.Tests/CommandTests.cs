@@ -317,6 +317,30 @@ namespace LanteNor.Cad.Tests
             File.Delete(file);
         }
 
+        [Fact]
+        public void OpeningAFileInOneDrawingLeavesNewLayersOfAnotherWithTheirOwnIds()
+        {
+            LanteNor.BaseClasses.Properties.Settings.Default.DatabaseConnection = "Driver=SQLite3;Database={0}";
+            string first = Path.Combine(Path.GetTempPath(), "cad-" + Guid.NewGuid() + ".cdw");
+            string second = Path.Combine(Path.GetTempPath(), "cad-" + Guid.NewGuid() + ".cdw");
+            using (var one = new Host())
+            {
+                one.Type("al;Walls;save;" + first);
+                using (var other = new Host())
+                {
+                    one.Type("open;" + first);
+                    other.Type("al;Roof;save;" + second);
+                }
+            }
+            using (var host = new Host())
+            {
+                host.Type("open;" + second);
+                Assert.Equal("Default Roof", string.Join(" ", host.Drawing.Layers.Select(layer => layer.Name)));
+            }
+            File.Delete(first);
+            File.Delete(second);
+        }
+
         [Theory]
         [InlineData("lin", "Unknown command: lin", true)]
         [InlineData("line;abc", "Invalid input: abc", false)]

@@ -7,8 +7,8 @@ namespace LanteNor.Cad.Shapes.ShAttributes
 	public partial class Layer:ShapeAttributes,ICloneable
 	{
         /// <summary>
-        /// Shared counter giving the next free layer id to Clone; it is raised whenever a layer is
-        /// built with an explicit id.
+        /// Shared counter giving the next free layer id to Clone; a layer built with an explicit id
+        /// at or past it raises it past that id.
         /// </summary>
         static long _nextID = 0;
 		bool _isVisible = true;
@@ -40,9 +40,9 @@ namespace LanteNor.Cad.Shapes.ShAttributes
         {
             this.Name = layerName;
             this.Id = id;
-            // Id has just been set to id, so this test always passes and the counter becomes id+1
-            // even when the given id is lower than the counter.
-            if(id >= Id)
+            // The counter only moves forward, so a layer built with a lower id does not bring it
+            // back to an id already in use.
+            if(id >= _nextID)
                 _nextID = id + 1;
         }
 
