@@ -135,10 +135,12 @@ namespace LanteNor.Cad.Shapes.ShAttributes
             myCommand.Connection = conn;
             myCommand.CommandText = "INSERT INTO " + str_table_name +
                 " (iID, sName, sColorFill, sColorBorder, nVisible, nSelected)" +
-                " VALUES (" + this.Id + ", ?, ?, ?, " + this.IsVisible + ", " + this.IsSelectable + ");";
+                " VALUES (" + this.Id + ", ?, ?, ?, ?, ?);";
             myCommand.Parameters.AddWithValue("@sName", this.Name ?? string.Empty);
             myCommand.Parameters.AddWithValue("@sColorFill", this.ColorFill.Name ?? string.Empty);
             myCommand.Parameters.AddWithValue("@sColorBorder", this.ColorBorder.Name ?? string.Empty);
+            myCommand.Parameters.AddWithValue("@nVisible", (byte)(this.IsVisible ? 1 : 0));
+            myCommand.Parameters.AddWithValue("@nSelected", (byte)(this.IsSelectable ? 1 : 0));
             myCommand.ExecuteNonQuery();
             return true;
         }
