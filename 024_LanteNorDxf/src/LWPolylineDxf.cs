@@ -90,11 +90,10 @@ namespace LanteNor.Dxf
             double dBulge;
 
             List<Point3D> temp = new List<Point3D>();
-            // Walks the bulge list, not the vertex list, so vertices without a matching bulge
-            // entry are dropped from the result.
-            for(int i = 0; i < _bulgeList.Count; i++)
+            // Walks the vertex list; a vertex without a matching bulge entry is a straight segment.
+            for(int i = 0; i < _vertices.Count; i++)
             {
-                dBulge = _bulgeList[i];
+                dBulge = i < _bulgeList.Count ? _bulgeList[i] : 0.0;
                 if (dBulge != 0.0)
                 {
                     var ptStart = _vertices[i];
@@ -122,8 +121,8 @@ namespace LanteNor.Dxf
                 }
             }
             _vertices.Clear();
-            // Bulges are cleared once consumed, so a second call with no new bulges empties the
-            // vertex list.
+            // Bulges are cleared once consumed, so a second call with no new bulges keeps the
+            // vertices as they are.
             _bulgeList.Clear();
             _vertices.AddRange(temp);
         }

@@ -112,5 +112,18 @@ namespace LanteNor.Dxf.Tests
             Assert.Equal(new[] { 1.5, -1.0, 3.25, -1.0, 3.25, -2.0 },
                 full.VerticesAsPoint3D().SelectMany(p => new[] { p.X, p.Y }));
         }
+
+        [Fact]
+        public void LightPolylineVerticesWithoutBulgesStayStraight()
+        {
+            var polyline = new LWPolylineDxf();
+            polyline.AddVertex(new Point3D(0, 0, 0));
+            polyline.AddBulge(0.0);
+            polyline.AddVertex(new Point3D(10, 0, 0));
+            polyline.AddVertex(new Point3D(10, 5, 0));
+            polyline.AddVertexFromBulges(10);
+            polyline.AddVertexFromBulges(10);
+            Assert.Equal(new[] { 0.0, 0, 10, 0, 10, 5 }, polyline.Vertices.SelectMany(p => new[] { p.X, p.Y }));
+        }
     }
 }
