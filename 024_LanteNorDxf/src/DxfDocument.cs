@@ -295,7 +295,7 @@ namespace LanteNor.Dxf
             else if( _entityName == "TEXT" )
             {
                 _groupDblTable[50] = 0 ;
-                _groupDblTable[41] = 0 ;
+                _groupDblTable[41] = 1 ;
                 _groupDblTable[42] = 0 ;
                 _groupDblTable[51] = 0 ;
                 _groupIntTable[71] = 0 ;

@@ -353,8 +353,6 @@ namespace LanteNor.Dxf
 			// output.
 			_string = tgroup[1];
 			_textRotation = rgroup[50];
-			// Group 41 is read into the x scale here, but no group 41 is written out, so the scale
-			// read in is not part of the output.
 			_relXScaleFactor = rgroup[41];
 			_obliqueAngle = rgroup[51];
 			_textStyleName = tgroup[7];
@@ -384,6 +382,7 @@ namespace LanteNor.Dxf
 			swOut.WriteLine("220" + "\n" + _extrusionDir.Y.ToString("0.000000"));
 			swOut.WriteLine("230" + "\n" + _extrusionDir.Z.ToString("0.000000"));
 			swOut.WriteLine(" 40" + "\n" + _textHeight.ToString("0.000000"));
+			swOut.WriteLine(" 41" + "\n" + _relXScaleFactor.ToString("0.000000"));
 			swOut.WriteLine(" 50" + "\n" + _textRotation.ToString("0.000000"));
 			swOut.WriteLine(" 51" + "\n" + _obliqueAngle.ToString("0.000000"));
 			swOut.WriteLine(" 71" + "\n" + _textGenerationFlags.ToString());

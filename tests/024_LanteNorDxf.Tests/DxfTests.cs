@@ -114,6 +114,22 @@ namespace LanteNor.Dxf.Tests
         }
 
         [Fact]
+        public void TextWidthFactorIsWrittenBackAsRead()
+        {
+            File.WriteAllText(_path, string.Join("\n", new[]
+            {
+                "0", "SECTION", "2", "ENTITIES",
+                "0", "TEXT", "8", "0", "10", "1.0", "20", "2.0", "40", "0.35", "41", "0.8", "1", "Narrow",
+                "0", "TEXT", "8", "0", "10", "1.0", "20", "3.0", "40", "0.35", "1", "Plain",
+                "0", "ENDSEC", "0", "EOF", ""
+            }));
+            var doc = new DxfDocument();
+            Assert.True(doc.ReadDxf(_path));
+            Assert.Contains(" 41\n0.800000\n", Written(doc.Shapes[0]));
+            Assert.Contains(" 41\n1.000000\n", Written(doc.Shapes[1]));
+        }
+
+        [Fact]
         public void LightPolylineVerticesWithoutBulgesStayStraight()
         {
             var polyline = new LWPolylineDxf();
