@@ -83,6 +83,18 @@ namespace LanteNor.EngineeringObjects.Tests
         }
 
         [Fact]
+        public void ChannelPropertiesFollowAChangedDimension()
+        {
+            var section = new SectionC("C300", 300, 100, 10, 15);
+            Assert.Equal(300, section.Shape.UpperBound.Y - section.Shape.LowerBound.Y, 3);
+            Near(2 * 100 * 15 + 270 * 10, section.Area, 1e-9);
+
+            section.Depth = 400;
+            Assert.Equal(400, section.Shape.UpperBound.Y - section.Shape.LowerBound.Y, 3);
+            Near(2 * 100 * 15 + 370 * 10, section.Area, 1e-9);
+        }
+
+        [Fact]
         public void NebtAreaAddsBothInclinedWebParts()
         {
             // I-section 600/100 over 400/150, web 100, 1000 deep; widening 200 high under the top

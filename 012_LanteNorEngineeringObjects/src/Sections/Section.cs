@@ -109,6 +109,17 @@ namespace LanteNor.EngineeringObjects.Sections {
         }
 
         /// <summary>
+        /// Drops the shape and every value computed from it, for a section whose dimension changes.
+        /// </summary>
+        protected void ResetShape() {
+            _shape = null;
+            ResetMechanicalProperties();
+            _inertiaJ = double.NaN;
+            _shearFactorX = double.NaN;
+            _shearFactorY = double.NaN;
+        }
+
+        /// <summary>
         /// Specify warping properties.
         /// </summary>
         /// <param name="j">St Vénant Torsion Constant</param>

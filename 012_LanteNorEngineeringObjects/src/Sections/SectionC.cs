@@ -33,6 +33,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             set
             {
                 _t = value;
+                ResetShape();
             }
         }
 
@@ -46,6 +47,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             set
             {
                 _w = value;
+                ResetShape();
             }
         }
         [Category("Dimensions")]
@@ -58,6 +60,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             set
             {
                 _b = value;
+                ResetShape();
             }
         }
 
@@ -71,6 +74,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             set
             {
                 _d = value;
+                ResetShape();
             }
         }
 
@@ -84,6 +88,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             set
             {
                 _b = value;
+                ResetShape();
             }
         }
 
@@ -101,6 +106,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             {
                 // Setting it keeps the flange thickness and changes the overall depth.
                 _d = value + 2f * _t;
+                ResetShape();
             }
         }
 
