@@ -699,7 +699,7 @@ namespace LanteNor.Tower.ConceptualModel
             for (int i = 0; i < panelPolygones2D.Count; i++)
             {
                 Point2D polMinY = panelPolygones2D[i].LowerBound;
-                // SplitHorizontally returns the lower piece at index 0 and the upper piece at
+                // SplitHorizontally returns the upper piece at index 0 and the lower piece at
                 // index 1, so this keeps the part above NodeI and the next keeps the part below
                 // NodeK.
                 if (MathFunctions.Smaller(polMinY.Y, nodeI.Y, 0.0001))
