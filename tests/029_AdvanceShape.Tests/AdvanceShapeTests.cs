@@ -64,6 +64,16 @@ namespace AdvanceShape.Tests
         }
 
         [Fact]
+        public void CalculMailleOnAnOutlineWhoseAnalysisFailsSendsTheHostNothingAndSaysWhy()
+        {
+            var tool = new Tool();
+            // Three points on one line: no area to mesh, so the analysis fails.
+            tool.Run(app => ADShapeFcd.CalculMaille(tool, Polygon(0, 0, 100, 0, 200, 0), Polygon(), 50));
+            Assert.Empty(tool.Received);
+            Assert.NotEmpty(Assert.Single(tool.Messages));
+        }
+
+        [Fact]
         public void TheModelessWindowStaysOpenUntilItIsClosed()
         {
             ADShapeFcd.Show(new Tool(), ADShapeFcd.VIEW_OPTION.MODELESS, null);

@@ -499,13 +499,18 @@ namespace AdvanceShape
 			if (input > 0)
 			{
 				Mesh(input);
-				_polyMesh.FemAnalysis(out message);
+				// On failure only the message is shown: nothing is written and the window stays.
+				if (!_polyMesh.FemAnalysis(out message))
+				{
+					MessageBox.Show(message);
+					return;
+				}
 			}
 			
 			SectionCustomADA section = CreateSectionPerso(polyMesh);
 			bool isOk = true;
 			// isOk stays true for a general exception, so the finally block still closes the
-			// window; only an OutputStreamException keeps it open.
+			// window; of the write's failures only an OutputStreamException keeps it open.
 			try
 			{
 				stream.Write(section);
