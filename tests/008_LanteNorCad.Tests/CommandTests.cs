@@ -181,6 +181,23 @@ namespace LanteNor.Cad.Tests
         }
 
         [Fact]
+        public void DraggingTheEndHandleOfASelectedLineStretchesItToTheMouse()
+        {
+            using (var host = new Host())
+            {
+                host.Type("line;0,0;10,0;*enter*;zoom;all;s;a;*enter*");
+                BaseViewport view = host.Viewports.ActiveViewport;
+                Point2D handle = view.UnProjectOnScreen(10, 0, 0);
+                Point2D target = view.UnProjectOnScreen(8, 2, 0);
+                Mouse(view, "OnMouseDown", handle);
+                Mouse(view, "OnMouseMove", target);
+                Mouse(view, "OnMouseDown", target);
+                Assert.Equal(8, host.Drawing[0].Points[1].X, 1);
+                Assert.Equal(2, host.Drawing[0].Points[1].Y, 1);
+            }
+        }
+
+        [Fact]
         public void LayersAreAddedMadeCurrentFrozenAndGivenToShapes()
         {
             using (var host = new Host())
@@ -360,6 +377,12 @@ namespace LanteNor.Cad.Tests
                 Assert.Equal(atMain, host.Cmd.IsCurrentMainCmd);
                 Assert.Equal("", host.Shapes);
             }
+        }
+
+        private static void Mouse(Control view, string handler, Point2D at)
+        {
+            var e = new MouseEventArgs(MouseButtons.Left, 1, (int)Math.Round(at.X), (int)Math.Round(at.Y), 0);
+            typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(view, new object[] { e });
         }
 
         private static void WhenShown<T>(Action<T> act) where T : Form

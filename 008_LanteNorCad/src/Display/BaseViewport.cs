@@ -503,6 +503,7 @@ namespace LanteNor.Cad.Display
 				GetOrtho(ref ptMouseWorld);
 
 				ptDiff = ptMouseWorld - _selectedHandle.Position;
+				this._selectedHandle.Move(ptDiff);
 				
 				this._selectedHandle.ProcessMove();
 			}

@@ -616,6 +616,7 @@ namespace LanteNor.Cad.Display
 			{
 				GetOrtho(ref worldPoint);
 				ptDelta = worldPoint - _selectedHandle.Position;
+				_selectedHandle.Move(ptDelta);
 
 				_selectedHandle.ProcessMove();
 
