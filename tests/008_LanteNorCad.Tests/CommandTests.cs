@@ -198,6 +198,18 @@ namespace LanteNor.Cad.Tests
         }
 
         [Fact]
+        public void AShapeTakenOutOfTheSelectionTakesItsHandlesWithIt()
+        {
+            using (var host = new Host())
+            {
+                host.Type("line;0,0;10,0;*enter*;line;0,5;10,5;*enter*;s;a;*enter*");
+                host.Drawing.Selection.Remove(host.Drawing[0]);
+                Assert.NotEmpty(host.Drawing.Selection.Handles);
+                Assert.All(host.Drawing.Selection.Handles, h => Assert.Same(host.Drawing[1], h.ParentShape));
+            }
+        }
+
+        [Fact]
         public void LayersAreAddedMadeCurrentFrozenAndGivenToShapes()
         {
             using (var host = new Host())

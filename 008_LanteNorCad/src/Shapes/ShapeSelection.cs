@@ -149,8 +149,13 @@ namespace LanteNor.Cad.Shapes
       if (index > -1)
       {
         // Mirrors AddSilently: clears the flag, drops the handles and unsubscribes, so a removed
-        // shape no longer refreshes handles. Its handles stay in _handles.
+        // shape no longer refreshes handles. Its handles leave _handles too.
         sh.IsSelected = false;
+        if (sh.Handles != null)
+        {
+          foreach (HandleSh handle in sh.Handles)
+            _handles.Remove(handle);
+        }
         sh.DestroyHandles();
         this._infoSelectionList.RemoveAt(index);
         sh.Modified -= new EventHandler(Shape_Modified);
