@@ -210,6 +210,16 @@ namespace LanteNor.Cad.Tests
         }
 
         [Fact]
+        public void AClonedSectionCylinderKeepsItsOwnColour()
+        {
+            var original = new AdaSectionCylinderSh("W310x39", 0, new Point3D(0, 0, 0), new Point3D(0, 0, 10));
+            original.Attribs.ColorFill = System.Drawing.Color.Blue;
+            Shape clone = original.Clone();
+            clone.Attribs.ColorFill = System.Drawing.Color.Red;
+            Assert.Equal(System.Drawing.Color.Blue, original.FillColor);
+        }
+
+        [Fact]
         public void LayersAreAddedMadeCurrentFrozenAndGivenToShapes()
         {
             using (var host = new Host())

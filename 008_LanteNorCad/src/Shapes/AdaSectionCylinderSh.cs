@@ -47,12 +47,12 @@ namespace LanteNor.Cad.Shapes
         }
 
         /// <summary>
-        /// The clone shares the same Attribs reference as this shape, so changing attributes on one
-        /// affects the other.
+        /// The clone gets its own copy of the attributes, so changing attributes on one leaves the
+        /// other unchanged.
         /// </summary>
         public override Shape Clone()
         {
-            return new AdaSectionCylinderSh(_sectionName, _angleBeta, _center1, _center2) { Attribs = Attribs };
+            return new AdaSectionCylinderSh(_sectionName, _angleBeta, _center1, _center2) { Attribs = new ShAttributes.ShapeAttributes(Attribs) };
         }
 
         public override Point3D GetCenter()
