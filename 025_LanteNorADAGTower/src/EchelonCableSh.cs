@@ -27,6 +27,7 @@ namespace LanteNor.ADAGTower
   class EchelonCableSh : EchelonSh, IDisposable, ITrimmableShape
   {
     private IList<ISection> _ListeSection;
+    private readonly double iceThickness;
 
     /// <summary>
     /// The base constructor reads parent.EchelonSectionName before the null check below runs, so a
@@ -47,6 +48,7 @@ namespace LanteNor.ADAGTower
       Attribs.ColorFill = color;
 
       _ListeSection = listSectionADA; 
+      this.iceThickness = iceThickness;
 
       CreerShapes(iceThickness);
     }
@@ -113,12 +115,17 @@ namespace LanteNor.ADAGTower
 
     private void OnParentPropertyChanged(object sender, PropertyChangedEventArgs args)
     {
-      // Only these three properties change the ladder geometry; the Modifying and Modified pair
-      // brackets the update so listeners see it as one change.
+      // Only these three properties change the ladder geometry; the rungs and faces are rebuilt
+      // from scratch, and the Modifying and Modified pair brackets the update so listeners see it
+      // as one change.
       if (args.PropertyName.CompareTo("Spacing") == 0 || args.PropertyName.CompareTo("EchelonWidth") == 0 || args.PropertyName.CompareTo("EchelonSectionName") == 0)
       {
         OnModifying(EventArgs.Empty);
         sectionName = Parent.EchelonSectionName;
+        EchelonPath.Clear();
+        Faces.Clear();
+        Points.Clear();
+        CreerShapes(iceThickness);
         OnModified(EventArgs.Empty);
       }
     }

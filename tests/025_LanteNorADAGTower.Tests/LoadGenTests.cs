@@ -186,6 +186,21 @@ namespace LanteNor.ADAGTower.Tests
         }
 
         [Fact]
+        public void CableLadderShownInTheViewFollowsItsSpacingAndRungWidth()
+        {
+            var ladder = new EchelonCableDef { Type = "Ladder 400", Spacing = 1, EchelonWidth = 0.4, EchelonSectionName = "L102x102x9.5" };
+            var sections = new List<ISection> { new HostSection(1, "L102x102x9.5", 7) };
+            var shape = new EchelonCableSh(ladder, new Point3D(0, 0, 0), new Point3D(0, 0, 10), 0, null, null, System.Drawing.Color.Black, 0, sections);
+            Assert.Equal(22, shape.EchelonPath.Count);
+
+            ladder.Spacing = 2;
+            ladder.EchelonWidth = 0.6;
+            // rungs at 0, 2, ... 10, each from x = -0.3 to x = 0.3
+            Assert.Equal(12, shape.EchelonPath.Count);
+            Assert.Equal(new[] { -0.3, 0.3, 10 }, new[] { shape.EchelonPath[10].X, shape.EchelonPath[11].X, shape.EchelonPath[11].Z });
+        }
+
+        [Fact]
         public void ConfigurationExportedIsImportedBackAndANameConflictTakesTheChoiceMade()
         {
             ILinearEquipmentDefRepository repo = Catalogue();
