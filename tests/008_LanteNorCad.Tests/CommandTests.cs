@@ -210,13 +210,17 @@ namespace LanteNor.Cad.Tests
         }
 
         [Fact]
-        public void AClonedSectionCylinderKeepsItsOwnColour()
+        public void AClonedCylinderKeepsItsOwnColour()
         {
-            var original = new AdaSectionCylinderSh("W310x39", 0, new Point3D(0, 0, 0), new Point3D(0, 0, 10));
-            original.Attribs.ColorFill = System.Drawing.Color.Blue;
-            Shape clone = original.Clone();
-            clone.Attribs.ColorFill = System.Drawing.Color.Red;
-            Assert.Equal(System.Drawing.Color.Blue, original.FillColor);
+            Point3D bottom = new Point3D(0, 0, 0), top = new Point3D(0, 0, 10);
+            foreach (Shape original in new Shape[] { new AdaSectionCylinderSh("W310x39", 0, bottom, top), new CylinderSh(5, bottom, top),
+                new EllipticCylinderSh(5, 3, 0, bottom, top), new RectangularCylinderSh(5, 3, 0, bottom, top) })
+            {
+                original.Attribs.ColorFill = System.Drawing.Color.Blue;
+                Shape clone = original.Clone();
+                clone.Attribs.ColorFill = System.Drawing.Color.Red;
+                Assert.Equal(System.Drawing.Color.Blue, original.FillColor);
+            }
         }
 
         [Fact]

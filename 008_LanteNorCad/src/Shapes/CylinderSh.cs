@@ -52,11 +52,11 @@ namespace LanteNor.Cad.Shapes
         #region implemented abstract of Entity
 
         /// <summary>
-        /// The clone shares the same Attribs reference rather than getting its own attributes.
+        /// The clone gets its own copy of the attributes.
         /// </summary>
         public override Shape Clone()
         {
-            return new CylinderSh(_radius, _center1, _center2) { Attribs = Attribs };
+            return new CylinderSh(_radius, _center1, _center2) { Attribs = new ShAttributes.ShapeAttributes(Attribs) };
         }
 
         #endregion

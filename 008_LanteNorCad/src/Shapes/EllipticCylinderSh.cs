@@ -59,8 +59,8 @@ namespace LanteNor.Cad.Shapes
 
         public override Shape Clone()
         {
-            // The clone shares the same Attribs reference as this shape.
-            return new EllipticCylinderSh(_radiusX, _radiusY, _angleBeta, _center1, _center2) {Attribs = Attribs};
+            // The clone gets its own copy of this shape's attributes.
+            return new EllipticCylinderSh(_radiusX, _radiusY, _angleBeta, _center1, _center2) {Attribs = new ShAttributes.ShapeAttributes(Attribs)};
         }
 
         public override Point3D GetCenter()

@@ -76,14 +76,14 @@ namespace LanteNor.Cad.Shapes
         }
 
         /// <summary>
-        /// The clone shares the same attributes object as the source, so changing attributes on one
-        /// shows on the other.
+        /// The clone gets its own copy of the attributes, so changing attributes on one leaves the
+        /// other unchanged.
         /// </summary>
         public override Shape Clone()
         {
             return new RectangularCylinderSh(_width, _length, _angleBeta, _center1, _center2)
             {
-                Attribs = this.Attribs
+                Attribs = new ShAttributes.ShapeAttributes(this.Attribs)
             };
         }
 
