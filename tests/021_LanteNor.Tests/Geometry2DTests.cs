@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using LanteNor.Maths.Geometry2D;
 using LanteNor.Maths.Points;
 using Xunit;
@@ -132,6 +133,9 @@ namespace LanteNor.BaseClasses.Tests
             var rect = Poly<Polygon2D>(0, 0, 100, 0, 100, 200, 0, 200);
             rect.ChangePoint(2, new Point2D(100, 150));
             rect.ChangePoint(3, new Point2D(0, 150));
+            // The box is only marked stale here; meshing still cuts the 150 high rectangle in
+            // layers of 1.5 that cover it.
+            Near(100 * 150, rect.MeshQuad(0).Sum(q => q.CalculateArea()), 1e-4);
             Assert.Equal(new Point2D(100, 150), rect.UpperBound);
             Assert.Equal(new Point2D(0, 0), rect.LowerBound);
         }

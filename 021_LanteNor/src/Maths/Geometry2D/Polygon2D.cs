@@ -1179,8 +1179,8 @@ namespace LanteNor.Maths.Geometry2D
 			PolygonCollection quadElements = new PolygonCollection();
 
 			// Determine the extremities
-			float minY = (float)this._lowerBound.Y;
-			float maxY = (float)this._upperBound.Y;
+			float minY = (float)this.LowerBound.Y;
+			float maxY = (float)this.UpperBound.Y;
 
 			if (sliceThickness == 0)
 			{
@@ -1527,10 +1527,10 @@ namespace LanteNor.Maths.Geometry2D
 			// Default to the Centroid of the batgon geometry
 			double upper, lower;
 			// Starts at the centroid and bisects between the box bottom and top, read from the
-			// fields, until the two split areas match.
+			// bounds (rebuilt if stale), until the two split areas match.
 			double yNPA = this.CalculateCentroid()._y;
-			upper = this._upperBound._y;
-			lower = this._lowerBound._y;
+			upper = this.UpperBound._y;
+			lower = this.LowerBound._y;
 
 			// The loop ends only through the tolerance test. Each step halves the bracket around
 			// the axis.
@@ -1598,8 +1598,8 @@ namespace LanteNor.Maths.Geometry2D
 			// Default to the Centroid of the batgon geometry
 			double xNPA = this.CalculateCentroid()._x;
 			double upper, lower;
-			upper = this._upperBound._x;
-			lower = this._lowerBound._x;
+			upper = this.UpperBound._x;
+			lower = this.LowerBound._x;
 
 			while (true)
 			{
