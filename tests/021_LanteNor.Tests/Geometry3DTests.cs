@@ -38,6 +38,12 @@ namespace LanteNor.BaseClasses.Tests
             Assert.True(l1.Intersect(beyond, 1e-6, out pts, true));
             Assert.True(MathFunctions.ApproxEquals(new Point3D(20, 20, 0), pts[0], 1e-9));
 
+            // The diagonals of an upright panel cross halfway up.
+            var rising = new Line3D(new Point3D(2, 0, 0), new Point3D(-2, 0, 6));
+            Assert.True(rising.Intersect(new Line3D(new Point3D(-2, 0, 0), new Point3D(2, 0, 6)), 1e-3, out pts, false));
+            Assert.True(MathFunctions.ApproxEquals(new Point3D(0, 0, 3), pts[0], 1e-9));
+            Assert.True(new Line3D(Point3D.Zero, new Point3D(0, 0, 10)).IsSuperpose(new Point3D(0, 0, 5), 1e-6));
+
             // Stretching a sloped line keeps it on its axis.
             var sloped = new Line3D(new Point3D(0, 0, 0), new Point3D(3, 0, 4));
             sloped.Stretch2(5);

@@ -461,8 +461,11 @@ namespace LanteNor.Maths.Geometry3D
 		{
 			Line3D line = new Line3D(pt1, pt2);
 			// The test below treats local X as running along the line, with Y and Z as offsets
-			// from it.
-			Ucs ucs = new Ucs("Line", line.Start, line.End);
+			// from it. Y is square to the line and to world Z (world X for a steep line), so a
+			// line that rises in Z gets a frame too.
+			Point3D dir = line.End - line.Start;
+			Point3D side = Point3D.CrossProduct(dir, Math.Abs(dir._z) < dir.Length / 2 ? Point3D.ZAxis : Point3D.XAxis);
+			Ucs ucs = new Ucs("Line", line.Start, dir, side, Point3D.Zero);
 
 			line.TransformToLocal(ucs);
 			ucs.TransformToLocal(ref pt3);
