@@ -33,8 +33,9 @@ namespace LanteNor.BaseClasses.Tests
 
             // Lines that would meet past the end of l1 meet only with extrapolation.
             var beyond = new Line3D(new Point3D(20, 0, 0), new Point3D(20, 30, 0));
-            Assert.True(l1.Intersect(beyond, 1e-6, out pts, false));
+            Assert.False(l1.Intersect(beyond, 1e-6, out pts, false));
             Assert.Empty(pts);
+            Assert.False(beyond.Intersect(l1, 1e-6, out pts, false));
             Assert.True(l1.Intersect(beyond, 1e-6, out pts, true));
             Assert.True(MathFunctions.ApproxEquals(new Point3D(20, 20, 0), pts[0], 1e-9));
 

@@ -243,17 +243,16 @@ namespace LanteNor.Maths.Geometry3D
 				// between them is within tolerance.
 				if(MathFunctions.ApproxEquals((pb - pa).Length , 0.0 , tolerance))
 				{
-					// Without extrapolation, a point is added only when pa lies on this segment.
-					// The method still returns true when the meeting point falls outside and no
-					// point is added.
-					if(extrapolation || (!extrapolation && IsSuperpose(pa,tolerance) ))
+					// Without extrapolation, the segments meet only when pa lies on this segment
+					// and pb on l2; otherwise the method goes on to return false.
+					if(extrapolation || (!extrapolation && IsSuperpose(pa,tolerance) && l2.IsSuperpose(pb,tolerance) ))
 					{
 						// The midpoint of the two closest points absorbs the small gap allowed by
 						// tolerance.
 						ptIntersection.Add((pb + pa)/2);
-					}
 
-					return true;
+						return true;
+					}
 				}
 			}			
 
