@@ -45,6 +45,11 @@ namespace LanteNor.BaseClasses.Tests
             Assert.True(MathFunctions.ApproxEquals(new Point3D(0, 0, 3), pts[0], 1e-9));
             Assert.True(new Line3D(Point3D.Zero, new Point3D(0, 0, 10)).IsSuperpose(new Point3D(0, 0, 5), 1e-6));
 
+            // Segments crossing at (1.284, 1.144, 1.262), whose closest points differ by rounding.
+            Assert.Equal(IntersectionType.Partial, IntersectionMethods.Intersects(
+                new Line3D(new Point3D(0.1, 0.7, 0.3), new Point3D(3.3, 1.9, 2.9)),
+                new Line3D(new Point3D(1.3, 4.1, -0.7), new Point3D(1.268, -1.812, 3.224))));
+
             // Stretching a sloped line keeps it on its axis.
             var sloped = new Line3D(new Point3D(0, 0, 0), new Point3D(3, 0, 4));
             sloped.Stretch2(5);

@@ -217,9 +217,8 @@ namespace LanteNor.Maths.Geometry3D
 
 		public static IntersectionType Intersects(ILine3D l1, ILine3D l2)
 		{
-            // double.Epsilon is the smallest positive double, so only a closest-point distance
-            // that is practically exact counts as a crossing.
-            return Intersects(l1, l2, double.Epsilon);
+            // The library's standard tolerance absorbs the rounding of the closest points.
+            return Intersects(l1, l2, GeoFunctions.Tolerance);
 		}
 
 		public static IntersectionType Intersects(ILine3D l1, ILine3D l2, double tolerance)
