@@ -82,6 +82,11 @@ namespace LanteNor.BaseClasses.Tests
 
             // A hexagon's circumradius equals its side.
             Near(1, LanteNor.Maths.GeoFunctions.GetRayonCercleCirconscrit(1, 6));
+
+            // The fan over a convex polygon covers it, closing triangle included.
+            var fan = Poly<Polygon2D>(0, 0, 10, 0, 12, 6, 4, 8).MeshTriangle();
+            Assert.Equal(4, fan.Count);
+            Near(66, fan.Sum(tri => tri.CalculateArea()));
         }
 
         [Fact]

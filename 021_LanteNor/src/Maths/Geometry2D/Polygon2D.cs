@@ -1266,11 +1266,12 @@ namespace LanteNor.Maths.Geometry2D
                 // polygon.
                 Point2D center = this.Center;
 
-                for (int i = 1; i < count; i++)
+                // i runs up to count so the last triangle closes from the last point to the first.
+                for (int i = 1; i <= count; i++)
                 {
                     int im1 = i - 1;
 
-                    Triangle2D tri = new Triangle2D(center, _points[im1], _points[i]);
+                    Triangle2D tri = new Triangle2D(center, _points[im1], _points[i % count]);
                     list.Add(tri);
                 }
 
