@@ -125,6 +125,13 @@ namespace LanteNor.BaseClasses.Tests
             Point3D copied = new Point3D(10, 25, 3);
             new Ucs(ucs).TransformToLocal(ref copied);
             Assert.True(MathFunctions.ApproxEquals(new Point3D(5, 0, 3), copied, 1e-9), copied.ToString());
+
+            // Axes given at 45 degrees apart: a copy converts as the original does.
+            var skewed = new Ucs("s", new Point3D(10, 20, 0), Point3D.XAxis, new Point3D(1, 1, 0), Point3D.ZAxis);
+            Point3D original = new Point3D(13, 24, 3), fromCopy = original;
+            skewed.TransformToLocal(ref original);
+            new Ucs(skewed).TransformToLocal(ref fromCopy);
+            Assert.True(MathFunctions.ApproxEquals(original, fromCopy, 1e-9), fromCopy.ToString());
         }
 
         [Fact]

@@ -28,14 +28,14 @@ namespace LanteNor.Maths
 
         public Ucs(Ucs aUcs)
         {
-            // Copies every field except _isDirty, which keeps its initial value of true. The first
-            // TransformToLocal on the copy therefore rebuilds _matrixToLocal through
-            // CalcTranspose.
+            // Copies every field, _isDirty included, so the copy uses the same inverse as the
+            // original.
             _name = aUcs._name;
             _origin = aUcs._origin;
             _angleRad = aUcs._angleRad;
             _matrixToLocal = aUcs._matrixToLocal;
             _matrixFromLocal = aUcs._matrixFromLocal;
+            _isDirty = aUcs._isDirty;
         }
 
         /// <summary>
