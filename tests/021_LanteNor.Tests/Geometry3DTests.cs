@@ -132,6 +132,11 @@ namespace LanteNor.BaseClasses.Tests
             skewed.TransformToLocal(ref original);
             new Ucs(skewed).TransformToLocal(ref fromCopy);
             Assert.True(MathFunctions.ApproxEquals(original, fromCopy, 1e-9), fromCopy.ToString());
+
+            // X pointing from (0, 0) to (3, 4) lies at atan2(4, 3), about 53.13 degrees.
+            var dim = new Ucs("Dim", Point3D.Zero, new Point3D(3, 4, 0));
+            Assert.Equal(Math.Atan2(4, 3), dim.AngleRad, 12);
+            Assert.Equal(Math.Atan2(4, 3) * 180 / Math.PI, dim.GetAngleDeg(), 9);
         }
 
         [Fact]

@@ -89,6 +89,8 @@ namespace LanteNor.Maths
             else if (vDirZ == Point3D.Zero)
                 vDirZ = Point3D.CrossProduct(vDirX, vDirY);
 
+            SetAngleRad(vDirX);
+
             _matrixFromLocal = Matrix4D.Identity;
             // Columns are the local axes expressed in world coordinates, and the last column is
             // the origin. Local to world is therefore R·p + origin.
