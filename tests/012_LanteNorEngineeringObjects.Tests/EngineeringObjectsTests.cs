@@ -83,15 +83,25 @@ namespace LanteNor.EngineeringObjects.Tests
         }
 
         [Fact]
-        public void ChannelPropertiesFollowAChangedDimension()
+        public void SectionPropertiesFollowAChangedDepth()
         {
-            var section = new SectionC("C300", 300, 100, 10, 15);
-            Assert.Equal(300, section.Shape.UpperBound.Y - section.Shape.LowerBound.Y, 3);
-            Near(2 * 100 * 15 + 270 * 10, section.Area, 1e-9);
-
-            section.Depth = 400;
-            Assert.Equal(400, section.Shape.UpperBound.Y - section.Shape.LowerBound.Y, 3);
-            Near(2 * 100 * 15 + 370 * 10, section.Area, 1e-9);
+            var sections = new Section[] { new SectionC("C300", 300, 100, 10, 15), new SectionI(300, 100, 10, 15),
+                new SectionT(300, 100, 10, 15), new SectionZ(300, 100, 10, 15), new SectionL(300, 100, 15),
+                new SectionRectangle(300, 100), new SectionRound { Diameter = 300 }, new SectionICustom(300, 10, 100, 15, 80, 12),
+                new SectionHssRectangle(300, 100, 8, 16, 8), new SectionHssRound(300, 8) };
+            var deeper = new Section[] { new SectionC("C400", 400, 100, 10, 15), new SectionI(400, 100, 10, 15),
+                new SectionT(400, 100, 10, 15), new SectionZ(400, 100, 10, 15), new SectionL(400, 100, 15),
+                new SectionRectangle(400, 100), new SectionRound { Diameter = 400 }, new SectionICustom(400, 10, 100, 15, 80, 12),
+                new SectionHssRectangle(400, 100, 8, 16, 8), new SectionHssRound(400, 8) };
+            for (int i = 0; i < sections.Length; i++)
+            {
+                Near(300, sections[i].Shape.UpperBound.Y - sections[i].Shape.LowerBound.Y, 1e-6);
+                Assert.True(sections[i].Area > 0 && sections[i].InertiaX > 0);
+                sections[i].Depth = 400;
+                Near(deeper[i].Area, sections[i].Area, 1e-9);
+                Near(deeper[i].InertiaX, sections[i].InertiaX, 1e-9);
+                Near(deeper[i].Shape.UpperBound.Y, sections[i].Shape.UpperBound.Y, 1e-9);
+            }
         }
 
         [Fact]

@@ -36,6 +36,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             set
             {
                 _t = value;
+                ResetShape();
             }
         }
 
@@ -49,6 +50,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             set
             {
                 _w = value;
+                ResetShape();
             }
         }
 
@@ -62,6 +64,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             set
             {
                 _b = value;
+                ResetShape();
             }
         }
 
@@ -74,6 +77,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             set
             {
                 _d = value;
+                ResetShape();
             }
         }
         public override float Width
@@ -85,6 +89,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             set
             {
                 _b = value;
+                ResetShape();
             }
         }
 
@@ -99,6 +104,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             set
             {
                 _d = value + 2f * _t;
+                ResetShape();
             }
         }
 

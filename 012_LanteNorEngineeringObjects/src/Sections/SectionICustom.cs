@@ -36,32 +36,32 @@ namespace LanteNor.EngineeringObjects.Sections
         public float TopFlangeThickness
         {
             get { return _t1; }
-            set { _t1 = value; }
+            set { _t1 = value; ResetShape(); }
         }
 
         public float BottomFlangeThickness
         {
             get { return _t2; }
-            set { _t2 = value; }
+            set { _t2 = value; ResetShape(); }
         }
 
 
         public float WebThickness
         {
             get { return _w; }
-            set { _w = value; }
+            set { _w = value; ResetShape(); }
         }
 
         public float TopFlangeWidth
         {
             get { return _b1; }
-            set { _b1 = value; }
+            set { _b1 = value; ResetShape(); }
         }
 
         public float BottomFlangeWidth
         {
             get { return _b2; }
-            set { _b2 = value; }
+            set { _b2 = value; ResetShape(); }
         }
 
 
@@ -72,7 +72,7 @@ namespace LanteNor.EngineeringObjects.Sections
             {
                 return _d;
             }
-            set { _d = value; }
+            set { _d = value; ResetShape(); }
         }
 
         /// <summary>
@@ -85,6 +85,7 @@ namespace LanteNor.EngineeringObjects.Sections
             {
                 _b1 = value;
                 _b2 = value;
+                ResetShape();
             }
         }
 
@@ -101,6 +102,7 @@ namespace LanteNor.EngineeringObjects.Sections
             set
             {
                 _d = value + _t1 + _t2;
+                ResetShape();
             }
         }
 

@@ -30,21 +30,21 @@ namespace LanteNor.EngineeringObjects.Sections
         public float Thickness
         {
             get { return _t; }
-            set { _t = value; }
+            set { _t = value; ResetShape(); }
         }
 
         [Category("Dimensions")]
         public override float Depth
         {
             get { return _d; }
-            set { _d = value; }
+            set { _d = value; ResetShape(); }
         }
 
         [Category("Dimensions")]
         public override float Width
         {
             get { return _b; }
-            set { _b = value; }
+            set { _b = value; ResetShape(); }
         }
 
         protected override Region2D CreateShapeRegion()

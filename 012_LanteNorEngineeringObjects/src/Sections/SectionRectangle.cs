@@ -29,13 +29,13 @@ namespace LanteNor.EngineeringObjects.Sections
             {
                 return _d;
             }
-            set { _d = value; }
+            set { _d = value; ResetShape(); }
         }
 
         public override float Width
         {
             get { return _b; }
-            set { _b = value; }
+            set { _b = value; ResetShape(); }
         }
 
         protected override Region2D CreateShapeRegion()

@@ -21,6 +21,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             }
             set {
                 _d = value;
+                ResetShape();
             }
         }
 
@@ -33,6 +34,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             }
             set {
                 _d = value;
+                ResetShape();
             }
         }
 
@@ -43,6 +45,7 @@ namespace LanteNor.EngineeringObjects.Sections {
             }
             set {
                 _d = value;
+                ResetShape();
             }
         }
 

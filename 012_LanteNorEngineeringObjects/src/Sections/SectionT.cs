@@ -46,31 +46,31 @@ namespace LanteNor.EngineeringObjects.Sections
         public float FlangeThickness
         {
             get { return _t; }
-            set { _t = value; }
+            set { _t = value; ResetShape(); }
         }
         [Category("Dimensions")]
         public float WebThickness
         {
             get { return _w; }
-            set { _w = value; }
+            set { _w = value; ResetShape(); }
         }
         [Category("Dimensions")]
         public float FlangeWidth
         {
             get { return _b; }
-            set { _b = value; }
+            set { _b = value; ResetShape(); }
         }
         [Category("Dimensions")]
         public override float Depth
         {
             get { return _d; }
-            set { _d = value; }
+            set { _d = value; ResetShape(); }
         }
         [Category("Dimensions")]
         public override float Width
         {
             get { return _b; }
-            set { _b = value; }
+            set { _b = value; ResetShape(); }
         }
         /// <summary>
         /// Derived value: WebHeight = d - t; setting it changes d and keeps t, so d = 300 and t =
@@ -80,7 +80,7 @@ namespace LanteNor.EngineeringObjects.Sections
         public float WebHeight
         {
             get { return _d - _t; }
-            set { _d = value + _t; }
+            set { _d = value + _t; ResetShape(); }
         }
         #endregion
 

@@ -33,21 +33,21 @@ namespace LanteNor.EngineeringObjects.Sections
         public float FlangeThickness
         {
             get { return _t; }
-            set { _t = value; }
+            set { _t = value; ResetShape(); }
         }
 
         [Category("Dimensions")]
         public float WebThickness
         {
             get { return _w; }
-            set { _w = value; }
+            set { _w = value; ResetShape(); }
         }
 
         [Category("Dimensions")]
         public float FlangeWidth
         {
             get { return _b; }
-            set { _b = value; }
+            set { _b = value; ResetShape(); }
         }
 
         [Category("Dimensions")]
@@ -57,7 +57,7 @@ namespace LanteNor.EngineeringObjects.Sections
             {
                 return _d;
             }
-            set { _d = value; }
+            set { _d = value; ResetShape(); }
         }
 
         [Category("Dimensions")]
@@ -65,7 +65,7 @@ namespace LanteNor.EngineeringObjects.Sections
         {
             // E.g. b=0.1, w=0.01 gives 0.19; the setter reverses this to keep w fixed.
             get { return (_b * 2 - _w); }
-            set { _b = ((value + _w) / 2); }
+            set { _b = ((value + _w) / 2); ResetShape(); }
         }
 
         /// <summary>
@@ -81,6 +81,7 @@ namespace LanteNor.EngineeringObjects.Sections
             set
             {
                 _d = value + 2 * _t;
+                ResetShape();
             }
         }
 

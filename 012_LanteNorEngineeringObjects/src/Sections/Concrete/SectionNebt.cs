@@ -96,7 +96,7 @@ namespace LanteNor.EngineeringObjects.Sections.Concrete
         public float R1
         {
             get { return _r1; }
-            set { _r1 = value; }
+            set { _r1 = value; ResetShape(); }
         }
 
         [System.ComponentModel.Description("Radius of fillet at 'bottom flange'-to-web intersection")]
@@ -104,7 +104,7 @@ namespace LanteNor.EngineeringObjects.Sections.Concrete
         public float R2
         {
             get { return _r2; }
-            set { _r2 = value; }
+            set { _r2 = value; ResetShape(); }
         }
 
         [System.ComponentModel.Description("Radius of fillet at 'top flange'-to-web intersection")]
@@ -112,7 +112,7 @@ namespace LanteNor.EngineeringObjects.Sections.Concrete
         public float R3
         {
             get { return _r3; }
-            set { _r3 = value; }
+            set { _r3 = value; ResetShape(); }
         }
 
         [System.ComponentModel.Category("Dimensions")]
@@ -120,7 +120,7 @@ namespace LanteNor.EngineeringObjects.Sections.Concrete
         public float R4
         {
             get { return _r4; }
-            set { _r4 = value; }
+            set { _r4 = value; ResetShape(); }
         }
 
 

@@ -36,28 +36,28 @@ namespace LanteNor.EngineeringObjects.Sections.Steel
         public override float Depth
         {
             get { return _d; }
-            set { _d = value; }
+            set { _d = value; ResetShape(); }
         }
 
         [Category("Dimensions")]
         public override float Width
         {
             get { return _b; }
-            set { _b = value; }
+            set { _b = value; ResetShape(); }
         }
 
         [Category("Dimensions")]
         public float ExteriorFillet
         {
             get { return _rExt; }
-            set { _rExt = value; }
+            set { _rExt = value; ResetShape(); }
         }
 
         [Category("Dimensions")]
         public float InsideFillet
         {
             get { return _rInt; }
-            set { _rInt = value; }
+            set { _rInt = value; ResetShape(); }
         }
 
         protected override Region2D CreateShapeRegion()

@@ -41,21 +41,21 @@ namespace LanteNor.EngineeringObjects.Sections.Steel
         public override float Depth
         {
             get { return _d; }
-            set { _d = value; }
+            set { _d = value; ResetShape(); }
         }
 
         [Category("Dimensions")]
         public float Diameter
         {
             get { return _d; }
-            set { _d = value; }
+            set { _d = value; ResetShape(); }
         }
 
         [Category("Dimensions")]
         public override float Width
         {
             get { return _d; }
-            set { _d = value; }
+            set { _d = value; ResetShape(); }
         }
         #endregion
 

@@ -27,7 +27,7 @@ namespace LanteNor.EngineeringObjects.Sections.Steel
         public float WebFilletStart
         {
             get { return _k; }
-            set { _k = value; }
+            set { _k = value; ResetShape(); }
         }
 
         protected override Region2D CreateShapeRegion()

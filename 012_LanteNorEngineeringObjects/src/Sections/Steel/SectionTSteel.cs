@@ -38,14 +38,14 @@ namespace LanteNor.EngineeringObjects.Sections.Steel
         public float WebFilletStart
         {
             get { return _k; }
-            set { _k = value; }
+            set { _k = value; ResetShape(); }
         }
 
         [Category("Dimensions")]
         public float FlangeFilletEnd
         {
             get { return _k1; }
-            set { _k1 = value; }
+            set { _k1 = value; ResetShape(); }
         }
         #endregion
 

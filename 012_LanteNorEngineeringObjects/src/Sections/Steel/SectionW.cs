@@ -32,6 +32,7 @@ namespace LanteNor.EngineeringObjects.Sections.Steel {
             }
             set {
                 _k = value;
+                ResetShape();
             }
         }
 
@@ -43,6 +44,7 @@ namespace LanteNor.EngineeringObjects.Sections.Steel {
             }
             set {
                 _k1 = value;
+                ResetShape();
             }
         }
 
