@@ -136,6 +136,21 @@ namespace AdvanceShape.Tests
         }
 
         [Fact]
+        public void AnEmptyDocumentComparesNothingAndItsPlasticModulusTestDoesNothing()
+        {
+            int rows = -1;
+            var tool = new Tool().Answer(form => { rows = Tool.Find<ListView>(form, "listView").Items.Count; form.Close(); });
+            tool.Run(app =>
+            {
+                DocumentWindow empty = NewDrawnDocument(app);
+                Tool.Click(empty.MainMenuStrip, "tsmCompare");
+                Tool.Click(empty.MainMenuStrip, "tEstToolStripMenuItem");
+            });
+            Assert.Equal(0, rows);
+            Assert.Empty(tool.Messages);
+        }
+
+        [Fact]
         public void ADxfOutlineWithAnOpeningLayerPolylineIsASectionWithAHole()
         {
             string box = Tool.Dxf(("0", new double[] { 0, 0, 200, 0, 200, 300, 0, 300 }),

@@ -425,7 +425,7 @@ namespace AdvanceShape
 		// Methode generant une comparaison des caractéristiques du document courant
 		void tsmCompare_Click(object sender, EventArgs e)
 		{
-			CompareWindow cw = new CompareWindow(_sect, _polyMesh.FemCalculator);
+			CompareWindow cw = new CompareWindow(_sect, _polyMesh == null ? null : _polyMesh.FemCalculator);
 			cw.ShowDialog();
 		}
 		//
@@ -733,6 +733,7 @@ namespace AdvanceShape
 		
 		void tEstToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			if (_polyMesh == null) return;
 			MessageBox.Show(_polyMesh.CalculatePlasticModulusX(0.005).ToString());
 		}
 		
