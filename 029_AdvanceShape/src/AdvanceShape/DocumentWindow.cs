@@ -170,8 +170,8 @@ namespace AdvanceShape
 			this.Viewports.Drawing.AddShape(new RegionSh(section.Shape), false);
 			
 			this.TabText = section.Name;
-			// A section never saved (taken from the database) is marked like a DXF import, which
-			// offers Save in the tab's menu.
+			// A section never saved (taken from the database) is marked like a DXF import, and
+			// Save is offered in the tab's menu (a DXF import has no section to save).
 			_isDirty = section.State == SaveableObject.SaveState.notSaved;
 			if (_isDirty)
 				this.TabText += "*";
