@@ -155,6 +155,16 @@ namespace LanteNor.BaseClasses.Tests
             MatrixF t = a.GetTranspose();
             Assert.Equal(3f, t[0, 1]);
             Assert.False(a.IsDiagonal);
+
+            var d = new MatrixF(2, 2);
+            d[0, 0] = 1; d[1, 1] = 1;
+            a.Add(d);
+            Assert.Equal(new[] { 2f, 2f, 3f, 5f }, new[] { a[0, 0], a[0, 1], a[1, 0], a[1, 1] });
+            var r = new MatrixF(2, 3);
+            r[0, 2] = 7;
+            r.Transpose();
+            Assert.Equal(new[] { 3, 2 }, new[] { r.Rows, r.Cols });
+            Assert.Equal(7f, r[2, 0]);
         }
 
         [Fact]

@@ -166,6 +166,8 @@ namespace LanteNor.Maths.Matrices
         {
             var mat = this.GetTranspose();
             this.Values = mat.Values;
+            this.Rows = mat.Rows;
+            this.Cols = mat.Cols;
         }
 
         /// <summary>
@@ -195,8 +197,9 @@ namespace LanteNor.Maths.Matrices
         public void Add(MatrixF aMatrix)
         {
             // A DiagonalMatrixF stores only its n diagonal values. An element-wise Values addition
-            // would pair them with the wrong entries, so this branch has to come first.
-            if (aMatrix.IsDiagonal)
+            // would pair them with the wrong entries, so this branch has to come first. A full
+            // matrix whose off-diagonal values are zero is added element-wise.
+            if (aMatrix is DiagonalMatrixF)
             {
                 this.AddDiagonalMatrix((DiagonalMatrixF)aMatrix);
                 return;
