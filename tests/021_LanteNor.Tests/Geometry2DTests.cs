@@ -143,6 +143,10 @@ namespace LanteNor.BaseClasses.Tests
             Near(100 * 150, rect.MeshQuad(0).Sum(q => q.CalculateArea()), 1e-4);
             Assert.Equal(new Point2D(100, 150), rect.UpperBound);
             Assert.Equal(new Point2D(0, 0), rect.LowerBound);
+
+            // in a system turned a quarter turn, (x, y) reads (y, -x)
+            rect.TransformToLocal(new LanteNor.Maths.Ucs("r", new Point2D(0, 0), new Point2D(0, 1)));
+            Assert.Equal(new[] { 0.0, -100, 150, 0 }, new[] { rect.LowerBound.X, rect.LowerBound.Y, rect.UpperBound.X, rect.UpperBound.Y }.Select(v => Math.Round(v, 9)));
         }
     }
 }

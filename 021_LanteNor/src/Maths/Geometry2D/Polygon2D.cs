@@ -1937,15 +1937,8 @@ namespace LanteNor.Maths.Geometry2D
 				this._points[i] = (Point2D)ptTmp;
 			}
 
-			// The cached bounds are moved as corner points, not rebuilt from the transformed
-			// points.
-			Point3D pt = this._lowerBound;
-			theUcs.TransformToLocal(ref pt);
-			this._lowerBound = (Point2D)pt;
-
-			pt = this._upperBound;
-			theUcs.TransformToLocal(ref pt);
-			this._upperBound = (Point2D)pt;
+			// A turned box is no longer an xy-box, so the bounds are rebuilt from the points.
+			this.SetBounds();
 		}
 
 		/// <summary>
@@ -1961,13 +1954,7 @@ namespace LanteNor.Maths.Geometry2D
 				this._points[i] = (Point2D)ptTmp;
 			}
 
-			Point3D pt = this._lowerBound;
-			theUcs.TransformFromLocal(ref pt);
-			this._lowerBound = (Point2D)pt;
-
-			pt = this._upperBound;
-			theUcs.TransformFromLocal(ref pt);
-			this._upperBound = (Point2D)pt;
+			this.SetBounds();
 		}
 
 		#endregion // Transformations
