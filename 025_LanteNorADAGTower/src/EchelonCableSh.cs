@@ -180,9 +180,15 @@ namespace LanteNor.ADAGTower
             }
           }
 
-          //Convertion du polygone (Pur Circulaire)
-          LanteNor.Maths.Geometry2D.Polygon2D polyg2D = new LanteNor.Maths.Geometry2D.Circle2D(new Point2D(0, 0), 10).CreatePolygon(20);
-          ICDObjets.ICPolygone2D pStart = SurfaceManagementTools.Convert(polyg2D, factory);
+          //Convertion du polygone (l'echelle : sa largeur par la hauteur de sa section)
+          float hauteur = 0;
+          foreach (ISection section in _ListeSection)
+            if (section.Numero == sectionName)
+            {
+              hauteur = section.GetSectionHauteur();
+              break;
+            }
+          ICDObjets.ICPolygone2D pStart = factory.CreateICPolygone2DSquare(factory.CreateICPoint2D(0, 0), (float)angleBeta, hauteur, (float)Parent.EchelonWidth);
 
           ICDObjets.IMeshedSurfaceList listeFacettes = solidFactory.GetSolid(pStart, ptStart, ptEnd, listePlans);
 

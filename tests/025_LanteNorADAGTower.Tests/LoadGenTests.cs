@@ -198,6 +198,13 @@ namespace LanteNor.ADAGTower.Tests
             // rungs at 0, 2, ... 10, each from x = -0.3 to x = 0.3
             Assert.Equal(12, shape.EchelonPath.Count);
             Assert.Equal(new[] { -0.3, 0.3, 10 }, new[] { shape.EchelonPath[10].X, shape.EchelonPath[11].X, shape.EchelonPath[11].Z });
+
+            // the solid cut for the loads is the ladder: its width by its section's height
+            var points = new List<Point3D>();
+            PropertyInfo facePoints = typeof(LanteNor.ViewportGL.MeshedSolidSh.TriangulatedFace).GetProperty("Points", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (var face in (LanteNor.ViewportGL.MeshedSolidSh)shape.GetTrimmedShape(null))
+                points.AddRange((IList<Point3D>)facePoints.GetValue(face));
+            Assert.Equal(new[] { 0.6, 0.1 }, new[] { Math.Round(points.Max(p => p.X) - points.Min(p => p.X), 6), Math.Round(points.Max(p => p.Y) - points.Min(p => p.Y), 6) });
         }
 
         [Fact]
